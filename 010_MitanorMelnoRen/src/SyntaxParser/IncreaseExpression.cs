@@ -1,0 +1,55 @@
+using System;
+
+namespace Mitanor.MelnoRen.SyntaxParser
+{
+	public class IncreaseExpression : UnaryExpression
+	{
+		public IncreaseExpression(Mitanor.MelnoRen.SyntaxParser.Expression member) : base(member)
+		{
+		}
+
+		public override object GetValue()
+		{
+			return Evaluate();
+		}
+
+		public override Mitanor.MelnoRen.SyntaxParser.Expression ComputeMembers(ExpressionType castType)
+		{
+			switch(castType)
+			{
+				case ExpressionType.Integer: 
+				{
+					// A new value is returned; the operand itself is not changed. Example: 2.5
+					// gives 3.5 in the Double case.
+					return new Mitanor.MelnoRen.SyntaxParser.IntegerValue((int)member + 1);
+				}
+				case ExpressionType.Double: 
+				{
+					return new Mitanor.MelnoRen.SyntaxParser.DoubleValue((double)member + 1);
+				}
+				case ExpressionType.String: 
+				{
+					// Every non-numeric type is rejected with the operator text and the type name
+					// for the message.
+					throw new Mitanor.MelnoRen.Exceptions.InvalidOperatorException("++", "String");
+				}
+				case ExpressionType.Boolean:
+				{
+					throw new Mitanor.MelnoRen.Exceptions.InvalidOperatorException("++", "Boolean");
+				}
+				case ExpressionType.Date:
+				{
+					throw new Mitanor.MelnoRen.Exceptions.InvalidOperatorException("++", "Date");
+				}
+				case ExpressionType.Password:
+				{
+					throw new Mitanor.MelnoRen.Exceptions.InvalidOperatorException("++", "Password");
+				}
+			}
+
+			// Reached only for an ExpressionType with no case here; callers get null, not an
+			// exception.
+			return null;	
+		}
+	}
+}

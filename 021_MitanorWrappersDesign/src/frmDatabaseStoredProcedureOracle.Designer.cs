@@ -1,0 +1,48 @@
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoObjects;
+using PaseoCommonControls;
+using Janus.Windows.UI.Dock;
+using Janus.Windows.UI.CommandBars;
+using Mitanor.Controls.CommonForms;
+using Janus.Windows.UI.Tab;
+using Mitanor.MelnoRen.Constants;
+using Mitanor.Wrappers.Design;
+
+namespace Mitanor.Wrappers.Design
+{
+    public partial class frmDatabaseStoredProcedureOracle
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+            
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "Form1";
+        }
+
+        #endregion
+    }
+}

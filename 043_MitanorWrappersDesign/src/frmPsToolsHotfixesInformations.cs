@@ -1,0 +1,89 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Mitanor.Wrappers.Design;
+using Mitanor.Wrappers.Runtime.PsToolsHotfixesInformations;
+using Mitanor.Controls.ListView;
+using Mitanor.Controls.SysarelUserControls.Rules;
+using Mitanor.MelnoRen.SysarelComponents;
+using Mitanor.MelnoRen.SysarelComponents.BaseClasses;
+
+namespace Mitanor.Wrappers.Design
+{
+	/// <summary>
+	/// Summary description for frmPsToolsHotfixesInformations.
+	/// </summary>
+	public class frmPsToolsHotfixesInformations : frmPsToolsBase
+	{
+		public frmPsToolsHotfixesInformations()
+		{
+			this.componentID = new Guid(frmPsToolsHotfixesInformations.WRAPPER_ID);
+			// Read before InitializeComponent, so the minimum is the size the base form gave, not
+			// any size set here.
+			this.MinimumSize = base.Size;
+
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+			this.state = TaskState.PAUSED;
+		}
+
+		#region Component Designer generated code
+		protected override ArrayList GetHandledDataList()
+		{
+			ArrayList handledDataArray = new ArrayList();
+			
+			HandledData hdIDate = frmPsToolsBase.HDBuilder.GetHandledData("InstallationDate");
+			HandledData hdHotfix = frmPsToolsBase.HDBuilder.GetHandledData("Hotfix");
+
+			handledDataArray.AddRange(new HandledData[]{hdIDate,hdHotfix});
+
+			// Rebuilt on every call. GetRulesAttributeList returns this field, so it holds these
+			// rules only after GetHandledDataList has run.
+			this.rulesList = new ArrayList();
+			// The installation date is optional and typed into a text box. The update is required
+			// and picked from a drop-down list.
+			SysarelRuleAttribute rProcess = new SysarelRuleAttribute(hdIDate, SysarelEditingControlType.TextBox, RuleAttributeBehavior.Optional);
+			SysarelRuleAttribute rTime = new SysarelRuleAttribute(hdHotfix, SysarelEditingControlType.ComboBox, RuleAttributeBehavior.Obligatory);
+			this.rulesList.AddRange(new SysarelRuleAttribute[]{rProcess, rTime});
+
+			return handledDataArray;
+		}
+
+		protected override ArrayList GetRulesAttributeList()
+		{
+			return this.rulesList;
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+
+			//
+			// frmPsToolsHotfixesInformations
+			//
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Text = "frmPsToolsHotfixesInformations";
+		}
+		#endregion
+		#endregion
+		
+	}
+}
