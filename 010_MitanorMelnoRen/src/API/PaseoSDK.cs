@@ -7,7 +7,6 @@ using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.RegistryOps;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.SDK.Exceptions;
 
 namespace Mitanor.MelnoRen.API
 {

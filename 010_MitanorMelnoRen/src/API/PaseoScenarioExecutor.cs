@@ -94,7 +94,7 @@ namespace Mitanor.MelnoRen.API
             ArrayList al = NetworkTools.GetIPAdressList();
             // The first local address is used when there is only one or the edition is Free;
             // otherwise the second is used. An empty list makes al[0] throw.
-            if ((al.Count == 1) || (pe == PaseoEditions.Free))
+            if ((al.Count == 1) || (pe == PaseoEditions.Community))
             {
                 this.command.Header.ScenarioEmitter.IP = al[0].ToString();
             }

@@ -15,6 +15,11 @@ namespace Mitanor.MelnoRen.Cryptography
 		private const int MD5_HASH_SIZE = 47;
 		#endregion
 
+		/// <summary>
+		/// Cipher bytes become text one byte a character, whatever the platform's default code page.
+		/// </summary>
+		private static readonly Encoding CipherTextEncoding = Encoding.GetEncoding(28591);
+
 		#region Constructors
 		private CryptographyManager()
 		{
@@ -145,7 +150,7 @@ namespace Mitanor.MelnoRen.Cryptography
 					break;
 				case CryptographyDisplayMode.DefaultString :
 				default:
-					result = Encoding.Default.GetString(encrypted);
+					result = CipherTextEncoding.GetString(encrypted);
 					break;
 			}
 			
@@ -306,7 +311,7 @@ namespace Mitanor.MelnoRen.Cryptography
 			{
 				case CryptographyDisplayMode.NumericString :
 					plainText = ConvertNumericString(source, CryptographyDisplayMode.NumericString);
-					ms = new MemoryStream(Encoding.Default.GetBytes(plainText));
+					ms = new MemoryStream(CipherTextEncoding.GetBytes(plainText));
 					break;
 				case CryptographyDisplayMode.UnicodeString :
 					plainText = source;
@@ -314,7 +319,7 @@ namespace Mitanor.MelnoRen.Cryptography
 					break;
 				case CryptographyDisplayMode.DefaultString :
 					plainText = source;
-					ms = new MemoryStream(Encoding.Default.GetBytes(plainText));
+					ms = new MemoryStream(CipherTextEncoding.GetBytes(plainText));
 					break;
 			}
 
@@ -366,7 +371,7 @@ namespace Mitanor.MelnoRen.Cryptography
 				case CryptographyDisplayMode.DefaultString :
 				case CryptographyDisplayMode.NumericString :
 				default :
-					return Encoding.Default.GetString(bytes);
+					return CipherTextEncoding.GetString(bytes);
 			}
 		}
 

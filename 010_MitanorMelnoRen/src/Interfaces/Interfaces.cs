@@ -4,11 +4,8 @@ using System.Collections.Generic;
 
 using Mitanor.MelnoRen.Catalog;
 using Mitanor.MelnoRen.Events;
-using Mitanor.MelnoRen.FormsManagement;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.PaseoServices.TreatmentInterfaces;
-using Mitanor.MelnoRen.ResourcesAccess;
 using Mitanor.MelnoRen.SyntaxParser;
 
 namespace Mitanor.MelnoRen.Interfaces

@@ -113,7 +113,7 @@ namespace Mitanor.MelnoRen.PaseoCommunication
             // Etablissement de la connexion
             IPEndPoint ip;
             // Version serveur
-            if (oRegistryManager.ProductEdition != ProductEdition.PaseoStudioPro)
+            if (oRegistryManager.ProductEdition != PaseoEditions.Community)
                 ip = new IPEndPoint(IPAddress.Any, port);
             // Autres versions
             else

@@ -8,18 +8,11 @@ using System.IO;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.Compilers;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.UIObjects;
-using Mitanor.MelnoRen.Designer;
-using Mitanor.MelnoRen.Components;
 using Mitanor.MelnoRen.Events;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.Catalog;
-using Mitanor.MelnoRen.MatchMaker;
 using Mitanor.MelnoRen.RegistryOps;
-using Mitanor.MelnoRen.Wrappers.Design.StatisticalAnalysis;
-using Mitanor.MelnoRen.Wrappers.Design;
 
 namespace Mitanor.MelnoRen.PaseoComponents
 {

@@ -7,7 +7,6 @@ using System.Timers;
 using Mitanor.MelnoRen.Events;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.Observers;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.SyntaxParser;

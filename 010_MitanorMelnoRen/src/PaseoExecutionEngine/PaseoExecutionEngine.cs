@@ -129,7 +129,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
 			
 			// Load Profiles
 			RegistryManager reg = new RegistryManager();
-			if (reg.ProductEdition >= PaseoProductEdition.Enterprise)
+			if (reg.ProductEdition >= PaseoEditions.Enterprise)
 			{
 				string securityFilePath = reg.GetStringValue("Paseo Security Manager","LastSecurityFile",PaseoKeys.Configuration);
 				profiles = SerializationTools.DeserializeProfileManager(securityFilePath);

@@ -114,7 +114,10 @@ namespace Mitanor.MelnoRen.PaseoObjects
         File,
 
         [XmlEnum(Name = "Console")]
-        Console
+        Console,
+
+        [XmlEnum(Name = "Debugger")]
+        Debugger
     }
 
     public enum LogMessageLevel
@@ -219,7 +222,19 @@ namespace Mitanor.MelnoRen.PaseoObjects
         Enterprise,
 
         [XmlEnum(Name = "Sell")]
-        Sell
+        Sell,
+
+        [XmlEnum(Name = "Unknown")]
+        Unknown,
+
+        [XmlEnum(Name = "Minimal")]
+        Minimal,
+
+        [XmlEnum(Name = "DesktopEdition")]
+        DesktopEdition,
+
+        [XmlEnum(Name = "PaseoTest")]
+        PaseoTest
     }
 
     public enum PaseoFileType
@@ -312,7 +327,13 @@ namespace Mitanor.MelnoRen.PaseoObjects
         Complete = 3,
 
         [XmlEnum(Name = "Error")]
-        Error = 4
+        Error = 4,
+
+        [XmlEnum(Name = "Interrupted")]
+        Interrupted = 5,
+
+        [XmlEnum(Name = "Unknown")]
+        Unknown = 6
     }
 
     public enum PaseoSubEditions

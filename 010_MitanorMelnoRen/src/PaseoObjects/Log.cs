@@ -91,6 +91,11 @@ namespace Mitanor.MelnoRen.PaseoObjects
 		/// <summary>
 		/// Every list starts empty, never null, so callers can add items without checking.
 		/// </summary>
+		public Log()
+			:this(string.Empty)
+		{
+		}
+
 		public Log(Guid id)
 			:this(id.ToString())
 		{

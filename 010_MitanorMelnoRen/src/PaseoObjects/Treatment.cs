@@ -4,14 +4,11 @@ using System.Xml;
 using System.Xml.Serialization;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.PaseoXMLData;
-using Mitanor.MelnoRen.PaseoXMLData.PaseoComponent;
 using Mitanor.MelnoRen.Events;
 using System.Xml.Schema;
 using System.Drawing.Design;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.StudioComponents;
 using System.Windows.Forms;
 
 namespace Mitanor.MelnoRen.PaseoObjects

@@ -408,7 +408,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
                     // Assumes any child that reports Error is a Treatment. The cast throws for
                     // other item types.
                     Treatment treatment = (Treatment)si;
-                    if (treatment.Critical > SeverityLevel.Medium)
+                    if (treatment.Critical > PaseoCriticality.Normal)
                     {
                         criticalBreakRequest = true;
                     }

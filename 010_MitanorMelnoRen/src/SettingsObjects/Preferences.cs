@@ -299,7 +299,7 @@ namespace Mitanor.MelnoRen.SettingsObjects {
             string resDir = Path.Combine(RegistryManager.GetPaseoHome(), "resources");
             string categoriesFilePath = Path.Combine(resDir, DEFAULT_CATEGORIES_TEMPLATE_FILE_NAME);
             // validity test
-            if (File.Exists(categoriesFilePath)) {
+            if (System.IO.File.Exists(categoriesFilePath)) {
                 try {
                     cats = SerializationTools.DeserializeCategories(categoriesFilePath);
                 }

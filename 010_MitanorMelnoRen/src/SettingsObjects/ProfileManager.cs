@@ -42,8 +42,6 @@ namespace Mitanor.MelnoRen.SettingsObjects
         private Mitanor.MelnoRen.PaseoObjects.Table publicationList;
         private LicenseInfo license;
 
-        private PaseoRepositoryDataSet database;
-        private Mitanor.MelnoRen.SettingsObjects.PaseoRepositoryDataSetTableAdapters.QueriesTableAdapter storedProcedures;
 
         private PaseoEditions edition;
 
@@ -249,7 +247,7 @@ namespace Mitanor.MelnoRen.SettingsObjects
                     // A file that cannot be deleted is left in place and the loop goes on.
                     try
                     {
-                        File.Delete(fi.FullName);
+                        System.IO.File.Delete(fi.FullName);
                     }
                     catch
                     {

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.MelnoRen.SyntaxParser
@@ -12,9 +12,9 @@ namespace Mitanor.MelnoRen.SyntaxParser
 	public class SysarelValue : Expression
 	{
 		private DateTimeConvertor dtc;
-		protected SysarelTypedObject obj;
+		protected PaseoTypedObject obj;
 
-		public SysarelValue(SysarelTypedObject obj)
+		public SysarelValue(PaseoTypedObject obj)
 		{
 			dtc = new DateTimeConvertor();
 			this.obj = obj;
@@ -28,25 +28,25 @@ namespace Mitanor.MelnoRen.SyntaxParser
 			switch (obj.Type)
 			{
 				// All and Status are treated as text.
-				case SysarelCustomType.All:
-				case SysarelCustomType.Text:
-				case SysarelCustomType.Status:
+				case PaseoCustomType.All:
+				case PaseoCustomType.Text:
+				case PaseoCustomType.Status:
 					type = ExpressionType.String;
 					compatibilityFlag = 62;
 					break;
-				case SysarelCustomType.Boolean:
+				case PaseoCustomType.Boolean:
 					type = ExpressionType.Boolean;
 					compatibilityFlag = 24;
 					break;
-				case SysarelCustomType.Date:
+				case PaseoCustomType.Date:
 					type = ExpressionType.Date;
 					compatibilityFlag = 40;
 					break;
-				case SysarelCustomType.Numeric:
+				case PaseoCustomType.Numeric:
 					type = ExpressionType.Double;
 					compatibilityFlag = 14;
 					break;
-				case SysarelCustomType.Password:
+				case PaseoCustomType.Password:
 					type = ExpressionType.Password;
 					compatibilityFlag = 64;
 					break;
@@ -76,7 +76,7 @@ namespace Mitanor.MelnoRen.SyntaxParser
 				case ExpressionType.String:
 					return new StringValue(obj.Value);
 				case ExpressionType.Date:
-					DateTime d = dtc.ImportFromSysarelDateFormat(obj.Value);
+					DateTime d = dtc.ImportFromPaseoDateFormat(obj.Value);
 					return new DateValue(d);
                 case ExpressionType.Password:
                     return new PasswordValue(obj.Value);

@@ -3,10 +3,10 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Text;
 
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 
-namespace Mitanor.MelnoRen.SysarelExecutionEngine
+namespace Mitanor.MelnoRen.PaseoExecutionEngine
 {
   /// <summary>
   /// classe gérant le suivi du traitement d'un scénario
@@ -30,7 +30,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     private int unknownItems = 0;
     private string lastTextReport = null;
     private string currentTextReport = null;
-    private SysarelStatus currentReport = SysarelStatus.Standby;
+    private PaseoStatus currentReport = PaseoStatus.Standby;
     #endregion
 
     #region Constructors
@@ -107,7 +107,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     /// <summary>
     /// Scenario status
     /// </summary>
-    public SysarelStatus CurrentReport
+    public PaseoStatus CurrentReport
     {
       get
       {
@@ -183,7 +183,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
       }
       // Only the overall state is reset here; the per-state counters keep their last values until
       // BuildReport runs again.
-      currentReport = SysarelStatus.Standby;
+      currentReport = PaseoStatus.Standby;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -209,22 +209,22 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
         sb.Append(ri.ToString());
         switch (ri.ItemState)
         {
-          case SysarelStatus.Standby:
+          case PaseoStatus.Standby:
             standbyItems++;
             break;
-          case SysarelStatus.Running:
+          case PaseoStatus.Running:
             runningItems++;
             break;
-          case SysarelStatus.Complete:
+          case PaseoStatus.Complete:
             completeItems++;
             break;
-          case SysarelStatus.Error:
+          case PaseoStatus.Error:
             errorItems++;
             break;
-          case SysarelStatus.Pause:
+          case PaseoStatus.Pause:
             pauseItems++;
             break;
-          case SysarelStatus.Disable:
+          case PaseoStatus.Disable:
             disableItems++;
             break;
           default:
@@ -239,24 +239,24 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
       // unknown gives 4 != 5.
       if (status.Count != standbyItems + runningItems + completeItems + errorItems + pauseItems + disableItems)
       {
-        currentReport = SysarelStatus.Error;
+        currentReport = PaseoStatus.Error;
       }
       else if (runningItems > 0)
       {
-        currentReport = SysarelStatus.Running;
+        currentReport = PaseoStatus.Running;
       }
       else if (pauseItems > 0)
       {
-        currentReport = SysarelStatus.Pause;
+        currentReport = PaseoStatus.Pause;
       }
       else if (standbyItems == 0)
       {
-        currentReport = SysarelStatus.Complete;
+        currentReport = PaseoStatus.Complete;
       }
       else if (lastTextReport.Equals(currentTextReport))
       {
         //State remains unchanged
-        currentReport = SysarelStatus.Complete;
+        currentReport = PaseoStatus.Complete;
       }
       
     }
@@ -268,9 +268,9 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     public string GetTotalSummary()
     {
       // Each localized text is used as a format string with the count as argument {0}.
-      string total = string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
-      total += ", " + string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
-      total += ", " + string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
+      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
+      total += ", " + string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
+      total += ", " + string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
       return total;
     }
 
@@ -280,7 +280,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     /// <returns>A summary of the number of items Completed</returns>
     public string GetCompletedSummary()
     {
-      string total = string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
+      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
       return total;
     }
 
@@ -290,7 +290,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     /// <returns>A summary of the number of items in error</returns>
     public string GetErrorSummary()
     {
-      string total = string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
+      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
       return total;
     }
 
@@ -300,7 +300,7 @@ namespace Mitanor.MelnoRen.SysarelExecutionEngine
     /// <returns>A summary of the number of items in standby</returns>
     public string GetStandBySummary()
     {
-      string total = string.Format(SysarelRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
+      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
       return total;
     }
 

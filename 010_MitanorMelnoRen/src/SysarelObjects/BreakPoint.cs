@@ -1,4 +1,4 @@
-namespace Mitanor.MelnoRen.SysarelObjects {
+namespace Mitanor.MelnoRen.PaseoObjects {
 
     using System;
     using System.Xml.Serialization;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Xml.Serialization;
 
-namespace Mitanor.MelnoRen.SysarelObjects
+namespace Mitanor.MelnoRen.PaseoObjects
 {
   /// <summary>
   /// Scenario Designer properties

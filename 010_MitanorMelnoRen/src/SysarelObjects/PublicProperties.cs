@@ -1,5 +1,5 @@
 using System;
-namespace Mitanor.MelnoRen.SysarelObjects
+namespace Mitanor.MelnoRen.PaseoObjects
 {
   /// <summary>
   /// All available properties in Sysarel Studio
@@ -76,7 +76,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     /// <param name="value">Value of parameter</param>
     /// <param name="type">Type of parameter</param>
     /// <param name="isPublic">Hide or View parameter in Designer view</param>
-    public static void CreateProperty(PropertyCollection properties, string key, string value, SysarelCustomType type, bool isPublic)
+    public static void CreateProperty(PropertyCollection properties, string key, string value, PaseoCustomType type, bool isPublic)
     {
       // Existing properties are never overwritten; calling a Create method twice keeps the first
       // value, type and visibility.
@@ -94,7 +94,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateHasResultProperty(PropertyCollection properties)
     {
       // Boolean values are stored as lowercase text, so "false" rather than "False".
-      CreateProperty(properties, PublicProperties.PARAM_HASRESULT, Boolean.FalseString.ToLower(), SysarelCustomType.Boolean, true);
+      CreateProperty(properties, PublicProperties.PARAM_HASRESULT, Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, true);
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateEditedProperty(PropertyCollection properties)
     {
       // Created hidden from the designer view.
-      CreateProperty(properties, PublicProperties.PARAM_EDITED, Boolean.FalseString.ToLower(), SysarelCustomType.Boolean, false);
+      CreateProperty(properties, PublicProperties.PARAM_EDITED, Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
     }
 
     /// <summary>
@@ -113,7 +113,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     /// <param name="properties"></param>
     public static void CreateExecutedProperty(PropertyCollection properties)
     {
-      CreateProperty(properties, PublicProperties.PARAM_EXECUTED, Boolean.FalseString.ToLower(), SysarelCustomType.Boolean, false);
+      CreateProperty(properties, PublicProperties.PARAM_EXECUTED, Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
     }
 
     /// <summary>
@@ -123,7 +123,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateExecutionConditionProperty(PropertyCollection properties)
     {
       // Empty text means no condition has been entered yet.
-      CreateProperty(properties, PublicProperties.PARAM_EXECUTION_CONDITION, string.Empty, SysarelCustomType.Text, false);
+      CreateProperty(properties, PublicProperties.PARAM_EXECUTION_CONDITION, string.Empty, PaseoCustomType.Text, false);
     }
 
     /// <summary>
@@ -133,8 +133,8 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateExecutionDateProperties(PropertyCollection properties)
     {
       // Both dates start empty and are public; a later Update call fills them.
-      CreateProperty(properties, PublicProperties.PARAM_EXE_START, string.Empty, SysarelCustomType.Date, true);
-      CreateProperty(properties, PublicProperties.PARAM_EXE_END, string.Empty, SysarelCustomType.Date, true);
+      CreateProperty(properties, PublicProperties.PARAM_EXE_START, string.Empty, PaseoCustomType.Date, true);
+      CreateProperty(properties, PublicProperties.PARAM_EXE_END, string.Empty, PaseoCustomType.Date, true);
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateIterationProperty(PropertyCollection properties)
     {
       // Numeric values are stored as strings; the loop counter starts at "0".
-      CreateProperty(properties, PublicProperties.PARAM_ITERATION, "0", SysarelCustomType.Numeric, true);
+      CreateProperty(properties, PublicProperties.PARAM_ITERATION, "0", PaseoCustomType.Numeric, true);
     }
 
     /// <summary>
@@ -154,8 +154,8 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateReturnProperties(PropertyCollection properties)
     {
       // Return code starts at "0" with an empty message.
-      CreateProperty(properties, PublicProperties.PARAM_ERR_CODE, "0", SysarelCustomType.Numeric, true);
-      CreateProperty(properties, PublicProperties.PARAM_ERR_MSG, string.Empty, SysarelCustomType.Text, true);
+      CreateProperty(properties, PublicProperties.PARAM_ERR_CODE, "0", PaseoCustomType.Numeric, true);
+      CreateProperty(properties, PublicProperties.PARAM_ERR_MSG, string.Empty, PaseoCustomType.Text, true);
     }
 
     /// <summary>
@@ -165,7 +165,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void CreateStatusProperty(PropertyCollection properties)
     {
       // Stored as the enum name text, matching what Synchronize writes.
-      CreateProperty(properties, PublicProperties.PARAM_STATUS, SysarelStatus.Standby.ToString(), SysarelCustomType.Status, true);
+      CreateProperty(properties, PublicProperties.PARAM_STATUS, PaseoStatus.Standby.ToString(), PaseoCustomType.Status, true);
     }
 
     /// <summary>
@@ -174,7 +174,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     /// <param name="properties"></param>
     public static void CreateTimedOutProperty(PropertyCollection properties)
     {
-      CreateProperty(properties, PublicProperties.PARAM_TIMEOUT, Boolean.FalseString.ToLower(), SysarelCustomType.Boolean, true);
+      CreateProperty(properties, PublicProperties.PARAM_TIMEOUT, Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, true);
     }
 
     /// <summary>
@@ -249,8 +249,8 @@ namespace Mitanor.MelnoRen.SysarelObjects
     public static void UpdateReturnProperties(PropertyCollection properties)
     {
       // Unlike CreateReturnProperties, this overwrites existing values back to "0" and empty.
-      UpdateProperty(properties, PARAM_ERR_CODE, "0", SysarelCustomType.Numeric, true);
-      UpdateProperty(properties, PARAM_ERR_MSG, string.Empty, SysarelCustomType.Text, true);
+      UpdateProperty(properties, PARAM_ERR_CODE, "0", PaseoCustomType.Numeric, true);
+      UpdateProperty(properties, PARAM_ERR_MSG, string.Empty, PaseoCustomType.Text, true);
     }
 
     /// <summary>
@@ -259,7 +259,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     /// <param name="properties">Collection de propriété</param>
     /// <param name="propertyName">Nom de la propriété à mettre à jour</param>
     /// <param name="propertyValue">Valeur de la propriété à mettre à jour</param>
-    public static void UpdateProperty(PropertyCollection properties, string propertyName, string propertyValue, SysarelCustomType type, bool isPublic)
+    public static void UpdateProperty(PropertyCollection properties, string propertyName, string propertyValue, PaseoCustomType type, bool isPublic)
     {
       // If the property exists, value, type and visibility are all replaced; otherwise it is
       // added.

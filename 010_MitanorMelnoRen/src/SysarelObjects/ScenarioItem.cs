@@ -4,15 +4,15 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.SysarelComponents;
+using Mitanor.MelnoRen.PaseoComponents;
 
-namespace Mitanor.MelnoRen.SysarelObjects
+namespace Mitanor.MelnoRen.PaseoObjects
 {
   /// <summary>
   /// Base class for items in Sysarel Studio
   /// </summary>
   [Serializable]
-  public abstract class ScenarioItem : ISysarelComponent, IStatusObservable, ICloneable
+  public abstract class ScenarioItem : IPaseoComponent, IStatusObservable, ICloneable
   {
     #region Fields
     /// <summary>Name</summary>
@@ -24,7 +24,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     /// <summary>Condition</summary>
     protected Condition condition;
     /// <summary>Status</summary>
-    protected SysarelStatus status;
+    protected PaseoStatus status;
     /// <summary>Graphical object</summary>
     protected GFX gfx;
     /// <summary>Properties collection</summary>
@@ -115,7 +115,7 @@ namespace Mitanor.MelnoRen.SysarelObjects
     }
     /// <summary>Status</summary>
     [XmlAttribute("Status")]
-    public SysarelStatus Status
+    public PaseoStatus Status
     {
       get { return status; }
       set { status = value; }
@@ -280,10 +280,10 @@ namespace Mitanor.MelnoRen.SysarelObjects
     }
     #endregion
 
-    #region ISysarelComponent Members
+    #region IPaseoComponent Members
 
     /// <summary>
-    /// ISysarelComponent Implementation: Run the Treatment
+    /// IPaseoComponent Implementation: Run the Treatment
     /// </summary>
     public abstract void Run();
     #endregion

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Text.RegularExpressions;
 using Mitanor.MelnoRen.Events;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.SyntaxParser;
 
 namespace Mitanor.MelnoRen.ToolBox
@@ -56,9 +56,9 @@ namespace Mitanor.MelnoRen.ToolBox
 			if(expression == null)
 				throw new ApplicationException("Le moteur d'expression régulière a reçu une entrée nulle a analyser. Cela provient probablement d'une erreur XML.");
 
-			SysarelRegexObjects regExObjects = new SysarelRegexObjects();
+			PaseoRegexObjects regExObjects = new PaseoRegexObjects();
 
-			for(Match m = regExObjects.SysarelVariable.Match(expression); m.Success; m = m.NextMatch())
+			for(Match m = regExObjects.PaseoVariable.Match(expression); m.Success; m = m.NextMatch())
 			{
 				// Keeps first-seen order and drops repeats, so a variable used three times appears
 				// once.
@@ -89,7 +89,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
 			// Finish links are removed before success and error links are searched, so text
 			// already taken by one model cannot be matched again by a later one.
-			Match m = SysarelRegexObjects.LinkFinish.Match(copyFormula);
+			Match m = PaseoRegexObjects.LinkFinish.Match(copyFormula);
 
 			while(m.Success)
 			{
@@ -98,27 +98,27 @@ namespace Mitanor.MelnoRen.ToolBox
 				// Replace removes every identical occurrence, not just this match, so repeated
 				// identical links are counted once.
 				copyFormula = copyFormula.Replace(m.ToString(), string.Empty);
-				m = SysarelRegexObjects.LinkFinish.Match(copyFormula);
+				m = PaseoRegexObjects.LinkFinish.Match(copyFormula);
 			}
 
-			m = SysarelRegexObjects.LinkSuccess.Match(copyFormula);
+			m = PaseoRegexObjects.LinkSuccess.Match(copyFormula);
 
 			while(m.Success)
 			{
 				ExtractLink(m, LinkModelType.Success, ref ht);
 
 				copyFormula = copyFormula.Replace(m.ToString(), string.Empty);
-				m = SysarelRegexObjects.LinkSuccess.Match(copyFormula);
+				m = PaseoRegexObjects.LinkSuccess.Match(copyFormula);
 			}
 
-			m = SysarelRegexObjects.LinkError.Match(copyFormula);
+			m = PaseoRegexObjects.LinkError.Match(copyFormula);
 
 			while(m.Success)
 			{
 				ExtractLink(m, LinkModelType.Error, ref ht);
 
 				copyFormula = copyFormula.Replace(m.ToString(), string.Empty);
-				m = SysarelRegexObjects.LinkError.Match(copyFormula);
+				m = PaseoRegexObjects.LinkError.Match(copyFormula);
 			}
 
 			return ht;
@@ -166,12 +166,12 @@ namespace Mitanor.MelnoRen.ToolBox
 			}
 		}
 
-		public static bool IsValidFormula(string expression, SysarelCommand command)
+		public static bool IsValidFormula(string expression, PaseoCommand command)
 		{
 			return IsValidFormula(expression, command.Scenario);
 		}
 
-		public static bool IsValidFormula(Condition condition, SysarelCommand command)
+		public static bool IsValidFormula(Condition condition, PaseoCommand command)
 		{
 			return IsValidFormula(condition.Formula, command);
 		}

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.ToolBox
 {

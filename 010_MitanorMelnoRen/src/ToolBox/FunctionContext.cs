@@ -1,6 +1,6 @@
 using System;
 using Mitanor.MelnoRen.Ressources;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.ToolBox
 {
@@ -15,7 +15,7 @@ namespace Mitanor.MelnoRen.ToolBox
         private FunctionGroup group;
         private System.Collections.ArrayList signatures;
 
-        SysarelRessourcesManager resMgr;
+        PaseoRessourcesManager resMgr;
 
         public string Name { get { return name; } }
         public FunctionGroup Group { get { return group; } set { group = value; } }
@@ -28,7 +28,7 @@ namespace Mitanor.MelnoRen.ToolBox
             // Defaults to System; the three-argument constructor overrides it.
             group = FunctionGroup.System;
             signatures = new System.Collections.ArrayList();
-            resMgr = new SysarelRessourcesManager();
+            resMgr = new PaseoRessourcesManager();
             // Help text is looked up once, by the resource key "Formula.Help." followed by the
             // name, e.g. "Formula.Help.Round".
             helpText = resMgr.GetRessource(String.Format("Formula.Help.{0}", this.name));
@@ -42,7 +42,7 @@ namespace Mitanor.MelnoRen.ToolBox
             signature.HelpText = helpText;
         }
 
-        public void AddSignature(SysarelCustomType returnType, string text, int paramsNumber)
+        public void AddSignature(PaseoCustomType returnType, string text, int paramsNumber)
         {
             Signature newSignature = new Signature(text, returnType, paramsNumber);
             signatures.Add(newSignature);

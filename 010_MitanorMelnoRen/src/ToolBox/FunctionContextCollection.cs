@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.ToolBox	
 {
@@ -53,7 +53,7 @@ namespace Mitanor.MelnoRen.ToolBox
             // Overloaded functions register the longer form first; it receives the help text
             // through the constructor, the shorter form through AddSignature.
             FunctionContext nLog = new FunctionContext("Log", FunctionGroup.Math, new Signature("$Log(double value, int newBase)", 2));
-            nLog.AddSignature(SysarelCustomType.Numeric, "$Log(double value)", 1);
+            nLog.AddSignature(PaseoCustomType.Numeric, "$Log(double value)", 1);
             functionList.Add("log", nLog);
 
             // Maximum and Minimum
@@ -65,7 +65,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
             // Round
             FunctionContext fncRound = new FunctionContext("Round", FunctionGroup.Math, new Signature("$Round(double value, int digits)", 2));
-            fncRound.AddSignature(SysarelCustomType.Numeric, "$Round(double value)", 1);
+            fncRound.AddSignature(PaseoCustomType.Numeric, "$Round(double value)", 1);
             functionList.Add("round", fncRound);
 
             // Mathematical constant
@@ -75,90 +75,90 @@ namespace Mitanor.MelnoRen.ToolBox
             // FONCTIONS DATE
 
             // Date retrieval
-            functionList.Add("now", new FunctionContext("Now", FunctionGroup.Date, new Signature("$now()", SysarelCustomType.Date, 0)));
-            functionList.Add("today", new FunctionContext("Today", FunctionGroup.Date, new Signature("$Today()", SysarelCustomType.Date, 0)));
+            functionList.Add("now", new FunctionContext("Now", FunctionGroup.Date, new Signature("$now()", PaseoCustomType.Date, 0)));
+            functionList.Add("today", new FunctionContext("Today", FunctionGroup.Date, new Signature("$Today()", PaseoCustomType.Date, 0)));
 
-            functionList.Add("year", new FunctionContext("Year", FunctionGroup.Date, new Signature("$Year()", SysarelCustomType.Numeric, 0)));
-            functionList.Add("month", new FunctionContext("Month", FunctionGroup.Date, new Signature("$Month()", SysarelCustomType.Numeric, 0)));
-            functionList.Add("day", new FunctionContext("Day", FunctionGroup.Date, new Signature("$Day()", SysarelCustomType.Numeric, 0)));
+            functionList.Add("year", new FunctionContext("Year", FunctionGroup.Date, new Signature("$Year()", PaseoCustomType.Numeric, 0)));
+            functionList.Add("month", new FunctionContext("Month", FunctionGroup.Date, new Signature("$Month()", PaseoCustomType.Numeric, 0)));
+            functionList.Add("day", new FunctionContext("Day", FunctionGroup.Date, new Signature("$Day()", PaseoCustomType.Numeric, 0)));
 
-            functionList.Add("time", new FunctionContext("Time", FunctionGroup.Date, new Signature("$Time()", SysarelCustomType.Date, 0)));
-            functionList.Add("hours", new FunctionContext("Hours", FunctionGroup.Date, new Signature("$Hours()", SysarelCustomType.Numeric, 0)));
-            functionList.Add("minutes", new FunctionContext("Minutes", FunctionGroup.Date, new Signature("$Minutes()", SysarelCustomType.Numeric, 0)));
-            functionList.Add("seconds", new FunctionContext("Seconds", FunctionGroup.Date, new Signature("$Seconds()", SysarelCustomType.Numeric, 0)));
-            functionList.Add("miliseconds", new FunctionContext("Miliseconds", FunctionGroup.Date, new Signature("$Miliseconds()", SysarelCustomType.Numeric, 0)));
+            functionList.Add("time", new FunctionContext("Time", FunctionGroup.Date, new Signature("$Time()", PaseoCustomType.Date, 0)));
+            functionList.Add("hours", new FunctionContext("Hours", FunctionGroup.Date, new Signature("$Hours()", PaseoCustomType.Numeric, 0)));
+            functionList.Add("minutes", new FunctionContext("Minutes", FunctionGroup.Date, new Signature("$Minutes()", PaseoCustomType.Numeric, 0)));
+            functionList.Add("seconds", new FunctionContext("Seconds", FunctionGroup.Date, new Signature("$Seconds()", PaseoCustomType.Numeric, 0)));
+            functionList.Add("miliseconds", new FunctionContext("Miliseconds", FunctionGroup.Date, new Signature("$Miliseconds()", PaseoCustomType.Numeric, 0)));
 
-            functionList.Add("dayofweek", new FunctionContext("DayOfWeek", FunctionGroup.Date, new Signature("$DayOfWeek()", SysarelCustomType.Text, 0)));
-            functionList.Add("dayofyear", new FunctionContext("DayOfYear", FunctionGroup.Date, new Signature("$DayOfYear()", SysarelCustomType.Numeric, 0)));
+            functionList.Add("dayofweek", new FunctionContext("DayOfWeek", FunctionGroup.Date, new Signature("$DayOfWeek()", PaseoCustomType.Text, 0)));
+            functionList.Add("dayofyear", new FunctionContext("DayOfYear", FunctionGroup.Date, new Signature("$DayOfYear()", PaseoCustomType.Numeric, 0)));
 
-            functionList.Add("mindate", new FunctionContext("MinDate", FunctionGroup.Date, new Signature("$MinDate()", SysarelCustomType.Date, 0)));
-            functionList.Add("maxdate", new FunctionContext("MaxDate", FunctionGroup.Date, new Signature("$MaxDate()", SysarelCustomType.Date, 0)));
+            functionList.Add("mindate", new FunctionContext("MinDate", FunctionGroup.Date, new Signature("$MinDate()", PaseoCustomType.Date, 0)));
+            functionList.Add("maxdate", new FunctionContext("MaxDate", FunctionGroup.Date, new Signature("$MaxDate()", PaseoCustomType.Date, 0)));
 
-            functionList.Add("monthname", new FunctionContext("MonthName", FunctionGroup.Date, new Signature("$MonthName(int monthNumber)", SysarelCustomType.Text, 1)));
-            functionList.Add("dayname", new FunctionContext("DayName", FunctionGroup.Date, new Signature("$DayName(int yearNumber, int monthNumber, int dayNumber)", SysarelCustomType.Text, 3)));
-            functionList.Add("fmtdate", new FunctionContext("FmtDate", FunctionGroup.Date, new Signature("$FmtDate(datetime date, string formatString)", SysarelCustomType.Date, 2)));
+            functionList.Add("monthname", new FunctionContext("MonthName", FunctionGroup.Date, new Signature("$MonthName(int monthNumber)", PaseoCustomType.Text, 1)));
+            functionList.Add("dayname", new FunctionContext("DayName", FunctionGroup.Date, new Signature("$DayName(int yearNumber, int monthNumber, int dayNumber)", PaseoCustomType.Text, 3)));
+            functionList.Add("fmtdate", new FunctionContext("FmtDate", FunctionGroup.Date, new Signature("$FmtDate(datetime date, string formatString)", PaseoCustomType.Date, 2)));
 
             // Date mathematics
-            FunctionContext nAddDays = new FunctionContext("AddDays", FunctionGroup.Date, new Signature("$AddDays(datetime date, int daysToAdd)", SysarelCustomType.Date, 2));
-            nAddDays.AddSignature(SysarelCustomType.Date, "$AddDays(int daysToAdd)", 1);
+            FunctionContext nAddDays = new FunctionContext("AddDays", FunctionGroup.Date, new Signature("$AddDays(datetime date, int daysToAdd)", PaseoCustomType.Date, 2));
+            nAddDays.AddSignature(PaseoCustomType.Date, "$AddDays(int daysToAdd)", 1);
             functionList.Add("adddays", nAddDays);
-            FunctionContext nAddMonths = new FunctionContext("AddMonths", FunctionGroup.Date, new Signature("$AddMonths(datetime date, int monthsToAdd)", SysarelCustomType.Date, 2));
-            nAddMonths.AddSignature(SysarelCustomType.Date, "$AddMonths(int monthsToAdd)", 1);
+            FunctionContext nAddMonths = new FunctionContext("AddMonths", FunctionGroup.Date, new Signature("$AddMonths(datetime date, int monthsToAdd)", PaseoCustomType.Date, 2));
+            nAddMonths.AddSignature(PaseoCustomType.Date, "$AddMonths(int monthsToAdd)", 1);
             functionList.Add("addmonths", nAddMonths);
-            FunctionContext nAddYears = new FunctionContext("AddYears", FunctionGroup.Date, new Signature("$AddYears(datetime date, int yearsToAdd)", SysarelCustomType.Date, 2));
-            nAddYears.AddSignature(SysarelCustomType.Date, "$AddYears(int yearsToAdd)", 1);
+            FunctionContext nAddYears = new FunctionContext("AddYears", FunctionGroup.Date, new Signature("$AddYears(datetime date, int yearsToAdd)", PaseoCustomType.Date, 2));
+            nAddYears.AddSignature(PaseoCustomType.Date, "$AddYears(int yearsToAdd)", 1);
             functionList.Add("addyears", nAddYears);
-            FunctionContext nAddHours = new FunctionContext("AddHours", FunctionGroup.Date, new Signature("$AddHours(datetime date, int hoursToAdd)", SysarelCustomType.Date, 2));
-            nAddHours.AddSignature(SysarelCustomType.Date, "$AddHours(int hoursToAdd)", 1);
+            FunctionContext nAddHours = new FunctionContext("AddHours", FunctionGroup.Date, new Signature("$AddHours(datetime date, int hoursToAdd)", PaseoCustomType.Date, 2));
+            nAddHours.AddSignature(PaseoCustomType.Date, "$AddHours(int hoursToAdd)", 1);
             functionList.Add("addhours", nAddHours);
-            FunctionContext nAddMinutes = new FunctionContext("AddMinutes", FunctionGroup.Date, new Signature("$AddMinutes(datetime date, int minutesToAdd)", SysarelCustomType.Date, 2));
-            nAddMinutes.AddSignature(SysarelCustomType.Date, "$AddMinutes(int minutesToAdd)", 1);
+            FunctionContext nAddMinutes = new FunctionContext("AddMinutes", FunctionGroup.Date, new Signature("$AddMinutes(datetime date, int minutesToAdd)", PaseoCustomType.Date, 2));
+            nAddMinutes.AddSignature(PaseoCustomType.Date, "$AddMinutes(int minutesToAdd)", 1);
             functionList.Add("addminutes", nAddMinutes);
-            FunctionContext nAddSeconds = new FunctionContext("AddSeconds", FunctionGroup.Date, new Signature("$AddSeconds(datetime date, int secondsToAdd)", SysarelCustomType.Date, 2));
-            nAddSeconds.AddSignature(SysarelCustomType.Date, "$AddSeconds(int secondsToAdd)", 1);
+            FunctionContext nAddSeconds = new FunctionContext("AddSeconds", FunctionGroup.Date, new Signature("$AddSeconds(datetime date, int secondsToAdd)", PaseoCustomType.Date, 2));
+            nAddSeconds.AddSignature(PaseoCustomType.Date, "$AddSeconds(int secondsToAdd)", 1);
             functionList.Add("addseconds", nAddSeconds);
 
             // Fonctions de CONVERSION
 
-            functionList.Add("evaluate", new FunctionContext("Evaluate", FunctionGroup.System, new Signature("$Evaluate(string expression)", SysarelCustomType.Text, 1)));
+            functionList.Add("evaluate", new FunctionContext("Evaluate", FunctionGroup.System, new Signature("$Evaluate(string expression)", PaseoCustomType.Text, 1)));
 
-            functionList.Add("cdbl", new FunctionContext("cDbl", FunctionGroup.Convert, new Signature("$cDbl(string value)", SysarelCustomType.Numeric, 1)));
-            functionList.Add("cint", new FunctionContext("cInt", FunctionGroup.Convert, new Signature("$cInt(string value)", SysarelCustomType.Numeric, 1)));
-            functionList.Add("clong", new FunctionContext("cLong", FunctionGroup.Convert, new Signature("$cLong(string value)", SysarelCustomType.Numeric, 1)));
-            functionList.Add("cuint", new FunctionContext("cUInt", FunctionGroup.Convert, new Signature("$cUInt(string value)", SysarelCustomType.Numeric, 1)));
-            functionList.Add("culong", new FunctionContext("cULong", FunctionGroup.Convert, new Signature("$cULong(string value)", SysarelCustomType.Numeric, 1)));
+            functionList.Add("cdbl", new FunctionContext("cDbl", FunctionGroup.Convert, new Signature("$cDbl(string value)", PaseoCustomType.Numeric, 1)));
+            functionList.Add("cint", new FunctionContext("cInt", FunctionGroup.Convert, new Signature("$cInt(string value)", PaseoCustomType.Numeric, 1)));
+            functionList.Add("clong", new FunctionContext("cLong", FunctionGroup.Convert, new Signature("$cLong(string value)", PaseoCustomType.Numeric, 1)));
+            functionList.Add("cuint", new FunctionContext("cUInt", FunctionGroup.Convert, new Signature("$cUInt(string value)", PaseoCustomType.Numeric, 1)));
+            functionList.Add("culong", new FunctionContext("cULong", FunctionGroup.Convert, new Signature("$cULong(string value)", PaseoCustomType.Numeric, 1)));
 
-            functionList.Add("cdatetime", new FunctionContext("cDateTime", FunctionGroup.Convert, new Signature("$cDateTime(string value)", SysarelCustomType.Date, 1)));
-            functionList.Add("coadate", new FunctionContext("cOADate", FunctionGroup.Convert, new Signature("$cOADate(string value)", SysarelCustomType.Date, 1)));
+            functionList.Add("cdatetime", new FunctionContext("cDateTime", FunctionGroup.Convert, new Signature("$cDateTime(string value)", PaseoCustomType.Date, 1)));
+            functionList.Add("coadate", new FunctionContext("cOADate", FunctionGroup.Convert, new Signature("$cOADate(string value)", PaseoCustomType.Date, 1)));
 
-            functionList.Add("cstr", new FunctionContext("cStr", FunctionGroup.Convert, new Signature("$cStr(double value)", SysarelCustomType.Text, 1)));
+            functionList.Add("cstr", new FunctionContext("cStr", FunctionGroup.Convert, new Signature("$cStr(double value)", PaseoCustomType.Text, 1)));
 
             // Fonctions de Texte
 
-            functionList.Add("substring", new FunctionContext("SubString", FunctionGroup.Text, new Signature("$SubString(string input, int startIndex, int length)", SysarelCustomType.Text, 3)));
-            functionList.Add("left", new FunctionContext("Left", FunctionGroup.Text, new Signature("$Left(string input, int length)", SysarelCustomType.Text, 2)));
-            functionList.Add("right", new FunctionContext("Right", FunctionGroup.Text, new Signature("$Right(string input, int startIndex)", SysarelCustomType.Text, 2)));
-            functionList.Add("trim", new FunctionContext("Trim", FunctionGroup.Text, new Signature("$Trim(string input)", SysarelCustomType.Text, 1)));
-            functionList.Add("ltrim", new FunctionContext("lTrim", FunctionGroup.Text, new Signature("$lTrim(string input)", SysarelCustomType.Text, 1)));
-            functionList.Add("rtrim", new FunctionContext("rTrim", FunctionGroup.Text, new Signature("$rTrim(string input)", SysarelCustomType.Text, 1)));
-            functionList.Add("chr", new FunctionContext("Chr", FunctionGroup.Text, new Signature("$Chr(byte value)", SysarelCustomType.Text, 1)));
-            functionList.Add("ascii", new FunctionContext("Ascii", FunctionGroup.Text, new Signature("$Ascii(char value)", SysarelCustomType.Numeric, 1)));
+            functionList.Add("substring", new FunctionContext("SubString", FunctionGroup.Text, new Signature("$SubString(string input, int startIndex, int length)", PaseoCustomType.Text, 3)));
+            functionList.Add("left", new FunctionContext("Left", FunctionGroup.Text, new Signature("$Left(string input, int length)", PaseoCustomType.Text, 2)));
+            functionList.Add("right", new FunctionContext("Right", FunctionGroup.Text, new Signature("$Right(string input, int startIndex)", PaseoCustomType.Text, 2)));
+            functionList.Add("trim", new FunctionContext("Trim", FunctionGroup.Text, new Signature("$Trim(string input)", PaseoCustomType.Text, 1)));
+            functionList.Add("ltrim", new FunctionContext("lTrim", FunctionGroup.Text, new Signature("$lTrim(string input)", PaseoCustomType.Text, 1)));
+            functionList.Add("rtrim", new FunctionContext("rTrim", FunctionGroup.Text, new Signature("$rTrim(string input)", PaseoCustomType.Text, 1)));
+            functionList.Add("chr", new FunctionContext("Chr", FunctionGroup.Text, new Signature("$Chr(byte value)", PaseoCustomType.Text, 1)));
+            functionList.Add("ascii", new FunctionContext("Ascii", FunctionGroup.Text, new Signature("$Ascii(char value)", PaseoCustomType.Numeric, 1)));
             
-            FunctionContext nIndexOf = new FunctionContext("IndexOf", FunctionGroup.Text, new Signature("$IndexOf(string input, string stringToFind, int startIndex)", SysarelCustomType.Numeric, 3));
-            nIndexOf.AddSignature(SysarelCustomType.Numeric, "$IndexOf(string input, string stringToFind)", 2);
+            FunctionContext nIndexOf = new FunctionContext("IndexOf", FunctionGroup.Text, new Signature("$IndexOf(string input, string stringToFind, int startIndex)", PaseoCustomType.Numeric, 3));
+            nIndexOf.AddSignature(PaseoCustomType.Numeric, "$IndexOf(string input, string stringToFind)", 2);
             functionList.Add("indexof", nIndexOf);
             
-            functionList.Add("ucase", new FunctionContext("Ucase", FunctionGroup.Text, new Signature("$Ucase(string input)", SysarelCustomType.Text, 1)));
-            functionList.Add("lcase", new FunctionContext("Lcase", FunctionGroup.Text, new Signature("$Lcase(string input)", SysarelCustomType.Text, 1)));
-            functionList.Add("replace", new FunctionContext("Replace", FunctionGroup.Text, new Signature("$Replace(string input, string stringToFind, string replaceString)", SysarelCustomType.Text, 3)));
-            functionList.Add("length", new FunctionContext("Length", FunctionGroup.Text, new Signature("$Length(string input)", SysarelCustomType.Numeric, 1)));
+            functionList.Add("ucase", new FunctionContext("Ucase", FunctionGroup.Text, new Signature("$Ucase(string input)", PaseoCustomType.Text, 1)));
+            functionList.Add("lcase", new FunctionContext("Lcase", FunctionGroup.Text, new Signature("$Lcase(string input)", PaseoCustomType.Text, 1)));
+            functionList.Add("replace", new FunctionContext("Replace", FunctionGroup.Text, new Signature("$Replace(string input, string stringToFind, string replaceString)", PaseoCustomType.Text, 3)));
+            functionList.Add("length", new FunctionContext("Length", FunctionGroup.Text, new Signature("$Length(string input)", PaseoCustomType.Numeric, 1)));
 
             // Fonctions Système
 
-            functionList.Add("iif", new FunctionContext("Iif", FunctionGroup.System, new Signature("$Iif(string condition, string ValueIfTrue, string ValueIfFalse)", SysarelCustomType.All, 3)));
+            functionList.Add("iif", new FunctionContext("Iif", FunctionGroup.System, new Signature("$Iif(string condition, string ValueIfTrue, string ValueIfFalse)", PaseoCustomType.All, 3)));
 
-            functionList.Add("gettablesize", new FunctionContext("GetTableSize", FunctionGroup.System, new Signature("$GetTableSize(string TableName)", SysarelCustomType.Numeric, 1)));
-            functionList.Add("gettablelastindex", new FunctionContext("GetTableLastIndex", FunctionGroup.System, new Signature("$GetTableLastIndex(string TableName)", SysarelCustomType.Numeric, 1)));
+            functionList.Add("gettablesize", new FunctionContext("GetTableSize", FunctionGroup.System, new Signature("$GetTableSize(string TableName)", PaseoCustomType.Numeric, 1)));
+            functionList.Add("gettablelastindex", new FunctionContext("GetTableLastIndex", FunctionGroup.System, new Signature("$GetTableLastIndex(string TableName)", PaseoCustomType.Numeric, 1)));
         }
 
         #endregion Initialize Functions Set

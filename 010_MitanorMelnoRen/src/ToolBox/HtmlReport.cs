@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.IO;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 
 namespace Mitanor.MelnoRen.ToolBox
@@ -45,7 +45,7 @@ namespace Mitanor.MelnoRen.ToolBox
     /// <summary>
     /// Gestionnaire de ressources
     /// </summary>
-    protected SysarelRessourcesManager resMgr;
+    protected PaseoRessourcesManager resMgr;
     /// <summary>
     /// Fichiers temporaires créés pour les images
     /// </summary>
@@ -77,7 +77,7 @@ namespace Mitanor.MelnoRen.ToolBox
       htmlContent = partialContent;
       // Each report gets its own resource manager, which Dispose releases by clearing the
       // reference.
-      resMgr = new SysarelRessourcesManager();
+      resMgr = new PaseoRessourcesManager();
     }
 
     /// <summary>
@@ -644,9 +644,9 @@ namespace Mitanor.MelnoRen.ToolBox
         // clears the list anyway.
         foreach (string tempPath in tempFilePaths)
         {
-          if (File.Exists(tempPath))
+          if (System.IO.File.Exists(tempPath))
           {
-            File.Delete(tempPath);
+            System.IO.File.Delete(tempPath);
           }
         }
       }

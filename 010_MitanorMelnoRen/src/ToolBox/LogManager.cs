@@ -188,6 +188,9 @@ namespace Mitanor.MelnoRen.ToolBox
                                 Console.WriteLine(eventMessage);
                             }
                         break;
+                    case LogMedia.Debugger:
+                        System.Diagnostics.Debug.WriteLine(eventMessage);
+                        break;
                     default:
                         break;
                 }

@@ -8,7 +8,6 @@ using Mitanor.MelnoRen.XML;
 using Mitanor.MelnoRen.PaseoCommunication;
 using Mitanor.MelnoRen.Cryptography;
 using Mitanor.MelnoRen.Ressources;
-using Mitanor.MelnoRen.PaseoEventManagment;
 using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.ToolBox

@@ -12,7 +12,7 @@ namespace Mitanor.MelnoRen.ToolBox
 		public const string DEFAULT_FORMAT = "##0.0#";
 
 		private string format;
-		private SysarelCulture culture;
+		private PaseoCulture culture;
 		private string decimalSeparator;
 
 		public string FormatString
@@ -20,7 +20,7 @@ namespace Mitanor.MelnoRen.ToolBox
 			get { return format; }
 			set { format = value; }
 		}
-		public SysarelCulture Culture
+		public PaseoCulture Culture
 		{
 			get { return culture; }
 			set { culture = value; }
@@ -43,7 +43,7 @@ namespace Mitanor.MelnoRen.ToolBox
 		public NumericConvertor(string numericFormat)
 		{
 			this.format = numericFormat;
-			this.culture = SysarelCulture.None;
+			this.culture = PaseoCulture.None;
 			this.decimalSeparator = ".";
 		}
 
@@ -153,15 +153,15 @@ namespace Mitanor.MelnoRen.ToolBox
 		/// Unknown cultures, including None, fall back to the invariant culture. With "##0.0#",
 		/// 1234.5 gives "1234,5" in French and "1234.5" in invariant.
 		/// </summary>
-		public string FormatNumber(double numberToFormat, SysarelCulture culture)
+		public string FormatNumber(double numberToFormat, PaseoCulture culture)
 		{
 			switch (culture)
 			{
-				case SysarelCulture.French:
+				case PaseoCulture.French:
 					return numberToFormat.ToString(format,CultureInfo.GetCultureInfo("fr-FR"));
-				case SysarelCulture.English:
+				case PaseoCulture.English:
 					return numberToFormat.ToString(format, CultureInfo.GetCultureInfo("en-GB"));
-				case SysarelCulture.American:
+				case PaseoCulture.American:
 					return numberToFormat.ToString(format, CultureInfo.GetCultureInfo("en-US"));
 				default:
 					break;

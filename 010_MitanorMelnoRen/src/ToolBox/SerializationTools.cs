@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.SettingsObjects;
 using Mitanor.MelnoRen.Catalog;
 
@@ -25,58 +25,58 @@ namespace Mitanor.MelnoRen.ToolBox
 		private SerializationTools() {}
 
 		#region Serializer Creation
-		private static XmlSerializer GetSysarelSerializer (SysarelObjectType type)
+		private static XmlSerializer GetSysarelSerializer (PaseoObjectType type)
 		{
 			XmlSerializer returnValue = null;
 
 			switch ( type )
 			{
-				case SysarelObjectType.Header:
+				case PaseoObjectType.Header:
                     returnValue = new XmlSerializer(typeof(Header));
 					break;
-				case SysarelObjectType.Scenario:
+				case PaseoObjectType.Scenario:
                     returnValue = new XmlSerializer(typeof(Scenario));
 					break;
-				case SysarelObjectType.Treatment:
+				case PaseoObjectType.Treatment:
                     returnValue = new XmlSerializer(typeof(Treatment));
 					break;
-                case SysarelObjectType.Loop:
+                case PaseoObjectType.Loop:
 					returnValue = new XmlSerializer( typeof( Loop ) );
                     break;
-                case SysarelObjectType.Note:
+                case PaseoObjectType.Note:
 					returnValue = new XmlSerializer( typeof( Note ) );
                     break;
-                case SysarelObjectType.Footer:
+                case PaseoObjectType.Footer:
                     returnValue = new XmlSerializer(typeof(Footer));
 					break;
-                case SysarelObjectType.SysarelCommand:
-					returnValue = new XmlSerializer( typeof( SysarelCommand ) );
+                case PaseoObjectType.PaseoCommand:
+					returnValue = new XmlSerializer( typeof( PaseoCommand ) );
                     break;
-                case SysarelObjectType.Preferences:
+                case PaseoObjectType.Preferences:
                     returnValue = new XmlSerializer(typeof(Preferences));
                     break;
-                case SysarelObjectType.ProfileManager:
+                case PaseoObjectType.ProfileManager:
                     returnValue = new XmlSerializer(typeof(ProfileManager));
                     break;
-                case SysarelObjectType.ScenarioInfoFile:
+                case PaseoObjectType.ScenarioInfoFile:
                     returnValue = new XmlSerializer(typeof(ScenarioInfoFile));
                     break;
-				case SysarelObjectType.CatalogEntry:
+				case PaseoObjectType.CatalogEntry:
                     returnValue = new XmlSerializer(typeof(CatalogEntry));
                     break;
-				case SysarelObjectType.VariableCollection:
+				case PaseoObjectType.VariableCollection:
                     returnValue = new XmlSerializer(typeof(VariableCollection));
                     break;
-				case SysarelObjectType.TableCollection:
+				case PaseoObjectType.TableCollection:
 					returnValue = new XmlSerializer( typeof( TableCollection ) );
                     break;
-				case SysarelObjectType.Categories:
+				case PaseoObjectType.Categories:
                     returnValue = new XmlSerializer(typeof(Categories));
                     break;
-				case SysarelObjectType.FormLayout:
+				case PaseoObjectType.FormLayout:
                     returnValue = new XmlSerializer(typeof(FormLayout));
                     break;
-				case SysarelObjectType.LicenseInfo:
+				case PaseoObjectType.LicenseInfo:
 					returnValue = new XmlSerializer( typeof( LicenseInfo ) );
                     break;
 				default:
@@ -117,9 +117,9 @@ namespace Mitanor.MelnoRen.ToolBox
 			{
 				returnValue = new XmlSerializer( typeof( Footer ) );
 			}
-			else if ( sourceObject is SysarelCommand )
+			else if ( sourceObject is PaseoCommand )
 			{
-				returnValue = new XmlSerializer( typeof( SysarelCommand ) );
+				returnValue = new XmlSerializer( typeof( PaseoCommand ) );
 			}
 			else if ( sourceObject is Preferences )
 			{
@@ -188,13 +188,13 @@ namespace Mitanor.MelnoRen.ToolBox
 		}
 
 		/// <summary>
-		/// Deserialize an XML document into a SysarelCommand object.
+		/// Deserialize an XML document into a PaseoCommand object.
 		/// </summary>
 		/// <param name="xmlCommand">XML document string</param>
-		/// <returns>SysarelCommand object</returns>
+		/// <returns>PaseoCommand object</returns>
 		public static object XmlToObject(string xmlCommand)
 		{
-            return XmlToObject(xmlCommand, SysarelObjectType.SysarelCommand);
+            return XmlToObject(xmlCommand, PaseoObjectType.PaseoCommand);
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace Mitanor.MelnoRen.ToolBox
 		/// <param name="xmlcontent">XML document string</param>
 		/// <param name="outputType">Type of object to deserialize into</param>
 		/// <returns>Deserialized object</returns>
-		public static object XmlToObject(string xmlcontent, SysarelObjectType outputType)
+		public static object XmlToObject(string xmlcontent, PaseoObjectType outputType)
 		{
 			try
 			{
@@ -256,7 +256,7 @@ namespace Mitanor.MelnoRen.ToolBox
         /// <param name="fileName">File path with .xml extention</param>
         /// <param name="outputType">Type of object to deserialize into</param>
         /// <returns>Deserialized object</returns>
-		public static object Deserialize(string fileName, SysarelObjectType outputType)
+		public static object Deserialize(string fileName, PaseoObjectType outputType)
 		{
             try
             {
@@ -271,37 +271,37 @@ namespace Mitanor.MelnoRen.ToolBox
 
                     switch (outputType)
                     {
-                        case SysarelObjectType.CatalogEntry:
+                        case PaseoObjectType.CatalogEntry:
                             return (CatalogEntry)objectreturned;
-                        case SysarelObjectType.Footer:
+                        case PaseoObjectType.Footer:
                             return (Footer)objectreturned;
-                        case SysarelObjectType.Header:
+                        case PaseoObjectType.Header:
                             return (Header)objectreturned;
-                        case SysarelObjectType.Loop:
+                        case PaseoObjectType.Loop:
                             return (Loop)objectreturned;
-                        case SysarelObjectType.Note:
+                        case PaseoObjectType.Note:
                             return (Note)objectreturned;
-                        case SysarelObjectType.SysarelCommand:
-                            return (SysarelCommand)objectreturned;
-                        case SysarelObjectType.Preferences:
+                        case PaseoObjectType.PaseoCommand:
+                            return (PaseoCommand)objectreturned;
+                        case PaseoObjectType.Preferences:
                             return (Preferences)objectreturned;
-                        case SysarelObjectType.ProfileManager:
+                        case PaseoObjectType.ProfileManager:
                             return (ProfileManager)objectreturned;
-                        case SysarelObjectType.Scenario:
+                        case PaseoObjectType.Scenario:
                             return (Scenario)objectreturned;
-                        case SysarelObjectType.ScenarioInfoFile:
+                        case PaseoObjectType.ScenarioInfoFile:
                             return (ScenarioInfoFile)objectreturned;
-                        case SysarelObjectType.Treatment:
+                        case PaseoObjectType.Treatment:
                             return (Treatment)objectreturned;
-                        case SysarelObjectType.VariableCollection:
+                        case PaseoObjectType.VariableCollection:
                             return (VariableCollection)objectreturned;
-                        case SysarelObjectType.TableCollection:
+                        case PaseoObjectType.TableCollection:
                             return (TableCollection)objectreturned;
-                        case SysarelObjectType.Categories:
+                        case PaseoObjectType.Categories:
                             return (Categories)objectreturned;
-                        case SysarelObjectType.FormLayout:
+                        case PaseoObjectType.FormLayout:
                             return (FormLayout)objectreturned;
-                        case SysarelObjectType.LicenseInfo:
+                        case PaseoObjectType.LicenseInfo:
                             return (LicenseInfo)objectreturned;
                         default:
                             throw new InvalidTypeException();
@@ -317,29 +317,29 @@ namespace Mitanor.MelnoRen.ToolBox
 			}
 		}
 
-		#region SysarelCommand Serialization
+		#region PaseoCommand Serialization
 
 		/// <summary>
-		/// Serialize a SysarelCommand to an XML File.
+		/// Serialize a PaseoCommand to an XML File.
 		/// </summary>
-		/// <param name="pc">SysarelCommand to serialize</param>
+		/// <param name="pc">PaseoCommand to serialize</param>
 		/// <param name="outputFilePath">Output file path with .xml extention</param>
-		public static void SerializeSysarelCommand(SysarelCommand pc, string outputFilePath)
+		public static void SerializePaseoCommand(PaseoCommand pc, string outputFilePath)
 		{
 			pc.Header.Signature = CryptographyManager.GetMD5Signature ( pc.Scenario );
 			Serialize(pc, outputFilePath);
 		}
 		
 		/// <summary>
-		/// Deserialize an XML file of type SysarelCommand into a SysarelCommand Object
+		/// Deserialize an XML file of type PaseoCommand into a PaseoCommand Object
 		/// </summary>
 		/// <param name="fileName">File path with .xml extention</param>
-		/// <returns>Deserialized SysarelCommand object</returns>
-		public static SysarelCommand DeserializeSysarelCommand( string fileName )
+		/// <returns>Deserialized PaseoCommand object</returns>
+		public static PaseoCommand DeserializePaseoCommand( string fileName )
 		{
 			try
 			{
-				return (SysarelCommand) Deserialize( fileName, SysarelObjectType.SysarelCommand );
+				return (PaseoCommand) Deserialize( fileName, PaseoObjectType.PaseoCommand );
 			}
 			catch( SignatureException ex )
 			{
@@ -375,7 +375,7 @@ namespace Mitanor.MelnoRen.ToolBox
 		{
 			try
 			{
-				return (Categories)Deserialize ( fileName, SysarelObjectType.Categories );
+				return (Categories)Deserialize ( fileName, PaseoObjectType.Categories );
 			}
 			catch(Exception ex)
 			{
@@ -407,7 +407,7 @@ namespace Mitanor.MelnoRen.ToolBox
 		{
 			try
 			{
-				return (Preferences)Deserialize(fileName, SysarelObjectType.Preferences);
+				return (Preferences)Deserialize(fileName, PaseoObjectType.Preferences);
 			}
 			catch(Exception ex)
 			{
@@ -450,7 +450,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
                 StringReader sr = new StringReader(decryptedContent);
 
-                XmlSerializer s = GetSysarelSerializer( SysarelObjectType.ProfileManager );
+                XmlSerializer s = GetSysarelSerializer( PaseoObjectType.ProfileManager );
                 ProfileManager profileManager = (ProfileManager)s.Deserialize(sr);
                 if (profileManager != null)
                 {
@@ -500,7 +500,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
                 StringReader sr = new StringReader( decryptedContent );
 
-				XmlSerializer s = GetSysarelSerializer( SysarelObjectType.ScenarioInfoFile );
+				XmlSerializer s = GetSysarelSerializer( PaseoObjectType.ScenarioInfoFile );
 				ScenarioInfoFile sif = (ScenarioInfoFile) s.Deserialize(sr);
 				sr.Close();
 
@@ -547,7 +547,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
                 StringReader sr = new StringReader( decryptedContent );
 
-				XmlSerializer s = GetSysarelSerializer( SysarelObjectType.CatalogEntry );
+				XmlSerializer s = GetSysarelSerializer( PaseoObjectType.CatalogEntry );
 				CatalogEntry c = (CatalogEntry)s.Deserialize( sr );
 
 				return c;
@@ -564,11 +564,11 @@ namespace Mitanor.MelnoRen.ToolBox
 		#region BackUp
 
 		/// <summary>
-		/// Get the path of the SysarelCommand backup file
+		/// Get the path of the PaseoCommand backup file
 		/// </summary>
-		/// <param name="execution">SysarelCommand to backup</param>
+		/// <param name="execution">PaseoCommand to backup</param>
 		/// <returns>Backup file path</returns>
-		public static string GetBackupExecutionFilePath( SysarelCommand execution )
+		public static string GetBackupExecutionFilePath( PaseoCommand execution )
 		{
 			string backupDirectoryPath = Path.Combine( Preferences.GetExecutionBackupPath(), execution.Scenario.Name );
 			Directory.CreateDirectory( backupDirectoryPath );
@@ -579,14 +579,14 @@ namespace Mitanor.MelnoRen.ToolBox
 		}
 
 		/// <summary>
-		/// Serialize a SysarelCommand to an XML Document
+		/// Serialize a PaseoCommand to an XML Document
 		/// </summary>
-		/// <param name="execution">SysarelCommand to backup</param>
-		public static void BackupExecution( SysarelCommand execution )
+		/// <param name="execution">PaseoCommand to backup</param>
+		public static void BackupExecution( PaseoCommand execution )
 		{
 			string backupFilePath = GetBackupExecutionFilePath( execution );
 
-			SerializeSysarelCommand( execution, backupFilePath );
+			SerializePaseoCommand( execution, backupFilePath );
 		}
 
 		#endregion

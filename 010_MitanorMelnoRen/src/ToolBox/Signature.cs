@@ -1,5 +1,5 @@
 using System;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.ToolBox
 {
@@ -11,9 +11,9 @@ namespace Mitanor.MelnoRen.ToolBox
         private string text;
         private string helpText;
         private int parametersNumber;
-        private SysarelCustomType returnType;
+        private PaseoCustomType returnType;
 
-        public SysarelCustomType ReturnType { get { return returnType; } }
+        public PaseoCustomType ReturnType { get { return returnType; } }
         public string Text { get { return text; } }
         public string HelpText { get { return helpText; } set { helpText = value; } }
         public int ParametersNumber { get { return parametersNumber; } }
@@ -21,11 +21,11 @@ namespace Mitanor.MelnoRen.ToolBox
         /// <summary>
         /// Shorter constructors default the return type to Numeric and use a placeholder help text.
         /// </summary>
-        public Signature(string text) : this(text, SysarelCustomType.Numeric, 0, "Aide contextuelle à définir ...") { }
-        public Signature(string text, int paramsNumber) : this(text, SysarelCustomType.Numeric, paramsNumber, "Aide contextuelle à définir ...") { }
-        public Signature(string text, SysarelCustomType returnType, int paramsNumber) : this(text, returnType, paramsNumber, "Aide contextuelle à définir ...") { }
+        public Signature(string text) : this(text, PaseoCustomType.Numeric, 0, "Aide contextuelle à définir ...") { }
+        public Signature(string text, int paramsNumber) : this(text, PaseoCustomType.Numeric, paramsNumber, "Aide contextuelle à définir ...") { }
+        public Signature(string text, PaseoCustomType returnType, int paramsNumber) : this(text, returnType, paramsNumber, "Aide contextuelle à définir ...") { }
 
-        public Signature(string text, SysarelCustomType returnType, int paramsNumber, string helpText)
+        public Signature(string text, PaseoCustomType returnType, int paramsNumber, string helpText)
         {
             // The helpText assigned here is replaced on the next lines by the helpText argument.
             this.helpText = this.text = text;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using MitanorWebComponents.ValueType;
 using System.Data;
 using System.Data.Odbc;
-using Mitanor.MelnoRen.ToolBox.Database;
 using System.Text.RegularExpressions;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.ToolBox;

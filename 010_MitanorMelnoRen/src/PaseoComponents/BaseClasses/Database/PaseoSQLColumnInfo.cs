@@ -1,6 +1,4 @@
-using MitanorWebComponents.ValueType;
 using System.Data.Odbc;
-using Mitanor.MelnoRen.ToolBox.Database;
 
 namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
 {

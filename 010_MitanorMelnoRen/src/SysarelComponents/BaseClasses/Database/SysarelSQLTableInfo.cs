@@ -1,10 +1,10 @@
-namespace Mitanor.MelnoRen.SysarelComponents.BaseClasses.Database {
-    public class SysarelSQLTableInfo {
+namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database {
+    public class PaseoSQLTableInfo {
         private string name;        public string Name {
             get {
                 return name;
             }
-        }        public SysarelSQLTableInfo(string name) {
+        }        public PaseoSQLTableInfo(string name) {
             // Stored unchecked, null included; with no setter, it never changes.
             this.name = name;
         }

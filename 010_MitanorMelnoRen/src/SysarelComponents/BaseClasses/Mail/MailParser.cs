@@ -1,4 +1,4 @@
-namespace Mitanor.MelnoRen.SysarelComponents.BaseClasses.Mail
+namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
 {
     using System;
     using System.Collections;
