@@ -67,15 +67,23 @@ namespace Mitanor.MelnoRen.PaseoObjects
         [XmlEnum(Name = "Error")]
         Error,
 
+        [XmlEnum(Name = "TextLink")]
+        TextLink = 4,
+
+        [XmlEnum(Name = "TrafficLink")]
+        TrafficLink = 5,
+
         /// <summary>
-        /// Values 4 and 5 are unused. Unknown and Custom keep 6 and 7, so files that store numeric
-        /// values still map correctly.
+        /// Unknown and Custom keep 6 and 7, so files that store numeric values still map correctly.
         /// </summary>
         [XmlEnum(Name = "Unknown")]
         Unknown = 6,
 
         [XmlEnum(Name = "Custom")]
-        Custom = 7
+        Custom = 7,
+
+        [XmlEnum(Name = "LinearMonoOutput")]
+        LinearMonoOutput = 8
     }
 
     public enum LinkStyle
