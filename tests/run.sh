@@ -3,6 +3,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Mitanor.slnx -nologo -v q || exit 1
+python3 tests/Mitanor.Tests/Resources/check_resource_keys.py || exit 1
 source scripts/env.sh
 log=$(mktemp)
 xvfb-run -a dotnet test tests/Mitanor.Tests --no-build -nologo "$@" 2>&1 | tee "$log"
