@@ -144,7 +144,7 @@ namespace Mitanor.Wrappers.Design
 			// 
 			this.paseoOutputMapper.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.NoMapping;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -169,7 +169,7 @@ namespace Mitanor.Wrappers.Design
 			this.txtWorkstation.BackColor = System.Drawing.Color.Transparent;
 			this.txtWorkstation.Caption = "Workstation";
 			this.txtWorkstation.CommonDialogTitleRessourceKey = null;
-			this.txtWorkstation.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectFile;
+			this.txtWorkstation.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.txtWorkstation.DialogFilters = new string[] {"ScenarioDesigner.Filter.All"};
 			this.txtWorkstation.EditBoxForeColor = System.Drawing.Color.Green;
 			this.txtWorkstation.InitialDirectory = null;

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 
 using Mitanor.Controls.Buttons;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.CommonXmlEditor;
 using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls;
-
-using Mitanor.Ressources;
 
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.Exceptions;
@@ -86,8 +83,8 @@ namespace Mitanor.Wrappers.Design
 			UIComboBoxItem itemUser;
 
 			col = ((PaseoColumnHeader)pgEnvironment.ColumnHeaders["KeyType"]);
-			col.EditingControlType = PaseoEditingControlType.ComboList;
-			col.ComboStyle = PaseoEditingStyle.DropDownList;
+			col.EditingControlType = PaseoEditingControlType.ComboBox;
+			col.ComboStyle = PaseoEditingStyle.Dropdown;
 			col.Text = resMgr.GetRessource("Wrappers.Environment.Type");
 			itemUser = new UIComboBoxItem("User", "User");
 			itemSystem = new UIComboBoxItem("System", "System");
@@ -96,12 +93,12 @@ namespace Mitanor.Wrappers.Design
 			pgEnvironment.CurrentTable.Columns["KeyType"].DefaultValue = itemSystem.Text;
 
 			col = ((PaseoColumnHeader)pgEnvironment.ColumnHeaders["KeyName"]);
-			col.EditingControlType = PaseoEditingControlType.TextBoxWithFormula;
+			col.EditingControlType = PaseoEditingControlType.VariableBox;
 			col.Text = resMgr.GetRessource("Wrappers.Environment.Name");
 			
 			col = ((PaseoColumnHeader)pgEnvironment.ColumnHeaders["Action"]);
-			col.EditingControlType = PaseoEditingControlType.ComboList;
-			col.ComboStyle = PaseoEditingStyle.DropDownList;
+			col.EditingControlType = PaseoEditingControlType.ComboBox;
+			col.ComboStyle = PaseoEditingStyle.Dropdown;
 			UIComboBoxItem iNone = new UIComboBoxItem("None", "None");
 			UIComboBoxItem iError = new UIComboBoxItem("Error Status", "Error Status");
 			UIComboBoxItem[] items = new UIComboBoxItem[] { iNone, iError };
@@ -111,7 +108,7 @@ namespace Mitanor.Wrappers.Design
 			col.Text = resMgr.GetRessource("Wrappers.INI.Action");
 
 			col = ((PaseoColumnHeader)pgEnvironment.ColumnHeaders["PropertyResult"]);
-			col.EditingControlType = PaseoEditingControlType.ReadOnlyTextBox;
+			col.EditingControlType = PaseoEditingControlType.None;
 			col.Text = resMgr.GetRessource("Wrappers.INI.PropertyResult");
 			// Shows "None" until CreateLog fills in the generated property names.
 			pgEnvironment.CurrentTable.Columns["PropertyResult"].DefaultValue = "None";
@@ -177,11 +174,11 @@ namespace Mitanor.Wrappers.Design
 				itemVar = string.Format("ENV_VALUE_{0}", rIndex);
 					
 				// Bool
-				p = new Property(existVar, bool.FalseString.ToLower(), PaseoCustomType.BooleanProperty, true);
+				p = new Property(existVar, bool.FalseString.ToLower(), PaseoCustomType.Boolean, true);
 				pCollDynamic.Add(p);
 
 				// String
-				p = new Property(itemVar, string.Empty, PaseoCustomType.StringProperty, true);
+				p = new Property(itemVar, string.Empty, PaseoCustomType.Text, true);
 				pCollDynamic.Add(p);
 
 				row.SetCellValue("PropertyResult", string.Format("{0} ; {1}", existVar, itemVar));
@@ -247,7 +244,7 @@ namespace Mitanor.Wrappers.Design
 				localTask.SetProperties(treatmentID, scenario);
 				// The test runs only if the task reports Ready after taking the scenario
 				// properties. Otherwise nothing executes.
-				if (localTask.GetState() == TaskState.Ready)
+				if (localTask.GetState() == TaskState.Initialized)
 				{
 					localTask.Execute();
 				}
@@ -273,32 +270,32 @@ namespace Mitanor.Wrappers.Design
 			// Property workstation
 			if (!props.ContainsKey("workstation"))
 			{
-				prop = new Property("workstation", "localhost", PaseoCustomType.StringProperty, false);
+				prop = new Property("workstation", "localhost", PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 			// Property envionmentCommand
 			if (!props.ContainsKey("envionmentCommand"))
 			{
-				prop = new Property("envionmentCommand", pgEnvironment.CurrentTable.ID.ToString(), PaseoCustomType.StringProperty, false);
+				prop = new Property("envionmentCommand", pgEnvironment.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 			// Property itemFound
 			if (!props.ContainsKey("itemFound"))
 			{
 				// The found and not-found counters start at 0.
-				prop = new Property("itemFound", "0", PaseoCustomType.IntKeyProperty, true);
+				prop = new Property("itemFound", "0", PaseoCustomType.Numeric, true);
 				props.Add(prop);
 			}
 			// Property itemNotFound
 			if (!props.ContainsKey("itemNotFound"))
 			{
-				prop = new Property("itemNotFound", "0", PaseoCustomType.IntKeyProperty, true);
+				prop = new Property("itemNotFound", "0", PaseoCustomType.Numeric, true);
 				props.Add(prop);
 			}
 			// Property environmentOperation
 			if (!props.ContainsKey("environmentOperation"))
 			{
-				prop = new Property("environmentOperation", "read", PaseoCustomType.StringProperty, false);
+				prop = new Property("environmentOperation", "read", PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 			
@@ -338,7 +335,7 @@ namespace Mitanor.Wrappers.Design
 				{
 					try
 					{
-						txtWorkstation.Text = FormulaConvertor.ConvertTo(pWorkstation.Value, this.scenario, ConvertMode.ToDesigner);
+						txtWorkstation.Text = FormulaConvertor.ConvertTo(pWorkstation.Value, this.scenario, ConvertMode.ToFormula);
 					}
 					catch (PaseoException pe) { ExceptionBox.Show(pe); }
 					catch (Exception e) { ExceptionBox.Show(new PaseoException(e)); }
@@ -369,9 +366,9 @@ namespace Mitanor.Wrappers.Design
 								keyName = row.GetCellValue("KeyName");
 								action = row.GetCellValue("Action");
 
-								row.SetCellValue("KeyType", FormulaConvertor.ConvertTo(keyType, this.scenario, ConvertMode.ToDesigner));
-								row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(keyName, this.scenario, ConvertMode.ToDesigner));
-								row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, this.scenario, ConvertMode.ToDesigner));
+								row.SetCellValue("KeyType", FormulaConvertor.ConvertTo(keyType, this.scenario, ConvertMode.ToFormula));
+								row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(keyName, this.scenario, ConvertMode.ToFormula));
+								row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, this.scenario, ConvertMode.ToFormula));
 							}
 							pgEnvironment.RefreshManager();
 							pgEnvironment.AutoAdjustColumns();
@@ -382,9 +379,9 @@ namespace Mitanor.Wrappers.Design
 				}
 
 				// An UpToDate state is kept, and any other state becomes Ready.
-				if (state != TaskState.UpToDate)
+				if (state != TaskState.Done)
 				{
-					state = TaskState.Ready;
+					state = TaskState.Initialized;
 				}
 			}
 			else
@@ -408,16 +405,16 @@ namespace Mitanor.Wrappers.Design
 				Property p;
 				if (!pColl.ContainsKey("workstation"))
 				{
-					p = new Property("workstation", txtWorkstation.Text, PaseoCustomType.StringProperty, false);
+					p = new Property("workstation", txtWorkstation.Text, PaseoCustomType.Text, false);
 					pColl.Add(p);
 				}
 				else
 				{
-					pColl["workstation"].Value = FormulaConvertor.ConvertTo(txtWorkstation.Text, this.scenario, ConvertMode.ToBackup);
+					pColl["workstation"].Value = FormulaConvertor.ConvertTo(txtWorkstation.Text, this.scenario, ConvertMode.ToGuid);
 				}
 				if (!pColl.ContainsKey("environmentOperation"))
 				{
-					p = new Property("environmentOperation", "read", PaseoCustomType.StringProperty, false);
+					p = new Property("environmentOperation", "read", PaseoCustomType.Text, false);
 					pColl.Add(p);
 				}
 				else
@@ -430,7 +427,7 @@ namespace Mitanor.Wrappers.Design
 				{
 					if (!pColl.ContainsKey("envionmentCommand"))
 					{
-						p = new Property("envionmentCommand", pgEnvironment.CurrentTable.ID.ToString(), PaseoCustomType.StringProperty, false);
+						p = new Property("envionmentCommand", pgEnvironment.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
 						pColl.Add(p);
 					}
 					else
@@ -453,9 +450,9 @@ namespace Mitanor.Wrappers.Design
 						keyName = row.GetCellValue("KeyName");
 						action = row.GetCellValue("Action");
 
-						row.SetCellValue("KeyType", FormulaConvertor.ConvertTo(keyType, scenario, ConvertMode.ToDesigner));
-						row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(keyName, scenario, ConvertMode.ToDesigner));
-						row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, scenario, ConvertMode.ToDesigner));
+						row.SetCellValue("KeyType", FormulaConvertor.ConvertTo(keyType, scenario, ConvertMode.ToGuid));
+						row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(keyName, scenario, ConvertMode.ToGuid));
+						row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, scenario, ConvertMode.ToGuid));
 					}
 				}
 				// Log properties
@@ -499,9 +496,9 @@ namespace Mitanor.Wrappers.Design
 			base.UpdateProperties();
 			PopulatePublicProperties();
 
-			if (state != TaskState.UpToDate)
+			if (state != TaskState.Done)
 			{
-				state = TaskState.Ready;
+				state = TaskState.Initialized;
 			}
 		}
 		#endregion === Type Redesigned ===

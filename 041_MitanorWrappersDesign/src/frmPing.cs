@@ -11,8 +11,6 @@ using Mitanor.Controls.CommonForms;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.ToolBox.UserMessages;
-using Mitanor.MelnoRen.ToolBox.ResourceManager;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.Wrappers.Runtime;
 
@@ -71,7 +69,7 @@ namespace Mitanor.Wrappers.Design
 
             chkDontFragment.Checked = true;
             // Stays Configured until SetProperties or UpdateProperties moves it to ReadyToStart.
-            state = TaskState.Configured;
+            state = TaskState.Created;
         }
 
         #endregion
@@ -208,7 +206,7 @@ namespace Mitanor.Wrappers.Design
 
                 // The test runs only if the task reports ReadyToStart after loading the step's
                 // properties; otherwise a single line goes to the tester output.
-                if (localTask.GetState() == TaskState.ReadyToStart)
+                if (localTask.GetState() == TaskState.Initialized)
                 {
                     localTask.Execute();
                 }
@@ -254,13 +252,13 @@ namespace Mitanor.Wrappers.Design
             // are already set.
             if (!properties.ContainsKey("Hostname"))
             {
-                Property hostname = new Property("Hostname", string.Empty, PaseoCustomType.String, false);
+                Property hostname = new Property("Hostname", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(hostname);
             }
 
             if (!properties.ContainsKey("IpAddress"))
             {
-                Property ipAddress = new Property("IpAddress", string.Empty, PaseoCustomType.String, false);
+                Property ipAddress = new Property("IpAddress", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(ipAddress);
             }
 
@@ -268,14 +266,14 @@ namespace Mitanor.Wrappers.Design
             {
                 // The last argument is true only for RoundTripTime, PingResultStatus, PingAnswer
                 // and PingHostError.
-                Property roundTripTime = new Property("RoundTripTime", "0", PaseoCustomType.Int, true);
+                Property roundTripTime = new Property("RoundTripTime", "0", PaseoCustomType.Numeric, true);
                 roundTripTime.Value = "0";
                 properties.Add(roundTripTime);
             }
 
             if (!properties.ContainsKey("PingResultStatus"))
             {
-                Property pingResultStatus = new Property("PingResultStatus", string.Empty, PaseoCustomType.String, true);
+                Property pingResultStatus = new Property("PingResultStatus", string.Empty, PaseoCustomType.Text, true);
                 properties.Add(pingResultStatus);
             }
 
@@ -283,25 +281,25 @@ namespace Mitanor.Wrappers.Design
             {
                 // Numeric properties start at "0", not at the DEFAULT_PARAM_ values. Those reach
                 // the properties only through the text boxes and UpdateProperties.
-                Property timeout = new Property("Timeout", "0", PaseoCustomType.Int, false);
+                Property timeout = new Property("Timeout", "0", PaseoCustomType.Numeric, false);
                 properties.Add(timeout);
             }
 
             if (!properties.ContainsKey("Attempts"))
             {
-                Property attempts = new Property("Attempts", "0", PaseoCustomType.Int, false);
+                Property attempts = new Property("Attempts", "0", PaseoCustomType.Numeric, false);
                 properties.Add(attempts);
             }
 
             if (!properties.ContainsKey("TimeToLive"))
             {
-                Property timeToLive = new Property("TimeToLive", "0", PaseoCustomType.Int, false);
+                Property timeToLive = new Property("TimeToLive", "0", PaseoCustomType.Numeric, false);
                 properties.Add(timeToLive);
             }
 
             if (!properties.ContainsKey("BufferSize"))
             {
-                Property bufferSize = new Property("BufferSize", "0", PaseoCustomType.Int, false);
+                Property bufferSize = new Property("BufferSize", "0", PaseoCustomType.Numeric, false);
                 properties.Add(bufferSize);
             }
 
@@ -371,7 +369,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtHostname.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.DisplayedValue);
+                            txtHostname.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -384,7 +382,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtTimeout.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.DisplayedValue);
+                            txtTimeout.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -397,7 +395,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtAttempts.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.DisplayedValue);
+                            txtAttempts.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -410,7 +408,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtTimeToLive.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.DisplayedValue);
+                            txtTimeToLive.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -423,7 +421,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtBufferSize.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.DisplayedValue);
+                            txtBufferSize.Text = FormulaConvertor.ConvertTo(pV.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -448,8 +446,8 @@ namespace Mitanor.Wrappers.Design
 
                     // The Enable state is kept; any other state becomes ReadyToStart once saved
                     // values are loaded.
-                    if (state != TaskState.Enable)
-                        state = TaskState.ReadyToStart;
+                    if (state != TaskState.Done)
+                        state = TaskState.Initialized;
 
                 }
                 else
@@ -477,19 +475,19 @@ namespace Mitanor.Wrappers.Design
             Property pV = properties["Hostname"];
             // The properties are indexed without a null check. CreateProperties must have added
             // these keys first, or pV is null here.
-            pV.Value = FormulaConvertor.ConvertTo(txtHostname.Text, scenario, ConvertMode.InternalValue);
+            pV.Value = FormulaConvertor.ConvertTo(txtHostname.Text, scenario, ConvertMode.ToGuid);
 
             pV = properties["Timeout"];
-            pV.Value = FormulaConvertor.ConvertTo(txtTimeout.Text, scenario, ConvertMode.InternalValue);
+            pV.Value = FormulaConvertor.ConvertTo(txtTimeout.Text, scenario, ConvertMode.ToGuid);
 
             pV = properties["Attempts"];
-            pV.Value = FormulaConvertor.ConvertTo(txtAttempts.Text, scenario, ConvertMode.InternalValue);
+            pV.Value = FormulaConvertor.ConvertTo(txtAttempts.Text, scenario, ConvertMode.ToGuid);
 
             pV = properties["TimeToLive"];
-            pV.Value = FormulaConvertor.ConvertTo(txtTimeToLive.Text, scenario, ConvertMode.InternalValue);
+            pV.Value = FormulaConvertor.ConvertTo(txtTimeToLive.Text, scenario, ConvertMode.ToGuid);
 
             pV = properties["BufferSize"];
-            pV.Value = FormulaConvertor.ConvertTo(txtBufferSize.Text, scenario, ConvertMode.InternalValue);
+            pV.Value = FormulaConvertor.ConvertTo(txtBufferSize.Text, scenario, ConvertMode.ToGuid);
 
             // Unlike the text values, DontFragment is created here if it is missing, and is stored
             // as lowercase "true"/"false".
@@ -516,8 +514,8 @@ namespace Mitanor.Wrappers.Design
 
             // The Enable state is left as it is; any other state becomes ReadyToStart after a
             // save.
-            if (state != TaskState.Enable)
-                state = TaskState.ReadyToStart;
+            if (state != TaskState.Done)
+                state = TaskState.Initialized;
         }
 
         #endregion
@@ -783,7 +781,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.ByValue;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -832,7 +830,7 @@ namespace Mitanor.Wrappers.Design
             this.txtTimeout.BackColor = System.Drawing.Color.Transparent;
             this.txtTimeout.Caption = "<Timeout>";
             this.txtTimeout.CommonDialogTitleRessourceKey = null;
-            this.txtTimeout.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.StickySave;
+            this.txtTimeout.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtTimeout.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTimeout.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -857,7 +855,7 @@ namespace Mitanor.Wrappers.Design
             this.txtHostname.BackColor = System.Drawing.Color.Transparent;
             this.txtHostname.Caption = "<Hostname>";
             this.txtHostname.CommonDialogTitleRessourceKey = null;
-            this.txtHostname.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.StickySave;
+            this.txtHostname.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtHostname.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtHostname.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -934,7 +932,7 @@ namespace Mitanor.Wrappers.Design
             this.txtBufferSize.Caption = "<txtBufferSize>";
             this.txtBufferSize.CaptionWidth = 160;
             this.txtBufferSize.CommonDialogTitleRessourceKey = null;
-            this.txtBufferSize.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.StickySave;
+            this.txtBufferSize.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtBufferSize.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtBufferSize.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -960,7 +958,7 @@ namespace Mitanor.Wrappers.Design
             this.txtTimeToLive.Caption = "<txtTimeToLive>";
             this.txtTimeToLive.CaptionWidth = 160;
             this.txtTimeToLive.CommonDialogTitleRessourceKey = null;
-            this.txtTimeToLive.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.StickySave;
+            this.txtTimeToLive.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtTimeToLive.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTimeToLive.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -986,7 +984,7 @@ namespace Mitanor.Wrappers.Design
             this.txtAttempts.Caption = "<txtAttempts>";
             this.txtAttempts.CaptionWidth = 160;
             this.txtAttempts.CommonDialogTitleRessourceKey = null;
-            this.txtAttempts.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.StickySave;
+            this.txtAttempts.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtAttempts.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtAttempts.EditBoxForeColor = System.Drawing.SystemColors.WindowText;

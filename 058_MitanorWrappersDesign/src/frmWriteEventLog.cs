@@ -64,7 +64,7 @@ namespace Mitanor.Wrappers.Design
             base.RegisterICommandUser(new MelnoRen.Interfaces.ICommandUser[] { cbxFile, txtMessage, txtEventCode, txtSource, txtWorkstation });
             // Starts as Edited. SetProperties and UpdateProperties raise it to Ready unless it is
             // already EditedAndTested.
-            this.state = MelnoRen.PaseoComponents.TaskState.Edited;
+            this.state = MelnoRen.PaseoComponents.TaskState.Created;
         }
 
         #region Overridden Methods
@@ -126,7 +126,7 @@ namespace Mitanor.Wrappers.Design
                 this.localTask.SetProperties(this.treatmentID, this.scenario);
 
                 // The test runs only when SetProperties leaves the task Ready.
-                if (this.localTask.GetState() == MelnoRen.PaseoComponents.TaskState.Ready)
+                if (this.localTask.GetState() == MelnoRen.PaseoComponents.TaskState.Initialized)
                     this.localTask.Execute();
             }
         }
@@ -143,37 +143,37 @@ namespace Mitanor.Wrappers.Design
             // Only missing properties are added, so values already stored on the step are kept.
             if (!pColl.ContainsKey("workstation"))
             {
-                pTemp = new PaseoObjects.Property("workstation", "localhost", PaseoObjects.PaseoCustomType.String);
+                pTemp = new PaseoObjects.Property("workstation", "localhost", PaseoObjects.PaseoCustomType.Text);
                 txtWorkstation.Text = "localhost";
                 pColl.Add(pTemp);
             }
             if (!pColl.ContainsKey("logFile"))
             {
-                pTemp = new PaseoObjects.Property("logFile", this.cbxFile.ComboBox.Text, PaseoObjects.PaseoCustomType.String);
+                pTemp = new PaseoObjects.Property("logFile", this.cbxFile.ComboBox.Text, PaseoObjects.PaseoCustomType.Text);
                 pColl.Add(pTemp);
             }
 
             if (!pColl.ContainsKey("logType"))
             {
-                pTemp = new PaseoObjects.Property("logType", this.cbxType.ComboBox.Text, PaseoObjects.PaseoCustomType.String);
+                pTemp = new PaseoObjects.Property("logType", this.cbxType.ComboBox.Text, PaseoObjects.PaseoCustomType.Text);
                 pColl.Add(pTemp);
             }
 
             if (!pColl.ContainsKey("sourceLog"))
             {
-                pTemp = new PaseoObjects.Property("sourceLog", this.txtSource.Text, PaseoObjects.PaseoCustomType.String);
+                pTemp = new PaseoObjects.Property("sourceLog", this.txtSource.Text, PaseoObjects.PaseoCustomType.Text);
                 pColl.Add(pTemp);
             }
 
             if (!pColl.ContainsKey("eventCodeLog"))
             {
-                pTemp = new PaseoObjects.Property("eventCodeLog", this.txtEventCode.Text, PaseoObjects.PaseoCustomType.Integer);
+                pTemp = new PaseoObjects.Property("eventCodeLog", this.txtEventCode.Text, PaseoObjects.PaseoCustomType.Numeric);
                 pColl.Add(pTemp);
             }
 
             if (!pColl.ContainsKey("messageLog"))
             {
-                pTemp = new PaseoObjects.Property("messageLog", this.txtMessage.Text, PaseoObjects.PaseoCustomType.String);
+                pTemp = new PaseoObjects.Property("messageLog", this.txtMessage.Text, PaseoObjects.PaseoCustomType.Text);
                 pColl.Add(pTemp);
             }
 
@@ -238,7 +238,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             // Text mode gives the form shown in the editor; UpdateProperties
                             // converts back with Storage mode.
-                            this.txtWorkstation.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.txtWorkstation.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -256,7 +256,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.cbxFile.ComboBox.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.cbxFile.ComboBox.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -274,7 +274,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.cbxType.ComboBox.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.cbxType.ComboBox.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -292,7 +292,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtSource.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.txtSource.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -310,7 +310,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtEventCode.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.txtEventCode.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -327,7 +327,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMessage.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.Text);
+                            this.txtMessage.Text = ToolBox.FormulaConvertor.ConvertTo(pTemp.Value, this.scenario, ToolBox.ConvertMode.ToFormula);
                         }
                         catch (MelnoRen.Exceptions.PaseoException ex)
                         {
@@ -340,8 +340,8 @@ namespace Mitanor.Wrappers.Design
                     }
                     // A step already tested keeps EditedAndTested; any other loaded step becomes
                     // Ready.
-                    if (this.state != MelnoRen.PaseoComponents.TaskState.EditedAndTested)
-                        this.state = MelnoRen.PaseoComponents.TaskState.Ready;
+                    if (this.state != MelnoRen.PaseoComponents.TaskState.Done)
+                        this.state = MelnoRen.PaseoComponents.TaskState.Initialized;
                 }
             }
             this.InitializeText();
@@ -362,51 +362,51 @@ namespace Mitanor.Wrappers.Design
                 // with all six keys.
                 if (!pColl.ContainsKey("workstation"))
                 {
-                    pTemp = new PaseoObjects.Property("workstation", ToolBox.FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("workstation", ToolBox.FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["workstation"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["workstation"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ToolBox.ConvertMode.ToGuid);
 
                 if (!pColl.ContainsKey("logFile"))
                 {
-                    pTemp = new PaseoObjects.Property("logFile", ToolBox.FormulaConvertor.ConvertTo(this.cbxFile.ComboBox.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("logFile", ToolBox.FormulaConvertor.ConvertTo(this.cbxFile.ComboBox.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["logFile"].Value = ToolBox.FormulaConvertor.ConvertTo(this.cbxFile.ComboBox.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["logFile"].Value = ToolBox.FormulaConvertor.ConvertTo(this.cbxFile.ComboBox.Text, scenario, ToolBox.ConvertMode.ToGuid);
 
                 if (!pColl.ContainsKey("logType"))
                 {
-                    pTemp = new PaseoObjects.Property("logType", ToolBox.FormulaConvertor.ConvertTo(this.cbxType.ComboBox.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("logType", ToolBox.FormulaConvertor.ConvertTo(this.cbxType.ComboBox.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["logType"].Value = ToolBox.FormulaConvertor.ConvertTo(this.cbxType.ComboBox.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["logType"].Value = ToolBox.FormulaConvertor.ConvertTo(this.cbxType.ComboBox.Text, scenario, ToolBox.ConvertMode.ToGuid);
 
                 if (!pColl.ContainsKey("sourceLog"))
                 {
-                    pTemp = new PaseoObjects.Property("sourceLog", ToolBox.FormulaConvertor.ConvertTo(this.txtSource.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("sourceLog", ToolBox.FormulaConvertor.ConvertTo(this.txtSource.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["sourceLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtSource.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["sourceLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtSource.Text, scenario, ToolBox.ConvertMode.ToGuid);
 
                 if (!pColl.ContainsKey("eventCodeLog"))
                 {
-                    pTemp = new PaseoObjects.Property("eventCodeLog", ToolBox.FormulaConvertor.ConvertTo(this.txtEventCode.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("eventCodeLog", ToolBox.FormulaConvertor.ConvertTo(this.txtEventCode.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["eventCodeLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtEventCode.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["eventCodeLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtEventCode.Text, scenario, ToolBox.ConvertMode.ToGuid);
 
                 if (!pColl.ContainsKey("messageLog"))
                 {
-                    pTemp = new PaseoObjects.Property("messageLog", ToolBox.FormulaConvertor.ConvertTo(this.txtMessage.Text, scenario, ToolBox.ConvertMode.Storage), PaseoObjects.PaseoCustomType.String);
+                    pTemp = new PaseoObjects.Property("messageLog", ToolBox.FormulaConvertor.ConvertTo(this.txtMessage.Text, scenario, ToolBox.ConvertMode.ToGuid), PaseoObjects.PaseoCustomType.Text);
                     pColl.Add(pTemp);
                 }
                 else
-                    pColl["messageLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtMessage.Text, scenario, ToolBox.ConvertMode.Storage);
+                    pColl["messageLog"].Value = ToolBox.FormulaConvertor.ConvertTo(this.txtMessage.Text, scenario, ToolBox.ConvertMode.ToGuid);
             }
 
             // Written in lower case to match the ToLower comparison in SetProperties. The Edited
@@ -415,8 +415,8 @@ namespace Mitanor.Wrappers.Design
 
             base.UpdateProperties();
             this.PopulatePublicProperties();
-            if (this.state != MelnoRen.PaseoComponents.TaskState.EditedAndTested)
-                this.state = MelnoRen.PaseoComponents.TaskState.Ready;
+            if (this.state != MelnoRen.PaseoComponents.TaskState.Done)
+                this.state = MelnoRen.PaseoComponents.TaskState.Initialized;
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Mitanor.Wrappers.Design
             // 
             this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Create;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Controls.CommonForms;
 using System.Windows.Forms;
-using Mitanor.Controls.SpreadSheet;
 using Mitanor.Controls.Buttons;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.MelnoRen.ToolBox;
@@ -50,7 +49,7 @@ namespace Mitanor.Wrappers.Design
             pgINI.AfterAddRow += new Mitanor.Controls.PaseoUserControls.AfterAddRowEventHandler(pgINI_AfterAddRow);
             pgINI.AfterRemoveRow += new Mitanor.Controls.PaseoUserControls.AfterRemoveRowEventHandler(pgINI_AfterRemoveRow);
             base.RegisterICommandUser(this.txtINIPath, this.pgINI);
-            this.state = TaskState.Edited;
+            this.state = TaskState.Created;
 
         }
         #region Initialization
@@ -63,18 +62,18 @@ namespace Mitanor.Wrappers.Design
             Mitanor.Controls.ListView.PaseoColumnHeader colTmp;
 
             colTmp = (Mitanor.Controls.ListView.PaseoColumnHeader)this.pgINI.ColumnHeaders["Section"];
-            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.PaseoEditBox;
+            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.VariableBox;
             colTmp.Text = this.resMgr.GetRessource("Wrappers.INI.Section");
             colTmp = (Mitanor.Controls.ListView.PaseoColumnHeader)this.pgINI.ColumnHeaders["Key"];
-            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.PaseoEditBox;
+            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.VariableBox;
             colTmp.Text = this.resMgr.GetRessource("Wrappers.INI.Key");
             colTmp = (Mitanor.Controls.ListView.PaseoColumnHeader)this.pgINI.ColumnHeaders["Value"];
-            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.PaseoEditBox;
+            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.VariableBox;
             colTmp.Text = this.resMgr.GetRessource("Wrappers.INI.Value");
             // Action is the only combo column, and its default is the first choice, "None".
             colTmp = (Mitanor.Controls.ListView.PaseoColumnHeader)this.pgINI.ColumnHeaders["Action"];
-            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.PaseoComboBox;
-            colTmp.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.PaseoStandardCombo;
+            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.ComboBox;
+            colTmp.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.Combo;
             Janus.Windows.EditControls.UIComboBoxItem pItem = new Janus.Windows.EditControls.UIComboBoxItem("None", "None");
             Janus.Windows.EditControls.UIComboBoxItem pItem2 = new Janus.Windows.EditControls.UIComboBoxItem("Error Status", "Error Status");
             Janus.Windows.EditControls.UIComboBoxItem pItem3 = new Janus.Windows.EditControls.UIComboBoxItem("Create", "Create");
@@ -85,7 +84,7 @@ namespace Mitanor.Wrappers.Design
             // The result column gets no editor; CreateLog fills it with the names of the two flags
             // made for each row.
             colTmp = (Mitanor.Controls.ListView.PaseoColumnHeader)this.pgINI.ColumnHeaders["PropertyResult"];
-            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.PaseoNoControl;
+            colTmp.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.None;
             colTmp.Text = this.resMgr.GetRessource("Wrappers.INI.PropertyResult");
             (this.pgINI.CurrentTable.Columns["PropertyResult"]).DefaultValue ="None";
         }
@@ -140,9 +139,9 @@ namespace Mitanor.Wrappers.Design
             {
                 keyTmp= string.Format("INI_EXISTS_{0}", i);
                 keyCreate= string.Format("INI_CREATE_{0}", i);
-                prop = new Property(keyTmp, string.Empty, PaseoCustomType.PaseoBoolean, true);
+                prop = new Property(keyTmp, string.Empty, PaseoCustomType.Boolean, true);
                 this.pCollDynamic.Add(prop);
-                prop = new Property(keyCreate, string.Empty, PaseoCustomType.PaseoBoolean, true);
+                prop = new Property(keyCreate, string.Empty, PaseoCustomType.Boolean, true);
                 this.pCollDynamic.Add(prop);
                 row.SetCellValue("PropertyResult", string.Format("{0} ; {1}",keyTmp,keyCreate));
                 i++;
@@ -210,10 +209,11 @@ namespace Mitanor.Wrappers.Design
             WriteINIFileTask task =new WriteINIFileTask();
             if (task != null)
             {
+                task.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
                 task.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
                 task.RegisterLogCollector(this);
                 task.SetProperties(this.treatmentID,this.scenario);
-                if (task.GetState() == TaskState.Prepared)
+                if (task.GetState() == TaskState.Initialized)
                 {
                     task.Execute();
                 }
@@ -240,17 +240,17 @@ namespace Mitanor.Wrappers.Design
             // Only missing keys are added, so a value already present is kept.
             if (!propColTmp.ContainsKey("iniFile"))
             {
-                propTmp = new Property("iniFile", this.txtINIPath.Text, PaseoCustomType.PaseoObject, false);
+                propTmp = new Property("iniFile", this.txtINIPath.Text, PaseoCustomType.Text, false);
                 propColTmp.Add(propTmp);
             }
             if (!propColTmp.ContainsKey("iniOperation"))
             {
-                propTmp = new Property("iniOperation", "Write", PaseoCustomType.PaseoObject, false);
+                propTmp = new Property("iniOperation", "Write", PaseoCustomType.Text, false);
                 propColTmp.Add(propTmp);
             }
             if (!propColTmp.ContainsKey("iniCommand"))
             {
-                propTmp = new Property("iniCommand", this.pgINI.CurrentTable.ID.ToString(), PaseoCustomType.PaseoObject, false);
+                propTmp = new Property("iniCommand", this.pgINI.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
                 propColTmp.Add(propTmp);
             }
             PublicProperties.CreateReturnProperties(propColTmp);
@@ -287,7 +287,7 @@ namespace Mitanor.Wrappers.Design
                 {
 
                     prop = propTmp["iniFile"];
-                    if (prop != null) { try { this.txtINIPath.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, Mitanor.MelnoRen.ToolBox.ConvertMode.Normalized); } catch (PaseoException PBExc) { Mitanor.Controls.CommonForms.ExceptionBox.Show(PBExc); } catch (Exception exc) { Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc)); } }
+                    if (prop != null) { try { this.txtINIPath.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, Mitanor.MelnoRen.ToolBox.ConvertMode.ToFormula); } catch (PaseoException PBExc) { Mitanor.Controls.CommonForms.ExceptionBox.Show(PBExc); } catch (Exception exc) { Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc)); } }
                     prop = propTmp["iniCommand"];
                     if (prop != null)
                     {
@@ -318,10 +318,10 @@ namespace Mitanor.Wrappers.Design
                                     cellTmp2 = row.GetCellValue("Key");
                                     cellTmp3 = row.GetCellValue("Value");
                                     cellTmp4 = row.GetCellValue("Action");
-                                    row.SetCellValue("Section", FormulaConvertor.ConvertTo(cellTmp1, this.scenario, ConvertMode.Normalized));
-                                    row.SetCellValue("Key", FormulaConvertor.ConvertTo(cellTmp2, this.scenario, ConvertMode.Normalized));
-                                    row.SetCellValue("Value", FormulaConvertor.ConvertTo(cellTmp3, this.scenario, ConvertMode.Normalized));
-                                    row.SetCellValue("Action", FormulaConvertor.ConvertTo(cellTmp4, this.scenario, ConvertMode.Normalized));
+                                    row.SetCellValue("Section", FormulaConvertor.ConvertTo(cellTmp1, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("Key", FormulaConvertor.ConvertTo(cellTmp2, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("Value", FormulaConvertor.ConvertTo(cellTmp3, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("Action", FormulaConvertor.ConvertTo(cellTmp4, this.scenario, ConvertMode.ToFormula));
                                 }
                                 this.pgINI.RefreshManager();
                                 this.pgINI.AutoAdjustColumns();
@@ -332,9 +332,9 @@ namespace Mitanor.Wrappers.Design
                     }
 
                     // PreparedOnceEdited is kept as it is; any other state becomes Prepared.
-                    if (this.state != TaskState.PreparedOnceEdited)
+                    if (this.state != TaskState.Done)
                     {
-                        this.state = TaskState.Prepared;
+                        this.state = TaskState.Initialized;
                     }
                 }
             }
@@ -357,16 +357,16 @@ namespace Mitanor.Wrappers.Design
                 Property prop;
                 if (!propsColTmp.ContainsKey("iniFile"))
                 {
-                    prop = new Property("iniFile", this.txtINIPath.Text, PaseoCustomType.PaseoObject, false);
+                    prop = new Property("iniFile", this.txtINIPath.Text, PaseoCustomType.Text, false);
                     propsColTmp.Add(prop);
                 }
                 else
                 {
-                    ((PaseoTypedObject)propsColTmp["iniFile"]).Value = FormulaConvertor.ConvertTo(this.txtINIPath.Text, this.scenario, ConvertMode.NoReference);
+                    ((PaseoTypedObject)propsColTmp["iniFile"]).Value = FormulaConvertor.ConvertTo(this.txtINIPath.Text, this.scenario, ConvertMode.ToGuid);
                 }
                 if (!propsColTmp.ContainsKey("iniOperation"))
                 {
-                    prop = new Property("iniOperation", "Write", PaseoCustomType.PaseoObject, false);
+                    prop = new Property("iniOperation", "Write", PaseoCustomType.Text, false);
                     propsColTmp.Add(prop);
                 }
                 else
@@ -378,7 +378,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     if (!propsColTmp.ContainsKey("iniCommand"))
                     {
-                        prop = new Property("iniCommand", this.pgINI.CurrentTable.ID.ToString(), PaseoCustomType.PaseoObject, false);
+                        prop = new Property("iniCommand", this.pgINI.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
                         propsColTmp.Add(prop);
                     }
                     else
@@ -404,10 +404,10 @@ namespace Mitanor.Wrappers.Design
                         cellTmp2 = row.GetCellValue("Key");
                         cellTmp3 = row.GetCellValue("Value");
                         cellTmp4 = row.GetCellValue("Action");
-                        row.SetCellValue("Section", FormulaConvertor.ConvertTo(cellTmp1, this.scenario, ConvertMode.Normalized));
-                        row.SetCellValue("Key", FormulaConvertor.ConvertTo(cellTmp2, this.scenario, ConvertMode.Normalized));
-                        row.SetCellValue("Value", FormulaConvertor.ConvertTo(cellTmp3, this.scenario, ConvertMode.Normalized));
-                        row.SetCellValue("Action", FormulaConvertor.ConvertTo(cellTmp4, this.scenario, ConvertMode.Normalized));
+                        row.SetCellValue("Section", FormulaConvertor.ConvertTo(cellTmp1, this.scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("Key", FormulaConvertor.ConvertTo(cellTmp2, this.scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("Value", FormulaConvertor.ConvertTo(cellTmp3, this.scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("Action", FormulaConvertor.ConvertTo(cellTmp4, this.scenario, ConvertMode.ToGuid));
                     }
                 }
                 // Clears every old INI_CREATE_n and INI_EXISTS_n from index 0 up to the first gap,
@@ -446,9 +446,9 @@ namespace Mitanor.Wrappers.Design
             }
             base.UpdateProperties();
             this.PopulatePublicProperties();
-            if (this.state != TaskState.PreparedOnceEdited)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.Prepared;
+                this.state = TaskState.Initialized;
             }
         }
         public override void DeleteSpecificResources()

@@ -7,7 +7,6 @@ namespace Mitanor.Wrappers.Design
     using System.Windows.Forms;
     using Mitanor.Controls.CommonForms;
     using Mitanor.Controls.EditBox.Advanced;
-    using Mitanor.Controls.PaseoPanel;
     using Mitanor.Controls.PaseoUserControls;
     using Mitanor.MelnoRen.Interfaces;
     using Mitanor.MelnoRen.PaseoComponents;
@@ -79,7 +78,7 @@ namespace Mitanor.Wrappers.Design
 
             // The wizard stays Invalid until SetProperties loads an edited task or
             // UpdateProperties saves one.
-            state = TaskState.Invalid;
+            state = TaskState.Created;
         }
         #endregion
 
@@ -96,7 +95,7 @@ namespace Mitanor.Wrappers.Design
         private void InitializeParameterGrid()
         {
             PaseoColumnHeader phType = (PaseoColumnHeader)pgRegistry.ColumnHeaders["BranchType"];
-            phType.EditingControlType = PaseoEditingControlType.Combo;
+            phType.EditingControlType = PaseoEditingControlType.AdvancedComboBox;
             PaseoAdvancedComboBox cbxType = (PaseoAdvancedComboBox)phType.EditingControl;
             cbxType.ShowCaption = false;
             cbxType.ShowEllipsisButton = false;
@@ -111,24 +110,24 @@ namespace Mitanor.Wrappers.Design
             cbxType.ComboBox.Text = "\"HKEY_LOCAL_MACHINE\"";
 
             phType.Text = resMgr.GetRessource("Wrappers.Registry.BranchType");
-            phType.ComboStyle = PaseoEditingStyle.CaptionUserDefined;
+            phType.ComboStyle = PaseoEditingStyle.Combo;
             pgRegistry.CurrentTable.Columns["BranchType"].DefaultValue = "\"HKEY_LOCAL_MACHINE\"";
 
             PaseoColumnHeader phBranchPath = (PaseoColumnHeader)pgRegistry.ColumnHeaders["BranchPath"];
-            phBranchPath.EditingControlType = PaseoEditingControlType.EditBox;
+            phBranchPath.EditingControlType = PaseoEditingControlType.VariableBox;
             phBranchPath.Text = resMgr.GetRessource("Wrappers.Registry.BranchPath");
 
             PaseoColumnHeader phKeyName = (PaseoColumnHeader)pgRegistry.ColumnHeaders["KeyName"];
-            phKeyName.EditingControlType = PaseoEditingControlType.EditBox;
+            phKeyName.EditingControlType = PaseoEditingControlType.VariableBox;
             phKeyName.Text = resMgr.GetRessource("Wrappers.Registry.KeyName");
 
             PaseoColumnHeader phKeyValue = (PaseoColumnHeader)pgRegistry.ColumnHeaders["Value"];
-            phKeyValue.EditingControlType = PaseoEditingControlType.EditBox;
+            phKeyValue.EditingControlType = PaseoEditingControlType.VariableBox;
             phKeyValue.Text = resMgr.GetRessource("Wrappers.Registry.KeyValue");
 
             PaseoColumnHeader phStopOnError = (PaseoColumnHeader)pgRegistry.ColumnHeaders["Action"];
-            phStopOnError.EditingControlType = PaseoEditingControlType.ComboList;
-            phStopOnError.ComboStyle = PaseoEditingStyle.List;
+            phStopOnError.EditingControlType = PaseoEditingControlType.ComboBox;
+            phStopOnError.ComboStyle = PaseoEditingStyle.Dropdown;
             UIComboBoxItem[] itms = new UIComboBoxItem[]{
                 new UIComboBoxItem("None", "None"),
                 new UIComboBoxItem("Error Status", "Error Status"),
@@ -195,10 +194,10 @@ namespace Mitanor.Wrappers.Design
                 exists = String.Format("REG_EXISTS_{0}", count);
                 create = String.Format("REG_CREATE_{0}", count);
                 
-                Property p = new Property(exists, String.Empty, PaseoCustomType.ntBoolean, true);
+                Property p = new Property(exists, String.Empty, PaseoCustomType.Boolean, true);
                 pCollDynamic.Add(p);
 
-                p = new Property(create, String.Empty, PaseoCustomType.ntBoolean, true);
+                p = new Property(create, String.Empty, PaseoCustomType.Boolean, true);
                 pCollDynamic.Add(p);
 
                 // The read-only PropertyResult cell names both properties for the row, for example
@@ -282,12 +281,13 @@ namespace Mitanor.Wrappers.Design
 
             if (task != null)
             {
+                task.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
                 task.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
                 task.RegisterLogCollector(this);
                 task.SetProperties(treatmentID, scenario);
                 // The test runs only when the task reports Valid after reading the saved settings.
                 // Status is reset afterward whether or not the test ran.
-                if (task.GetState() == TaskState.Valid)
+                if (task.GetState() == TaskState.Initialized)
                 {
                     task.Execute();
                 }
@@ -319,38 +319,38 @@ namespace Mitanor.Wrappers.Design
 
             if (!ppPublicCollection.ContainsKey("workstation"))
             {
-                p = new Property("workstation", "localhost", PaseoCustomType.ntString, false);
+                p = new Property("workstation", "localhost", PaseoCustomType.Text, false);
                 this.txtWorkstation.Text = "localhost";
                 ppPublicCollection.Add(p);
             }
 
             if (!ppPublicCollection.ContainsKey("registryOperation"))
             {
-                p = new Property("registryOperation", "Write", PaseoCustomType.ntString, false);
+                p = new Property("registryOperation", "Write", PaseoCustomType.Text, false);
                 ppPublicCollection.Add(p);
             }
 
             if (!ppPublicCollection.ContainsKey("registryCommand"))
             {
-                p = new Property("registryCommand", pgRegistry.CurrentTable.ID.ToString(), PaseoCustomType.ntString, false);
+                p = new Property("registryCommand", pgRegistry.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
                 ppPublicCollection.Add(p);
             }
 
             if (!ppPublicCollection.ContainsKey("NmberOfItemFound"))
             {
-                p = new Property("NmberOfItemFound", "0", PaseoCustomType.ntNumeric, true);
+                p = new Property("NmberOfItemFound", "0", PaseoCustomType.Numeric, true);
                 ppPublicCollection.Add(p);
             }
 
             if (!ppPublicCollection.ContainsKey("NumberOfItemNotFound"))
             {
-                p = new Property("NumberOfItemNotFound", "0", PaseoCustomType.ntNumeric, true);
+                p = new Property("NumberOfItemNotFound", "0", PaseoCustomType.Numeric, true);
                 ppPublicCollection.Add(p);
             }
 
             if (!ppPublicCollection.ContainsKey("NumberOfItemCreate"))
             {
-                p = new Property("NumberOfItemCreate", "0", PaseoCustomType.ntString, true);
+                p = new Property("NumberOfItemCreate", "0", PaseoCustomType.Text, true);
                 ppPublicCollection.Add(p);
             }
 
@@ -401,7 +401,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtWorkstation.Text = FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.cmToID);
+                            this.txtWorkstation.Text = FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException exp)
                         {
@@ -449,11 +449,11 @@ namespace Mitanor.Wrappers.Design
 
                                     // Cells are converted to ID form for editing. UpdateProperties
                                     // runs the same conversion before saving.
-                                    row.SetCellValue("BranchType", FormulaConvertor.ConvertTo(type, this.scenario, ConvertMode.cmToID));
-                                    row.SetCellValue("BranchPath", FormulaConvertor.ConvertTo(path, this.scenario, ConvertMode.cmToID));
-                                    row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(key, this.scenario, ConvertMode.cmToID));
-                                    row.SetCellValue("Value", FormulaConvertor.ConvertTo(value, this.scenario, ConvertMode.cmToID));
-                                    row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, this.scenario, ConvertMode.cmToID));                        
+                                    row.SetCellValue("BranchType", FormulaConvertor.ConvertTo(type, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("BranchPath", FormulaConvertor.ConvertTo(path, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(key, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("Value", FormulaConvertor.ConvertTo(value, this.scenario, ConvertMode.ToFormula));
+                                    row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, this.scenario, ConvertMode.ToFormula));                        
                                 }
 
                                 this.pgRegistry.RefreshManager();
@@ -472,9 +472,9 @@ namespace Mitanor.Wrappers.Design
 
                     // Executed is kept, so loading a task that already ran does not reset it to
                     // Valid.
-                    if (this.state != TaskState.Executed)
+                    if (this.state != TaskState.Done)
                     {
-                        this.state = TaskState.Valid;
+                        this.state = TaskState.Initialized;
                     }
                 }
             }
@@ -493,19 +493,19 @@ namespace Mitanor.Wrappers.Design
             {
                 if (ppCollection.ContainsKey("workstation") == false)
                 {
-                    p = new Property("workstation", this.txtWorkstation.Text, PaseoCustomType.ntString, false);
+                    p = new Property("workstation", this.txtWorkstation.Text, PaseoCustomType.Text, false);
                     ppCollection.Add(p);
                 }
                 else
                 {
                     // The workstation is stored in name form and converted back to ID form in
                     // SetProperties.
-                    ppCollection["workstation"].Value = FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ConvertMode.cmToName);
+                    ppCollection["workstation"].Value = FormulaConvertor.ConvertTo(this.txtWorkstation.Text, scenario, ConvertMode.ToGuid);
                 }
 
                 if (ppCollection.ContainsKey("registryOperation") == false)
                 {
-                    p = new Property("registryOperation", "Write", PaseoCustomType.ntString, false);
+                    p = new Property("registryOperation", "Write", PaseoCustomType.Text, false);
                     ppCollection.Add(p);
                 }
                 else
@@ -517,7 +517,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     if (ppCollection.ContainsKey("registryCommand") == false)
                     {
-                        p = new Property("registryCommand", this.pgRegistry.CurrentTable.ID.ToString(), PaseoCustomType.ntString, false);
+                        p = new Property("registryCommand", this.pgRegistry.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
                         ppCollection.Add(p);
                     }
                     else
@@ -549,11 +549,11 @@ namespace Mitanor.Wrappers.Design
                         value = row.GetCellValue("Value");
                         action = row.GetCellValue("Action");
 
-                        row.SetCellValue("BranchType", FormulaConvertor.ConvertTo(type, scenario, ConvertMode.cmToID));
-                        row.SetCellValue("BranchPath", FormulaConvertor.ConvertTo(path, scenario, ConvertMode.cmToID));
-                        row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(key, scenario, ConvertMode.cmToID));
-                        row.SetCellValue("Value", FormulaConvertor.ConvertTo(value, scenario, ConvertMode.cmToID));
-                        row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, scenario, ConvertMode.cmToID));
+                        row.SetCellValue("BranchType", FormulaConvertor.ConvertTo(type, scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("BranchPath", FormulaConvertor.ConvertTo(path, scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("KeyName", FormulaConvertor.ConvertTo(key, scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("Value", FormulaConvertor.ConvertTo(value, scenario, ConvertMode.ToGuid));
+                        row.SetCellValue("Action", FormulaConvertor.ConvertTo(action, scenario, ConvertMode.ToGuid));
                     }
                 }
 
@@ -597,9 +597,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             this.PopulatePublicProperties();
 
-            if (this.state != TaskState.Executed)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.Valid;
+                this.state = TaskState.Initialized;
             }
         }
 
@@ -835,7 +835,7 @@ namespace Mitanor.Wrappers.Design
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Assign;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -861,7 +861,7 @@ namespace Mitanor.Wrappers.Design
             this.txtWorkstation.BackColor = System.Drawing.Color.Transparent;
             this.txtWorkstation.Caption = "Workstation";
             this.txtWorkstation.CommonDialogTitleRessourceKey = null;
-            this.txtWorkstation.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtWorkstation.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtWorkstation.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtWorkstation.EditBoxForeColor = System.Drawing.Color.Green;

@@ -7,12 +7,11 @@ using System.Collections.Generic;
 
 using Mitanor.Wrappers.Runtime;
 using Mitanor.Controls.Buttons;
-using Mitanor.Controls.DataGridView;
 
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -38,13 +37,13 @@ namespace Mitanor.Wrappers.Design
         private Janus.Windows.EditControls.UIGroupBox gbxSourceFile;
         private Janus.Windows.UI.Tab.UITabPage tpResults;
         private System.Windows.Forms.ImageList imageList;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtFileToParse;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtFileToParse;
         private Janus.Windows.EditControls.UIGroupBox gbxXPathQuery;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtXPathQuery;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtXPathQuery;
         private Janus.Windows.EditControls.UIGroupBox gbxOutputFile;
         private Janus.Windows.EditControls.UICheckBox chkOverwrite;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtSeparator;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtTargetFile;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtSeparator;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtTargetFile;
 		#endregion
 
         #region Constructeur
@@ -72,7 +71,7 @@ namespace Mitanor.Wrappers.Design
             this.RegisterICommandUser(new Mitanor.MelnoRen.Interfaces.ICommandUser[] { this.txtFileToParse, this.txtTargetFile, this.txtXPathQuery, this.txtSeparator });
             // Stays NotInitialized until SetProperties loads an edited component or
             // UpdateProperties saves one.
-            this.state = Mitanor.MelnoRen.SysarelComponents.TaskState.NotInitialized;
+            this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Created;
         }
 
         #endregion
@@ -153,13 +152,13 @@ namespace Mitanor.Wrappers.Design
             {
                 // Handlers run in subscription order: the base handler first, then the local one
                 // that resets the task status.
-                this.localTask.OnTaskFinished += new Mitanor.MelnoRen.SysarelComponents.TaskExecutionFinishedEventHandler(base.executionTester_OnTaskFinished);
-                this.localTask.OnTaskFinished += new Mitanor.MelnoRen.SysarelComponents.TaskExecutionFinishedEventHandler(OnTaskFinished);
+                this.localTask.OnTaskFinished += new Mitanor.MelnoRen.PaseoComponents.TaskExecutionFinishedEventHandler(base.executionTester_OnTaskFinished);
+                this.localTask.OnTaskFinished += new Mitanor.MelnoRen.PaseoComponents.TaskExecutionFinishedEventHandler(OnTaskFinished);
                 this.localTask.RegisterLogCollector(this);
                 this.localTask.SetProperties(this.treatmentID, this.scenario);
                 // Execute runs only when the task reports Executable; in any other state the test
                 // does nothing.
-                if (((Mitanor.Wrappers.Runtime.XPathTask)this.localTask).GetState() == Mitanor.MelnoRen.SysarelComponents.TaskState.Executable)
+                if (((Mitanor.Wrappers.Runtime.XPathTask)this.localTask).GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized)
                 {
                     this.localTask.Execute();
                 }
@@ -225,25 +224,25 @@ namespace Mitanor.Wrappers.Design
 
             if (!pCol.ContainsKey("sourceFile"))
             {
-                Property sourceFileProp = new Property("sourceFile", String.Empty, SysarelCustomType.String, false);
+                Property sourceFileProp = new Property("sourceFile", String.Empty, PaseoCustomType.Text, false);
                 pCol.Add(sourceFileProp);
             }
 
             if (!pCol.ContainsKey("query"))
             {
-                Property queryProp= new Property("query", String.Empty, SysarelCustomType.String, false);
+                Property queryProp= new Property("query", String.Empty, PaseoCustomType.Text, false);
                 pCol.Add(queryProp);
             }
 
             if (!pCol.ContainsKey("targetFile"))
             {
-                Property targetFileProp = new Property("targetFile", String.Empty, SysarelCustomType.String, false);
+                Property targetFileProp = new Property("targetFile", String.Empty, PaseoCustomType.Text, false);
                 pCol.Add(targetFileProp);
             }
 
             if (!pCol.ContainsKey("separator"))
             {
-                Property separatorProp = new Property("separator", String.Empty, SysarelCustomType.String, false);
+                Property separatorProp = new Property("separator", String.Empty, PaseoCustomType.Text, false);
                 pCol.Add(separatorProp);
             }
 
@@ -251,7 +250,7 @@ namespace Mitanor.Wrappers.Design
             {
                 // The default follows the checkbox, lowercased to "true" or "false", the same form
                 // UpdateProperties writes.
-                Property overwriteProp = new Property("overwrite", this.chkOverwrite.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                Property overwriteProp = new Property("overwrite", this.chkOverwrite.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 pCol.Add(overwriteProp);
             }
 
@@ -286,9 +285,9 @@ namespace Mitanor.Wrappers.Design
                         {
                             // Stored values are in saved form; Display converts them for the box,
                             // and UpdateProperties converts back with Save.
-                            this.txtFileToParse.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Display);
+                            this.txtFileToParse.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
-                        catch (SysarelException e)
+                        catch (PaseoException e)
                         {
                             // Only the localized message is kept; callers receive a plain
                             // Exception, not a SysarelException.
@@ -301,9 +300,9 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtXPathQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Display);
+                            this.txtXPathQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
-                        catch (SysarelException e)
+                        catch (PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -314,9 +313,9 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtTargetFile.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Display);
+                            this.txtTargetFile.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
-                        catch (SysarelException e)
+                        catch (PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -327,9 +326,9 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtSeparator.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Display);
+                            this.txtSeparator.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
-                        catch (SysarelException e)
+                        catch (PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -345,8 +344,8 @@ namespace Mitanor.Wrappers.Design
 
                     // Ready is kept as it is; any other state becomes Executable once the values
                     // are loaded.
-                    if (this.state != Mitanor.MelnoRen.SysarelComponents.TaskState.Ready)
-                        this.state = Mitanor.MelnoRen.SysarelComponents.TaskState.Executable;
+                    if (this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done)
+                        this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized;
                 }
                 else
                 {
@@ -369,16 +368,16 @@ namespace Mitanor.Wrappers.Design
             Property prop = pCol["sourceFile"];
             // No null checks here: all five properties must already exist, as CreateProperties
             // adds them, or this throws NullReferenceException.
-            prop.Value = FormulaConvertor.ConvertTo(this.txtFileToParse.Text, this.scenario, ConvertMode.Save);
+            prop.Value = FormulaConvertor.ConvertTo(this.txtFileToParse.Text, this.scenario, ConvertMode.ToGuid);
 
             prop = pCol["query"];
-            prop.Value = FormulaConvertor.ConvertTo(this.txtXPathQuery.Text, this.scenario, ConvertMode.Save);
+            prop.Value = FormulaConvertor.ConvertTo(this.txtXPathQuery.Text, this.scenario, ConvertMode.ToGuid);
 
             prop = pCol["targetFile"];
-            prop.Value = FormulaConvertor.ConvertTo(this.txtTargetFile.Text, this.scenario, ConvertMode.Save);
+            prop.Value = FormulaConvertor.ConvertTo(this.txtTargetFile.Text, this.scenario, ConvertMode.ToGuid);
 
             prop = pCol["separator"];
-            prop.Value = FormulaConvertor.ConvertTo(this.txtSeparator.Text, this.scenario, ConvertMode.Save);
+            prop.Value = FormulaConvertor.ConvertTo(this.txtSeparator.Text, this.scenario, ConvertMode.ToGuid);
 
             prop = pCol["overwrite"];
             // Lowercased so SetProperties and Convert.ToBoolean read it back.
@@ -392,8 +391,8 @@ namespace Mitanor.Wrappers.Design
             this.PopulatePublicProperties();
 
             // Same rule as on load: Ready is kept, any other state becomes Executable.
-            if (this.state != Mitanor.MelnoRen.SysarelComponents.TaskState.Ready)
-                this.state = Mitanor.MelnoRen.SysarelComponents.TaskState.Executable;
+            if (this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done)
+                this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized;
         }
         #endregion
 
@@ -424,7 +423,7 @@ namespace Mitanor.Wrappers.Design
         {
             // The cast throws InvalidCastException if the event is raised by a sender that is not
             // a Task.
-            MelnoRen.SysarelComponents.Task localTask = (MelnoRen.SysarelComponents.Task)sender;
+            MelnoRen.PaseoComponents.Task localTask = (MelnoRen.PaseoComponents.Task)sender;
             localTask.ResetStatus();
             // Refreshes the public properties after the run has finished.
             this.PopulatePublicProperties();
@@ -454,15 +453,15 @@ namespace Mitanor.Wrappers.Design
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmXPath));
             this.gbxSourceFile = new Janus.Windows.EditControls.UIGroupBox();
-            this.txtFileToParse = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtFileToParse = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.tpResults = new Janus.Windows.UI.Tab.UITabPage();
             this.gbxXPathQuery = new Janus.Windows.EditControls.UIGroupBox();
-            this.txtXPathQuery = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtXPathQuery = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.gbxOutputFile = new Janus.Windows.EditControls.UIGroupBox();
             this.chkOverwrite = new Janus.Windows.EditControls.UICheckBox();
-            this.txtSeparator = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-            this.txtTargetFile = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtSeparator = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+            this.txtTargetFile = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.uiPanelMenuContainer.SuspendLayout();
             this.uiPanelParametersContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uiPanelVariables)).BeginInit();
@@ -524,17 +523,17 @@ namespace Mitanor.Wrappers.Design
             // 
             // sysarelVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(716, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "sysarelVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(716, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
@@ -544,14 +543,14 @@ namespace Mitanor.Wrappers.Design
             // 
             // sysarelTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(716, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "sysarelTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(716, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // chPropertyName
             // 
@@ -636,20 +635,20 @@ namespace Mitanor.Wrappers.Design
             // 
             // sysarelRulesSelector
             // 
-            this.sysarelRulesSelector.Size = new System.Drawing.Size(496, 81);
+            this.paseoRulesSelector.Size = new System.Drawing.Size(496, 81);
             // 
             // sysarelOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.InitProperty;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(496, 118);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "sysarelOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(496, 118);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // txtMaxItemsToProcess
             // 
@@ -693,7 +692,7 @@ namespace Mitanor.Wrappers.Design
             this.txtFileToParse.BackColor = System.Drawing.Color.Transparent;
             this.txtFileToParse.Caption = "<Source file to use>";
             this.txtFileToParse.CommonDialogTitleRessourceKey = null;
-            this.txtFileToParse.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtFileToParse.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtFileToParse.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtFileToParse.EditBoxForeColor = System.Drawing.Color.Green;
@@ -753,7 +752,7 @@ namespace Mitanor.Wrappers.Design
             this.txtXPathQuery.BackColor = System.Drawing.Color.Transparent;
             this.txtXPathQuery.Caption = "<XPathQuery>";
             this.txtXPathQuery.CommonDialogTitleRessourceKey = null;
-            this.txtXPathQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtXPathQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtXPathQuery.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtXPathQuery.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -805,7 +804,7 @@ namespace Mitanor.Wrappers.Design
             this.txtSeparator.BackColor = System.Drawing.Color.Transparent;
             this.txtSeparator.Caption = "<Separator>";
             this.txtSeparator.CommonDialogTitleRessourceKey = null;
-            this.txtSeparator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtSeparator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtSeparator.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtSeparator.EditBoxForeColor = System.Drawing.Color.Green;
@@ -831,7 +830,7 @@ namespace Mitanor.Wrappers.Design
             this.txtTargetFile.BackColor = System.Drawing.Color.Transparent;
             this.txtTargetFile.Caption = "Please fill the output file to use";
             this.txtTargetFile.CommonDialogTitleRessourceKey = null;
-            this.txtTargetFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtTargetFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtTargetFile.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTargetFile.EditBoxForeColor = System.Drawing.Color.Green;

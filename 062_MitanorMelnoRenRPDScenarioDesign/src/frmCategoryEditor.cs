@@ -191,7 +191,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         /// </summary>
         private void LoadCategoriesImages()
         {
-            this.ilCategoriesLarge = IconsToolbox.LoadCategoriesImages(ImageSize.ExtraLarge);
+            this.ilCategoriesLarge = IconsToolbox.LoadCategoriesImages(ImageSize.Large);
             this.lvCategoriesImages.Items.Clear();
             // The image list is attached before items are added so that each item's image index
             // resolves against it.

@@ -10,20 +10,16 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 		#region Parameters, UI components
 
 		private System.ComponentModel.IContainer components = null;
-		/// <summary>
-		/// Every command is declared once in this manager's Commands collection. The numbered
-		/// fields placed on bars and menus (mnuSave1, mnuSave2, mnuSave3) are separate instances
-		/// that resolve to that command through a shared Key, so clicks from any of them reach the
-		/// same handler.
-		/// </summary>
-		private Janus.Windows.UI.CommandBars.UICommandManager uiCommandMgr;
+		// uiCommandMgr and uiPanelMgr are frmLayoutBase's fields, which InitializeComponent assigns,
+		// so the layout code of the base class works on the managers this form builds.
+		// uiCommandMgr: every command is declared once in this manager's Commands collection. The numbered
+		// fields placed on bars and menus (mnuSave1, mnuSave2, mnuSave3) are separate instances
+		// that resolve to that command through a shared Key, so clicks from any of them reach the
+		// same handler.
+		// uiPanelMgr: panel placement is restored from the LayoutStream resource and the design-time panel
+		// info, both keyed by each panel's Guid Id. Changing an Id detaches that panel from its
+		// saved dock position.
 		private ImageList ilToolbar;
-		/// <summary>
-		/// Panel placement is restored from the LayoutStream resource and the design-time panel
-		/// info, both keyed by each panel's Guid Id. Changing an Id detaches that panel from its
-		/// saved dock position.
-		/// </summary>
-		private Janus.Windows.UI.Dock.UIPanelManager uiPanelMgr;
 		/// <summary>
 		/// Set as a static group in the OutlookNavigator style. Its content panels are not added
 		/// here.

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
+using File = System.IO.File;
 using System.Resources;
 
 using Lassalle.Flow;
@@ -22,24 +23,15 @@ using Janus.Windows.UI.CommandBars;
 
 using Mitanor.Controls.AddFlow;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.BcmlSourceCodeEditor;
-using Mitanor.Controls.VisualLinkModels;
-using Mitanor.Controls.IFlow;
 using Mitanor.Controls.Toolbox;
 using Mitanor.Controls.Interfaces;
 
-using Mitanor.MelnoRen.RPDScenarioDesigner.Controls;
-using Mitanor.MelnoRen.AutomationCatalog;
 using Mitanor.MelnoRen.RegistryOps;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.MelnoRen.ToolBox.ListViewSorterObjects;
 using Mitanor.MelnoRen.SettingsObjects;
 
-using Mitanor.MelnoRen.ToolBox.PaseoMenusManager;
-using Mitanor.Controls.CustomControls.PaseoControls;
-using Mitanor.Controls.Toolbox.CustomControls;
 using System.Collections.Generic;
 
 #endregion
@@ -167,7 +159,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                 // Traffic and custom links are left out of the default group; every other
                 // LinkModelType value gets a button keyed by its name.
                 if (type != LinkModelType.TrafficLink
-                    && type != LinkModelType.CustomLink)
+                    && type != LinkModelType.Custom)
                 {
                     this.defaultLinksGroup.Items.Add(this.CreateButtonBarItem(resMgr.GetRessource(string.Format("{0}.{1}", CommonResources.ScenarioDesigner_LinkModelType, type.ToString())),
                         IconsToolbox.LoadImageFromGallery(string.Format("LinkModelType.{0}", type.ToString())),
@@ -332,7 +324,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             this.uiPanelExecutions.Enabled = false;
 
             this.namesIndexor = new DuplicateFileNamesManager();
-            namesIndexor.Mode = DuplicateMode.Indexation;
+            namesIndexor.Mode = DuplicateMode.Index;
             // Errors gathered while components were loading are shown in the information panel
             // before the load summary.
             foreach (string str in Program.ComponentsManager.Errors)
@@ -373,7 +365,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             this.uiSBar.Panels["progressBar"].Control = this.openProgressBar;
             
             // Controle de la configuration
-            this.mnuOpen.Visible = ControlTools.ConvertToInheritableBoolean(registryMgr.ProductEdition == PaseoEditions.Free);
+            this.mnuOpen.Visible = ControlTools.ConvertToInheritableBoolean(registryMgr.ProductEdition == PaseoEditions.Community);
         }
 
         protected override void InitializeText()
@@ -475,7 +467,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
             // The connected profile is shown only outside the free edition;
             // Program.ConnectedProfile is read only in that case.
-            if (registryMgr.ProductEdition != PaseoEditions.Free)
+            if (registryMgr.ProductEdition != PaseoEditions.Community)
             {
                 this.uiSBar.Panels["connectedProfile"].Text = string.Format(resMgr.GetRessource(CommonResources.ScenarioDesigner_Info_ConnectedUser), Program.ConnectedProfile.ToString());
             }

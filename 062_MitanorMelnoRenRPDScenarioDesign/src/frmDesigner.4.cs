@@ -5,6 +5,7 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using File = System.IO.File;
 using System.Resources;
 
 using Janus.Windows.UI;
@@ -18,23 +19,16 @@ using Janus.Windows.EditControls;
 using Mitanor.Controls;
 using Mitanor.Controls.AddFlow;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.Framework;
 using Mitanor.Controls.Interfaces;
 using Mitanor.Controls.Toolbox;
-using Mitanor.Controls.Toolbox.BrowserView;
-using Mitanor.Controls.Toolbox.PropertyGridView;
-using Mitanor.Controls.Toolbox.PropertyHelper;
 
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.Catalog;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.ProcessManager;
 using Mitanor.MelnoRen.RegistryOps;
 using Mitanor.MelnoRen.SettingsObjects;
-using Mitanor.MelnoRen.StudioManager;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.MelnoRen.WrapperManager;
 using Mitanor.MelnoRen.XML;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
@@ -400,7 +394,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 				this.productHeadband.SizeMode = PictureBoxSizeMode.Normal;
 				this.productHeadband.Size = this.productHeadband.Image.Size;
 
-				this.productHeadband.BorderStyle = BorderStyle.None;
+				this.productHeadband.BorderStyle = System.Windows.Forms.BorderStyle.None;
 
 				this.productHeadband.BackColor = Color.Transparent;
 
@@ -492,8 +486,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         /// </summary>
 		private void LoadCategoriesImages()
 		{
-			this.ilCategoriesSmall = IconsToolbox.LoadCategoriesImages(ImageSize.SmallIcon);
-			this.ilCategoriesLarge = IconsToolbox.LoadCategoriesImages(ImageSize.LargeIcon);
+			this.ilCategoriesSmall = IconsToolbox.LoadCategoriesImages(ImageSize.Small);
+			this.ilCategoriesLarge = IconsToolbox.LoadCategoriesImages(ImageSize.Medium);
 		}
 
         /// <summary>

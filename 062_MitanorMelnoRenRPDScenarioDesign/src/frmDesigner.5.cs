@@ -14,7 +14,6 @@ using Janus.Windows.GridEX;
 using Mitanor.Controls;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.AddFlow;
-using Mitanor.Controls.ToolTips;
 using Mitanor.Controls.Picture;
 using Mitanor.Controls.ListView;
 
@@ -22,21 +21,15 @@ using Mitanor.Controls.Interfaces;
 
 using Mitanor.Controls.Toolbox;
 
-using PMessages = Mitanor.MelnoRen.SettingsObjects.MessagesContainer;
 
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.LdapEntities;
 using Mitanor.MelnoRen.SettingsObjects;
-using Mitanor.MelnoRen.ScenarioPrinting;
-using Mitanor.MelnoRen.ScenarioEmitting;
-using Mitanor.MelnoRen.ScenarioExecuting;
 
 using Mitanor.MelnoRen.ToolBox;
 
 using Lassalle.Flow;
 
-using SM = Mitanor.MelnoRen.Localization.SettingsMgr;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 {
@@ -534,7 +527,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     // A link needs at least two nodes on the sheet.
                     if (nodesCounter <= 1)
                     {
-                        CustomMessageBox.Show("CustomMessage.Information.LinkOnlyTwoTreatments", Program.ConnectedProfile, CustomMessageBoxButtons.OK, Application.ProductName);
+                        CustomMessageBox.Show("CustomMessage.Information.LinkOnlyTwoTreatments", Program.ConnectedProfile, CustomMessageBoxButtons.Ok, Application.ProductName);
                     }
                 }
             }

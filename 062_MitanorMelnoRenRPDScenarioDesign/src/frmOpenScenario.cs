@@ -82,7 +82,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             this.scenarioList = scenarios;
             this.connectedProfile = connectedProfile;                       
             this.allProfiles = allProfiles;
-            this.duplicateMgr = new DuplicateFileNamesManager(DuplicateMode.OnlyFirstLevel);
+            this.duplicateMgr = new DuplicateFileNamesManager(DuplicateMode.CopyPaste);
             InitializeText();
 
             this.PopulateColumnHeaders();

@@ -330,7 +330,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
 		private void LoadParameters()
 		{
-			object oProfileFilePath = regMgr.GetValue(string.Empty , "ProfileManagerFilePath", PaseoKeys.PaseoStudio);
+			object oProfileFilePath = regMgr.GetValue(string.Empty , "ProfileManagerFilePath", PaseoKeys.Configuration);
 			// A null result leaves the box as it was.
 			if(oProfileFilePath != null)
 			{
@@ -347,7 +347,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 		{
 			// Only the path is stored; the password is not saved here and is only exposed through
 			// ConnectedProfilePassword.
-			regMgr.SetValue(PaseoKeys.PaseoStudio, string.Empty, "ProfileManagerFilePath", txtProfileManagerFilePath.Text);
+			regMgr.SetValue(PaseoKeys.Configuration, string.Empty, "ProfileManagerFilePath", txtProfileManagerFilePath.Text);
 		}
 		#endregion
 

@@ -1981,6 +1981,53 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         }
 
         /// <summary>
+        /// Fills what the preferences do not hold: the zoom levels offered, and the designer's
+        /// port range, which is read from the parameter file and only shown here.
+        /// </summary>
+        private void SetDefaultValues()
+        {
+            this.cbZoomLevels.Items.Clear();
+            foreach (int zoomLevel in new int[] { 25, 50, 75, 100, 125, 150, 200, 300 })
+            {
+                this.cbZoomLevels.Items.Add(new UIComboBoxItem(string.Format("{0} %", zoomLevel), zoomLevel));
+            }
+
+            this.txtPortStartRange.Value = Convert.ToUInt16(PaseoAssistance.GetDesignerParamValue(PaseoAssistance.CONST_STR_PortStartRange));
+            this.txtPortEndRange.Value = Convert.ToUInt16(PaseoAssistance.GetDesignerParamValue(PaseoAssistance.CONST_STR_PortEndRange));
+        }
+
+        /// <summary>
+        /// Shows the edited preferences (prefs) in the controls; SavePreferences reads them back.
+        /// </summary>
+        private void LoadPreferences()
+        {
+            this.cbWrappersView.SelectedValue = prefs.WrappersBarView;
+            this.ucbMasterViewBackColor.SelectedColor = prefs.AddFlowBackColor;
+            this.ucbLoopFlowBackColor.SelectedColor = prefs.LoopFlowBackColor;
+            this.cbTextSize.SelectedValue = prefs.TextSize;
+            this.cbZoomLevels.SelectedValue = prefs.ZoomLevel;
+            // The grid style list holds the flow control's GridStyle values, which have the names
+            // and order of AddFlowGridStyle.
+            this.cbGridStyle.SelectedValue = (Lassalle.Flow.GridStyle)(int)prefs.AddFlowGridStyle;
+            this.chkShowGrid.Checked = prefs.AddFlowShowGrid;
+            this.cbGridStyle.Enabled = prefs.AddFlowShowGrid;
+            this.cbLinkStyle.SelectedValue = prefs.LinkGraphicalType;
+            this.cbLocalIPs.SelectedValue = prefs.LocalIP;
+            UpdateWarning();
+            this.chkNewScenarioSheetAtStart.Checked = prefs.NewScenarioSheetAtStart;
+            this.iudExecutionBackupFileNumber.Value = prefs.ExecutionBackupFileNumber;
+
+            // One checkbox per stored message state, named by the message key that
+            // SavePreferences looks up.
+            this.tvResetCustomMessagesBoxes.Nodes.Clear();
+            foreach (CustomMessageState msg in prefs.CustomMessagesList)
+            {
+                System.Windows.Forms.TreeNode node = this.tvResetCustomMessagesBoxes.Nodes.Add(msg.Key, this.resMgr.GetRessource(msg.Key));
+                node.Checked = msg.State;
+            }
+        }
+
+        /// <summary>
         /// Fonction permettant de trier les Ã©lÃ©ments de l'arbre des catÃ©gories par ordre alphabÃ©tique
         /// </summary>
         private void SortAlphabetically()

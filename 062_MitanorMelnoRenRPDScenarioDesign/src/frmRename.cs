@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.MelnoRen.RPDScenarioDesigner.Logic;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 {
@@ -51,7 +50,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             if (txtNewName.Text == string.Empty)
                 return;
 
-            if (RegExpTools.HasForbiddenCharacters(ExpressionValidation.WithoutPoint, txtNewName.Text))
+            if (RegExpTools.HasForbiddenCharacters(ExpressionValidation.Name, txtNewName.Text))
             {
                 // The character list passed here is only shown to the user; the check itself is
                 // done by HasForbiddenCharacters.

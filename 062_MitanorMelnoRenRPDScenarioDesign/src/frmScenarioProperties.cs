@@ -8,10 +8,8 @@ using Janus.Windows.GridEX.EditControls;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.EditBox.Timeout;
 using Mitanor.Controls.AddFlow;
-using Mitanor.MelnoRen.FileManager;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.RegistryOps;
-using Mitanor.MelnoRen.Addins;
 using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
@@ -904,8 +902,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 			}
 
 			// The bracketed pattern in the message is only display text. The check itself uses
-			// ExpressionValidation.NameFormatting.
-			if (RegExpTools.HasForbiddenCharacters(ExpressionValidation.NameFormatting, this.txtScenarioName.Text))
+			// ExpressionValidation.Name.
+			if (RegExpTools.HasForbiddenCharacters(ExpressionValidation.Name, this.txtScenarioName.Text))
 			{	
 				MessageBox.Show(String.Format(resMgr.GetRessource("Common.Messages.HasForbiddenCharacters"),
 					"[<>\\?!,;|'\"&%:{}~\\[\\]@\\.\\/()\\+\\-\\*]"), Application.ProductName, 
@@ -1005,7 +1003,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 			this.lblMasterViewIdValue.Text = ((frmScenarioDesignView)this.parentScenarioSheet).MasterView.ID.ToString();
 			this.lblScenarioIdValue.Text = ((frmScenarioDesignView)this.parentScenarioSheet).ScenarioCommand.Scenario.GetInstanceID().ToString();
 			// An Undefined task type leaves the "Undefined" text from InitializeText in place.
-			if(scenarioCommand.Header.TaskType != Mitanor.MelnoRen.PaseoObjects.PaseoTaskType.Undefined)
+			if(scenarioCommand.Header.TaskType != Mitanor.MelnoRen.PaseoObjects.PaseoTaskType.None)
 			{
 				this.lblScenarioTypeValue.Text = scenarioCommand.Header.TaskType.ToString();
 			}
@@ -1054,7 +1052,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 			scenarioCommand.Scenario.Description = this.txtDescription.Text;
 			// Version is always written back. A scenario that had none gets the "1.0" shown at
 			// load.
-			scenarioCommand.Scenario.Properties.UpdateProperty("Version", this.txtScenarioVersion.Text, PaseoCustomType.String, false);
+			PublicProperties.UpdateProperty(scenarioCommand.Scenario.Properties, "Version", this.txtScenarioVersion.Text, PaseoCustomType.Text, false);
 			// The parent is marked modified on every accepted save, even when no value changed.
 			parentScenarioSheet.IsModified = true;
 		}

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.MelnoRen.RPDScenarioDesigner.UserControls;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.Toolbox;
 using Mitanor.Controls.Interfaces;
-using Mitanor.Controls.UserControls;
 using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
@@ -278,10 +276,10 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             if (Owner != null && Owner is IScenarioDesigner)
             {
                 resultOption = WelcomeOption.OpenScenario;
-                // Holding Ctrl, or running any edition other than Freeware, opens the manager
+                // Holding Ctrl, or running any edition other than Community (the free edition), opens the manager
                 // instead of a single scenario. controlPressed is only set while Ctrl is down,
                 // through KeyDown with KeyPreview on.
-                if (controlPressed || regMgr.ProductEdition != PaseoEditions.Freeware)
+                if (controlPressed || regMgr.ProductEdition != PaseoEditions.Community)
                 {
                     resultOption = WelcomeOption.OpenScenarioManager;
                 }

@@ -88,7 +88,7 @@ namespace Mitanor.Controls.CommonForms
         {
             PaseoCommand command = new PaseoCommand();
             command.Header.GenerateNewJobID();
-            command.Header.TaskType = PaseoTaskType.TestCommand; //Demander un retour à l'executer.
+            command.Header.TaskType = PaseoTaskType.GetExecutionsList; //Demander un retour à l'executer.
             command.Header.ExecutionEngine.IP = this.piaEngine.Text;
             command.Header.ExecutionEngine.Port = Convert.ToUInt16(this.iudPort.Value);
             // The reply address is the local machine's first IP and the listener's port, so the

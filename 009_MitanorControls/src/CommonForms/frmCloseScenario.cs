@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.UI;
 using Janus.Windows.UI.Dock;
-using Mitanor.MelnoRen.BusinessLogicLayer;
 using Mitanor.MelnoRen.PaseoObjects;
 
 namespace Mitanor.Controls.CommonForms

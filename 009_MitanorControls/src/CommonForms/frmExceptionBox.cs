@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.UI.Dock;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.ToolBox;
 
@@ -17,10 +17,10 @@ namespace Mitanor.Controls.CommonForms
 		private bool detailsDisplayed;
 		private int panelDetailsHeight;
 
-		private SysarelException sysarelEx = null;
-		private SysarelCommand sysarelCmd = null;
+		private PaseoException sysarelEx = null;
+		private PaseoCommand sysarelCmd = null;
 
-		private SysarelRessourcesManager sysarelResMgr = null;
+		private PaseoRessourcesManager sysarelResMgr = null;
 
 		private System.Drawing.Size minimalSize;
 
@@ -280,19 +280,19 @@ namespace Mitanor.Controls.CommonForms
 			this.ResumeLayout(false);
 		}
 
-		public frmExceptionBox(SysarelException ex) : this(ex, null)
+		public frmExceptionBox(PaseoException ex) : this(ex, null)
 		{
 		}
 
-		public frmExceptionBox(SysarelException ex, SysarelCommand cmd) : this(ex, cmd, null, false)
+		public frmExceptionBox(PaseoException ex, PaseoCommand cmd) : this(ex, cmd, null, false)
 		{
 		}
 
-		public frmExceptionBox(SysarelException ex, SysarelCommand cmd, string title) : this(ex, cmd, title, false)
+		public frmExceptionBox(PaseoException ex, PaseoCommand cmd, string title) : this(ex, cmd, title, false)
 		{
 		}
 
-		public frmExceptionBox(SysarelException ex, SysarelCommand cmd, string title, bool displayDetails)
+		public frmExceptionBox(PaseoException ex, PaseoCommand cmd, string title, bool displayDetails)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -356,7 +356,7 @@ namespace Mitanor.Controls.CommonForms
 
 		private void InitializeProperties()
 		{
-			sysarelResMgr = new SysarelRessourcesManager();
+			sysarelResMgr = new PaseoRessourcesManager();
 
 			// Captured before any collapse, so the first expansion restores the designed details
 			// height, e.g. 194 + 245 = 439.
@@ -382,7 +382,7 @@ namespace Mitanor.Controls.CommonForms
 			// Level is used directly as an image index: 0 Information, 1 Warning, 2 Error.
 			this.rtbMessage.ImageIndex = sysarelEx.Level;
 			// The resource text is a format string that takes the error number as its argument.
-			this.rtbMessage.Text = String.Format(sysarelResMgr.GetRessource("Controls.ExceptionBox.ExceptionNumber"),sysarelEx.SysarelErrorNumber) + "\r\n";
+			this.rtbMessage.Text = String.Format(sysarelResMgr.GetRessource("Controls.ExceptionBox.ExceptionNumber"),sysarelEx.PaseoErrorNumber) + "\r\n";
 			this.rtbMessage.Text = rtbMessage.Text + sysarelEx.Message;
 
 			this.rtbDetails.Text = String.Format(sysarelResMgr.GetRessource("Controls.ExceptionBox.SystemMessage"),sysarelEx.DetailedMessage) + "\n\n";

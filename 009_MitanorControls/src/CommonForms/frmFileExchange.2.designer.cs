@@ -42,7 +42,7 @@ namespace Mitanor.Controls.CommonForms
         private Janus.Windows.UI.CommandBars.UICommand mnuRemove3;
         private Janus.Windows.UI.CommandBars.UICommand Separator4;
         private Janus.Windows.UI.CommandBars.UICommand mnuClear3;
-        private ListView lvFiles;
+        private System.Windows.Forms.ListView lvFiles;
         private ColumnHeader chExchangeMode;
         private ColumnHeader chSourceFile;
         private ColumnHeader chTargetFile;

@@ -65,7 +65,7 @@ namespace Mitanor.Controls.CommonForms
             ListViewItem itm = new ListViewItem(Mode.ToString());
             itm.SubItems.Add(sourceFile);
             itm.SubItems.Add(targetFile);
-            if (Mode == PaseoFooterCommand.Get)
+            if (Mode == PaseoFooterCommand.Download)
                 itm.SubItems.Add(ControlTools.ConvertToYesNo(deleteAfterGet));
 
             lvFiles.Items.Add(itm);
@@ -139,7 +139,7 @@ namespace Mitanor.Controls.CommonForms
             string sourceFile = itm.SubItems[1].Text;
             string targetFile = itm.SubItems[2].Text;
 
-            file = new File(mode, itm.Index.ToString(), sourceFile, targetFile, PaseoFileType.Input, ":", false);
+            file = new File(mode, itm.Index.ToString(), sourceFile, targetFile, PaseoFileType.Text, ":", false);
             return file;
         }
 

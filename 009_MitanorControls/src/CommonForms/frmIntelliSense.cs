@@ -7,7 +7,6 @@ using System.Drawing;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.RegistryOps;
-using Mitanor.MelnoRen.Info;
 using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.Controls.CommonForms
@@ -56,7 +55,7 @@ namespace Mitanor.Controls.CommonForms
         private TreeNode propertiesNode;
         private TreeNode tablesNode;
         private ImageList ilVariables;
-        private TreeView tvVariables;
+        private System.Windows.Forms.TreeView tvVariables;
         private Mitanor.Controls.CustomForms.CloseButton btnClose;
         private IContainer components;
         #region Propriétés
@@ -82,7 +81,7 @@ namespace Mitanor.Controls.CommonForms
         }
         #endregion
         public frmIntelliSense(Scenario scenario)
-            : this(scenario, PaseoCustomType.Undefined)
+            : this(scenario, PaseoCustomType.All)
         {
 
         }
@@ -105,7 +104,7 @@ namespace Mitanor.Controls.CommonForms
             this.FillProperties();
             this.FillTables();
             this.FillFunctions();
-            // The first root is Functions, or Tables when the filter is Integer, because Functions
+            // The first root is Functions, or Tables when the filter is Numeric, because Functions
             // and Properties are then left out.
             if (tvVariables.Nodes.Count > 0)
             {
@@ -406,10 +405,10 @@ namespace Mitanor.Controls.CommonForms
                                 cNode.ImageKey = IMG_KEY_COLUMN;
                                 cNode.SelectedImageKey = IMG_KEY_COLUMN;
 
-                                // With an Integer filter only Integer columns are listed;
+                                // With a Numeric filter only Numeric columns are listed;
                                 // otherwise every column is.
-                                if (variableFilterType != PaseoCustomType.Integer ||
-                                    c.Type == ColumnType.Integer)
+                                if (variableFilterType != PaseoCustomType.Numeric ||
+                                    c.Type == ColumnType.Numeric)
                                 {
                                     node.Nodes.Add(cNode);
                                     populated = true;
@@ -548,9 +547,9 @@ namespace Mitanor.Controls.CommonForms
             rootFunctionsNode.ImageKey = IMG_KEY_FUNCTION;
             rootFunctionsNode.SelectedImageKey = IMG_KEY_FUNCTION;
 
-            // With an Integer filter the function nodes are still built and filled but stay
+            // With a Numeric filter the function nodes are still built and filled but stay
             // detached from the tree.
-            if (variableFilterType != PaseoCustomType.Integer)
+            if (variableFilterType != PaseoCustomType.Numeric)
             {
                 tvVariables.Nodes.Add(rootFunctionsNode);
             }
@@ -589,7 +588,7 @@ namespace Mitanor.Controls.CommonForms
                 new TreeNode(resMgr.GetRessource("Wrappers.Tabs.PublicProperties"));
             propertiesNode.ImageKey = IMG_KEY_PROPERTY;
             propertiesNode.SelectedImageKey = IMG_KEY_PROPERTY;
-            if (variableFilterType != PaseoCustomType.Integer)
+            if (variableFilterType != PaseoCustomType.Numeric)
             {
                 tvVariables.Nodes.Add(propertiesNode);
             }

@@ -3,7 +3,6 @@ namespace Mitanor.Controls.CommonForms
     using System;
     using Janus.Windows.UI.CommandBars;
     using Janus.Windows.UI.Dock;
-    using Mitanor.CommonApp;
     using Mitanor.MelnoRen.PaseoObjects;
     using Mitanor.MelnoRen.SettingsObjects;
     using Mitanor.MelnoRen.ToolBox;
@@ -134,7 +133,7 @@ namespace Mitanor.Controls.CommonForms
             }
             
             // panel layout
-            if (File.Exists(fileLocationPanelLayout) == true)
+            if (System.IO.File.Exists(fileLocationPanelLayout) == true)
             {
                 FileStream fileStream = null;
                 try

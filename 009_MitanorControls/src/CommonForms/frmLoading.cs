@@ -209,7 +209,7 @@ namespace Mitanor.Controls.CommonForms
 		private void LoadProfiles()
 		{
 			string fileName = ProfileManager.GetProfileManagerFilePath();
-			this.securityFileExists = File.Exists(fileName);
+			this.securityFileExists = System.IO.File.Exists(fileName);
 			// Profiles are read only when the security file exists and the edition is known.
 			// Otherwise an in-memory manager is used and the login controls are hidden.
 			if (this.securityFileExists && this.ProductEdition != PaseoEditions.Unknown)
@@ -251,7 +251,7 @@ namespace Mitanor.Controls.CommonForms
 			try
 			{
 				// Chargement des Wrappers
-				this.componentsManager = new AssemblyManager(PaseoAssemblyType.Wrapper);
+				this.componentsManager = new AssemblyManager(PaseoAssemblyType.Design);
 				DirectoryInfo directoryInfo = new DirectoryInfo(this.componentsManager.AssembliesDirectory);
                 int interopCount =  directoryInfo.GetFiles(INTEROP_MASK).Length;
 				int dotnetCount =  directoryInfo.GetFiles(DOTNET_MASK).Length;

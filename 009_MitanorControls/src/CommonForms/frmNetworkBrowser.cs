@@ -12,9 +12,9 @@ namespace Mitanor.Controls.CommonForms
     /// </summary>
     public class frmNetworkBrowser : frmBase
     {
-        private SysarelRessourcesManager RessMgr;
+        private PaseoRessourcesManager RessMgr;
 
-        private Mitanor.Controls.TreeView.SysarelNetworkBrowser sysarelNetworkBrowser1;
+        private Mitanor.Controls.TreeView.PaseoNetworkBrowser sysarelNetworkBrowser1;
         private System.Windows.Forms.Label lblDescription;
         private System.ComponentModel.IContainer components;
 
@@ -49,7 +49,7 @@ namespace Mitanor.Controls.CommonForms
             InitializeComponent();
 
             //Load ressources
-            RessMgr = new SysarelRessourcesManager();
+            RessMgr = new PaseoRessourcesManager();
             if (RessMgr != null)
             {
                 this.Text = RessMgr.GetRessource("Controls.NetworkBrowser.Title");
@@ -61,7 +61,7 @@ namespace Mitanor.Controls.CommonForms
             }
 
             //Create server browser
-            sysarelNetworkBrowser1 = new Mitanor.Controls.TreeView.SysarelNetworkBrowser();
+            sysarelNetworkBrowser1 = new Mitanor.Controls.TreeView.PaseoNetworkBrowser();
             sysarelNetworkBrowser1.Location = new System.Drawing.Point(8, 52);
             sysarelNetworkBrowser1.Name = "sysarelNetworkBrowser1";
             sysarelNetworkBrowser1.Size = new System.Drawing.Size(304, 304);

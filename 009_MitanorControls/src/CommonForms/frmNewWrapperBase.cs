@@ -449,7 +449,7 @@ namespace Mitanor.Controls.CommonForms
         private void InitializeDocumentationPath()
         {
             // Récupération du chemin vers le document d'aide.
-            string helpRootPath = this.registryMgr.GetStringValue("", "HelpFolder", PaseoKeys.cuData);
+            string helpRootPath = this.registryMgr.GetStringValue("", "HelpFolder", PaseoKeys.Configuration);
 
             // Création du chemin de recherche d'aide.
             string filePath = Path.Combine(helpRootPath, @"paHelpUS.chm");
@@ -458,7 +458,7 @@ namespace Mitanor.Controls.CommonForms
             string helpPath = string.Format("{0}::/HTML/Wrapper_{1:000}.us.htm", filePath, this.componentID);
 
             // Redirection du panneau d'aide fils sur ce chemin.
-            if (File.Exists(filePath))
+            if (System.IO.File.Exists(filePath))
                 this.documentationBrowser.Navigate("mk:@MSITStore:" + helpPath);
         }
 
@@ -529,9 +529,9 @@ namespace Mitanor.Controls.CommonForms
 
                     treatment.AppendToExternalFile = chkAppendFile.Checked;
                     treatment.IncludeToPaseoLog = chkIncludeTreatmentResultsInLog.Checked;
-                    // CleanMode converts the path formula from its view form into the stored form.
-                    // SetBaseProperties does the opposite with ViewMode.
-                    treatment.ExternalFilePath = FormulaConvertor.ConvertTo(txtSaveLogInFilePath.Text, scenario, ConvertMode.CleanMode);
+                    // ToGuid converts the path formula from its view form into the stored form.
+                    // SetBaseProperties does the opposite with ToFormula.
+                    treatment.ExternalFilePath = FormulaConvertor.ConvertTo(txtSaveLogInFilePath.Text, scenario, ConvertMode.ToGuid);
                 }
                 catch (Exception exc)
                 {
@@ -576,9 +576,9 @@ namespace Mitanor.Controls.CommonForms
             {
                 try
                 {
-                    // Stored formulas are converted to ViewMode for display, and saved back as the
+                    // Stored formulas are converted to ToFormula for display, and saved back as the
                     // raw box text in UpdateBaseProperties.
-                    this.txtInputRangeIndex.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ViewMode);
+                    this.txtInputRangeIndex.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exc)
                 {
@@ -612,7 +612,7 @@ namespace Mitanor.Controls.CommonForms
             {
                 try
                 {
-                    this.txtInputCondition.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ViewMode);
+                    this.txtInputCondition.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exc)
                 {
@@ -732,7 +732,7 @@ namespace Mitanor.Controls.CommonForms
                 {
                     try
                     {
-                        this.txtMaxItemsToProcess.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ViewMode);
+                        this.txtMaxItemsToProcess.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);
                     }
                     catch (PaseoException exc)
                     {
@@ -749,7 +749,7 @@ namespace Mitanor.Controls.CommonForms
                 {
                     try
                     {
-                        this.txtMaxSizeToProcess.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ViewMode);
+                        this.txtMaxSizeToProcess.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);
                     }
                     catch (PaseoException exc)
                     {
@@ -856,15 +856,15 @@ namespace Mitanor.Controls.CommonForms
 
             // Booleans are written in lowercase so SetBaseProperties and other readers see a
             // single spelling.
-            PublicProperties.UpdateProperty(this.properties, "InputActivated", this.chkActivateInputs.Checked.ToString().ToLower(), PaseoCustomType.cuBoolean, false);
-            PublicProperties.UpdateProperty(this.properties, "InputRangeIndex", this.txtInputRangeIndex.Text, PaseoCustomType.cuString, false);
-            PublicProperties.UpdateProperty(this.properties, "InputConditionActivated", this.chkActivateCondition.Checked.ToString().ToLower(), PaseoCustomType.cuBoolean, false);
-            PublicProperties.UpdateProperty(this.properties, "InputCondition", this.txtInputCondition.Text, PaseoCustomType.cuString, false);
+            PublicProperties.UpdateProperty(this.properties, "InputActivated", this.chkActivateInputs.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
+            PublicProperties.UpdateProperty(this.properties, "InputRangeIndex", this.txtInputRangeIndex.Text, PaseoCustomType.Text, false);
+            PublicProperties.UpdateProperty(this.properties, "InputConditionActivated", this.chkActivateCondition.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
+            PublicProperties.UpdateProperty(this.properties, "InputCondition", this.txtInputCondition.Text, PaseoCustomType.Text, false);
             if (chkActivateInputs.Checked)
             {
                 // InputIndex is a public numeric property reset to 0 whenever inputs are active.
                 // Other components can read it as the loop index.
-                PublicProperties.UpdateProperty(this.properties, "InputIndex", "0", PaseoCustomType.cuNumeric, true);
+                PublicProperties.UpdateProperty(this.properties, "InputIndex", "0", PaseoCustomType.Numeric, true);
             }
             else
             {
@@ -875,7 +875,7 @@ namespace Mitanor.Controls.CommonForms
             // id and the mapper's current table is added as a clone.
             if (this.showOutputsNode)
             {
-                PublicProperties.UpdateProperty(this.properties, "OutputActivated", this.paseoOutputMapper.IsActive.ToString().ToLower(), PaseoCustomType.cuBoolean, false);
+                PublicProperties.UpdateProperty(this.properties, "OutputActivated", this.paseoOutputMapper.IsActive.ToString().ToLower(), PaseoCustomType.Boolean, false);
                 prop = this.Properties["OutputTableId"];
                 if (prop != null)
                 {
@@ -894,7 +894,7 @@ namespace Mitanor.Controls.CommonForms
                 Table tbl = this.paseoOutputMapper.GetMappingTable();
                 if (tbl != null)
                 {
-                    PublicProperties.UpdateProperty(this.properties, "OutputTableId", tbl.ID.ToString(), PaseoCustomType.cuString, false);
+                    PublicProperties.UpdateProperty(this.properties, "OutputTableId", tbl.ID.ToString(), PaseoCustomType.Text, false);
                     // The ContainsKey check avoids adding a second copy when the mapper table's id
                     // was not removed above, for example when the property did not exist.
                     if (!this.scenario.Tables.ContainsKey(tbl.ID))
@@ -914,7 +914,7 @@ namespace Mitanor.Controls.CommonForms
                 {
                     try
                     {
-                        PublicProperties.UpdateProperty(this.properties, "RulesTableId", this.paseoRulesSelector.RulesTable.ID.ToString(), PaseoCustomType.cuString, false);
+                        PublicProperties.UpdateProperty(this.properties, "RulesTableId", this.paseoRulesSelector.RulesTable.ID.ToString(), PaseoCustomType.Text, false);
                         // Remove-then-add replaces the scenario copy with a fresh clone of the
                         // edited table under the same id.
                         this.scenario.Tables.RemoveByID(this.paseoRulesSelector.RulesTable.ID);
@@ -926,10 +926,10 @@ namespace Mitanor.Controls.CommonForms
                     }
                 }
                 if (this.showMaxItemsToProcess)
-                    PublicProperties.UpdateProperty(this.properties, "RulesMaxItemsToProcess", this.txtMaxItemsToProcess.Text, PaseoCustomType.cuString, false);
+                    PublicProperties.UpdateProperty(this.properties, "RulesMaxItemsToProcess", this.txtMaxItemsToProcess.Text, PaseoCustomType.Text, false);
 
                 if (this.showMaxSizeToProcess)
-                    PublicProperties.UpdateProperty(this.properties, "RulesMaxSizeToProcess", this.txtMaxSizeToProcess.Text, PaseoCustomType.cuString, false);
+                    PublicProperties.UpdateProperty(this.properties, "RulesMaxSizeToProcess", this.txtMaxSizeToProcess.Text, PaseoCustomType.Text, false);
             }
         }
 
@@ -952,16 +952,16 @@ namespace Mitanor.Controls.CommonForms
             if (result)
             {
                 executionTester.ForeColor = SystemColors.WindowText;
-                // The task state records the validation result: tsFree when the entries are valid,
-                // tsError when they are not.
-                state = TaskState.tsFree;
+                // The task state records the validation result: Initialized when the entries are valid,
+                // ParametersErrors when they are not.
+                state = TaskState.Initialized;
             }
             else
             {
                 executionTester.ForeColor = Color.Red;
                 // Each message line becomes a preview line, and empty lines are dropped.
                 executionTester.Lines = msg.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-                state = TaskState.tsError;
+                state = TaskState.ParametersErrors;
             }
 
             return result;
@@ -1017,8 +1017,8 @@ namespace Mitanor.Controls.CommonForms
                         ListViewItem item = new ListViewItem(prop.Name, "Properties");
                         item.Name = string.Format("property{0}", prop.Name);
                         item.SubItems.Add(prop.Type.ToString());
-                        // Values are shown in ViewMode form, the same as in the edit boxes.
-                        string temp = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ViewMode);
+                        // Values are shown in ToFormula form, the same as in the edit boxes.
+                        string temp = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);
                         item.SubItems.Add(temp);
                         this.lvPublicProperties.Items.Add(item);
                     }
@@ -1050,13 +1050,13 @@ namespace Mitanor.Controls.CommonForms
                         // for boolean, "StandBy" for connector, and empty for everything else.
                         switch (prop.Type)
                         {
-                            case PaseoCustomType.cuNumeric:
+                            case PaseoCustomType.Numeric:
                                 prop.Value = "0";
                                 break;
-                            case PaseoCustomType.cuBoolean:
+                            case PaseoCustomType.Boolean:
                                 prop.Value = bool.FalseString.ToLower();
                                 break;
-                            case PaseoCustomType.cuConnector:
+                            case PaseoCustomType.Status:
                                 prop.Value = "StandBy";
                                 break;
                             default:
@@ -1274,7 +1274,7 @@ namespace Mitanor.Controls.CommonForms
             {
                 // This mirrors UpdateBaseProperties, so InputIndex exists as soon as the box is
                 // ticked, before any save.
-                PublicProperties.UpdateProperty(this.properties, "InputIndex", "0", PaseoCustomType.cuNumeric, true);
+                PublicProperties.UpdateProperty(this.properties, "InputIndex", "0", PaseoCustomType.Numeric, true);
             }
             else
             {
@@ -1335,9 +1335,9 @@ namespace Mitanor.Controls.CommonForms
                     Console.WriteLine(exc.Message);
                 }
 
-                // On success with a free task state, re-enabling is left to
+                // On success with an Initialized task state, re-enabling is left to
                 // executionTester_OnTaskFinished, which subclasses raise when their task ends.
-                if (busy || (this.localTask != null && this.localTask.GetState() != TaskState.tsFree))
+                if (busy || (this.localTask != null && this.localTask.GetState() != TaskState.Initialized))
                     this.executionTester_OnTaskFinished(sender, e);
             }
         }
@@ -1690,8 +1690,8 @@ namespace Mitanor.Controls.CommonForms
                 if (!prop.IsPublic)
                     prop.IsPublic = true;
 
-                if (prop.Type != PaseoCustomType.cuConnector)
-                    prop.Type = PaseoCustomType.cuConnector;
+                if (prop.Type != PaseoCustomType.Status)
+                    prop.Type = PaseoCustomType.Status;
             }
         }
 
@@ -1715,7 +1715,7 @@ namespace Mitanor.Controls.CommonForms
                     this.scenario.Tables.Add(tbl);
                     this.paseoRulesSelector.SetRulesTable((Table)tbl.Clone());
                     this.paseoRulesSelector.UpdateScenarioCommand(this.scenario);
-                    prop = new Property("RulesTableId", tbl.ID.ToString(), PaseoCustomType.cuString, false);
+                    prop = new Property("RulesTableId", tbl.ID.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
             }
@@ -1732,7 +1732,7 @@ namespace Mitanor.Controls.CommonForms
                     this.scenario.Tables.Add(tbl);
                     this.paseoOutputMapper.SetMappingTable((Table)tbl.Clone());
                     this.paseoOutputMapper.UpdateScenarioCommand(this.scenario);
-                    prop = new Property("OutputTableId", tbl.ID.ToString(), PaseoCustomType.cuString, false);
+                    prop = new Property("OutputTableId", tbl.ID.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
 
@@ -1741,7 +1741,7 @@ namespace Mitanor.Controls.CommonForms
                 if (prop == null)
                 {
                     // Output mapping starts inactive ("false").
-                    prop = new Property("OutputActivated", bool.FalseString.ToLower(), PaseoCustomType.cuBoolean, false);
+                    prop = new Property("OutputActivated", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                     props.Add(prop);
                 }
             }
@@ -2347,7 +2347,7 @@ namespace Mitanor.Controls.CommonForms
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Array;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -3218,7 +3218,7 @@ namespace Mitanor.Controls.CommonForms
         private Janus.Windows.UI.Tab.UITabPage tpExecutionTest;
         protected Mitanor.Controls.PaseoUserControls.PaseoExecutionTester executionTester;
         private ImageList ilNavigation;
-        protected TreeView tvNavigation;
+        protected System.Windows.Forms.TreeView tvNavigation;
         private Janus.Windows.UI.Tab.UITabPage tpInputs;
         private Janus.Windows.UI.Tab.UITabPage tpRulesOptions;
         private Janus.Windows.UI.Tab.UITabPage tpOutputs;

@@ -35,7 +35,7 @@ namespace Mitanor.Controls.CommonForms
 
             private string outputString;
 
-            private SysarelRessourcesManager resMgr;
+            private PaseoRessourcesManager resMgr;
 
             private Thread processThread;
         #endregion
@@ -64,7 +64,7 @@ namespace Mitanor.Controls.CommonForms
 
                 inputFilePath = fileName;
 
-                resMgr = new SysarelRessourcesManager();
+                resMgr = new PaseoRessourcesManager();
                 // The resource text must contain {0}, which is replaced by the file path.
                 lblInfoFile.Text = string.Format(resMgr.GetRessource("ScenarioDesigner.ProgressForm.FileNameLabel"), fileName);
 

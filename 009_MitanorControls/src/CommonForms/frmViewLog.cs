@@ -126,7 +126,7 @@ namespace Mitanor.Controls.CommonForms
                         break;
                     // A folder has no report of its own. It shows its descendants' reports in tree
                     // order, and an empty folder shows nothing.
-                    case PaseoObjectType.Folder: if (node.Nodes.Count > 0) htmlContent += BuildReport(command, node.Nodes); break;
+                    case PaseoObjectType.UserFolder: if (node.Nodes.Count > 0) htmlContent += BuildReport(command, node.Nodes); break;
                     default: break;
                 }
             }

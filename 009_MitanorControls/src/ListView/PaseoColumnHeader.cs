@@ -303,8 +303,9 @@ namespace Mitanor.Controls.ListView
 					Mitanor.Controls.ComboBox.PaseoVariableTypes paseoVariableTypes = new PaseoVariableTypes();
 					paseoVariableTypes.ShowTheAllItem = false;
 					paseoVariableTypes.FillCombo();
-					// Array is removed after filling, so the type list never offers arrays.
-					paseoVariableTypes.Remove(Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Array);
+					// PaseoCustomType has no Array type, so the list never offers arrays and there
+					// is nothing to remove after filling.
+					// paseoVariableTypes.Remove(Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Array);
 
 					OnComboStyleChanged(paseoVariableTypes, new EventArgs());
 

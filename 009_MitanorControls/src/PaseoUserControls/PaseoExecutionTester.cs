@@ -108,10 +108,10 @@ namespace Mitanor.Controls.PaseoUserControls
       /// <summary>
       /// Indicates the control frame style.
       /// </summary>
-      [DefaultValue(FrameStyle.None),
+      [DefaultValue(Janus.Windows.EditControls.FrameStyle.None),
       Category("Preview"),
       Description("Specifies the frame style of the control.")]
-      public FrameStyle FrameStyle
+      public Janus.Windows.EditControls.FrameStyle FrameStyle
       {
          // The frame belongs to the inner group box that fills this control.
          get { return this.gbxExecutionPreview.FrameStyle; }

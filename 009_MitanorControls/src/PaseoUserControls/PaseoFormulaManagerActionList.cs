@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.PaseoSolution;
 
 namespace Mitanor.Controls.PaseoUserControls
 {

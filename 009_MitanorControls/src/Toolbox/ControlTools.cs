@@ -171,22 +171,19 @@ namespace Mitanor.Controls.Toolbox
 		{
 			switch(level)
 			{
-				case LogMessageLevel.ErrorLevel:
+				case LogMessageLevel.Error:
 					return Color.Orange;
 					
-				case LogMessageLevel.Info:
+				case LogMessageLevel.Information:
 					return Color.Green;
 
-				case LogMessageLevel.Debug:
+				case LogMessageLevel.DebugOnly:
 					return Color.DarkGray;
 
-				// Warning and Exception fall through to the default window text colour.
+				// Warning falls through to the default window text colour. LogMessageLevel has
+				// no Exception or FatalError level (Error is its highest).
 				case LogMessageLevel.Warning:
-				case LogMessageLevel.Exception:
 					break;
-
-				case LogMessageLevel.FatalError:
-					return Color.Red;
 
 			}
 

@@ -120,7 +120,7 @@ namespace Mitanor.Controls.Toolbox
 		}
 		public void LoadFromRegistry()
 		{
-			RegistryKey productKey = registryMgr.GetKey(PaseoKeys.Current);
+			RegistryKey productKey = registryMgr.GetKey(PaseoKeys.Root);
 			if(productKey != null)
 			{
 				this.Clear();
@@ -139,7 +139,7 @@ namespace Mitanor.Controls.Toolbox
 		}
 		public void SaveToRegistry()
 		{
-			RegistryKey productKey = registryMgr.GetKey(PaseoKeys.Current);
+			RegistryKey productKey = registryMgr.GetKey(PaseoKeys.Root);
 			if(productKey != null)
 			{
 				// The subkey is deleted and recreated so that entries from a longer earlier list

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Net;
+using System.Runtime.CompilerServices;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.PaseoCommunication;
 using Mitanor.MelnoRen.ToolBox;
@@ -174,19 +175,21 @@ namespace Mitanor.MelnoRen.API
         void listener_OnDisplayInformation(object sender, DisplayInformationEventArgs e)
         {
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         void listener_OnIncomingCommand(object sender, IncomingCommandEventArgs e)
         {
-            // Replies carrying any other job ID are ignored.
-            if (e.JobID == this.jobID)
+            // Replies carrying any other job ID are ignored, and so are replies after the first
+            // final one (the engine may send the finished command more than once).
+            if (this.waitingJobID && e.JobID == this.jobID)
             {
                 // Only the final statuses Complete and Error end the wait. Intermediate statuses
                 // are ignored.
                 if ((e.Command.Scenario.Status == PaseoStatus.Complete) || (e.Command.Scenario.Status == PaseoStatus.Error))
                 {
-                    // The flag is cleared before the file is written, so WaitForAnswer may return
-                    // while serialization is still under way.
-                    this.waitingJobID = false;
+                    // The file is written before the flag is cleared, so it is complete when
+                    // WaitForAnswer returns.
                     SerializationTools.SerializePaseoCommand(e.Command, this.responseFilePath);
+                    this.waitingJobID = false;
                     Console.ForegroundColor = ConsoleColor.DarkGreen;
                     Console.WriteLine("Serialize command to file : {0}", this.responseFilePath);
                     Console.ResetColor();

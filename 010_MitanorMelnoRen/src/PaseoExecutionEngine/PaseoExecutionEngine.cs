@@ -357,7 +357,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
 								ArrayList treatmentsList = command.Scenario.CollectTreatments();
 								foreach(Treatment treatment in treatmentsList)
 								{
-									if (treatment.Status == PaseoStatus.Unknown)
+									if (treatment.Status == PaseoStatus.Pause)
 									{
 										treatment.Status = PaseoStatus.Standby;
 									}

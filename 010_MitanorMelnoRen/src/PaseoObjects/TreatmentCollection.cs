@@ -49,7 +49,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
         private static string errorMessage;
         protected bool userStopRequest;
         /// <summary>
-        /// Set to a new object when a child reports and cleared after each wait. Only null versus
+        /// Set to a new object when a child reports a new state and cleared after each wait. Only null versus
         /// non-null matters.
         /// </summary>
         private object incomingUpdate;
@@ -346,13 +346,16 @@ namespace Mitanor.MelnoRen.PaseoObjects
         }
         
         /// <summary>
-        /// Marks that an update arrived, which releases WaitForNextUpdate, then refreshes the
-        /// properties and raises OnRefresh.
+        /// Marks that a changed state arrived, which releases WaitForNextUpdate, then refreshes the
+        /// properties and raises OnRefresh. A report with no change (e.g. a finished loop run again
+        /// by its parent's next pass) does not release the wait.
         /// </summary>
         public void UpdateReport(ScenarioItem si)
         {
-            report.UpdateReport(si);
-            incomingUpdate = new object();
+            if (report.UpdateReport(si))
+            {
+                incomingUpdate = new object();
+            }
             Synchronize();
             Refresh();
         }
@@ -561,6 +564,13 @@ namespace Mitanor.MelnoRen.PaseoObjects
                             break;
                         case PaseoStatus.Error:
                         case PaseoStatus.Complete:
+                            // A critical error or a stop that came in during this pass is handled
+                            // at the top of a new pass, like one that came in before it.
+                            if (criticalBreakRequest || userStopRequest)
+                            {
+                                Run();
+                                break;
+                            }
                             retry = ResolveCondition(repeatCondition);
                             if (retry)
                             {
@@ -604,6 +614,12 @@ namespace Mitanor.MelnoRen.PaseoObjects
             {
                 this.endRunning = DateTime.Now;
                 EndExecution();
+            }
+
+            // Like a treatment, a nested collection releases its parent's wait once it has run.
+            if (Observer != null)
+            {
+                Observer.SetRunDone();
             }
         }
 

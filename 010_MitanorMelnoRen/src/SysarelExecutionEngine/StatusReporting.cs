@@ -133,8 +133,9 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
     /// Mise à jour du suivi
     /// </summary>
     /// <param name="item"></param>
+    /// <returns>True when the item's state changed</returns>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void UpdateReport(ScenarioItem item)
+    public bool UpdateReport(ScenarioItem item)
     {
       // Items not present when the tracker was built are ignored, because the key must already
       // exist.
@@ -152,8 +153,10 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
         if (!lastStatus.Equals(news))
         {
           itemStatuses.Push(news);
+          return true;
         }
       }
+      return false;
     }
     /// <summary>
     /// Reset du suivi

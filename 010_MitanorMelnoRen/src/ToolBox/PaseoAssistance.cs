@@ -23,6 +23,13 @@ namespace Mitanor.MelnoRen.ToolBox
 
         public const string BUG_REPORT_MAIL_ADDRESS = "bugreport@vendor.example";
 
+        /// <summary>
+        /// Keys of the designer's port range in the "PaseoScenarioDesigner" parameter group: the
+        /// ports handed to the execution views run from the start up to, not including, the end.
+        /// </summary>
+        public const string CONST_STR_PortStartRange = "PortStartRange";
+        public const string CONST_STR_PortEndRange = "PortEndRange";
+
         public const string COMING_SOON_CODE = 
             "<html><body/><font family=\"verdana\" color=\"#ff0000\">Coming soon ...</font></html>";
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Mitanor.Controls.Buttons;
 using Janus.Windows.UI.Dock;
 using Mitanor.Controls.ListView;
-using Lassalle.Flow;
 using Mitanor.MelnoRen;
 using System.Windows.Forms;
 using System;
@@ -120,7 +119,7 @@ namespace Mitanor.Controls.EditBox.Timeout
 
 		#region Propriétés
 
-		[DefaultValue(FrameStyle.HideFrame)]
+		[DefaultValue(Janus.Windows.EditControls.FrameStyle.HideFrame)]
 		public Janus.Windows.EditControls.FrameStyle FrameStyle
 		{
 			get

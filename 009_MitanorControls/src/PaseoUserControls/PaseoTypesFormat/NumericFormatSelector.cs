@@ -271,7 +271,7 @@ namespace Mitanor.Controls.PaseoUserControls.PaseoTypesFormat
             // 
             this.lblPreview.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblPreview.BackColor = Color.LemonChiffon;
-            this.lblPreview.BorderStyle = BorderStyle.FixedSingle;
+            this.lblPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblPreview.ForeColor = Color.Blue;
             this.lblPreview.Location = new Point(176, 135);
             this.lblPreview.Name = "lblPreview";

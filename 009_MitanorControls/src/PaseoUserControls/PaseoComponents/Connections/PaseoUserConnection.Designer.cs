@@ -39,7 +39,7 @@ namespace Mitanor.Controls.PaseoUserControls.PaseoComponents.Connections
             this.txtPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtPassword.BackColor = System.Drawing.Color.Transparent;
-            this.txtPassword.Behavior = Mitanor.MelnoRen.Tools.FormulaBehavior.Password;
+            this.txtPassword.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Password;
             this.txtPassword.Caption = "<Password>";
             this.txtPassword.CommonDialogTitleRessourceKey = null;
             this.txtPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Mitanor.MelnoRen.Ressources;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.Tools;
 
 namespace Mitanor.Controls.PaseoUserControls.PaseoComponents.Connections
 {

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using Mitanor.PaseoCommonLib;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.Controls.Editors;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.Toolbox;
 using Mitanor.MelnoRen.Ressources;
