@@ -44,7 +44,7 @@ namespace Mitanor.Wrappers.Design
             this.InitializeComponent();
             // Must follow InitializeComponent, because the two edit boxes are only created there.
             this.RegisterICommandUser(this.txtDestinationFile, this.txtSourceFile);
-            this.state = TaskState.NotConfigured;
+            this.state = TaskState.Created;
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace Mitanor.Wrappers.Design
 
             if (!prop.ContainsKey("Key"))
             {
-                Property p=new Property("Key",string.Empty,PaseoCustomType.DES,false);
+                Property p=new Property("Key",string.Empty,PaseoCustomType.Password,false);
                 prop.Add(p);
             }
             // A new step takes its save option from the radios, and the designer code checks
@@ -80,23 +80,23 @@ namespace Mitanor.Wrappers.Design
                 Property p;
                 if (this.rdbOverwrite.Checked)
                 {
-                    p=new Property("SaveOption",CryptographyBaseTask.CryptFileSaveOption.Overwrite.ToString(),PaseoCustomType.DES,false);
+                    p=new Property("SaveOption",CryptographyBaseTask.CryptFileSaveOption.Overwrite.ToString(),PaseoCustomType.Text,false);
                 }
                 else
                 {
-                    p=new Property("SaveOption",CryptographyBaseTask.CryptFileSaveOption.SaveAs.ToString(),PaseoCustomType.DES,false);
+                    p=new Property("SaveOption",CryptographyBaseTask.CryptFileSaveOption.SaveAs.ToString(),PaseoCustomType.Text,false);
                 }
                 
                 prop.Add(p);
             }
             if (!prop.ContainsKey("SourceFile"))
             {
-                Property p=new Property("SourceFile",string.Empty,PaseoCustomType.DES);
+                Property p=new Property("SourceFile",string.Empty,PaseoCustomType.Text);
                 prop.Add(p);
             }
             if (!prop.ContainsKey("TargetFile"))
             {
-                Property p=new Property("TargetFile",string.Empty,PaseoCustomType.DES);
+                Property p=new Property("TargetFile",string.Empty,PaseoCustomType.Text);
                 prop.Add(p);
             }
             // Runs after every entry above exists, so the return properties see the full set.
@@ -140,7 +140,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             // Edition mode is the display form of the stored value.
                             // UpdateProperties converts back with Setting mode.
-                            this.txtSourceFile.Text=FormulaConvertor.ConvertTo(source.Value,this.scenario,ConvertMode.Edition);
+                            this.txtSourceFile.Text=FormulaConvertor.ConvertTo(source.Value,this.scenario,ConvertMode.ToFormula);
                         }
                         catch (PaseoException pex)
                         {
@@ -156,7 +156,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtDestinationFile.Text=FormulaConvertor.ConvertTo(target.Value,this.scenario,ConvertMode.Edition);
+                            this.txtDestinationFile.Text=FormulaConvertor.ConvertTo(target.Value,this.scenario,ConvertMode.ToFormula);
                         }
                         catch (PaseoException pex)
                         {
@@ -221,9 +221,9 @@ namespace Mitanor.Wrappers.Design
                         }
                     }
                     // A Complete step is never moved back to Configured.
-                    if (this.state!=TaskState.Complete)
+                    if (this.state!=TaskState.Done)
                     {
-                        state = TaskState.Configured;
+                        state = TaskState.Initialized;
                     }
 
                 }
@@ -246,32 +246,32 @@ namespace Mitanor.Wrappers.Design
             {
                 if (!props.ContainsKey("SourceFile"))
                 {
-                    Property source = new Property("SourceFile", FormulaConvertor.ConvertTo(this.txtSourceFile.Text,scenario,ConvertMode.Setting), PaseoCustomType.DES, false);
+                    Property source = new Property("SourceFile", FormulaConvertor.ConvertTo(this.txtSourceFile.Text,scenario,ConvertMode.ToGuid), PaseoCustomType.Text, false);
                     props.Add(source);
                 }
                 else
                 {
-                    props["SourceFile"].Value = FormulaConvertor.ConvertTo(this.txtSourceFile.Text, scenario, ConvertMode.Setting);
+                    props["SourceFile"].Value = FormulaConvertor.ConvertTo(this.txtSourceFile.Text, scenario, ConvertMode.ToGuid);
                 }
                 if (!props.ContainsKey("TargetFile"))
                 {
-                    Property source = new Property("TargetFile", FormulaConvertor.ConvertTo(this.txtDestinationFile.Text,scenario,ConvertMode.Setting), PaseoCustomType.DES, false);
+                    Property source = new Property("TargetFile", FormulaConvertor.ConvertTo(this.txtDestinationFile.Text,scenario,ConvertMode.ToGuid), PaseoCustomType.Text, false);
                     props.Add(source);
                 }
                 else
                 {
-                    props["TargetFile"].Value = FormulaConvertor.ConvertTo(this.txtDestinationFile.Text, scenario, ConvertMode.Setting);
+                    props["TargetFile"].Value = FormulaConvertor.ConvertTo(this.txtDestinationFile.Text, scenario, ConvertMode.ToGuid);
                 }
                 if (!props.ContainsKey("SaveOption"))
                 {
                     Property saveOption = new Property();
                     if (this.rdbOverwrite.Checked)
                     {
-                        saveOption = new Property("SaveOption", CryptographyBaseTask.CryptFileSaveOption.Overwrite.ToString(), PaseoCustomType.DES, false);
+                        saveOption = new Property("SaveOption", CryptographyBaseTask.CryptFileSaveOption.Overwrite.ToString(), PaseoCustomType.Text, false);
                     }
                     else if (this.rdbSaveAs.Checked)
                     {
-                        saveOption = new Property("SaveOption", CryptographyBaseTask.CryptFileSaveOption.SaveAs.ToString(), PaseoCustomType.DES, false);
+                        saveOption = new Property("SaveOption", CryptographyBaseTask.CryptFileSaveOption.SaveAs.ToString(), PaseoCustomType.Text, false);
                     }
                     props.Add(saveOption);
                 }
@@ -308,9 +308,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
 
-            if(state != TaskState.Complete)
+            if(state != TaskState.Done)
             {
-                state = TaskState.Configured;
+                state = TaskState.Initialized;
             }
         }
         #endregion
@@ -500,7 +500,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Own;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -555,7 +555,7 @@ namespace Mitanor.Wrappers.Design
             this.txtSourceFile.Caption = "<Source file>";
             this.txtSourceFile.CaptionWidth = 140;
             this.txtSourceFile.CommonDialogTitleRessourceKey = null;
-            this.txtSourceFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtSourceFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtSourceFile.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtSourceFile.EditBoxForeColor = System.Drawing.Color.Green;
@@ -592,7 +592,7 @@ namespace Mitanor.Wrappers.Design
             this.txtDestinationFile.Caption = "<Destination File>";
             this.txtDestinationFile.CaptionWidth = 140;
             this.txtDestinationFile.CommonDialogTitleRessourceKey = null;
-            this.txtDestinationFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtDestinationFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtDestinationFile.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtDestinationFile.EditBoxForeColor = System.Drawing.Color.Green;

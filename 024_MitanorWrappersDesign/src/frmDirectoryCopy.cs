@@ -60,7 +60,7 @@ namespace Mitanor.Wrappers.Design
             gbxDirectories.Text = resMgr.GetRessource("Wrappers.FileOperations.Settings");
             txtSourceDirectory.Caption = resMgr.GetRessource("Wrappers.FileOperations.SourceDirectory");
             txtDestinationDirectory.Caption = resMgr.GetRessource("Wrappers.FileOperations.DestinationDirectory");
-            chkOverwrite.Text = resMgr.GetRessource("Wrappers.File.Overwrite");
+            chkOverwrite.Text = resMgr.GetRessource("Wrappers.FileOperations.Overwrite");
         }
 
         protected override bool CheckEntries(ref string msg)
@@ -211,7 +211,7 @@ namespace Mitanor.Wrappers.Design
             this.txtSourceDirectory.BackColor = System.Drawing.Color.Transparent;
             this.txtSourceDirectory.Caption = "<Source directory>";
             this.txtSourceDirectory.CaptionWidth = 150;
-            this.txtSourceDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FolderBrowser;
+            this.txtSourceDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
             this.txtSourceDirectory.Location = new System.Drawing.Point(6, 20);
             this.txtSourceDirectory.MultiLine = false;
             this.txtSourceDirectory.Name = "txtSourceDirectory";
@@ -225,7 +225,7 @@ namespace Mitanor.Wrappers.Design
             this.txtDestinationDirectory.BackColor = System.Drawing.Color.Transparent;
             this.txtDestinationDirectory.Caption = "<Destination directory>";
             this.txtDestinationDirectory.CaptionWidth = 150;
-            this.txtDestinationDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FolderBrowser;
+            this.txtDestinationDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
             this.txtDestinationDirectory.Location = new System.Drawing.Point(6, 47);
             this.txtDestinationDirectory.MultiLine = false;
             this.txtDestinationDirectory.Name = "txtDestinationDirectory";

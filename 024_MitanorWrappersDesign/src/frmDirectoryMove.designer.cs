@@ -27,7 +27,7 @@ namespace Mitanor.Wrappers.Design
 			InitializeComponent();
 
 			InitializeDefaultValue();
-			state = TaskState.Draft;
+			state = TaskState.Created;
 		}
 
 		protected override Mitanor.Wrappers.Runtime.DirectoryBaseTask GetTask()
@@ -52,9 +52,9 @@ namespace Mitanor.Wrappers.Design
 			{
 				if(l_oEditedProp.Value == true.ToString().ToLower())
 				{
-					if(this.state != TaskState.PlayOK)
+					if(this.state != TaskState.Done)
 					{
-						this.state = TaskState.Edited;
+						this.state = TaskState.Initialized;
 					}
 				}
 				else
@@ -75,9 +75,9 @@ namespace Mitanor.Wrappers.Design
 			}
 			base.UpdateProperties();
 			base.PopulatePublicProperties();
-			if(this.state != TaskState.PlayOK)
+			if(this.state != TaskState.Done)
 			{
-				this.state = TaskState.Edited;
+				this.state = TaskState.Initialized;
 			}
 		}
 

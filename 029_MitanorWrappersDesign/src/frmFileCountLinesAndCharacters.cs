@@ -3,32 +3,20 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.TreeView;
 using Janus.Windows.GridEX;
 using Mitanor.MelnoRen;
-using Mitanor.MelnoRen.DataDictionary;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.Logging;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.Diagnostics;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.Ressources;
-using Mitanor.ToolBox;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.Controls;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.Common;
-using Mitanor.Controls.Menu;
-using Mitanor.Controls.Menu.ToolBox;
 using Mitanor.Controls.PaseoUserControls;
 using Mitanor.Controls.EditBox;
-using Mitanor.Controls.Grid.Advanced;
 using Mitanor.Controls.ComboBox;
 using Mitanor.Controls.Buttons;
-using Mitanor.Controls.PaseoEventArgs;
-using Mitanor.Controls.MaskedTextBox;
 using Mitanor.Controls.Interfaces;
 
 namespace Mitanor.Wrappers.Design
@@ -66,7 +54,7 @@ namespace Mitanor.Wrappers.Design
 			InitializeComponent();
 			this.RegisterICommandUser(new ICommandUser[]{this.paebFileName,this.pecFileType});
 			this.InitializeDefaultValue();
-			this.state = TaskState.Modified;
+			this.state = TaskState.Created;
 		}
 		#endregion
 
@@ -155,7 +143,7 @@ namespace Mitanor.Wrappers.Design
 				this.localTask.SetProperties(this.treatmentID, this.scenario);
 				// When the task is not Ready it is not executed, but its status is still reset and
 				// the public properties refreshed.
-				if(this.localTask.GetState()==TaskState.Ready)
+				if(this.localTask.GetState()==TaskState.Initialized)
 				{
 					this.localTask.Execute();
 				}
@@ -185,32 +173,32 @@ namespace Mitanor.Wrappers.Design
 			}
 			if (!properties.ContainsKey("NumberOfLines"))
 			{
-				p = new	Property("NumberOfLines", "0", PaseoCustomType.Int, true);
+				p = new	Property("NumberOfLines", "0", PaseoCustomType.Numeric, true);
                     properties.Add(p);
 			}
 			if (!properties.ContainsKey("NumberOfCharacters"))
 			{
-				p = new	Property("NumberOfCharacters", "0", PaseoCustomType.Int, true);
+				p = new	Property("NumberOfCharacters", "0", PaseoCustomType.Numeric, true);
 				properties.Add(p);
 			}
 			if (!properties.ContainsKey("NewLineText"))
 			{
-				p = new	Property("NewLineText", String.Empty, PaseoCustomType.String, false);
+				p = new	Property("NewLineText", String.Empty, PaseoCustomType.Text, false);
 				properties.Add(p);
 			}
 			if (!properties.ContainsKey("NewLineLength"))
 			{
-				p = new	Property("NewLineLength", "0", PaseoCustomType.Int, false);
+				p = new	Property("NewLineLength", "0", PaseoCustomType.Numeric, false);
 				properties.Add(p);
 			}
 			if (!properties.ContainsKey("FileName"))
 			{
-				p = new	Property("FileName", String.Empty, PaseoCustomType.String, false);
+				p = new	Property("FileName", String.Empty, PaseoCustomType.Text, false);
 				properties.Add(p);
 			}
 			if (!properties.ContainsKey("FileType"))
 			{
-				p = new	Property("FileType", resMgr.GetRessource("Wrappers.Search.Windows-1252"), PaseoCustomType.String, false);
+				p = new	Property("FileType", resMgr.GetRessource("Wrappers.Search.Windows-1252"), PaseoCustomType.Text, false);
 				properties.Add(p);
 			}
 			if (!properties.ContainsKey("CountLineBreak"))
@@ -257,9 +245,9 @@ namespace Mitanor.Wrappers.Design
 			if (p.Value.ToLower() == "true")
 			{
 				// A running task keeps its Running state while the settings are reloaded.
-				if (this.state!=TaskState.Running)
+				if (this.state!=TaskState.InProgress)
 				{
-					this.state = TaskState.Ready;
+					this.state = TaskState.Initialized;
 				}
 				p = properties["CountLines"];
 				if(p!= null)
@@ -302,7 +290,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						// Stored definitions hold formulas in definition form; UpdateProperties
 						// converts back with UserInterfaceToDefinition.
-						this.paebFileName.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.DefinitionToUserInterface);
+						this.paebFileName.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException exp)
                         {
@@ -318,7 +306,7 @@ namespace Mitanor.Wrappers.Design
 				{
 					try
 					{
-						this.pecFileType.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.DefinitionToUserInterface);
+						this.pecFileType.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException exp)
                         {
@@ -376,12 +364,12 @@ namespace Mitanor.Wrappers.Design
 				p = properties["FileName"];
 				if(p!=null) 
 				{
-					p.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, scenario, ConvertMode.UserInterfaceToDefinition);
+					p.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, scenario, ConvertMode.ToGuid);
 				}
 				p = properties["FileType"];
 				if(p!=null) 
 				{
-					p.Value = FormulaConvertor.ConvertTo(this.pecFileType.ComboBox.Text, scenario, ConvertMode.UserInterfaceToDefinition);
+					p.Value = FormulaConvertor.ConvertTo(this.pecFileType.ComboBox.Text, scenario, ConvertMode.ToGuid);
 				}
 				p = properties["CountLineBreak"];
 				if(p!=null) 
@@ -400,9 +388,9 @@ namespace Mitanor.Wrappers.Design
 			this.PopulatePublicProperties();
 			// A running task keeps its Running state; otherwise the step is marked Ready once
 			// saved.
-			if(this.state!=TaskState.Running)
+			if(this.state!=TaskState.InProgress)
 			{
-				this.state = TaskState.Ready;
+				this.state = TaskState.Initialized;
 			}
 		}
 		#endregion
@@ -587,7 +575,7 @@ namespace Mitanor.Wrappers.Design
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Expression;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";

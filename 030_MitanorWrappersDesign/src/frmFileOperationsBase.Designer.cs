@@ -192,7 +192,7 @@ this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.W
 | System.Windows.Forms.AnchorStyles.Left) 
 | System.Windows.Forms.AnchorStyles.Right)));
 this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.SimpleValue;
+this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
 this.paseoOutputMapper.IsActive = false;
 this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -239,7 +239,7 @@ this.txtSourceFileMask.BackColor = System.Drawing.Color.Transparent;
 this.txtSourceFileMask.Caption = "<txtSourceFileMask>";
 this.txtSourceFileMask.CaptionWidth = 150;
 this.txtSourceFileMask.CommonDialogTitleRessourceKey = null;
-this.txtSourceFileMask.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.PaseoSaveFileDialogButton;
+this.txtSourceFileMask.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
 this.txtSourceFileMask.DialogFilters = new string[] {
 "ScenarioDesigner.Filter.All"};
 this.txtSourceFileMask.EditBoxForeColor = System.Drawing.SystemColors.WindowText;
@@ -266,7 +266,7 @@ this.txtSourceDirectory.BackColor = System.Drawing.Color.Transparent;
 this.txtSourceDirectory.Caption = "<txtSourceDirectory>";
 this.txtSourceDirectory.CaptionWidth = 150;
 this.txtSourceDirectory.CommonDialogTitleRessourceKey = null;
-this.txtSourceDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.PaseoBrowseFolderButton;
+this.txtSourceDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
 this.txtSourceDirectory.DialogFilters = new string[] {
 "ScenarioDesigner.Filter.All"};
 this.txtSourceDirectory.EditBoxForeColor = System.Drawing.SystemColors.WindowText;

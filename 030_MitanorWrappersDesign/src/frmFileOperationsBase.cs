@@ -29,7 +29,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 		base.RegisterICommandUser(new ICommandUser[] { txtSourceDirectory, txtSourceFileMask });
 		new PaseoRuleAttribute();
 		paseoRulesSelector.SetAttributeList(attributeList);
-		state = TaskState.NotReady;
+		state = TaskState.Created;
 	}
 
 	private void InitializeNavigationTree() {
@@ -123,7 +123,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 				localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
 				localTask.RegisterLogCollector(this);
 				localTask.SetProperties(treatmentID, scenario);
-				if (localTask.GetState() == TaskState.Ready) {
+				if (localTask.GetState() == TaskState.Initialized) {
 					localTask.Execute();
 					return;
 				}
@@ -165,7 +165,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 		base.CreateProperties();
 		PropertyCollection properties = base.Properties;
 		if (!properties.ContainsKey("FileOperationsCommand")) {
-			properties.Add(new Property("FileOperationsCommand", string.Empty, PaseoCustomType.String, false));
+			properties.Add(new Property("FileOperationsCommand", string.Empty, PaseoCustomType.Text, false));
 		}
 		if (!properties.ContainsKey("CaseSensitive")) {
 			properties.Add(new Property("CaseSensitive", chkCaseSensitive.Checked.ToString().ToLower(), PaseoCustomType.Boolean));
@@ -180,31 +180,31 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 			properties.Add(new Property("DeleteEmptyDirectory", false.ToString().ToLower(), PaseoCustomType.Boolean));
 		}
 		if (!properties.ContainsKey("SourceDirectory")) {
-			properties.Add(new Property("SourceDirectory", string.Empty, PaseoCustomType.String, false));
+			properties.Add(new Property("SourceDirectory", string.Empty, PaseoCustomType.Text, false));
 		}
 		if (!properties.ContainsKey("SourceFileMask")) {
-			properties.Add(new Property("SourceFileMask", string.Empty, PaseoCustomType.String, false));
+			properties.Add(new Property("SourceFileMask", string.Empty, PaseoCustomType.Text, false));
 		}
 		if (!properties.ContainsKey("DestinationDirectory")) {
-			properties.Add(new Property("DestinationDirectory", string.Empty, PaseoCustomType.String, false));
+			properties.Add(new Property("DestinationDirectory", string.Empty, PaseoCustomType.Text, false));
 		}
 		if (!properties.ContainsKey("DestinationFileMask")) {
-			properties.Add(new Property("DestinationFileMask", string.Empty, PaseoCustomType.String, false));
+			properties.Add(new Property("DestinationFileMask", string.Empty, PaseoCustomType.Text, false));
 		}
 		if (!properties.ContainsKey("TotalFilesCount")) {
-			properties.Add(new Property("TotalFilesCount", string.Empty, PaseoCustomType.Integer, true));
+			properties.Add(new Property("TotalFilesCount", string.Empty, PaseoCustomType.Numeric, true));
 		}
 		if (!properties.ContainsKey("FilesCountMatched")) {
-			properties.Add(new Property("FilesCountMatched", string.Empty, PaseoCustomType.Integer, true));
+			properties.Add(new Property("FilesCountMatched", string.Empty, PaseoCustomType.Numeric, true));
 		}
 		if (!properties.ContainsKey("FilesCountUnMatched")) {
-			properties.Add(new Property("FilesCountUnMatched", string.Empty, PaseoCustomType.Integer, true));
+			properties.Add(new Property("FilesCountUnMatched", string.Empty, PaseoCustomType.Numeric, true));
 		}
 		if (!properties.ContainsKey("FilesCountProcessed")) {
-			properties.Add(new Property("FilesCountProcessed", string.Empty, PaseoCustomType.Integer, true));
+			properties.Add(new Property("FilesCountProcessed", string.Empty, PaseoCustomType.Numeric, true));
 		}
 		if (!properties.ContainsKey("FilesCountUnProcessed")) {
-			properties.Add(new Property("FilesCountUnProcessed", string.Empty, PaseoCustomType.Integer, true));
+			properties.Add(new Property("FilesCountUnProcessed", string.Empty, PaseoCustomType.Numeric, true));
 		}
 		PublicProperties.CreateReturnProperties(properties);
 	}
@@ -248,7 +248,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 					try {
 						// Stored values are in internal form and are converted for display here;
 						// UpdateProperties converts them back with ToInternal.
-						txtSourceDirectory.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToDisplay);
+						txtSourceDirectory.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
 					} catch (PaseoException ex) {
 						ExceptionBox.Show(ex);
 					} catch (Exception ex) {
@@ -258,7 +258,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 				property = properties["SourceFileMask"];
 				if (property != null) {
 					try {
-						txtSourceFileMask.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToDisplay);
+						txtSourceFileMask.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
 					} catch (PaseoException ex) {
 						ExceptionBox.Show(ex);
 					} catch (Exception ex) {
@@ -266,8 +266,8 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 					}
 					// The state becomes Ready only when a SourceFileMask property exists, and a
 					// running task is never moved back to Ready.
-					if (state != TaskState.Running) {
-						state = TaskState.Ready;
+					if (state != TaskState.InProgress) {
+						state = TaskState.Initialized;
 					}
 				}
 			} else {
@@ -288,8 +288,8 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 	public override void UpdateProperties() {
 		base.UpdateProperties();
 		PropertyCollection properties = base.Properties;
-		properties["SourceDirectory"].Value = FormulaConvertor.ConvertTo(txtSourceDirectory.Text, scenario, ConvertMode.ToInternal);
-		properties["SourceFileMask"].Value = FormulaConvertor.ConvertTo(txtSourceFileMask.Text, scenario, ConvertMode.ToInternal);
+		properties["SourceDirectory"].Value = FormulaConvertor.ConvertTo(txtSourceDirectory.Text, scenario, ConvertMode.ToGuid);
+		properties["SourceFileMask"].Value = FormulaConvertor.ConvertTo(txtSourceFileMask.Text, scenario, ConvertMode.ToGuid);
 		properties["IncludeSubDirectory"].Value = chkIncludeSubDirectories.Checked.ToString().ToLower();
 		properties["CaseSensitive"].Value = chkCaseSensitive.Checked.ToString().ToLower();
 		if (properties.ContainsKey("Edited")) {
@@ -298,8 +298,8 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 			properties["Edited"].Value = bool.TrueString.ToLower();
 		}
 		base.PopulatePublicProperties();
-		if (state != TaskState.Running) {
-			state = TaskState.Ready;
+		if (state != TaskState.InProgress) {
+			state = TaskState.Initialized;
 		}
 	}
 
@@ -328,7 +328,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 
 		HandledData size = builder.GetHandledData("Size");
 		handledData.Add(size);
-		attributeList.Add(new PaseoRuleAttribute(size, PaseoEditingControlType.NumericBox, RuleAttributeBehavior.Comparison));
+		attributeList.Add(new PaseoRuleAttribute(size, PaseoEditingControlType.NumericUpDown, RuleAttributeBehavior.Comparison));
 
 		HandledData createDate = builder.GetHandledData("CreateDate");
 		handledData.Add(createDate);
@@ -353,7 +353,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 		fileAttributeRule.AddValue("System");
 		attributeList.Add(fileAttributeRule);
 
-		HandledData fileName = builder.CreateHandledDataObject(FileOperationsHandledDataType.FileName.ToString(), PaseoCustomType.String);
+		HandledData fileName = builder.CreateHandledDataObject(FileOperationsHandledDataType.FileName.ToString(), PaseoCustomType.Text);
 		attributeList.Add(new PaseoRuleAttribute(fileName, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern));
 
 		HandledData processStatus = builder.GetHandledData("ProcessStatus");

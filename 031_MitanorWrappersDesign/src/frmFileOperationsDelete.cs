@@ -130,9 +130,9 @@ namespace Mitanor.Wrappers.Design
                     }
                     #endregion
 
-                    // if state is not New (component's state) set it to Changed
-                    if (this.state != TaskState.New)
-                        this.state = TaskState.Changed;
+                    // if state is not Created (component's state) set it to Initialized
+                    if (this.state != TaskState.Created)
+                        this.state = TaskState.Initialized;
                 }
                 else
                 {
@@ -178,8 +178,8 @@ namespace Mitanor.Wrappers.Design
             base.PopulatePublicProperties();
 
             // sets state
-            if (this.state != TaskState.New)
-                this.state = TaskState.Changed;
+            if (this.state != TaskState.Created)
+                this.state = TaskState.Initialized;
         }
         #endregion
 

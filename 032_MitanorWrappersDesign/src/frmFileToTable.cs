@@ -5,18 +5,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.ListView;
-using Mitanor.Controls.SysarelUserControls;
+using Mitanor.Controls.PaseoUserControls;
 using Janus.Windows.UI;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.SyntaxParser;
-using Mitanor.MelnoRen.Common;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.SysarelComponents.BaseClasses;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.Interfaces;
 
 namespace Mitanor.Wrappers.Design
@@ -54,23 +53,23 @@ namespace Mitanor.Wrappers.Design
         private Janus.Windows.UI.Tab.UITabPage tpFile;
         private Janus.Windows.UI.Tab.UITabPage tpStructure;
         private Janus.Windows.UI.Tab.UITabPage tpMapping;
-        private Mitanor.Controls.ComboBox.SysarelEncodingChooser uctEncodingChooser;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtFileName;
-        private Mitanor.Controls.SysarelUserControls.SysarelRangeSelector uctRangeSelector;
+        private Mitanor.Controls.ComboBox.PaseoEncodingChooser uctEncodingChooser;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtFileName;
+        private Mitanor.Controls.PaseoUserControls.PaseoRangeSelector uctRangeSelector;
         private Janus.Windows.EditControls.UIRadioButton rdbFixed;
         private Janus.Windows.EditControls.UIRadioButton rdbDelimited;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxTextQualifier;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxFieldDelimiter;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxTextQualifier;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxFieldDelimiter;
         private System.Windows.Forms.Label lblField;
         private Janus.Windows.GridEX.EditControls.IntegerUpDown iupFieldNumber;
-        private Mitanor.Controls.SysarelUserControls.SysarelParametersGrid pgStructure;
+        private Mitanor.Controls.PaseoUserControls.PaseoParametersGrid pgStructure;
         private System.Windows.Forms.Label lblTable;
-        private Mitanor.Controls.ComboBox.SysarelTableSelector uctTableSelector;
-        private Mitanor.Controls.SysarelUserControls.SysarelTableMapper ptmTableMapper;
+        private Mitanor.Controls.ComboBox.PaseoTableSelector uctTableSelector;
+        private Mitanor.Controls.PaseoUserControls.PaseoTableMapper ptmTableMapper;
         private Janus.Windows.EditControls.UIButton btnRefresh;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxDateFormat;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxDateFormat;
         private Janus.Windows.EditControls.UIButton btnSetMapping;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxRowDelimiter;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxRowDelimiter;
         private Janus.Windows.EditControls.UIGroupBox gbxMapping;
 		#endregion
 
@@ -101,7 +100,7 @@ namespace Mitanor.Wrappers.Design
 
 			// A new step starts as Completed. SetProperties and UpdateProperties move it to
 			// ReadyToExecute.
-			state = TaskState.Completed;
+			state = TaskState.Created;
 
             outputNumber = 0;
         }
@@ -117,7 +116,7 @@ namespace Mitanor.Wrappers.Design
             // The combo text is a formula, so the default encoding is written as a quoted literal.
             uctEncodingChooser.ComboBox.Text = "\"Windows-1252\"";
 
-            uctRangeSelector.SelectionType = RangeType.AllRows;
+            uctRangeSelector.SelectionType = RangeType.All;
             uctRangeSelector.RangeText = string.Empty;
 
             lastTableName = string.Empty;
@@ -159,10 +158,10 @@ namespace Mitanor.Wrappers.Design
 
             cbxDateFormat.ComboBox.ComboStyle = ComboStyle.Combo;
             cbxDateFormat.ComboBox.Items.Clear();
-            SetFormatDateItem(SysarelCulture.CurrentCulture);
-            SetFormatDateItem(SysarelCulture.USCulture);
-            SetFormatDateItem(SysarelCulture.UKCulture);
-            SetFormatDateItem(SysarelCulture.FrenchCulture);
+            SetFormatDateItem(PaseoCulture.None);
+            SetFormatDateItem(PaseoCulture.American);
+            SetFormatDateItem(PaseoCulture.English);
+            SetFormatDateItem(PaseoCulture.French);
             // Several cultures can yield the same pattern, so duplicates are removed before the
             // final sort.
             DeleteFormatDateDoublon();
@@ -209,7 +208,7 @@ namespace Mitanor.Wrappers.Design
         /// <summary>
         /// A culture whose patterns cannot be read is logged and skipped.
         /// </summary>
-        private void SetFormatDateItem(SysarelCulture culture)
+        private void SetFormatDateItem(PaseoCulture culture)
         {
             try
             {
@@ -284,22 +283,22 @@ namespace Mitanor.Wrappers.Design
 
         private void InitializeParameterGrid()
         {
-            SysarelColumnHeader      ph;
-            SysarelColumnHeader      phStart;
-            SysarelColumnHeader      phLength;
+            PaseoColumnHeader      ph;
+            PaseoColumnHeader      phStart;
+            PaseoColumnHeader      phLength;
             IntegerUpDown          ibox;
 
             // FileField
-            ph = (SysarelColumnHeader)pgStructure.ColumnHeaders["FileField"];
+            ph = (PaseoColumnHeader)pgStructure.ColumnHeaders["FileField"];
             // Columns are found by name here, while rows are written by position 0 to 3 elsewhere.
             // The table must keep FileField, Type, StartPosition and Length in that order.
-            ph.EditingControlType = SysarelEditingControlType.TextBox;
+            ph.EditingControlType = PaseoEditingControlType.TextBox;
             ph.Text = resMgr.GetRessource("Wrappers.FileToTable.FileField");
 
             // Type
-            SysarelColumnHeader ph2 = (SysarelColumnHeader)pgStructure.ColumnHeaders["Type"];
-            ph2.EditingControlType = SysarelEditingControlType.ComboBox;
-            ph2.ComboStyle = SysarelEditingStyle.DropDownList;
+            PaseoColumnHeader ph2 = (PaseoColumnHeader)pgStructure.ColumnHeaders["Type"];
+            ph2.EditingControlType = PaseoEditingControlType.ComboBox;
+            ph2.ComboStyle = PaseoEditingStyle.Dropdown;
 
             UIComboBoxItem itString = new UIComboBoxItem("Text", "Text");
             UIComboBoxItem itNumeric = new UIComboBoxItem("Numeric", "Numeric");
@@ -315,19 +314,19 @@ namespace Mitanor.Wrappers.Design
 
 
             // StartPosition
-            phStart = (SysarelColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
+            phStart = (PaseoColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
             phStart.Text          = "Start Position";
-            phStart.ComboStyle    = SysarelEditingStyle.Normal;
-            phStart.EditingControlType = SysarelEditingControlType.IntegerUpDown;
+            phStart.ComboStyle    = PaseoEditingStyle.Combo;
+            phStart.EditingControlType = PaseoEditingControlType.NumericUpDown;
             ibox                  = (IntegerUpDown) phStart.EditingControl;
             ibox.Maximum          = 500;
             ibox.Minimum          = 0;
             phStart.Text          = resMgr.GetRessource("Wrappers.FileToTable.StartPosition");
 
             // Length
-            phLength            = (SysarelColumnHeader)pgStructure.ColumnHeaders["Length"];
-            phLength.ComboStyle = SysarelEditingStyle.Normal;
-            phLength.EditingControlType = SysarelEditingControlType.IntegerUpDown;
+            phLength            = (PaseoColumnHeader)pgStructure.ColumnHeaders["Length"];
+            phLength.ComboStyle = PaseoEditingStyle.Combo;
+            phLength.EditingControlType = PaseoEditingControlType.NumericUpDown;
             ibox                  = (IntegerUpDown) phLength.EditingControl;
             ibox.Maximum          = 500;
             ibox.Minimum          = 0;
@@ -388,29 +387,29 @@ namespace Mitanor.Wrappers.Design
                         // header. Every row's StartPosition and Length editors switch together.
                         pgStructure.Items[itemIndex].SubItems[subItemIndex + 1].BackColor = Color.Silver;
                         pgStructure.Items[itemIndex].SubItems[subItemIndex + 2].BackColor = Color.Silver;
-                        SysarelColumnHeader ph1;
-                        SysarelColumnHeader ph2;
-                        ph1 = (SysarelColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
-                        ph1.EditingControlType = SysarelEditingControlType.TextBox;
-                        ph2 = (SysarelColumnHeader)pgStructure.ColumnHeaders["Length"];
-                        ph2.EditingControlType = SysarelEditingControlType.TextBox;
+                        PaseoColumnHeader ph1;
+                        PaseoColumnHeader ph2;
+                        ph1 = (PaseoColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
+                        ph1.EditingControlType = PaseoEditingControlType.TextBox;
+                        ph2 = (PaseoColumnHeader)pgStructure.ColumnHeaders["Length"];
+                        ph2.EditingControlType = PaseoEditingControlType.TextBox;
                     }
                     else
                     {
                         pgStructure.Items[itemIndex].SubItems[subItemIndex + 1].BackColor = SystemColors.Window;
                         pgStructure.Items[itemIndex].SubItems[subItemIndex + 2].BackColor = SystemColors.Window;
-                        SysarelColumnHeader ph1;
-                        SysarelColumnHeader ph2;
+                        PaseoColumnHeader ph1;
+                        PaseoColumnHeader ph2;
                         IntegerUpDown ibox;
-                        ph1 = (SysarelColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
+                        ph1 = (PaseoColumnHeader)pgStructure.ColumnHeaders["StartPosition"];
                         // The 0..500 limits are applied again each time the editor switches back
                         // to IntegerUpDown, matching InitializeParameterGrid.
-                        ph1.EditingControlType = SysarelEditingControlType.IntegerUpDown;
+                        ph1.EditingControlType = PaseoEditingControlType.NumericUpDown;
                         ibox = (IntegerUpDown)ph1.EditingControl;
                         ibox.Maximum         = 500;
                         ibox.Minimum         = 0;
-                        ph2 = (SysarelColumnHeader)pgStructure.ColumnHeaders["Length"];
-                        ph2.EditingControlType = SysarelEditingControlType.IntegerUpDown;
+                        ph2 = (PaseoColumnHeader)pgStructure.ColumnHeaders["Length"];
+                        ph2.EditingControlType = PaseoEditingControlType.NumericUpDown;
                         ibox = (IntegerUpDown)ph2.EditingControl;
                         ibox.Maximum = 500;
                         ibox.Minimum = 0;
@@ -489,7 +488,7 @@ namespace Mitanor.Wrappers.Design
                 }
 
                 workingTable = new Table();
-                DuplicateFileNamesManager newName = new DuplicateFileNamesManager(DuplicateMode.Rename);
+                DuplicateFileNamesManager newName = new DuplicateFileNamesManager(DuplicateMode.Index);
                 foreach (Table t in scenario.Tables)
                 {
                     newName.DeclareFileName(t.Name);
@@ -550,7 +549,7 @@ namespace Mitanor.Wrappers.Design
                         // The working column reuses the source column's name and ID. The same
                         // Column object goes into both fileFieldList and the working table.
                         Column col = new Column(sourceTable.Columns[i].Name, 
-                                    ColumnType.Other, sourceTable.Columns[i].ID);
+                                    ColumnType.Text, sourceTable.Columns[i].ID);
 
                         r.SetCellValue("TargetTableID", sourceTableId.ToString());
                         r.SetCellValue("TargetColumnID", sourceTable.Columns[i].ID.ToString());
@@ -564,16 +563,16 @@ namespace Mitanor.Wrappers.Design
                         // columns 0 and 1 get Expression and column 2 gets Link.
                         if (i < fieldNumber)
                         {
-                            r.SetCellValue("MappingType", MappingType.Expression.ToString());
+                            r.SetCellValue("MappingType", MappingType.HandledData.ToString());
                             // Reads grid rows by position, so the grid must hold at least
                             // min(fieldNumber, column count) rows. Callers check that the row
                             // count equals the field number first.
                             r.SetCellValue("Expression" , pgStructure.Items[i].SubItems[0].Text);
-                            outputList.Add(new HandledData(pgStructure.Items[i].SubItems[0].Text, pgStructure.Items[i].SubItems[0].Text, SysarelCustomType.String));
+                            outputList.Add(new HandledData(pgStructure.Items[i].SubItems[0].Text, pgStructure.Items[i].SubItems[0].Text, PaseoCustomType.Text));
                         }
                         else
                         {
-                            r.SetCellValue("MappingType", MappingType.Link.ToString());
+                            r.SetCellValue("MappingType", MappingType.Ignore.ToString());
                             r.SetCellValue("Expression" , "");
                         }
                     }
@@ -585,7 +584,7 @@ namespace Mitanor.Wrappers.Design
                         for (int i = sourceTable.Columns.Count; i < fieldNumber; i++)
                         {
                             string title = string.Format("Field #{0}", i);
-                            outputList.Add(new HandledData(title, title, SysarelCustomType.String));
+                            outputList.Add(new HandledData(title, title, PaseoCustomType.Text));
                         }
                     }
                 }
@@ -596,7 +595,7 @@ namespace Mitanor.Wrappers.Design
             }
         }
 
-        private void ConfigSysarelOutputMapper(ArrayList outputList, ColumnCollection fileFieldList, Table mappingTable)
+        private void ConfigPaseoOutputMapper(ArrayList outputList, ColumnCollection fileFieldList, Table mappingTable)
         {
             // The handled data list and mapping table are given to the mapper before its column
             // list.
@@ -604,13 +603,13 @@ namespace Mitanor.Wrappers.Design
             ptmTableMapper.SetMappingTable(mappingTable);
             ptmTableMapper.ControlMapping = false;
             ptmTableMapper.AllowColumnSelection = true;
-            ptmTableMapper.SetColumnList(fileFieldList);
+            ptmTableMapper.SetColumnList(new ArrayList(fileFieldList));
             ptmTableMapper.IsActive = true;
             ptmTableMapper.AutoAdjustColumns();
 
             // Tables were added or removed in the scenario, so the table manager reloads from it.
-            sysarelTableMgr.RefreshManager();
-            sysarelTableMgr.LoadObjects(scenario.Tables);
+            paseoTableMgr.RefreshManager();
+            paseoTableMgr.LoadObjects(scenario.Tables);
 
             RefreshTableSelector();
         }
@@ -686,7 +685,7 @@ namespace Mitanor.Wrappers.Design
 
                     foreach (Row r in rowCol)
                     {
-                        outputList.Add(new HandledData(r.GetCellValue(0), r.GetCellValue(0), SysarelCustomType.String));
+                        outputList.Add(new HandledData(r.GetCellValue(0), r.GetCellValue(0), PaseoCustomType.Text));
                     }
 
                     ptmTableMapper.SetHandledDataList(outputList);
@@ -712,12 +711,12 @@ namespace Mitanor.Wrappers.Design
                             }
                             if (isPresent == false)
                             {
-                                presetset.SetCellValue("MappingType", MappingType.Link.ToString());
+                                presetset.SetCellValue("MappingType", MappingType.Ignore.ToString());
                             }
                         }
                         else
                         {
-                            presetset.SetCellValue("MappingType", MappingType.Link.ToString());
+                            presetset.SetCellValue("MappingType", MappingType.Ignore.ToString());
                         }
                     }
 
@@ -798,7 +797,7 @@ namespace Mitanor.Wrappers.Design
 
 			// The range formula is only validated when explicit row indexes are selected. With all
 			// rows selected, the range text is ignored here.
-			if (uctRangeSelector.SelectionType == RangeType.IndexRows && !FormulaComputor.IsValidFormula(uctRangeSelector.RangeText, scenario))
+			if (uctRangeSelector.SelectionType == RangeType.Range && !FormulaComputor.IsValidFormula(uctRangeSelector.RangeText, scenario))
 			{
                 msg += string.Format("{0}: {1}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), resMgr.GetRessource("Wrappers.FileToTable.RangeSelection"));
 				msg += Environment.NewLine;
@@ -882,7 +881,7 @@ namespace Mitanor.Wrappers.Design
 				localTask.RegisterLogCollector(this);
 				localTask.SetProperties(treatmentID, scenario);
 
-				if (localTask.GetState() == TaskState.ReadyToExecute)
+				if (localTask.GetState() == TaskState.Initialized)
 				{
 					localTask.Execute();
 				}
@@ -911,7 +910,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("fileName", string.Empty, SysarelCustomType.String, false);
+				prop = new Property("fileName", string.Empty, PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 
@@ -919,7 +918,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("encoding", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("encoding", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -927,7 +926,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("allRows", bool.FalseString.ToLower(), SysarelCustomType.Boolean, false);
+				prop = new Property("allRows", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				props.Add(prop);
 			}
 
@@ -935,7 +934,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("indexRows", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("indexRows", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -943,7 +942,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-                prop = new Property("fieldNumber", "0", SysarelCustomType.String, false);
+                prop = new Property("fieldNumber", "0", PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 
@@ -951,7 +950,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("rowDelimiter", string.Empty, SysarelCustomType.String, false);
+				prop = new Property("rowDelimiter", string.Empty, PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 
@@ -959,7 +958,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("fieldDelimiter", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("fieldDelimiter", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -967,7 +966,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("delimitedFormat", bool.TrueString.ToLower(), SysarelCustomType.Boolean, false);
+				prop = new Property("delimitedFormat", bool.TrueString.ToLower(), PaseoCustomType.Boolean, false);
 				props.Add(prop);
 			}
 
@@ -975,7 +974,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("textQualifier", string.Empty, SysarelCustomType.String, false);
+				prop = new Property("textQualifier", string.Empty, PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 
@@ -983,7 +982,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("dateFormat", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("dateFormat", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -991,7 +990,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("structureTableId", System.Guid.Empty.ToString(), SysarelCustomType.String, false);
+                prop = new Property("structureTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -1000,7 +999,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop != null)
             {
-                prop = new Property("mappingTableId", System.Guid.Empty.ToString(), SysarelCustomType.String, false);
+                prop = new Property("mappingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -1008,7 +1007,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop != null)
             {
-                prop = new Property("mappingTableActivated", bool.FalseString.ToLower(), SysarelCustomType.Boolean, false);
+                prop = new Property("mappingTableActivated", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                 props.Add(prop);
             }
 
@@ -1018,7 +1017,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop != null)
             {
-                prop = new Property("workingTableId", System.Guid.Empty.ToString(), SysarelCustomType.String, false);
+                prop = new Property("workingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -1026,7 +1025,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop != null)
 			{
-                prop = new Property("sourceTableId", System.Guid.Empty.ToString(), SysarelCustomType.String, false);
+                prop = new Property("sourceTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
 				props.Add(prop);
 			}
 
@@ -1034,7 +1033,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop != null)
 			{
-                prop = new Property("sourceTableColumnNumber", "0", SysarelCustomType.Numeric, false);
+                prop = new Property("sourceTableColumnNumber", "0", PaseoCustomType.Numeric, false);
 				props.Add(prop);
 			}
 
@@ -1042,7 +1041,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("decimalSeparator", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("decimalSeparator", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -1050,7 +1049,7 @@ namespace Mitanor.Wrappers.Design
 
             if (prop == null)
             {
-                prop = new Property("dateFormat", string.Empty, SysarelCustomType.String, false);
+                prop = new Property("dateFormat", string.Empty, PaseoCustomType.Text, false);
                 props.Add(prop);
             }
 
@@ -1060,7 +1059,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("CurrentIndex", "0", SysarelCustomType.Numeric, true);
+				prop = new Property("CurrentIndex", "0", PaseoCustomType.Numeric, true);
 				props.Add(prop);
 			}
 
@@ -1068,7 +1067,7 @@ namespace Mitanor.Wrappers.Design
 
 			if (prop == null)
 			{
-				prop = new Property("NumbersOfRow", "0", SysarelCustomType.Numeric, true);
+				prop = new Property("NumbersOfRow", "0", PaseoCustomType.Numeric, true);
 				props.Add(prop);
 			}
 
@@ -1108,7 +1107,7 @@ namespace Mitanor.Wrappers.Design
  
             // TabPage Mapping
             gbxMapping.Text             = resMgr.GetRessource("Wrappers.FileToTable.Mapping");
-			lblTable.Text               = resMgr.GetRessource("Wrappers.FileToTable.SysarelTable");
+			lblTable.Text               = resMgr.GetRessource("Wrappers.FileToTable.PaseoTable");
             btnSetMapping.Text          = resMgr.GetRessource("Wrappers.FileToTable.SetMappingTable");
         }
 
@@ -1140,15 +1139,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                txtFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                txtFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1157,15 +1156,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                uctEncodingChooser.ComboBox.Text          = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                uctEncodingChooser.ComboBox.Text          = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1178,20 +1177,20 @@ namespace Mitanor.Wrappers.Design
                                 bool allRows = Convert.ToBoolean(prop.Value);
                                 if (allRows)
                                 {
-                                    uctRangeSelector.SelectionType = RangeType.AllRows;
+                                    uctRangeSelector.SelectionType = RangeType.All;
                                 }
                                 else
                                 {
-                                    uctRangeSelector.SelectionType = RangeType.IndexRows;
+                                    uctRangeSelector.SelectionType = RangeType.Range;
                                 }
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1200,15 +1199,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                uctRangeSelector.RangeText = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                uctRangeSelector.RangeText = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1219,13 +1218,13 @@ namespace Mitanor.Wrappers.Design
                             {
                                 rdbDelimited.Checked = Convert.ToBoolean(prop.Value);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1235,15 +1234,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                cbxRowDelimiter.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                cbxRowDelimiter.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1253,15 +1252,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                cbxFieldDelimiter.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                cbxFieldDelimiter.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1271,15 +1270,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                cbxDateFormat.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                cbxDateFormat.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1289,15 +1288,15 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                cbxTextQualifier.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Edit);
+                                cbxTextQualifier.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1310,13 +1309,13 @@ namespace Mitanor.Wrappers.Design
                                 // filtered by this value.
                                 iupFieldNumber.Value = Convert.ToInt32(prop.Value);
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1346,17 +1345,17 @@ namespace Mitanor.Wrappers.Design
                                             string startpos  = r.GetCellValue(2);
                                             string length    = r.GetCellValue(3);
 
-                                            r.SetCellValue(0, FormulaConvertor.ConvertTo(fileField, scenario, ConvertMode.Edit));
-                                            r.SetCellValue(1, FormulaConvertor.ConvertTo(type, scenario, ConvertMode.Edit));
-                                            r.SetCellValue(2, FormulaConvertor.ConvertTo(startpos, scenario, ConvertMode.Edit));
-                                            r.SetCellValue(3, FormulaConvertor.ConvertTo(length, scenario, ConvertMode.Edit));
+                                            r.SetCellValue(0, FormulaConvertor.ConvertTo(fileField, scenario, ConvertMode.ToFormula));
+                                            r.SetCellValue(1, FormulaConvertor.ConvertTo(type, scenario, ConvertMode.ToFormula));
+                                            r.SetCellValue(2, FormulaConvertor.ConvertTo(startpos, scenario, ConvertMode.ToFormula));
+                                            r.SetCellValue(3, FormulaConvertor.ConvertTo(length, scenario, ConvertMode.ToFormula));
 
                                             // Only rows below the stored field count become output
                                             // entries. This is why fieldNumber must be read into
                                             // iupFieldNumber before the structure table is loaded.
                                             if (r.Index < iupFieldNumber.Value)
                                             {
-                                                outputList.Add(new HandledData(fileField, fileField, SysarelCustomType.String));
+                                                outputList.Add(new HandledData(fileField, fileField, PaseoCustomType.Text));
                                             }
                                         }
 
@@ -1367,13 +1366,13 @@ namespace Mitanor.Wrappers.Design
                                     }
                                 }
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1393,13 +1392,13 @@ namespace Mitanor.Wrappers.Design
                                 // mappingTableId. It is passed on as the mapping table.
                                 sourceTable = scenario.Tables[mappingTableId];
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1424,13 +1423,13 @@ namespace Mitanor.Wrappers.Design
                                     }
                                 }
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1442,13 +1441,13 @@ namespace Mitanor.Wrappers.Design
                                 this.sourceTableId = new Guid(prop.Value);
                                 RefreshTableSelector();
                             }
-                            catch (SysarelException pexc)
+                            catch (PaseoException pexc)
                             {
                                 ExceptionBox.Show(pexc);
                             }
                             catch (Exception exc)
                             {
-                                ExceptionBox.Show(new SysarelException(exc));
+                                ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
 
@@ -1475,7 +1474,7 @@ namespace Mitanor.Wrappers.Design
                         // only when those two numbers were equal.
                         if (outputList.Count > 0 && sourceFieldsCol.Count > 0 && sourceNumberOfFields > 0 && sourceFieldsCol.Count == sourceNumberOfFields)
                         {
-                            ConfigSysarelOutputMapper(outputList, sourceFieldsCol, sourceTable);
+                            ConfigPaseoOutputMapper(outputList, sourceFieldsCol, sourceTable);
                         }
 
                         // Called directly rather than relying on the Checked setter, because
@@ -1485,9 +1484,9 @@ namespace Mitanor.Wrappers.Design
                         rdbDelimited_CheckedChanged(rdbDelimited, new EventArgs());
 
                         // As in UpdateProperties, a succeeded test is kept.
-                        if (state != TaskState.TestSucceeded)
+                        if (state != TaskState.Done)
                         {
-                            state = TaskState.ReadyToExecute;
+                            state = TaskState.Initialized;
                         }
                     }
                 }
@@ -1517,7 +1516,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (prop == null)
 				{
-					prop = new Property("fileName", txtFileName.Text, SysarelCustomType.String, false);
+					prop = new Property("fileName", txtFileName.Text, PaseoCustomType.Text, false);
 					props.Add(prop);
 				}
 				else
@@ -1529,7 +1528,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("encoding", uctEncodingChooser.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("encoding", uctEncodingChooser.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1542,10 +1541,10 @@ namespace Mitanor.Wrappers.Design
                 // Any selection other than explicit indexes is saved as all rows.
                 switch (uctRangeSelector.SelectionType)
                 {
-                    case RangeType.AllRows:
+                    case RangeType.All:
                         allRows = true;
                         break;
-                    case RangeType.IndexRows:
+                    case RangeType.Range:
                         allRows = false;
                         break;
                     default:
@@ -1557,7 +1556,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (prop == null)
 				{
-                    prop = new Property("allRows", allRows.ToString().ToLower(), SysarelCustomType.Boolean, false);
+                    prop = new Property("allRows", allRows.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					props.Add(prop);
 				}
 				else
@@ -1569,7 +1568,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("indexRows", uctRangeSelector.RangeText, SysarelCustomType.String, false);
+                    prop = new Property("indexRows", uctRangeSelector.RangeText, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1581,7 +1580,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (prop == null)
 				{
-                    prop = new Property("delimitedFormat", rdbDelimited.Checked.ToString().ToLower(), SysarelCustomType.Boolean, false);
+                    prop = new Property("delimitedFormat", rdbDelimited.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					props.Add(prop);
 				}
 				else
@@ -1593,7 +1592,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("rowDelimiter", cbxRowDelimiter.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("rowDelimiter", cbxRowDelimiter.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1605,7 +1604,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("fieldDelimiter", cbxFieldDelimiter.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("fieldDelimiter", cbxFieldDelimiter.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1617,7 +1616,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("dateFormat", cbxDateFormat.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("dateFormat", cbxDateFormat.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1629,7 +1628,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("textQualifier", cbxTextQualifier.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("textQualifier", cbxTextQualifier.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1641,7 +1640,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("fieldNumber", iupFieldNumber.Value.ToString(), SysarelCustomType.Numeric, false);
+                    prop = new Property("fieldNumber", iupFieldNumber.Value.ToString(), PaseoCustomType.Numeric, false);
                     props.Add(prop);
                 }
                 else
@@ -1657,7 +1656,7 @@ namespace Mitanor.Wrappers.Design
 
                     if (prop == null)
                     {
-                        prop = new Property("structureTableId", pgStructure.CurrentTable.ID.ToString(), SysarelCustomType.String, false);
+                        prop = new Property("structureTableId", pgStructure.CurrentTable.ID.ToString(), PaseoCustomType.Text, false);
                         props.Add(prop);
                     }
                     else
@@ -1685,10 +1684,10 @@ namespace Mitanor.Wrappers.Design
 
                         // Cell values go into the scenario in Compute form. SetProperties converts
                         // a clone of this table back with Edit mode when the step is reopened.
-                        r.SetCellValue(0, FormulaConvertor.ConvertTo(fileField, scenario, ConvertMode.Compute));
-                        r.SetCellValue(1, FormulaConvertor.ConvertTo(type, scenario, ConvertMode.Compute));
-                        r.SetCellValue(2, FormulaConvertor.ConvertTo(startpos, scenario, ConvertMode.Compute));
-                        r.SetCellValue(3, FormulaConvertor.ConvertTo(length, scenario, ConvertMode.Compute));
+                        r.SetCellValue(0, FormulaConvertor.ConvertTo(fileField, scenario, ConvertMode.ToGuid));
+                        r.SetCellValue(1, FormulaConvertor.ConvertTo(type, scenario, ConvertMode.ToGuid));
+                        r.SetCellValue(2, FormulaConvertor.ConvertTo(startpos, scenario, ConvertMode.ToGuid));
+                        r.SetCellValue(3, FormulaConvertor.ConvertTo(length, scenario, ConvertMode.ToGuid));
                     }
                 }
 
@@ -1697,7 +1696,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("mappingTableId", mappingTableId.ToString(), SysarelCustomType.String, false);
+                    prop = new Property("mappingTableId", mappingTableId.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1718,7 +1717,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("mappingTableActivated", isMappingTable.ToString().ToLower(), SysarelCustomType.String, false);
+                    prop = new Property("mappingTableActivated", isMappingTable.ToString().ToLower(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1731,7 +1730,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("workingTableId", workingTableId.ToString(), SysarelCustomType.String, false);
+                    prop = new Property("workingTableId", workingTableId.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1745,7 +1744,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("sourceTableId", sourceTableId.ToString(), SysarelCustomType.String, false);
+                    prop = new Property("sourceTableId", sourceTableId.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1757,7 +1756,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (prop == null)
                 {
-                    prop = new Property("sourceTableColumnNumber", outputNumber.ToString(), SysarelCustomType.String, false);
+                    prop = new Property("sourceTableColumnNumber", outputNumber.ToString(), PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1771,7 +1770,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     // The decimal separator is always saved as a comma, whatever was stored
                     // before.
-                    prop = new Property("decimalSeparator", ",", SysarelCustomType.String, false);
+                    prop = new Property("decimalSeparator", ",", PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1782,7 +1781,7 @@ namespace Mitanor.Wrappers.Design
                 prop = props["dateFormat"];
                 if (prop == null)
                 {
-                    prop = new Property("dateFormat", cbxDateFormat.ComboBox.Text, SysarelCustomType.String, false);
+                    prop = new Property("dateFormat", cbxDateFormat.ComboBox.Text, PaseoCustomType.Text, false);
                     props.Add(prop);
                 }
                 else
@@ -1795,7 +1794,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (prop == null)
 				{
-					prop = new Property("CurrentIndex", "0", SysarelCustomType.Numeric, true);
+					prop = new Property("CurrentIndex", "0", PaseoCustomType.Numeric, true);
 					props.Add(prop);
 				}
 				else
@@ -1807,7 +1806,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (prop == null)
 				{
-					prop = new Property("NumbersOfRow", "0", SysarelCustomType.Numeric, true);
+					prop = new Property("NumbersOfRow", "0", PaseoCustomType.Numeric, true);
 					props.Add(prop);
 				}
 				else
@@ -1831,9 +1830,9 @@ namespace Mitanor.Wrappers.Design
 
 			// A step whose test already succeeded keeps that state. Any other state becomes
 			// ReadyToExecute.
-			if (state != TaskState.TestSucceeded)
+			if (state != TaskState.Done)
 			{
-				state = TaskState.ReadyToExecute;
+				state = TaskState.Initialized;
 			}
 		}
 
@@ -1845,8 +1844,8 @@ namespace Mitanor.Wrappers.Design
                 // The task's status is reset once the run has ended.
                 t.ResetStatus();
                 PopulatePublicProperties();
-                sysarelTableMgr.RefreshManager();
-                sysarelVarMgr.RefreshManager();
+                paseoTableMgr.RefreshManager();
+                paseoVarMgr.RefreshManager();
                 RefreshTableSelector();
             }
             catch (Exception exc)
@@ -1915,7 +1914,7 @@ namespace Mitanor.Wrappers.Design
             {
                 // Only the Type column uses a combo editor, so only a type change needs a
                 // recolour.
-                if(e.ColumHeaderType == SysarelEditingControlType.ComboBox)
+                if(e.ColumHeaderType == PaseoEditingControlType.ComboBox)
                 {
                     UpdateColorAndFormatCell(e.ItemIndex, e.SubItemIndex);
                 }
@@ -2114,7 +2113,7 @@ namespace Mitanor.Wrappers.Design
 
                         InitialiseTable(fieldNumber, out outputList, out fileFieldList, ref sourceTable, ref mappingTable, ref workingTable);
 
-                        ConfigSysarelOutputMapper(outputList, fileFieldList, mappingTable);
+                        ConfigPaseoOutputMapper(outputList, fileFieldList, mappingTable);
 
                         // Saved as sourceTableColumnNumber and compared with the working table's
                         // column count when the step is reopened.
@@ -2181,7 +2180,7 @@ namespace Mitanor.Wrappers.Design
                     ArrayList outputList;
                     ColumnCollection fileFieldList;
 
-                    DuplicateFileNamesManager newName = new DuplicateFileNamesManager(DuplicateMode.Rename);
+                    DuplicateFileNamesManager newName = new DuplicateFileNamesManager(DuplicateMode.Index);
                     foreach (Table t in scenario.Tables)
                     {
                         newName.DeclareFileName(t.Name);
@@ -2201,11 +2200,11 @@ namespace Mitanor.Wrappers.Design
                         switch (rowType.ToLower())
                         {
                             case "text":
-                                cType = ColumnType.Other;
+                                cType = ColumnType.Text;
                                 break;
 
                             case "numeric":
-                                cType = ColumnType.Number;
+                                cType = ColumnType.Numeric;
                                 break;
 
                             case "date":
@@ -2213,12 +2212,12 @@ namespace Mitanor.Wrappers.Design
                                 break;
 
                             default:
-                                cType = ColumnType.Other;
+                                cType = ColumnType.Text;
                                 break;
                         }
                         // Columns are named by row index, for example "Column #0" and "Column #1",
                         // in grid order.
-                        sourceTable.Columns.Add(new Mitanor.MelnoRen.SysarelObjects.Column(string.Format("Column #{0}", r.Index), cType));
+                        sourceTable.Columns.Add(new Mitanor.MelnoRen.PaseoObjects.Column(string.Format("Column #{0}", r.Index), cType));
                     }
 
                     Table mappingTable, workingTable;
@@ -2227,7 +2226,7 @@ namespace Mitanor.Wrappers.Design
 
                     InitialiseTable(fieldNumber, out outputList, out fileFieldList, ref sourceTable, ref mappingTable, ref workingTable);
 
-                    ConfigSysarelOutputMapper(outputList, fileFieldList, mappingTable);
+                    ConfigPaseoOutputMapper(outputList, fileFieldList, mappingTable);
 
                     iupFieldNumber.Value = fieldNumber;
                     outputNumber = outputList.Count;
@@ -2273,7 +2272,7 @@ namespace Mitanor.Wrappers.Design
                     mappingTable.ClearAllRows();
 
                     ptmTableMapper.SetHandledDataList(new ArrayList());
-                    ptmTableMapper.SetColumnList(new ColumnCollection());
+                    ptmTableMapper.SetColumnList(new ArrayList());
                     ptmTableMapper.SetMappingTable(mappingTable);
                     ptmTableMapper.Clear();
 
@@ -2326,26 +2325,26 @@ namespace Mitanor.Wrappers.Design
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFileToTable));
             this.tpFile = new Janus.Windows.UI.Tab.UITabPage();
-            this.uctRangeSelector = new Mitanor.Controls.SysarelUserControls.SysarelRangeSelector();
-            this.uctEncodingChooser = new Mitanor.Controls.ComboBox.SysarelEncodingChooser();
-            this.txtFileName = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.uctRangeSelector = new Mitanor.Controls.PaseoUserControls.PaseoRangeSelector();
+            this.uctEncodingChooser = new Mitanor.Controls.ComboBox.PaseoEncodingChooser();
+            this.txtFileName = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.tpStructure = new Janus.Windows.UI.Tab.UITabPage();
-            this.cbxRowDelimiter = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
-            this.pgStructure = new Mitanor.Controls.SysarelUserControls.SysarelParametersGrid();
-            this.cbxDateFormat = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
+            this.cbxRowDelimiter = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
+            this.pgStructure = new Mitanor.Controls.PaseoUserControls.PaseoParametersGrid();
+            this.cbxDateFormat = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
             this.btnRefresh = new Janus.Windows.EditControls.UIButton();
             this.lblField = new System.Windows.Forms.Label();
             this.iupFieldNumber = new Janus.Windows.GridEX.EditControls.IntegerUpDown();
-            this.cbxTextQualifier = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
-            this.cbxFieldDelimiter = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
+            this.cbxTextQualifier = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
+            this.cbxFieldDelimiter = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
             this.rdbFixed = new Janus.Windows.EditControls.UIRadioButton();
             this.rdbDelimited = new Janus.Windows.EditControls.UIRadioButton();
             this.tpMapping = new Janus.Windows.UI.Tab.UITabPage();
             this.gbxMapping = new Janus.Windows.EditControls.UIGroupBox();
             this.lblTable = new System.Windows.Forms.Label();
-            this.uctTableSelector = new Mitanor.Controls.ComboBox.SysarelTableSelector(this.components);
+            this.uctTableSelector = new Mitanor.Controls.ComboBox.PaseoTableSelector(this.components);
             this.btnSetMapping = new Janus.Windows.EditControls.UIButton();
-            this.ptmTableMapper = new Mitanor.Controls.SysarelUserControls.SysarelTableMapper();
+            this.ptmTableMapper = new Mitanor.Controls.PaseoUserControls.PaseoTableMapper();
             this.uiPanelMenuContainer.SuspendLayout();
             this.uiPanelParametersContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uiPanelVariables)).BeginInit();
@@ -2392,19 +2391,19 @@ namespace Mitanor.Wrappers.Design
             this.uiTabWrapper.Controls.SetChildIndex(this.tpPublicProperties, 0);
             this.uiTabWrapper.Controls.SetChildIndex(this.tpSettings, 0);
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
@@ -2412,16 +2411,16 @@ namespace Mitanor.Wrappers.Design
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             this.uiPanelTables.Text = "Tables manager";
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // chPropertyName
             // 
@@ -2463,7 +2462,7 @@ namespace Mitanor.Wrappers.Design
             // 
             // chkIncludeTreatmentResultsInLog
             // 
-            this.chkIncludeTreatmentResultsInLog.Text = "Add to Sysarel log";
+            this.chkIncludeTreatmentResultsInLog.Text = "Add to Paseo log";
             // 
             // chkAppendFile
             // 
@@ -2478,18 +2477,18 @@ namespace Mitanor.Wrappers.Design
             this.executionTester.Lines = new string[0];
             this.executionTester.Title = "Execution test";
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.Link;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // txtMaxItemsToProcess
             // 
@@ -2618,11 +2617,11 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pgStructure.CopiedTable = null;
-            this.pgStructure.CurrentTable = ((Mitanor.MelnoRen.SysarelObjects.Table)(resources.GetObject("pgStructure.CurrentTable")));
+            this.pgStructure.CurrentTable = ((Mitanor.MelnoRen.PaseoObjects.Table)(resources.GetObject("pgStructure.CurrentTable")));
             this.pgStructure.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pgStructure.ListViewBackColor = System.Drawing.SystemColors.Window;
             this.pgStructure.Location = new System.Drawing.Point(4, 167);
-            this.pgStructure.Name = "SysarelParametersGrid";
+            this.pgStructure.Name = "PaseoParametersGrid";
             this.pgStructure.ShowNavigationTreeview = false;
             this.pgStructure.Size = new System.Drawing.Size(511, 146);
             this.pgStructure.TabIndex = 7;
@@ -2798,7 +2797,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.ptmTableMapper.BackColor = System.Drawing.Color.Transparent;
-            this.ptmTableMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.Expression;
+            this.ptmTableMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.ptmTableMapper.Location = new System.Drawing.Point(8, 58);
             this.ptmTableMapper.Name = "ptmTableMapper";
             this.ptmTableMapper.ShowActivateOption = false;

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using Mitanor.Interfaces.Properties;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.Controls.PaseoUserControls;
@@ -17,9 +16,6 @@ using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.SyntaxParser;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.PaseoDataHandlers;
-using Mitanor.MelnoRen.ExecutionTesting;
-using Mitanor.Wrappers.Configuration;
 using Mitanor.Wrappers.Runtime;
 
 using System.IO;
@@ -82,7 +78,7 @@ namespace Mitanor.Wrappers.Design
 
 			InitializeDefaultValue();
 
-			state = TaskState.Ready;
+			state = TaskState.Created;
 		}
 		#endregion
 
@@ -172,7 +168,7 @@ namespace Mitanor.Wrappers.Design
 				localTask.SetProperties(this.treatmentID, scenario);
 
 				//if everything is ready, launch task!
-				if(localTask.GetState() == TaskState.Complete)
+				if(localTask.GetState() == TaskState.Initialized)
 					localTask.Execute();
 
 				//After execution, reset all parameters read from the CRC (but keep new calculated parameters from the task)
@@ -194,32 +190,32 @@ namespace Mitanor.Wrappers.Design
             // overwritten when this is called again from SetProperties.
             if (!propColl.ContainsKey("FileName"))
             {
-				prop = new Property("FileName",string.Empty,PaseoCustomType.String, false);
+				prop = new Property("FileName",string.Empty,PaseoCustomType.Text, false);
 				propColl.Add(prop);
 			}
 
 			if (!propColl.ContainsKey("FileType"))
 			{
-				prop = new Property("FileType", resMgr.GetRessource("Wrappers.Search.Windows-1252"), PaseoCustomType.String, false);
+				prop = new Property("FileType", resMgr.GetRessource("Wrappers.Search.Windows-1252"), PaseoCustomType.Text, false);
 				propColl.Add(prop);
 			}
 
 			if (!propColl.ContainsKey("NumberOfLines"))
 			{
 				// Nothing on this form reads or writes NumberOfLines.
-				prop = new Property("NumberOfLines",string.Empty,PaseoCustomType.Integer, true);
+				prop = new Property("NumberOfLines",string.Empty,PaseoCustomType.Numeric, true);
 				propColl.Add(prop);
 			}
 
 			if (!propColl.ContainsKey("RangeText"))
 			{
-				prop = new Property("RangeText", string.Empty, PaseoCustomType.String, false);
+				prop = new Property("RangeText", string.Empty, PaseoCustomType.Text, false);
 				propColl.Add(prop);
 			}
 
 			if (!propColl.ContainsKey("SelectionType"))
 			{
-				prop = new Property("SelectionType", RangeType.All.ToString(), PaseoCustomType.String, false);
+				prop = new Property("SelectionType", RangeType.All.ToString(), PaseoCustomType.Text, false);
 				propColl.Add(prop);
 			}
 
@@ -252,19 +248,19 @@ namespace Mitanor.Wrappers.Design
 				// UpdateProperties writes the lower-case form.
 				if (prop.Value.ToLower() == bool.TrueString.ToLower())
 				{
-					// A Waiting task keeps its state. Any other state becomes Complete once saved
+					// An InProgress task keeps its state. Any other state becomes Initialized once saved
 					// settings exist.
-					if(state != TaskState.Waiting)
-						state = TaskState.Complete;
+					if(state != TaskState.InProgress)
+						state = TaskState.Initialized;
 
 					prop = propColl["FileName"];
 					if (prop != null)
 					{
 						try
 						{
-							// Formula mode here pairs with Property mode in UpdateProperties.
+							// ToFormula mode here pairs with ToGuid mode in UpdateProperties.
 							// Stored values are shown as formulas and converted back when saved.
-							this.paebFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Formula);
+							this.paebFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch(PaseoException pe)
 						{
@@ -283,7 +279,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.pecFileType.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Formula);
+							this.pecFileType.ComboBox.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException pe)
 						{
@@ -301,7 +297,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.prsSelectLines.RangeText = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Formula);
+							this.prsSelectLines.RangeText = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException pe)
 						{
@@ -366,15 +362,15 @@ namespace Mitanor.Wrappers.Design
 			{
 				prop = propColl["FileName"];
 				if (prop != null)
-					prop.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, scenario, ConvertMode.Property);
+					prop.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, scenario, ConvertMode.ToGuid);
 
 				prop = propColl["FileType"];
 				if (prop != null)
-					prop.Value = FormulaConvertor.ConvertTo(this.pecFileType.ComboBox.Text, scenario, ConvertMode.Property);
+					prop.Value = FormulaConvertor.ConvertTo(this.pecFileType.ComboBox.Text, scenario, ConvertMode.ToGuid);
 
 				prop = propColl["RangeText"];
 				if (prop != null)
-					prop.Value = FormulaConvertor.ConvertTo(this.prsSelectLines.RangeText, scenario, ConvertMode.Property);
+					prop.Value = FormulaConvertor.ConvertTo(this.prsSelectLines.RangeText, scenario, ConvertMode.ToGuid);
 
 				prop = propColl["SelectionType"];
 				if (prop != null)
@@ -389,9 +385,9 @@ namespace Mitanor.Wrappers.Design
 
 			//immédiatement pour le tableaux
 			PopulatePublicProperties();
-			//Change the state to Complete
-			if(state != TaskState.Waiting)
-				state = TaskState.Complete;
+			//Change the state to Initialized
+			if(state != TaskState.InProgress)
+				state = TaskState.Initialized;
 		}
 
 		/// <summary>
@@ -577,7 +573,7 @@ namespace Mitanor.Wrappers.Design
             // 
             this.paseoOutputMapper.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Variable;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -616,7 +612,7 @@ namespace Mitanor.Wrappers.Design
             this.pecFileType.Caption = "Encodage des caractères";
             this.pecFileType.CaptionWidth = 150;
             this.pecFileType.CommonDialogTitleRessourceKey = null;
-            this.pecFileType.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Save;
+            this.pecFileType.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.pecFileType.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.pecFileType.InitialDirectory = null;
@@ -635,7 +631,7 @@ namespace Mitanor.Wrappers.Design
             this.paebFileName.Caption = "<File Name>";
             this.paebFileName.CaptionWidth = 150;
             this.paebFileName.CommonDialogTitleRessourceKey = null;
-            this.paebFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Save;
+            this.paebFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.paebFileName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.paebFileName.EditBoxForeColor = System.Drawing.Color.Green;

@@ -12,17 +12,15 @@ using Janus.Windows.UI.Dock;
 using Janus.Windows.EditControls;
 
 using Mitanor.MelnoRen.PaseoObjects;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.Wrappers;
 using Mitanor.MelnoRen.Interfaces;
 
-using Mitanor.Restrictions.Services.Flags;
 
 using Mitanor.Wrappers.Runtime;
 
 using Mitanor.Controls.PaseoUserControls;
-using Mitanor.Controls.PaseoFormsObject;
 
 #endregion imports
 
@@ -119,7 +117,7 @@ namespace Mitanor.Wrappers.Design
             // tableMapper, and it runs the mapper resize for the hidden box.
             ManageCondition = false;
 
-			state = TaskState.WAITING_FOR_PROPERTIES;
+			state = TaskState.Created;
 		}
 
 		#endregion constructors
@@ -199,7 +197,7 @@ namespace Mitanor.Wrappers.Design
 				localTask.SetProperties(treatmentID, scenario);
 				// SetProperties decides the state, so the test runs only when the task accepts its
 				// stored settings.
-				if (localTask.GetState() == TaskState.READY_TO_EXECUTE)
+				if (localTask.GetState() == TaskState.Initialized)
 				{
 					localTask.Execute ();
 				}
@@ -280,7 +278,7 @@ namespace Mitanor.Wrappers.Design
 								// Stored values are in execution-time form and are turned back
 								// into design-time text for editing. UpdateProperties does the
 								// reverse.
-								this.txtIndex.Text = FormulaConvertor.ConvertTo (mappingIDProp.Value, this.scenario, ConvertMode.DESIGN_TIME);
+								this.txtIndex.Text = FormulaConvertor.ConvertTo (mappingIDProp.Value, this.scenario, ConvertMode.ToFormula);
 							}
 							catch (Exception excep)
 							{
@@ -307,7 +305,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                this.txtCondition.Text = FormulaConvertor.ConvertTo(mappingIDProp.Value, this.scenario, ConvertMode.DESIGN_TIME);
+                                this.txtCondition.Text = FormulaConvertor.ConvertTo(mappingIDProp.Value, this.scenario, ConvertMode.ToFormula);
                             }
                             catch (Exception excep)
                             {
@@ -316,9 +314,9 @@ namespace Mitanor.Wrappers.Design
                         }
 
 						// A locked task keeps its state.
-						if (state != TaskState.LOCKED)
+						if (state != TaskState.InProgress)
 						{
-							state = TaskState.READY_TO_EXECUTE;
+							state = TaskState.Initialized;
 						}
 					}
 					else
@@ -327,8 +325,8 @@ namespace Mitanor.Wrappers.Design
 						InitializeDefaultValue();
 					}
 					// The run counters restart at 0 every time the dialog loads its settings.
-					PublicProperties.UpdateProperty(properties,"CurrentIndex","0", PaseoCustomType.INTEGER, true);
-					PublicProperties.UpdateProperty(properties,"ProcessedRowsNumber","0", PaseoCustomType.INTEGER, true);
+					PublicProperties.UpdateProperty(properties,"CurrentIndex","0", PaseoCustomType.Numeric, true);
+					PublicProperties.UpdateProperty(properties,"ProcessedRowsNumber","0", PaseoCustomType.Numeric, true);
 				}				
 			}
 		
@@ -351,7 +349,7 @@ namespace Mitanor.Wrappers.Design
 
 				if (!theProps.ContainsKey("MappingTableId"))
 				{
-					theProp = new Property("MappingTableId",this.mappingTableID.ToString(), PaseoCustomType.STRING);
+					theProp = new Property("MappingTableId",this.mappingTableID.ToString(), PaseoCustomType.Text);
 					theProps.Add(theProp);
 				}
 				else
@@ -360,10 +358,10 @@ namespace Mitanor.Wrappers.Design
 				}
 
 				// Converted to execution-time form, matching what SetProperties converts back.
-				string index = FormulaConvertor.ConvertTo(txtIndex.Text, scenario, ConvertMode.EXECUTION_TIME);
+				string index = FormulaConvertor.ConvertTo(txtIndex.Text, scenario, ConvertMode.ToGuid);
 				if (!theProps.ContainsKey("Index"))
 				{
-					theProp = new Property("Index", index, PaseoCustomType.STRING,false);
+					theProp = new Property("Index", index, PaseoCustomType.Text,false);
 					theProps.Add(theProp);
 				}
 				else
@@ -377,7 +375,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     if (!theProps.ContainsKey("ConditionActivated"))
                     {
-                        theProp = new Property("ConditionActivated", chkCondition.Checked.ToString(), PaseoCustomType.BOOLEAN, false);
+                        theProp = new Property("ConditionActivated", chkCondition.Checked.ToString(), PaseoCustomType.Boolean, false);
                         theProps.Add(theProp);
                     }
                     else
@@ -385,10 +383,10 @@ namespace Mitanor.Wrappers.Design
                         theProps["ConditionActivated"].Value = chkCondition.Checked.ToString();
                     }
 
-                    string condition = FormulaConvertor.ConvertTo(txtCondition.Text, scenario, ConvertMode.EXECUTION_TIME);
+                    string condition = FormulaConvertor.ConvertTo(txtCondition.Text, scenario, ConvertMode.ToGuid);
                     if (!theProps.ContainsKey("Condition"))
                     {
-                        theProp = new Property("Condition", condition, PaseoCustomType.STRING, false);
+                        theProp = new Property("Condition", condition, PaseoCustomType.Text, false);
                         theProps.Add(theProp);
                     }
                     else
@@ -421,9 +419,9 @@ namespace Mitanor.Wrappers.Design
 
 			this.PopulatePublicProperties();
 
-			if (state != TaskState.LOCKED)
+			if (state != TaskState.InProgress)
 			{
-				state = TaskState.READY_TO_EXECUTE;
+				state = TaskState.Initialized;
 			}
 		}
 
@@ -603,7 +601,7 @@ namespace Mitanor.Wrappers.Design
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.OBJECT;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -638,7 +636,7 @@ namespace Mitanor.Wrappers.Design
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtIndex.BackColor = System.Drawing.Color.Transparent;
             this.txtIndex.CommonDialogTitleRessourceKey = null;
-            this.txtIndex.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.INTEGER;
+            this.txtIndex.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectTable;
             this.txtIndex.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtIndex.EditBoxForeColor = System.Drawing.Color.Green;
@@ -663,7 +661,7 @@ namespace Mitanor.Wrappers.Design
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.tableMapper.BackColor = System.Drawing.Color.Transparent;
-            this.tableMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.OBJECT;
+            this.tableMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.tableMapper.Location = new System.Drawing.Point(0, 24);
             this.tableMapper.Name = "tableMapper";
             this.tableMapper.ShowActivateOption = false;
@@ -700,10 +698,10 @@ namespace Mitanor.Wrappers.Design
             this.txtCondition.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCondition.BackColor = System.Drawing.Color.Transparent;
-            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Common;
+            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Validate;
             this.txtCondition.Caption = "<Condition>";
             this.txtCondition.CommonDialogTitleRessourceKey = null;
-            this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.TEXT;
+            this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtCondition.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtCondition.EditBoxForeColor = System.Drawing.Color.Green;

@@ -194,7 +194,7 @@ namespace Mitanor.Wrappers.Design
 		            | System.Windows.Forms.AnchorStyles.Left) 
 		            | System.Windows.Forms.AnchorStyles.Right)));
 		    this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-		    this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Column;
+		    this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
 		    this.paseoOutputMapper.IsActive = false;
 		    this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 		    this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -234,7 +234,7 @@ namespace Mitanor.Wrappers.Design
 		            | System.Windows.Forms.AnchorStyles.Left) 
 		            | System.Windows.Forms.AnchorStyles.Right)));
 		    this.ptmCopyMapper.BackColor = System.Drawing.Color.Transparent;
-		    this.ptmCopyMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Column;
+		    this.ptmCopyMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
 		    this.ptmCopyMapper.Location = new System.Drawing.Point(4, 3);
 		    this.ptmCopyMapper.Name = "ptmCopyMapper";
 		    this.ptmCopyMapper.ShowActivateOption = false;
@@ -270,7 +270,7 @@ namespace Mitanor.Wrappers.Design
 		    this.txtCondition.BackColor = System.Drawing.Color.Transparent;
 		    this.txtCondition.Caption = "<Condition>";
 		    this.txtCondition.CommonDialogTitleRessourceKey = null;
-		    this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Detail;
+		    this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 		    this.txtCondition.DialogFilters = new string[] {
 		            "ScenarioDesigner.Filter.All"};
 		    this.txtCondition.EditBoxForeColor = System.Drawing.Color.Green;
@@ -308,7 +308,7 @@ namespace Mitanor.Wrappers.Design
 		    this.txtIndexesToCopy.BackColor = System.Drawing.Color.Transparent;
 		    this.txtIndexesToCopy.Caption = "<Condition>";
 		    this.txtIndexesToCopy.CommonDialogTitleRessourceKey = null;
-		    this.txtIndexesToCopy.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FileMultiSelect;
+		    this.txtIndexesToCopy.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectTable;
 		    this.txtIndexesToCopy.DialogFilters = new string[] {
 		            "ScenarioDesigner.Filter.All"};
 		    this.txtIndexesToCopy.EditBoxForeColor = System.Drawing.Color.Green;

@@ -64,7 +64,7 @@ namespace Mitanor.Wrappers.Design
             #region Set state
 
             // Set the status to "NO PARAMETER"
-            this.state = TaskState.NoParameter;
+            this.state = TaskState.Created;
 
             #endregion
         }
@@ -87,7 +87,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     // The column ID is the key and the name the label. Every column is offered as
                     // String, whatever its own type.
-                    hdTemp = new HandledData(col.ID.ToString(), col.Name, PaseoCustomType.String);
+                    hdTemp = new HandledData(col.ID.ToString(), col.Name, PaseoCustomType.Text);
                     columns.Add(hdTemp);
                 }
 
@@ -135,7 +135,7 @@ namespace Mitanor.Wrappers.Design
                 // dialog controls.
                 this.localTask.SetProperties(this.treatmentID, this.scenario);
                 // Any other state means the task is not run, and no message is shown.
-                if (this.localTask.GetState() == TaskState.TaskDefined)
+                if (this.localTask.GetState() == TaskState.Initialized)
                 {
                     this.localTask.Execute();
                 }
@@ -156,11 +156,11 @@ namespace Mitanor.Wrappers.Design
             PaseoObjects.PropertyCollection propCol = this.Properties;
             // These keys must match the names read in SetProperties and written in
             // UpdateProperties.
-            PublicProperties.CreateProperty(propCol, "MappingTableId", String.Empty, PaseoCustomType.String, false);
-            PublicProperties.CreateProperty(propCol, "SourceTableID", String.Empty, PaseoCustomType.String, false);
-            PublicProperties.CreateProperty(propCol, "Index", String.Empty, PaseoCustomType.String, false);
-            PublicProperties.CreateProperty(propCol, "ConditionActivated", String.Empty, PaseoCustomType.Bool, false);
-            PublicProperties.CreateProperty(propCol, "Condition", String.Empty, PaseoCustomType.String, false);
+            PublicProperties.CreateProperty(propCol, "MappingTableId", String.Empty, PaseoCustomType.Text, false);
+            PublicProperties.CreateProperty(propCol, "SourceTableID", String.Empty, PaseoCustomType.Text, false);
+            PublicProperties.CreateProperty(propCol, "Index", String.Empty, PaseoCustomType.Text, false);
+            PublicProperties.CreateProperty(propCol, "ConditionActivated", String.Empty, PaseoCustomType.Boolean, false);
+            PublicProperties.CreateProperty(propCol, "Condition", String.Empty, PaseoCustomType.Text, false);
         }
 
         protected override void InitializeText()
@@ -270,9 +270,9 @@ namespace Mitanor.Wrappers.Design
                         try
                         {
                             // The stored expression is converted to its readable form for editing.
-                            // UpdateProperties converts it back with ToStockagedContent, so both
+                            // UpdateProperties converts it back with ToGuid, so both
                             // modes must stay paired.
-                            this.txtIndexesToCopy.Text = FormulaConvertor.ConvertTo(p2.Value, this.scenario, ConvertMode.ToReadableContent);
+                            this.txtIndexesToCopy.Text = FormulaConvertor.ConvertTo(p2.Value, this.scenario, ConvertMode.ToFormula);
 
                         }
                         catch (Exception ex)
@@ -299,7 +299,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtCondition.Text = FormulaConvertor.ConvertTo(p2.Value, this.scenario, ConvertMode.ToReadableContent);
+                            this.txtCondition.Text = FormulaConvertor.ConvertTo(p2.Value, this.scenario, ConvertMode.ToFormula);
 
                         }
                         catch (Exception ex)
@@ -313,11 +313,11 @@ namespace Mitanor.Wrappers.Design
                     // Set the status to "PARAMETER DEFINED"
                     //le wrapper est completement défini 
                     //04/02/2008: Pas de test sur le nom du wrapper
-                    if (this.state != TaskState.ToBeExecuted)
+                    if (this.state != TaskState.InProgress)
                     {
                         // ToBeExecuted is kept. Any other state becomes TaskDefined once saved
                         // settings are loaded.
-                        this.state = TaskState.TaskDefined;
+                        this.state = TaskState.Initialized;
                     }
 
                     #endregion
@@ -329,9 +329,9 @@ namespace Mitanor.Wrappers.Design
                 }
 
                 // Set prorposed default value
-                PublicProperties.UpdateProperty(propCol, "CurrentSourceIndex", "0", PaseoObjects.PaseoCustomType.Integer, true);
-                PublicProperties.UpdateProperty(this.Properties, "CurrentTargetIndex", "0", PaseoObjects.PaseoCustomType.Integer, true);
-                PublicProperties.UpdateProperty(propCol, "ProcessedRowsNumber", "0", PaseoObjects.PaseoCustomType.Integer, true);
+                PublicProperties.UpdateProperty(propCol, "CurrentSourceIndex", "0", PaseoObjects.PaseoCustomType.Numeric, true);
+                PublicProperties.UpdateProperty(this.Properties, "CurrentTargetIndex", "0", PaseoObjects.PaseoCustomType.Numeric, true);
+                PublicProperties.UpdateProperty(propCol, "ProcessedRowsNumber", "0", PaseoObjects.PaseoCustomType.Numeric, true);
             }
 
             // Reached when no mapping table is stored, its ID is not in the scenario, the Guid
@@ -364,10 +364,10 @@ namespace Mitanor.Wrappers.Design
                 // without a check.
                 PublicProperties.UpdatePropertyValue(propCol, "SourceTableID", ((PaseoObjects.Table)((UIComboBox)this.cbxSourceTable).SelectedValue).ID.ToString());
                 PublicProperties.UpdatePropertyValue(propCol, "MappingTableId", this.mappingTable.ID.ToString());
-                string indexExpression = ToolBox.FormulaConvertor.ConvertTo(this.txtIndexesToCopy.Text, this.scenario, ToolBox.ConvertMode.ToStockagedContent);
+                string indexExpression = ToolBox.FormulaConvertor.ConvertTo(this.txtIndexesToCopy.Text, this.scenario, ToolBox.ConvertMode.ToGuid);
                 PublicProperties.UpdatePropertyValue(propCol, "Index", indexExpression);
                 PublicProperties.UpdatePropertyValue(propCol, "ConditionActivated", this.chkIndexCondition.Checked.ToString());
-                indexExpression = ToolBox.FormulaConvertor.ConvertTo(this.txtCondition.Text, this.scenario, ToolBox.ConvertMode.ToStockagedContent);
+                indexExpression = ToolBox.FormulaConvertor.ConvertTo(this.txtCondition.Text, this.scenario, ToolBox.ConvertMode.ToGuid);
                 PublicProperties.UpdatePropertyValue(propCol, "Condition", indexExpression);
 
                 PaseoObjects.Table t;
@@ -400,9 +400,9 @@ namespace Mitanor.Wrappers.Design
             // Set the status to "PARAMETER DEFINED"
             //le wrapper est completement défini 
             //04/02/2008: Pas de test sur le nom du wrapper
-            if (this.state != TaskState.ToBeExecuted)
+            if (this.state != TaskState.InProgress)
             {
-                this.state = TaskState.TaskDefined;
+                this.state = TaskState.Initialized;
             }
 
             #endregion

@@ -46,7 +46,7 @@ namespace Mitanor.Wrappers.Design
             // checked.
             this.txtCondition.Enabled = false;
 			
-			state = TaskState.Saved;
+			state = TaskState.Created;
 		}
 
         #region IWrapperBase Members
@@ -90,9 +90,9 @@ namespace Mitanor.Wrappers.Design
                 this.localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
                 localTask.RegisterLogCollector(this);
                 localTask.SetProperties(treatmentID, scenario);
-                // The test runs only when SetProperties left the task in SettingsFilled. Otherwise
+                // The test runs only when SetProperties left the task Initialized. Otherwise
                 // nothing executes and neither handler fires.
-                if (localTask.GetState() == TaskState.SettingsFilled)
+                if (localTask.GetState() == TaskState.Initialized)
                     localTask.Execute();
             }
         }
@@ -106,14 +106,14 @@ namespace Mitanor.Wrappers.Design
             // Existing entries are kept, so saved values survive. SelectionValue is seeded from
             // whatever txtIndex holds at this point.
             if (!properties.ContainsKey("SelectedTable"))
-                properties.Add(new Property("SelectedTable", String.Empty, PaseoCustomType.String));
+                properties.Add(new Property("SelectedTable", String.Empty, PaseoCustomType.Text));
 
             if (!properties.ContainsKey("SelectionValue"))
-                properties.Add(new Property("SelectionValue", txtIndex.Text, PaseoCustomType.String));
+                properties.Add(new Property("SelectionValue", txtIndex.Text, PaseoCustomType.Text));
 
             // These counters are reset to "0" on every call, whether or not they exist already.
-            PublicProperties.UpdateProperty(properties, "CurrentIndex", "0", PaseoCustomType.Int, true);
-            PublicProperties.UpdateProperty(properties, "ProcessedRowsNumber", "0", PaseoCustomType.Int, true);
+            PublicProperties.UpdateProperty(properties, "CurrentIndex", "0", PaseoCustomType.Numeric, true);
+            PublicProperties.UpdateProperty(properties, "ProcessedRowsNumber", "0", PaseoCustomType.Numeric, true);
         }
 
         #endregion
@@ -173,9 +173,9 @@ namespace Mitanor.Wrappers.Design
                             RangeType parsedRange = (RangeType)Enum.Parse(typeof(RangeType), prt.Value, true);
                             switch (parsedRange)
                             {
-                                case RangeType.c_atOneLine:
+                                case RangeType.Range:
                                     break;
-                                case RangeType.c_atAllLine:
+                                case RangeType.All:
                                     this.txtIndex.SetGetAllTableIndexText(this.cbxTable.Text);
                                     break;
                             }
@@ -192,8 +192,8 @@ namespace Mitanor.Wrappers.Design
                         try
                         {
                             // SelectionValue is stored in DB mode and shown in view mode.
-                            // UpdateProperties converts it back with c_DBMode.
-                            this.txtIndex.Text = FormulaConvertor.ConvertTo(prt.Value, this.scenario, ConvertMode.c_viewMode);
+                            // UpdateProperties converts it back with ToGuid.
+                            this.txtIndex.Text = FormulaConvertor.ConvertTo(prt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (Mitanor.MelnoRen.Exceptions.PaseoException ex_paseo)
                         {
@@ -225,7 +225,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtCondition.Text = FormulaConvertor.ConvertTo(prt.Value, this.scenario, ConvertMode.c_viewMode);
+                            this.txtCondition.Text = FormulaConvertor.ConvertTo(prt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (Exception ex)
                         {
@@ -235,8 +235,8 @@ namespace Mitanor.Wrappers.Design
 					
                     // A running task keeps its state. Otherwise loading marks the settings as
                     // filled.
-                    if(state != TaskState.Running)
-                        state = TaskState.SettingsFilled;
+                    if(state != TaskState.InProgress)
+                        state = TaskState.Initialized;
                 }
 				else
                 {
@@ -264,7 +264,7 @@ namespace Mitanor.Wrappers.Design
 				if(properties.ContainsKey("SelectionType"))
 					properties.Remove(properties["SelectionType"]);
 
-                string id = FormulaConvertor.ConvertTo(txtIndex.Text, this.scenario, ConvertMode.c_DBMode);
+                string id = FormulaConvertor.ConvertTo(txtIndex.Text, this.scenario, ConvertMode.ToGuid);
                 properties["SelectionValue"].Value = id;
 
                 if (!properties.ContainsKey("ConditionActivated"))
@@ -279,7 +279,7 @@ namespace Mitanor.Wrappers.Design
 
                 if (!properties.ContainsKey("Condition"))
                 {
-                    Property prt = new Property("Condition", this.txtCondition.Text, PaseoCustomType.String, false);
+                    Property prt = new Property("Condition", this.txtCondition.Text, PaseoCustomType.Text, false);
                     properties.Add(prt);
                 }
                 else
@@ -299,8 +299,8 @@ namespace Mitanor.Wrappers.Design
             base.PopulatePublicProperties();
 
 
-			if(state != TaskState.Running)
-				state = TaskState.SettingsFilled;
+			if(state != TaskState.InProgress)
+				state = TaskState.Initialized;
 		}
 		
 		#endregion
@@ -334,7 +334,7 @@ namespace Mitanor.Wrappers.Design
         private void prsRowsToRemove_SelectionTypeChanged(object sender, RangeType newSelection)
         {
             // The condition group is usable only when all lines are selected.
-            this.gbxCondition.Enabled = newSelection == RangeType.c_atAllLine;
+            this.gbxCondition.Enabled = newSelection == RangeType.All;
         }
 		#endregion
 
@@ -519,7 +519,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.DbToViewMode;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -581,7 +581,7 @@ namespace Mitanor.Wrappers.Design
             this.txtCondition.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCondition.BackColor = System.Drawing.Color.Transparent;
-            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.c_textEditable;
+            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Validate;
             this.txtCondition.Caption = "<Condition>";
             this.txtCondition.CommonDialogTitleRessourceKey = null;
             this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
@@ -631,7 +631,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtIndex.BackColor = System.Drawing.Color.Transparent;
             this.txtIndex.CommonDialogTitleRessourceKey = null;
-            this.txtIndex.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Integer;
+            this.txtIndex.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectTable;
             this.txtIndex.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtIndex.EditBoxForeColor = System.Drawing.Color.Green;

@@ -26,6 +26,8 @@ namespace Mitanor.Wrappers.Design
         private IContainer components;
         private Label lblTable;
         private PaseoTableSelector cbxTable;
+        // The sort settings of the step being designed (defaults until the step is loaded).
+        private TableOperationsSortRows DesignSettings;
 
         #region Contructor
 
@@ -41,7 +43,7 @@ namespace Mitanor.Wrappers.Design
             InitializeComponent();
             RegisterICommandUser(new ICommandUser[]
                                  {cbxTable});
-            state = TaskState.Ready;
+            state = TaskState.Created;
         }
 
         #endregion
@@ -92,7 +94,7 @@ namespace Mitanor.Wrappers.Design
                 localTask.SetProperties(treatmentID, scenario);
 
                 // Execution de la tache
-                if (localTask.GetState() == TaskState.Valid)
+                if (localTask.GetState() == TaskState.Initialized)
                 {
                     localTask.Execute();
                 }
@@ -107,19 +109,19 @@ namespace Mitanor.Wrappers.Design
             // Defaults are added only for missing keys, so stored values survive.
             if (!properties.ContainsKey("SelectedTable"))
             {
-                var p = new Property("SelectedTable", string.Empty, PaseoCustomType.String);
+                var p = new Property("SelectedTable", string.Empty, PaseoCustomType.Text);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("ColumnToSort"))
             {
-                var p = new Property("ColumnToSort", cbxColumnToSort.Text, PaseoCustomType.String);
+                var p = new Property("ColumnToSort", cbxColumnToSort.Text, PaseoCustomType.Text);
                 properties.Add(p);
             }
             // The key "SortOder" is spelled this way here, at reload and at save. All three must
             // stay identical, or saved steps lose their order.
             if (!properties.ContainsKey("SortOder"))
             {
-                var p = new Property("SortOder", SortOrder.Ascending.ToString(), PaseoCustomType.String);
+                var p = new Property("SortOder", SortOrder.Ascending.ToString(), PaseoCustomType.Text);
                 properties.Add(p);
             }
             PopulatePublicProperties();
@@ -203,10 +205,10 @@ namespace Mitanor.Wrappers.Design
                             throw new Exception(ex.Message);
                         }
                     }
-                    // A completed state is never downgraded to Valid.
-                    if (state != TaskState.Completed)
+                    // A Done state is never downgraded to Initialized.
+                    if (state != TaskState.Done)
                     {
-                        state = TaskState.Valid;
+                        state = TaskState.Initialized;
                     }
                 }
                 else
@@ -243,9 +245,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
 
             PopulatePublicProperties();
-            if (state != TaskState.Completed)
+            if (state != TaskState.Done)
             {
-                state = TaskState.Valid;
+                state = TaskState.Initialized;
             }
         }
 

@@ -295,7 +295,7 @@ namespace Mitanor.Wrappers.Design
 			this.InitializeNavigationTree();
 
 			// state of wrapper
-			this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Mapped;
+			this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Created;
 		}
 		
 		#region "Default initializations"
@@ -507,7 +507,7 @@ namespace Mitanor.Wrappers.Design
 			workingTable			= new Table();
 
 			// Formatage su nom de la table
-			Mitanor.MelnoRen.ToolBox.DuplicateFileNamesManager newName = new Mitanor.MelnoRen.ToolBox.DuplicateFileNamesManager(MelnoRen.ToolBox.DuplicateMode.Increment);
+			Mitanor.MelnoRen.ToolBox.DuplicateFileNamesManager newName = new Mitanor.MelnoRen.ToolBox.DuplicateFileNamesManager(MelnoRen.ToolBox.DuplicateMode.Index);
 			
 			// Declaration du nom des tables systemes
 			foreach(Table table in this.scenario.Tables)
@@ -588,7 +588,7 @@ namespace Mitanor.Wrappers.Design
 				{
 					// Every source column is offered to the mapper as a string, whatever its own
 					// column type.
-					outputList.Add(new HandledData(column.ID.ToString(), column.Name, PaseoCustomType.StringType));
+					outputList.Add(new HandledData(column.ID.ToString(), column.Name, PaseoCustomType.Text));
 				}
 			}
 
@@ -601,7 +601,7 @@ namespace Mitanor.Wrappers.Design
 				aRow.Index							= i;
 
 				// Creation d'une colonne à 1 ligne dans la table de sortie
-				Column tmpCol						= new Column(string.Format("Field #{0}", i), ColumnType.String);
+				Column tmpCol						= new Column(string.Format("Field #{0}", i), ColumnType.Text);
 
 				// Sortie dans la table d'association
 				aRow.SetCellValue("TargetTableID", workingTableId.ToString());
@@ -620,7 +620,7 @@ namespace Mitanor.Wrappers.Design
 				if (i < sourceTable.Columns.Count)
 				{
 					// Type de l'association["DIRECT"]
-					aRow.SetCellValue("MappingType", MappingType.Direct.ToString());
+					aRow.SetCellValue("MappingType", MappingType.HandledData.ToString());
 
 					// Copie dans le champ expression la relation d'association
 					aRow.SetCellValue("Expression", sourceTable.Columns[i].ID.ToString());
@@ -654,7 +654,7 @@ namespace Mitanor.Wrappers.Design
 			// control options
 			ptmTableMapper.ControlMapping			= false;
 			ptmTableMapper.AllowColumnSelection		= true;
-			ptmTableMapper.SetColumnList(fileFieldList);
+			ptmTableMapper.SetColumnList(new ArrayList(fileFieldList));
 
 			// activate for populates mapping table object
 			ptmTableMapper.IsActive					= true;
@@ -663,8 +663,8 @@ namespace Mitanor.Wrappers.Design
 			ptmTableMapper.AutoAdjustColumns();
 
 			// Populates table manager
-			(this.paseoTableMgr as PaseoBaseManager).RefreshManager();
-			(this.paseoTableMgr as PaseoBaseManager).LoadObjects(this.scenario.Tables);
+			(this.paseoTableMgr as PaseoTableManager).RefreshManager();
+			(this.paseoTableMgr as PaseoTableManager).LoadObjects(this.scenario.Tables);
 			
 			// Update the associated scenario
 			this.RefreshTableSelector();
@@ -708,7 +708,7 @@ namespace Mitanor.Wrappers.Design
 			bool isValid = true;
 
 			// With All selected, RangeText is ignored, so it is only checked for a custom range.
-			if (this.uctRangeSelector.SelectionType == RangeType.Custom)
+			if (this.uctRangeSelector.SelectionType == RangeType.Range)
 			{
 				if (!FormulaComputor.IsValidFormula(this.uctRangeSelector.RangeText, this.scenario))
 				{
@@ -842,7 +842,7 @@ namespace Mitanor.Wrappers.Design
 				// executed if it reports Runnable afterwards.
 				this.localTask.SetProperties(this.treatmentID, this.scenario);
 			
-				if (this.localTask.GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.Runnable)
+				if (this.localTask.GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized)
 				{
 					this.localTask.Execute();
 				}
@@ -870,7 +870,7 @@ namespace Mitanor.Wrappers.Design
 			if (curProperty == null)
 			{
 				// An empty Guid string stands for "no source table chosen".
-				curProperty	= new Property("sourceTableId", System.Guid.Empty.ToString(), PaseoCustomType.StringType, false);
+				curProperty	= new Property("sourceTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -878,7 +878,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["sourceTableColumnNumber"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("sourceTableColumnNumber", "0", PaseoCustomType.IntegerType, false);
+				curProperty	= new Property("sourceTableColumnNumber", "0", PaseoCustomType.Numeric, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -886,7 +886,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["allRows"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("allRows", bool.FalseString.ToLower(), PaseoCustomType.BooleanType, false);
+				curProperty	= new Property("allRows", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -894,7 +894,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["indexRows"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("indexRows", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("indexRows", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -902,7 +902,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["useCondition"];
 			if (curProperty == null)
 			{
-				curProperty			= new Property("useCondition", bool.FalseString.ToLower(), PaseoCustomType.BooleanType, false);
+				curProperty			= new Property("useCondition", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -910,7 +910,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["condition"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("condition", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("condition", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -918,7 +918,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["fileName"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("fileName", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("fileName", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -926,7 +926,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["overwrite"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("overwrite", bool.FalseString.ToLower(), PaseoCustomType.BooleanType, false);
+				curProperty	= new Property("overwrite", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -934,7 +934,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["encoding"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("encoding", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("encoding", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -942,7 +942,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["outputName"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("outputName", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("outputName", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -950,7 +950,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["rowDelimiter"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("rowDelimiter", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("rowDelimiter", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -958,7 +958,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["fieldDelimiter"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("fieldDelimiter", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("fieldDelimiter", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -966,7 +966,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["textQualifier"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("textQualifier", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("textQualifier", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -974,7 +974,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["decimalSeparator"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("decimalSeparator", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("decimalSeparator", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -982,7 +982,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["defaultDateFormat"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("defaultDateFormat", bool.TrueString.ToLower(), PaseoCustomType.BooleanType, false);
+				curProperty	= new Property("defaultDateFormat", bool.TrueString.ToLower(), PaseoCustomType.Boolean, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -990,7 +990,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["dateFormat"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("dateFormat", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("dateFormat", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -998,7 +998,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["dateCulture"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("dateCulture", string.Empty, PaseoCustomType.StringType, false);
+				curProperty	= new Property("dateCulture", string.Empty, PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -1006,7 +1006,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["fieldNumber"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("fieldNumber", "0", PaseoCustomType.StringType, false);
+				curProperty	= new Property("fieldNumber", "0", PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -1014,7 +1014,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["mappingTableId"];
 			if (curProperty == null)
 			{
-                curProperty = new Property("mappingTableId", System.Guid.Empty.ToString(), PaseoCustomType.StringType, false);
+                curProperty = new Property("mappingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -1022,7 +1022,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["mappingTableActivated"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("mappingTableActivated", bool.FalseString.ToLower(), PaseoCustomType.BooleanType, false);
+				curProperty	= new Property("mappingTableActivated", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -1030,7 +1030,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["workingTableId"];
 			if (curProperty == null)
 			{
-                curProperty = new Property("workingTableId", System.Guid.Empty.ToString(), PaseoCustomType.StringType, false);
+                curProperty = new Property("workingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
 				curProperties.Add(curProperty);
 			}
 
@@ -1039,7 +1039,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty	= curProperties["CurrentIndex"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("CurrentIndex", "0", PaseoCustomType.IntegerType, true);
+				curProperty	= new Property("CurrentIndex", "0", PaseoCustomType.Numeric, true);
 				curProperties.Add(curProperty);
 			}
 
@@ -1047,7 +1047,7 @@ namespace Mitanor.Wrappers.Design
 			curProperty			= curProperties["NumbersOfRow"];
 			if (curProperty == null)
 			{
-				curProperty	= new Property("NumbersOfRow", "0", PaseoCustomType.IntegerType, true);
+				curProperty	= new Property("NumbersOfRow", "0", PaseoCustomType.Numeric, true);
 				curProperties.Add(curProperty);
 			}
 			#endregion
@@ -1161,7 +1161,7 @@ namespace Mitanor.Wrappers.Design
 
 								foreach(Column column in sourceColumns)
 								{
-									OutputList.Add(new HandledData(column.ID.ToString(), column.Name, PaseoCustomType.StringType));
+									OutputList.Add(new HandledData(column.ID.ToString(), column.Name, PaseoCustomType.Text));
 								}
 							}
 						}
@@ -1210,7 +1210,7 @@ namespace Mitanor.Wrappers.Design
 							}
 							else
 							{
-								this.uctRangeSelector.SelectionType = Mitanor.MelnoRen.SyntaxParser.RangeType.Custom;
+								this.uctRangeSelector.SelectionType = Mitanor.MelnoRen.SyntaxParser.RangeType.Range;
 							}
 						}
 						catch (PaseoException ex)
@@ -1229,9 +1229,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							// Stored formulas go through ConvertTo with ConvertMode.OldVersion
+							// Stored formulas go through ConvertTo with ConvertMode.ToFormula
 							// before they are shown, as do the other text properties below.
-							this.uctRangeSelector.RangeText	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.uctRangeSelector.RangeText	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1269,7 +1269,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.txtCondition.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.txtCondition.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1289,7 +1289,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.txtFileName.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.txtFileName.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1326,7 +1326,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctEncodingChooser.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.uctEncodingChooser.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1364,7 +1364,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.cbxRowDelimiter.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.cbxRowDelimiter.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1382,7 +1382,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.cbxFieldDelimiter.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.cbxFieldDelimiter.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1400,7 +1400,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.cbxTextQualifier.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.cbxTextQualifier.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1420,7 +1420,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.cbxDecimalSeparator.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.OldVersion);
+							this.cbxDecimalSeparator.ComboBox.Text	= FormulaConvertor.ConvertTo(curProp.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -1464,7 +1464,7 @@ namespace Mitanor.Wrappers.Design
 							}
 							catch
 							{
-								this.uctDateFormat.SelectedCulture = PaseoCulture.Invariant;
+								this.uctDateFormat.SelectedCulture = PaseoCulture.None;
 							}
 						}
 						catch (PaseoException ex)
@@ -1600,7 +1600,7 @@ namespace Mitanor.Wrappers.Design
 					// saved values are loaded.
 					if (this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done)
 					{
-						this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Runnable;
+						this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized;
 					}
 				}
 				else
@@ -1630,7 +1630,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["sourceTableId"];
 				if (curProp == null)
 				{
-					curProp	= new Property("sourceTableId", this.sourceTableId.ToString(), PaseoCustomType.StringType, false);
+					curProp	= new Property("sourceTableId", this.sourceTableId.ToString(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1656,7 +1656,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["sourceTableColumnNumber"];
 				if (curProp == null)
 				{
-					curProp	= new Property("sourceTableColumnNumber", columnNumber.ToString(), PaseoCustomType.IntegerType, false);
+					curProp	= new Property("sourceTableColumnNumber", columnNumber.ToString(), PaseoCustomType.Numeric, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1676,7 +1676,7 @@ namespace Mitanor.Wrappers.Design
 							bAllRows	= true;
 							break;
 						}
-					case MelnoRen.SyntaxParser.RangeType.Custom:
+					case MelnoRen.SyntaxParser.RangeType.Range:
 						{
 							bAllRows	= false;
 							break;
@@ -1693,7 +1693,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["allRows"];
 				if (curProp == null)
 				{
-					curProp	= new Property("allRows", bAllRows.ToString().ToLower(), PaseoCustomType.BooleanType, false);
+					curProp	= new Property("allRows", bAllRows.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1705,7 +1705,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["indexRows"];
 				if (curProp == null)
 				{
-					curProp	= new Property("indexRows", this.uctRangeSelector.RangeText, PaseoCustomType.StringType, false);
+					curProp	= new Property("indexRows", this.uctRangeSelector.RangeText, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1720,7 +1720,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["useCondition"];
 				if (curProp == null)
 				{
-					curProp	= new Property("useCondition", this.chkCondition.Checked.ToString().ToLower(), PaseoCustomType.BooleanType, false);
+					curProp	= new Property("useCondition", this.chkCondition.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1732,7 +1732,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["condition"];
 				if (curProp == null)
 				{
-					curProp	= new Property("condition", this.txtCondition.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("condition", this.txtCondition.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1747,7 +1747,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["fileName"];
 				if (curProp == null)
 				{
-					curProp	= new Property("fileName", this.txtFileName.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("fileName", this.txtFileName.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1759,7 +1759,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["overwrite"];
 				if (curProp == null)
 				{
-					curProp	= new Property("overwrite", this.rdbOverwrite.Checked.ToString().ToLower(), PaseoCustomType.BooleanType, false);
+					curProp	= new Property("overwrite", this.rdbOverwrite.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1771,7 +1771,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["encoding"];
 				if (curProp == null)
 				{
-					curProp	= new Property("encoding", this.uctEncodingChooser.ComboBox.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("encoding", this.uctEncodingChooser.ComboBox.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1786,7 +1786,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["outputName"];
 				if (curProp == null)
 				{
-					curProp	= new Property("outputName", bool.FalseString.ToLower(), PaseoCustomType.BooleanType, false);
+					curProp	= new Property("outputName", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1798,7 +1798,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["rowDelimiter"];
 				if (curProp == null)
 				{
-					curProp	= new Property("rowDelimiter", this.cbxRowDelimiter.ComboBox.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("rowDelimiter", this.cbxRowDelimiter.ComboBox.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1810,7 +1810,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["fieldDelimiter"];
 				if (curProp == null)
 				{
-					curProp	= new Property("fieldDelimiter", this.cbxFieldDelimiter.ComboBox.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("fieldDelimiter", this.cbxFieldDelimiter.ComboBox.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1822,7 +1822,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["textQualifier"];
 				if (curProp == null)
 				{
-					curProp	= new Property("textQualifier", this.cbxTextQualifier.ComboBox.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("textQualifier", this.cbxTextQualifier.ComboBox.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1836,7 +1836,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["decimalSeparator"];
 				if (curProp == null)
 				{
-					curProp	= new Property("decimalSeparator", this.cbxDecimalSeparator.ComboBox.Text, PaseoCustomType.StringType, false);
+					curProp	= new Property("decimalSeparator", this.cbxDecimalSeparator.ComboBox.Text, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1849,7 +1849,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["defaultDateFormat"];
 				if (curProp == null)
 				{
-					curProp	= new Property("defaultDateFormat", bUseCustomDateFormat.ToString().ToLower(), PaseoCustomType.BooleanType, false);
+					curProp	= new Property("defaultDateFormat", bUseCustomDateFormat.ToString().ToLower(), PaseoCustomType.Boolean, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1861,7 +1861,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["dateFormat"];
 				if (curProp == null)
 				{
-					curProp	= new Property("dateFormat", this.uctDateFormat.SelectedFormat, PaseoCustomType.StringType, false);
+					curProp	= new Property("dateFormat", this.uctDateFormat.SelectedFormat, PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1873,7 +1873,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["dateCulture"];
 				if (curProp == null)
 				{
-					curProp	= new Property("dateCulture", this.uctDateFormat.SelectedCulture.ToString(), PaseoCustomType.StringType, false);
+					curProp	= new Property("dateCulture", this.uctDateFormat.SelectedCulture.ToString(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1888,7 +1888,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["fieldNumber"];
 				if (curProp == null)
 				{
-					curProp	= new Property("fieldNumber", this.iupFieldNumber.Value.ToString(), PaseoCustomType.StringType, false);
+					curProp	= new Property("fieldNumber", this.iupFieldNumber.Value.ToString(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1900,7 +1900,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["mappingTableId"];
 				if (curProp == null)
 				{
-					curProp	= new Property("mappingTableId", this.mappingTableId.ToString(), PaseoCustomType.StringType, false);
+					curProp	= new Property("mappingTableId", this.mappingTableId.ToString(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1922,7 +1922,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["mappingTableActivated"];
 				if (curProp == null)
 				{
-					curProp	= new Property("mappingTableActivated", bMappingTableActivated.ToString().ToLower(), PaseoCustomType.StringType, false);
+					curProp	= new Property("mappingTableActivated", bMappingTableActivated.ToString().ToLower(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1934,7 +1934,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["workingTableId"];
 				if (curProp == null)
 				{
-					curProp	= new Property("workingTableId", this.workingTableId.ToString(), PaseoCustomType.StringType, false);
+					curProp	= new Property("workingTableId", this.workingTableId.ToString(), PaseoCustomType.Text, false);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1949,7 +1949,7 @@ namespace Mitanor.Wrappers.Design
 				// Saving the settings always resets CurrentIndex and NumbersOfRow to 0.
 				if (curProp == null)
 				{
-					curProp	= new Property("CurrentIndex", "0", PaseoCustomType.IntegerType, true);
+					curProp	= new Property("CurrentIndex", "0", PaseoCustomType.Numeric, true);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1961,7 +1961,7 @@ namespace Mitanor.Wrappers.Design
 				curProp	= curProperties["NumbersOfRow"];
 				if (curProp == null)
 				{
-					curProp	= new Property("NumbersOfRow", "0", PaseoCustomType.IntegerType, true);
+					curProp	= new Property("NumbersOfRow", "0", PaseoCustomType.Numeric, true);
 					curProperties.Add(curProp);
 				}
 				else
@@ -1989,7 +1989,7 @@ namespace Mitanor.Wrappers.Design
 			// As in SetProperties, a Done state is kept and any other state becomes Runnable.
 			if ((this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done))
 			{
-				this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Runnable;
+				this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized;
 			}
 		}
 		#endregion
@@ -2011,10 +2011,10 @@ namespace Mitanor.Wrappers.Design
 			this.PopulatePublicProperties();
 
 			// Refresh table manager
-			(this.paseoTableMgr as PaseoBaseManager).RefreshManager();
+			(this.paseoTableMgr as PaseoTableManager).RefreshManager();
 
 			// Refresh variable manager
-			(this.paseoVarMgr as PaseoBaseManager).RefreshManager();
+			(this.paseoVarMgr as PaseoVariableManager).RefreshManager();
 
 			// refresh table selector
 			this.RefreshTableSelector();
@@ -2254,7 +2254,7 @@ namespace Mitanor.Wrappers.Design
 					// The handled data and column list are emptied before the table is rebound, so
 					// the mapper shows no leftover source or file fields.
 					this.ptmTableMapper.SetHandledDataList(new ArrayList());
-					this.ptmTableMapper.SetColumnList(new Mitanor.MelnoRen.PaseoObjects.ColumnCollection());
+					this.ptmTableMapper.SetColumnList(new ArrayList());
 					this.ptmTableMapper.SetMappingTable(mappingTable);
 
 					this.ptmTableMapper.Clear();
@@ -2522,11 +2522,11 @@ namespace Mitanor.Wrappers.Design
             this.txtCondition.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCondition.BackColor = System.Drawing.Color.Transparent;
-            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.StaticExpression;
+            this.txtCondition.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Validate;
             this.txtCondition.Caption = "<Condition>";
             this.txtCondition.CaptionWidth = 80;
             this.txtCondition.CommonDialogTitleRessourceKey = null;
-            this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.txtCondition.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtCondition.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtCondition.EditBoxForeColor = System.Drawing.Color.Green;
@@ -2590,7 +2590,7 @@ namespace Mitanor.Wrappers.Design
             this.uctEncodingChooser.Caption = "Character encoding";
             this.uctEncodingChooser.CaptionWidth = 150;
             this.uctEncodingChooser.CommonDialogTitleRessourceKey = null;
-            this.uctEncodingChooser.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.uctEncodingChooser.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.uctEncodingChooser.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.uctEncodingChooser.InitialDirectory = null;
@@ -2630,7 +2630,7 @@ namespace Mitanor.Wrappers.Design
             this.txtFileName.Caption = "<File Name>";
             this.txtFileName.CaptionWidth = 150;
             this.txtFileName.CommonDialogTitleRessourceKey = null;
-            this.txtFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFileDialogBox;
+            this.txtFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtFileName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtFileName.EditBoxForeColor = System.Drawing.Color.Green;
@@ -2669,7 +2669,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxTextQualifier.Caption = "<Text Qualifier>";
             this.cbxTextQualifier.CaptionWidth = 150;
             this.cbxTextQualifier.CommonDialogTitleRessourceKey = null;
-            this.cbxTextQualifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.cbxTextQualifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxTextQualifier.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxTextQualifier.InitialDirectory = null;
@@ -2689,7 +2689,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxFieldDelimiter.Caption = "<Field Delimiter>";
             this.cbxFieldDelimiter.CaptionWidth = 150;
             this.cbxFieldDelimiter.CommonDialogTitleRessourceKey = null;
-            this.cbxFieldDelimiter.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.cbxFieldDelimiter.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxFieldDelimiter.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxFieldDelimiter.InitialDirectory = null;
@@ -2709,7 +2709,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxRowDelimiter.Caption = "<Row Delimiter>";
             this.cbxRowDelimiter.CaptionWidth = 150;
             this.cbxRowDelimiter.CommonDialogTitleRessourceKey = null;
-            this.cbxRowDelimiter.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.cbxRowDelimiter.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxRowDelimiter.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxRowDelimiter.InitialDirectory = null;
@@ -2763,7 +2763,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDecimalSeparator.Caption = "<Decimal Separator>";
             this.cbxDecimalSeparator.CaptionWidth = 150;
             this.cbxDecimalSeparator.CommonDialogTitleRessourceKey = null;
-            this.cbxDecimalSeparator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialogBox;
+            this.cbxDecimalSeparator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxDecimalSeparator.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxDecimalSeparator.InitialDirectory = null;

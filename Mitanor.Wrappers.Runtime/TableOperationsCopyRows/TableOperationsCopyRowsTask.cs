@@ -10,7 +10,7 @@ namespace Mitanor.Wrappers.Runtime
     /// MappingTableId targets (form frmTableOperationsCopyRows). The rows copied are the indexes
     /// listed by Index, and with ConditionActivated only those for which Condition holds
     /// (CurrentSourceIndex is the row being tested). Each mapping row fills one target column: with
-    /// a source column (handled data keyed by the column ID), a formula, or nothing.
+    /// a source column (handled data: the column's ID or its name), a formula, or nothing.
     /// CurrentTargetIndex is the last row added and ProcessedRowsNumber the number of rows copied.
     /// </summary>
     public class TableOperationsCopyRowsTask : TableOperationsBaseTask
@@ -71,7 +71,8 @@ namespace Mitanor.Wrappers.Runtime
                     string expression = mapping.GetCellValue(PublicTableStructure.KEY_EXPRESSION);
                     if ((MappingType)Enum.Parse(typeof(MappingType), mapping.GetCellValue(PublicTableStructure.KEY_MAPPING_TYPE)) == MappingType.HandledData)
                     {
-                        Column source = this.sourceTable.Columns[new Guid(expression)];
+                        Guid columnID;
+                        Column source = Guid.TryParse(expression, out columnID) ? this.sourceTable.Columns[columnID] : this.sourceTable.Columns[expression];
                         if (source == null)
                             throw new InvalidOperationException(string.Format("The column '{0}' is not in the table '{1}'", expression, this.sourceTable.Name));
                         target.SetCellValue(targetColumn, source.Cells[index].CellValue);

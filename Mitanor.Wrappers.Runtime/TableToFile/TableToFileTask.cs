@@ -146,7 +146,11 @@ namespace Mitanor.Wrappers.Runtime
         {
             if ((MappingType)Enum.Parse(typeof(MappingType), mapping.GetCellValue(PublicTableStructure.KEY_MAPPING_TYPE)) != MappingType.HandledData)
                 return null;
-            return this.sourceTable.Columns[new Guid(mapping.GetCellValue(PublicTableStructure.KEY_EXPRESSION))];
+            // The mapping built by the form holds the column ID; one edited in the mapper holds
+            // the column name.
+            string expression = mapping.GetCellValue(PublicTableStructure.KEY_EXPRESSION);
+            Guid id;
+            return Guid.TryParse(expression, out id) ? this.sourceTable.Columns[id] : this.sourceTable.Columns[expression];
         }
 
         private string FieldValue(Row mapping, Row row)

@@ -227,6 +227,21 @@ namespace Janus.Windows.EditControls
             items.Clear();
         }
 
+        public void RemoveAt(int index)
+        {
+            items.RemoveAt(index);
+        }
+
+        /// <summary>Puts the items in the order of their texts.</summary>
+        public void Sort()
+        {
+            UIComboBoxItem[] sorted = new UIComboBoxItem[items.Count];
+            items.CopyTo(sorted, 0);
+            Array.Sort(sorted, delegate(UIComboBoxItem a, UIComboBoxItem b) { return string.Compare(a.Text, b.Text, StringComparison.CurrentCulture); });
+            items.Clear();
+            AddRange(sorted);
+        }
+
         public bool Contains(UIComboBoxItem item)
         {
             return items.Contains(item);

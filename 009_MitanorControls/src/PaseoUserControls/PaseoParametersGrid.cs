@@ -134,7 +134,7 @@ namespace Mitanor.Controls.PaseoUserControls
 		{
 			if (this.currentTable == null)
 				return;
-			int index = this.lvGrid.SelectedIndices.Count > 0 ? this.lvGrid.SelectedIndices[0] : this.lvGrid.Items.Count;
+			int index = this.SelectedIndex >= 0 ? this.SelectedIndex : this.lvGrid.Items.Count;
 			Row row = this.currentTable.InsertRowAt(index);
 			this.FillItems();
 			ListViewItem item = this.lvGrid.Items[index];
@@ -149,9 +149,9 @@ namespace Mitanor.Controls.PaseoUserControls
 		/// </summary>
 		public void RemoveRow()
 		{
-			if (this.currentTable == null || this.lvGrid.SelectedIndices.Count == 0)
+			int index = this.SelectedIndex;
+			if (this.currentTable == null || index < 0)
 				return;
-			int index = this.lvGrid.SelectedIndices[0];
 			this.currentTable.RemoveRow(index);
 			this.FillItems();
 			if (this.lvGrid.Items.Count > 0)
@@ -250,6 +250,20 @@ namespace Mitanor.Controls.PaseoUserControls
 			return item;
 		}
 
+		/// <summary>
+		/// Index of the first selected line, -1 when none is.
+		/// </summary>
+		private int SelectedIndex
+		{
+			get
+			{
+				foreach (ListViewItem item in this.lvGrid.Items)
+					if (item.Selected)
+						return item.Index;
+				return -1;
+			}
+		}
+
 		private void SelectItem(ListViewItem item)
 		{
 			this.lvGrid.SelectedItems.Clear();
@@ -263,7 +277,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			bool hasColumns = this.currentTable != null && this.currentTable.Columns.Count > 0;
 			this.btnAdd.Enabled = hasColumns;
 			this.btnInsert.Enabled = hasColumns;
-			this.btnRemove.Enabled = hasColumns && this.lvGrid.SelectedIndices.Count > 0;
+			this.btnRemove.Enabled = hasColumns && this.SelectedIndex >= 0;
 		}
 
 		private void RaiseTableChanged()

@@ -106,6 +106,14 @@ namespace Mitanor.Controls.PaseoUserControls
 		}
 
 		/// <summary>
+		/// Redraws the list of the variables loaded.
+		/// </summary>
+		public void RefreshManager()
+		{
+			this.FillVariables();
+		}
+
+		/// <summary>
 		/// The edited variables (a VariableCollection).
 		/// </summary>
 		public object RetrieveObjects()

@@ -120,7 +120,7 @@ namespace Mitanor.Wrappers.Runtime
 
         /// <summary>
         /// One test per row of the rules table (RuleAttribute, RuleOperator, RuleValue). The value
-        /// is a size in bytes, a date (yyyy-MM-dd HH:mm:ss), a FileAttributes name or a file name
+        /// is a formula giving a size in bytes, a date (yyyy-MM-dd HH:mm:ss), a FileAttributes name or a file name
         /// pattern (EqualTo/NotEqualTo match wildcards).
         /// </summary>
         private List<Predicate<FileInfo>> ReadRules()
@@ -132,7 +132,9 @@ namespace Mitanor.Wrappers.Runtime
             {
                 string attribute = row.GetCellValue(PublicTableStructure.KEY_RULE_ATTRIBUTE);
                 RuleOperator ruleOperator = (RuleOperator)Enum.Parse(typeof(RuleOperator), row.GetCellValue(PublicTableStructure.KEY_RULE_OPERATOR));
-                string value = FormulaConvertor.UnQuoteValue(row.GetCellValue(PublicTableStructure.KEY_RULE_VALUE).Trim());
+                string value = FormulaComputor.Resolve(row.GetCellValue(PublicTableStructure.KEY_RULE_VALUE), this.scenario);
+                if (FormulaComputor.LastError != null)
+                    throw new FormatException(string.Format("Rule on {0}: {1}", attribute, FormulaComputor.LastError.GetErrorMessage()));
                 PaseoRule rule;
                 switch (attribute)
                 {

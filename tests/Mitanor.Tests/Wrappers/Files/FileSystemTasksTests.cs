@@ -40,7 +40,7 @@ namespace Mitanor.Tests.Wrappers.Files
                 runner.Scenario.Tables.Add(rules);
                 DeleteStep(runner, "\"*.txt\"").Set("RulesTableId", rules.ID.ToString()).Set("OutputActivated", "true");
                 AddRule(runner, "Size", "GreaterThan", "5");
-                AddRule(runner, "FileName", "NotEqualTo", "x*");
+                AddRule(runner, "FileName", "NotEqualTo", "\"x*\"");
                 Table output = runner.MapOutputs("OutputTableId", "SourceFile", "ProcessStatus");
 
                 runner.Completes(new FileOperationsDeleteTask());

@@ -115,7 +115,7 @@ namespace Mitanor.Tests.Wrappers.Files
                 }
                 Column[] fields = { new Column("Field #0", ColumnType.Text), new Column("Field #1", ColumnType.Text), new Column("Field #2", ColumnType.Text) };
                 Table working = NewTable(runner, "TableToFile", fields);
-                Table mapping = Mapping(runner, working, fields, new[] { name.ID.ToString(), amount.ID.ToString(), day.ID.ToString() });
+                Table mapping = Mapping(runner, working, fields, new[] { name.ID.ToString(), amount.ID.ToString(), day.Name });
                 runner.Set("sourceTableId", source.ID.ToString()).Set("workingTableId", working.ID.ToString())
                     .Set("mappingTableId", mapping.ID.ToString()).Set("mappingTableActivated", "true")
                     .Set("allRows", "true").Set("indexRows", "").Set("useCondition", "true").Set("condition", "{Export.CurrentIndex} != 1")

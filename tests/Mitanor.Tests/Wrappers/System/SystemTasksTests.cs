@@ -175,6 +175,7 @@ namespace Mitanor.Tests.Wrappers.SystemTasks
                 runner.Completes(new WriteINIFileTask());
                 Assert.Equal(new[] { "; settings", "[Main]", "Name=new", "other=1", "added=2", "", "[Last]", "x=1", "", "[New]", "k=v" },
                     File.ReadAllLines(runner.PathOf("a.ini")));
+                Assert.Equal((byte)';', File.ReadAllBytes(runner.PathOf("a.ini"))[0]);
                 Assert.Equal(new[] { "true", "false", "false", "true", "false", "false", "false", "true" },
                     new[] { runner["INI_EXISTS_0"], runner["INI_CREATE_0"], runner["INI_EXISTS_1"], runner["INI_CREATE_1"],
                         runner["INI_EXISTS_2"], runner["INI_CREATE_2"], runner["INI_EXISTS_3"], runner["INI_CREATE_3"] });
@@ -201,7 +202,7 @@ namespace Mitanor.Tests.Wrappers.SystemTasks
         [Fact]
         public void RegistryValuesAreWrittenByAction()
         {
-            string path = @"SOFTWARE\MitanorTests\" + Guid.NewGuid().ToString("N");
+            string path = @"SOFTWARE\MitanorTests" + Guid.NewGuid().ToString("N");
             try
             {
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(path))

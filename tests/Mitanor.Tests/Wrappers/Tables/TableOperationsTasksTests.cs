@@ -55,10 +55,12 @@ namespace Mitanor.Tests.Wrappers.Tables
                 Table target = new Table("Out");
                 target.Columns.Add(new Column("Who", ColumnType.Text));
                 target.Columns.Add(new Column("Note", ColumnType.Text));
+                target.Columns.Add(new Column("Amount", ColumnType.Numeric));
                 runner.Scenario.Tables.Add(target);
                 Table mapping = PublicTableStructure.CreateMappingTable();
                 Map(mapping, target, "Who", MappingType.HandledData, source.Columns["Name"].ID.ToString());
                 Map(mapping, target, "Note", MappingType.Formula, "\"row \" + {Copy.CurrentSourceIndex}");
+                Map(mapping, target, "Amount", MappingType.HandledData, "Amount");
                 runner.Scenario.Tables.Add(mapping);
                 runner.Set("SourceTableID", source.ID.ToString()).Set("MappingTableId", mapping.ID.ToString())
                     .Set("Index", "0-2").Set("ConditionActivated", "True").Set("Condition", "#T.Amount[{Copy.CurrentSourceIndex}]# > 5");
@@ -69,6 +71,7 @@ namespace Mitanor.Tests.Wrappers.Tables
                 Assert.Equal(PaseoStatus.Complete, runner.Run(new TableOperationsCopyRowsTask()));
                 Assert.Equal(new[] { "b", "c" }, target.Rows.Cast<Row>().Select(r => r.GetCellValue("Who")).ToArray());
                 Assert.Equal("row 2", target.Rows[1].GetCellValue("Note"));
+                Assert.Equal("9", target.Rows[1].GetCellValue("Amount"));
                 Assert.Equal("2", runner["ProcessedRowsNumber"]);
                 Assert.Equal("1", runner["CurrentTargetIndex"]);
                 Assert.Equal(4, source.Rows.Count);

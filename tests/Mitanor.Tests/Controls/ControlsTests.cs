@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using Mitanor.Controls.EditBox.Advanced;
+using Mitanor.Controls.PaseoUserControls;
+using Mitanor.MelnoRen.Interfaces;
+using Mitanor.MelnoRen.PaseoObjects;
+using Xunit;
+
+namespace Mitanor.Tests.Controls
+{
+    public class ControlsTests
+    {
+        [Fact]
+        public void ParametersGridAddsAndRemovesRowsOfItsTable()
+        {
+            Table table = new Table("Registry");
+            table.Columns.Add(new Column("KeyName", ColumnType.Text));
+            table.Columns.Add(new Column("Value", ColumnType.Text));
+            table.Columns["KeyName"].DefaultValue = "Key";
+            List<string> events = new List<string>();
+
+            using (PaseoParametersGrid grid = new PaseoParametersGrid())
+            {
+                grid.CurrentTable = table;
+                grid.AfterAddRow += (s, row, item) => events.Add("add " + row.Index);
+                grid.AfterRemoveRow += (s, index) => events.Add("remove " + index);
+                grid.OnTableChanged += (s, t) => events.Add("changed");
+
+                grid.AddRow();
+                grid.AddRow();
+                grid.SetCellValue(1, 1, "second");
+                Assert.Equal(2, table.Columns[0].Cells.Count);
+                Assert.Equal("Key", grid.Items[0].Text);
+
+                grid.Items[0].Selected = true;
+                grid.RemoveRow();
+
+                Assert.Single(table.Columns[0].Cells);
+                Assert.Equal("second", table.Columns["Value"].Cells[0].CellValue);
+                Assert.Single(grid.Items);
+                Assert.Equal(new[] { "add 0", "changed", "add 1", "changed", "remove 0", "changed" }, events);
+            }
+        }
+
+        [Fact]
+        public void AdvancedEditBoxChecksItsFormula()
+        {
+            using (PaseoAdvancedEditBox box = new PaseoAdvancedEditBox())
+            {
+                box.Text = "\"ab\" + \"cd\"";
+                Assert.True(box.HasValidSyntax);
+
+                box.Text = "(1 + ";
+                Assert.False(box.HasValidSyntax);
+            }
+        }
+
+        [Fact]
+        public void RenameChangesVariableReferencesButNotQuotedText()
+        {
+            using (PaseoAdvancedEditBox box = new PaseoAdvancedEditBox())
+            {
+                box.Text = "@count@ + \" @count@\"";
+                box.ApplyRename(PaseoElement.Variable, "count", "@total@");
+
+                Assert.Equal("@total@ + \" @count@\"", box.Text);
+                Assert.False(box.Contains(PaseoElement.Variable, "count"));
+            }
+        }
+    }
+}
