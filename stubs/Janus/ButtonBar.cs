@@ -146,7 +146,7 @@ namespace Janus.Windows.ButtonBar
 
     public class ButtonBarGroupCollection : NotifyingCollection<ButtonBarGroup> { }
 
-    public class ButtonBar : ScrollableControl
+    public class ButtonBar : ScrollableControl, System.ComponentModel.ISupportInitialize
     {
         private class Cell
         {
@@ -228,6 +228,10 @@ namespace Janus.Windows.ButtonBar
         public UIFormatStyle GroupsBackgroundFormatStyle { get { return groupsBackgroundFormatStyle; } }
 
         public void SetButtonBarStyle(ButtonBarStyle style) { }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
 
         /// <summary>The item at this point of the control, or null.</summary>
         public ButtonBarItem GetItemFromPoint(int x, int y)
