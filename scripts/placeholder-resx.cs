@@ -149,6 +149,30 @@ static class PlaceholderResx
                 w.AddResource(key, IconSquare(16, Color.SteelBlue));
         }
 
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(designer, "frmOpenScenario.resx")))
+        {
+            w.AddResource("ilScenario.ImageStream", ImageStream(16, new string[] { "New", "Paseo", "Copy In", "Copy", "Delete", "Rename", "Open", "Boolean", "Export To", "Close", "PaseoOld" }));
+            w.AddResource("$this.Icon", appIcon);
+        }
+
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(designer, "frmParameters.resx")))
+        {
+            w.AddResource("uiTabPageGeneral.Image", Square(16, 16, Color.SteelBlue));
+            w.AddResource("pbWarning.Image", Square(32, 32, Color.Orange));
+        }
+
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(designer, "frmCategoryEditor.resx")))
+        {
+            w.AddResource("$this.Icon", appIcon);
+        }
+
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(designer, "frmScenarioProperties.resx")))
+        {
+            foreach (string key in new string[] { "uiTabPageGeneral.Image", "uiTabPageExecution.Image", "uiTabPageAdvanced.Image", "uiTabPageDebug.Image", "optTechnologyJava.Image", "optTechnologyDotNet.Image" })
+                w.AddResource(key, Square(16, 16, Color.SteelBlue));
+            w.AddResource("$this.Icon", appIcon);
+        }
+
         // Mitanor.MelnoRen.Toolbox.Icons.ImagesGallery: the images the start path asks for by name.
         using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(core, "ImagesGallery.resx")))
         {

@@ -3,8 +3,8 @@ namespace Mitanor.Wrappers.Design
     using System;
     using System.Windows.Forms;
     using Mitanor.MelnoRen.Interfaces;
-    using Mitanor.MelnoRen.SysarelComponents;
-    using Mitanor.MelnoRen.SysarelObjects;
+    using Mitanor.MelnoRen.PaseoComponents;
+    using Mitanor.MelnoRen.PaseoObjects;
     using Mitanor.Wrappers.Runtime;
     using System.ComponentModel;
     using System.Drawing;
@@ -21,11 +21,11 @@ namespace Mitanor.Wrappers.Design
         // Required designer variable.
         private IContainer components;
         private Janus.Windows.EditControls.UIGroupBox gbxLocalSite;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtLocalDirectory;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtLocalFileMask;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtLocalDirectory;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtLocalFileMask;
         private Janus.Windows.EditControls.UICheckBox chkOverwrite;
         private Janus.Windows.EditControls.UICheckBox chkCreateSubDirectory;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtRemoteFileMask;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtRemoteFileMask;
         private Janus.Windows.EditControls.UIGroupBox gbxFileInfosOptions;
         private Janus.Windows.EditControls.UICheckBox chkCaseSensitive;
         private Janus.Windows.EditControls.UICheckBox chkIncludeSubDirectory;
@@ -54,7 +54,7 @@ namespace Mitanor.Wrappers.Design
             this.ShowOutputsNode = true;
             this.ShowRulesNode = true;
             this.ShowMaxSizeToProcess = true;
-            this.state = TaskState.created;
+            this.state = TaskState.Created;
         }
         #endregion Constructor
 
@@ -124,14 +124,14 @@ namespace Mitanor.Wrappers.Design
                 // Booleans are stored in lowercase ("true" or "false"), matching the "Edited"
                 // comparison in SetProperties. A property is added only when missing, so an
                 // existing value is never reset here.
-                Property overWriteProp = new Property("Overwrite", this.chkOverwrite.Checked.ToString().ToLower(), SysarelCustomType.boolean);
+                Property overWriteProp = new Property("Overwrite", this.chkOverwrite.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(overWriteProp);
             }
 
             //CreateSubDirectory
             if (!properties.ContainsKey("CreateSubDirectory"))
             {
-                Property overWriteProp = new Property("CreateSubDirectory", this.chkCreateSubDirectory.Checked.ToString().ToLower(), SysarelCustomType.boolean);
+                Property overWriteProp = new Property("CreateSubDirectory", this.chkCreateSubDirectory.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(overWriteProp);
             }
 
@@ -168,9 +168,9 @@ namespace Mitanor.Wrappers.Design
                             // against the given scenario. UpdateProperties converts them back with
                             // fromConvert.
                             this.txtRemoteFileMask.Text = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(p.Value, scenario,
-                                MelnoRen.ToolBox.ConvertMode.toConvert);
+                                MelnoRen.ToolBox.ConvertMode.ToFormula);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             // The exception is rewrapped as a plain Exception carrying only the
                             // localized text, so callers cannot catch SysarelException from this
@@ -193,7 +193,7 @@ namespace Mitanor.Wrappers.Design
                             // which is rethrown below as a plain Exception.
                             this.chkIncludeSubDirectory.Checked = System.Convert.ToBoolean(p.Value);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -210,7 +210,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             this.chkCaseSensitive.Checked = System.Convert.ToBoolean(p.Value);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -226,9 +226,9 @@ namespace Mitanor.Wrappers.Design
                         try
                         {
                             this.txtLocalDirectory.Text = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(p.Value, scenario,
-                                MelnoRen.ToolBox.ConvertMode.toConvert);
+                                MelnoRen.ToolBox.ConvertMode.ToFormula);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -244,9 +244,9 @@ namespace Mitanor.Wrappers.Design
                         try
                         {
                             this.txtLocalFileMask.Text = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(p.Value, scenario,
-                                MelnoRen.ToolBox.ConvertMode.toConvert);
+                                MelnoRen.ToolBox.ConvertMode.ToFormula);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -263,7 +263,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             this.chkOverwrite.Checked = System.Convert.ToBoolean(p.Value);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -280,7 +280,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             this.chkCreateSubDirectory.Checked = System.Convert.ToBoolean(p.Value);
                         }
-                        catch (MelnoRen.Exceptions.SysarelException e)
+                        catch (MelnoRen.Exceptions.PaseoException e)
                         {
                             throw new Exception(e.LocalizedMessage);
                         }
@@ -292,8 +292,8 @@ namespace Mitanor.Wrappers.Design
 
                     // An open step stays open; any other state becomes defined once the saved
                     // values are loaded.
-                    if (this.state != TaskState.open)
-                        this.state = TaskState.defined;
+                    if (this.state != TaskState.InProgress)
+                        this.state = TaskState.Initialized;
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace Mitanor.Wrappers.Design
             if (prp != null)
             {
                 prp.Value = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(this.txtRemoteFileMask.Text, this.scenario,
-                    MelnoRen.ToolBox.ConvertMode.fromConvert);
+                    MelnoRen.ToolBox.ConvertMode.ToGuid);
             }
 
             // IncludeSubDirectory
@@ -345,7 +345,7 @@ namespace Mitanor.Wrappers.Design
             if (prp != null)
             {
                 prp.Value = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(this.txtLocalDirectory.Text, this.scenario,
-                    MelnoRen.ToolBox.ConvertMode.fromConvert);
+                    MelnoRen.ToolBox.ConvertMode.ToGuid);
             }
 
             // LocalFileMask
@@ -353,7 +353,7 @@ namespace Mitanor.Wrappers.Design
             if (prp != null)
             {
                 prp.Value = MelnoRen.ToolBox.FormulaConvertor.ConvertTo(this.txtLocalFileMask.Text, this.scenario,
-                    MelnoRen.ToolBox.ConvertMode.fromConvert);
+                    MelnoRen.ToolBox.ConvertMode.ToGuid);
             }
 
             // Overwrite
@@ -380,8 +380,8 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             this.PopulatePublicProperties();
 
-            if (this.state != TaskState.open)
-                this.state = TaskState.defined;
+            if (this.state != TaskState.InProgress)
+                this.state = TaskState.Initialized;
         }
 
         public override void ShowComponent(bool topMost)
@@ -425,11 +425,11 @@ namespace Mitanor.Wrappers.Design
         private void InitializeComponent()
         {
             this.gbxLocalSite = new Janus.Windows.EditControls.UIGroupBox();
-            this.txtLocalFileMask = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-            this.txtLocalDirectory = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtLocalFileMask = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+            this.txtLocalDirectory = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkOverwrite = new Janus.Windows.EditControls.UICheckBox();
             this.chkCreateSubDirectory = new Janus.Windows.EditControls.UICheckBox();
-            this.txtRemoteFileMask = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtRemoteFileMask = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.gbxFileInfosOptions = new Janus.Windows.EditControls.UIGroupBox();
             this.chkCaseSensitive = new Janus.Windows.EditControls.UICheckBox();
             this.chkIncludeSubDirectory = new Janus.Windows.EditControls.UICheckBox();
@@ -500,19 +500,19 @@ namespace Mitanor.Wrappers.Design
             // 
             this.tpSettings.Text = "Paramètres réseau";
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
@@ -520,16 +520,16 @@ namespace Mitanor.Wrappers.Design
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             this.uiPanelTables.Text = "Tables manager";
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // chPropertyName
             // 
@@ -586,18 +586,18 @@ namespace Mitanor.Wrappers.Design
             this.executionTester.Lines = new string[0];
             this.executionTester.Title = "Execution test";
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = ((Mitanor.MelnoRen.SysarelObjects.MappingType)(0));
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = ((Mitanor.MelnoRen.PaseoObjects.MappingType)(0));
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // uiBackground
             // 
@@ -654,7 +654,7 @@ namespace Mitanor.Wrappers.Design
             this.txtLocalDirectory.BackColor = System.Drawing.Color.Transparent;
             this.txtLocalDirectory.Caption = "<Local Directory>";
             this.txtLocalDirectory.CommonDialogTitleRessourceKey = null;
-            this.txtLocalDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectFolder;
+            this.txtLocalDirectory.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
             this.txtLocalDirectory.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtLocalDirectory.EditBoxForeColor = System.Drawing.Color.Green;

@@ -46,7 +46,7 @@ namespace Mitanor.Wrappers.Design
 
 			ShowRulesNode = false;			
 			ShowOutputsNode = false;
-			state = TaskState.nextarrow;
+			state = TaskState.Created;
 		}
 
 		/// <summary>
@@ -100,11 +100,11 @@ namespace Mitanor.Wrappers.Design
 				// UpdateProperties; "True" would count as not edited.
 				if (prop.Value == "true")
 				{
-					// A DataSet state is kept; any other state becomes the red arrow once the task
+					// A Done state is kept; any other state becomes Initialized once the task
 					// has been edited.
-					if (state != TaskState.DataSet)
+					if (state != TaskState.Done)
 					{
-						state = TaskState.nextarrowred;
+						state = TaskState.Initialized;
 					}
 				}
 				else
@@ -133,10 +133,10 @@ namespace Mitanor.Wrappers.Design
 			base.UpdateProperties();
 			base.PopulatePublicProperties();
 
-			// Same rule as SetProperties: saving turns the arrow red unless the state is DataSet.
-			if (state != TaskState.DataSet)
+			// Same rule as SetProperties: saving makes the state Initialized unless it is Done.
+			if (state != TaskState.Done)
 			{
-				state = TaskState.nextarrowred;
+				state = TaskState.Initialized;
 			}
 		}
 

@@ -8,6 +8,7 @@ using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Wrappers.Runtime;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -37,7 +38,7 @@ namespace Mitanor.Wrappers.Design
       ShowOutputsNode = false;
       ShowRulesNode = false;
 
-      this.state = TaskState.New;
+      this.state = TaskState.Created;
     }
 
     protected override void InitializeNavigationTree()
@@ -79,10 +80,10 @@ namespace Mitanor.Wrappers.Design
       if(property != null)
       {
         // The flag is stored as lowercase "true". Anything else counts as not edited, and the
-        // state becomes Created unless it is already Updated.
+        // state becomes Created unless it is already Initialized.
         if(property.Value != bool.TrueString.ToLower())
         {
-          if(this.state != TaskState.Updated)
+          if(this.state != TaskState.Initialized)
             this.state = TaskState.Created;
         }
         else
@@ -109,8 +110,8 @@ namespace Mitanor.Wrappers.Design
 
       PopulatePublicProperties();
 
-      // Updated is never moved back to Created.
-      if(this.state != TaskState.Updated)
+      // Initialized is never moved back to Created.
+      if(this.state != TaskState.Initialized)
         this.state = TaskState.Created;
     }
 

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Wrappers.Runtime;
 
@@ -39,8 +39,8 @@ namespace Mitanor.Wrappers.Design
 			this.ShowRulesNode = false;
 			this.ShowOutputsNode = false;
 
-			// A new dialog starts Incomplete until its properties are set or updated.
-			state = TaskState.Incomplete;
+			// A new dialog starts Created until its properties are set or updated.
+			state = TaskState.Created;
 		}
  
         protected override DatabaseBaseTask GetTask()
@@ -90,10 +90,10 @@ namespace Mitanor.Wrappers.Design
 				// spelling.
 				if(edited.Value == bool.TrueString.ToLower()) // is edited, PropertySet called after DLG response
 				{
-					// Complete is never downgraded. Any other state becomes Instantiated once the
+					// Done is never downgraded. Any other state becomes Initialized once the
 					// step has been edited.
-					if(this.state != TaskState.Complete)
-						this.state = TaskState.Instantiated;
+					if(this.state != TaskState.Done)
+						this.state = TaskState.Initialized;
 				}
 				else	// not edited, PropertySet called after component added
 				{ // if not a new object, signals that all properties must be fill with default values, for a new creation
@@ -122,8 +122,8 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
 
 			PopulatePublicProperties();
-			if(this.state != TaskState.Complete)
-				this.state = TaskState.Instantiated;
+			if(this.state != TaskState.Done)
+				this.state = TaskState.Initialized;
 		}
 
 		/// <summary>

@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
-using System.Data;
 using System.Drawing;
 using Mitanor.Controls.CommonForms;
 
-using Mitanor.PaseoObjects;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.PaseoActions;
 using Mitanor.MelnoRen.PaseoComponents;
 
-using Mitanor.Wrappers.Design.WrapperBase;
-using Mitanor.Wrappers.Design.MailBase;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -37,7 +32,7 @@ namespace Mitanor.Wrappers.Design
             txtTimeout.Text = "60000";
 
             // Initialize & reset component state
-            state = TaskState.UNINITIATED;
+            state = TaskState.Created;
         }
 
         /// <summary>

@@ -138,8 +138,8 @@ namespace Mitanor.Wrappers.Design
                         // shown to the user without stopping the others from loading.
                         try
                         {
-                            // Edition mode is the display form of the stored value.
-                            // UpdateProperties converts back with Setting mode.
+                            // ToFormula mode is the display form of the stored value.
+                            // UpdateProperties converts back with ToGuid mode.
                             this.txtSourceFile.Text=FormulaConvertor.ConvertTo(source.Value,this.scenario,ConvertMode.ToFormula);
                         }
                         catch (PaseoException pex)
@@ -220,7 +220,7 @@ namespace Mitanor.Wrappers.Design
                             ExceptionBox.Show(new PaseoException(ex));
                         }
                     }
-                    // A Complete step is never moved back to Configured.
+                    // A Done step is never moved back to Initialized.
                     if (this.state!=TaskState.Done)
                     {
                         state = TaskState.Initialized;

@@ -15,6 +15,7 @@ using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Wrappers.Runtime;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design {
   /// <summary>
@@ -38,7 +39,7 @@ namespace Mitanor.Wrappers.Design {
 
     /// <summary>
     /// No control in this form edits this field. It round-trips through the BCPCommand property,
-    /// converted with RUNTIME on load and SERIALIZE on save.
+    /// converted with ToFormula on load and ToGuid on save.
     /// </summary>
     protected string bcpCommand;
 
@@ -95,9 +96,9 @@ namespace Mitanor.Wrappers.Design {
       // This stays the value unless an edited step's BCPCommand property replaces it in
       // SetProperties. The property itself defaults to an empty string in CreateProperties.
       this.bcpCommand = "in";
-      // The state stays NOT_READY_TO_RUN until SetProperties or UpdateProperties moves it to
-      // READY_TO_RUN.
-      this.state = TaskState.NOT_READY_TO_RUN;
+      // The state stays Created until SetProperties or UpdateProperties moves it to
+      // Initialized.
+      this.state = TaskState.Created;
       #endregion
     }
     #endregion
@@ -143,7 +144,7 @@ namespace Mitanor.Wrappers.Design {
           if (defaultDatabaseName.Length > 0)
             builder.InitialCatalog = defaultDatabaseName;
           // Integrated security ignores the user and password arguments.
-          if (authenticationMode == DatabaseBaseTask.AuthenticationMode.INTEGRATED_SECURITY)
+          if (authenticationMode == DatabaseBaseTask.AuthenticationMode.WindowsAuthentication)
           {
             builder.IntegratedSecurity = true;
           }
@@ -332,14 +333,14 @@ namespace Mitanor.Wrappers.Design {
       // Each property is created only when it is missing. Values already loaded are kept, and
       // calling CreateProperties again adds nothing twice.
       if (property == null) {
-        property = new Property("BCPCommand", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPCommand", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
 
       // Les propriétés privées : Executable path
       property = properties["BCPExecutablePath"];
       if (property == null) {
-        property = new Property("BCPExecutablePath", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPExecutablePath", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Use input file
@@ -347,55 +348,55 @@ namespace Mitanor.Wrappers.Design {
       if (property == null) {
         // Flags are kept as lowercase "true" or "false" strings of type String. UpdateProperties
         // writes them with ToLower, and SetProperties reads them back with Convert.ToBoolean.
-        property = new Property("BCPUseDataFile", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPUseDataFile", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Input file path
       property = properties["BCPDataFilePath"];
       if (property == null) {
-        property = new Property("BCPDataFilePath", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPDataFilePath", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Use format file
       property = properties["BCPUseFormatFile"];
       if (property == null) {
-        property = new Property("BCPUseFormatFile", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPUseFormatFile", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Format file path
       property = properties["BCPFormatFilePath"];
       if (property == null) {
-        property = new Property("BCPFormatFilePath", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPFormatFilePath", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Use error file
       property = properties["BCPUseErrorFile"];
       if (property == null) {
-        property = new Property("BCPUseErrorFile", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPUseErrorFile", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Error file path
       property = properties["BCPErrorFilePath"];
       if (property == null) {
-        property = new Property("BCPErrorFilePath", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPErrorFilePath", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Use output file
       property = properties["BCPUseOutputFile"];
       if (property == null) {
-        property = new Property("BCPUseOutputFile", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPUseOutputFile", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Output file path
       property = properties["BCPOutputFilePath"];
       if (property == null) {
-        property = new Property("BCPOutputFilePath", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPOutputFilePath", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Table name
       property = properties["BCPObjectName"];
       if (property == null) {
-        property = new Property("BCPObjectName", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPObjectName", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées :-m Max errors
@@ -422,7 +423,7 @@ namespace Mitanor.Wrappers.Design {
         // The code page is stored with its quotes, as "\"OEM\"". This matches the combo items
         // added in the constructor, the SetProperties fallback and InitializeDefaultValue. A bare
         // OEM would match no item text in the list.
-        property = new Property("BCPOptionCodePageSpecifier", string.Format("\"{0}\"", "OEM"), PaseoCustomType.String, false);
+        property = new Property("BCPOptionCodePageSpecifier", string.Format("\"{0}\"", "OEM"), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées :-t Field terminator
@@ -432,13 +433,13 @@ namespace Mitanor.Wrappers.Design {
         // character: string.Format("\"{0}\"", "\\t") yields "\"\\t\"". The row terminator below
         // follows the same pattern with n. Keep this text in step with the blank-value fallback in
         // SetProperties and with InitializeDefaultValue.
-        property = new Property("BCPOptionFieldTerminator", string.Format("\"{0}\"", "\\t"), PaseoCustomType.String, false);
+        property = new Property("BCPOptionFieldTerminator", string.Format("\"{0}\"", "\\t"), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées :-r Row terminator
       property = properties["BCPOptionRowTerminator"];
       if (property == null) {
-        property = new Property("BCPOptionRowTerminator", string.Format("\"{0}\"", "\\n"), PaseoCustomType.String, false);
+        property = new Property("BCPOptionRowTerminator", string.Format("\"{0}\"", "\\n"), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées :-a Packet size
@@ -450,62 +451,62 @@ namespace Mitanor.Wrappers.Design {
       // Les propriétés privées : Use previous MS SQL Server version
       property = properties["BCPOptionUsePreviousMSSQLServerVersion"];
       if (property == null) {
-        property = new Property("BCPOptionUsePreviousMSSQLServerVersion", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionUsePreviousMSSQLServerVersion", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : Previous MS SQL Server version
       property = properties["BCPOptionPreviousMSSQLServerVersion"];
       if (property == null) {
-        property = new Property("BCPOptionPreviousMSSQLServerVersion", string.Empty, PaseoCustomType.String, false);
+        property = new Property("BCPOptionPreviousMSSQLServerVersion", string.Empty, PaseoCustomType.Text, false);
         properties.Add(property);
       }
 
       // Les propriétés privées : -n Native type
       property = properties["BCPOptionNativeType"];
       if (property == null) {
-        property = new Property("BCPOptionNativeType", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionNativeType", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -c Character type
       property = properties["BCPOptionCharacterType"];
       if (property == null) {
-        property = new Property("BCPOptionCharacterType", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionCharacterType", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -w Wide character type
       property = properties["BCPOptionWideCharacterType"];
       if (property == null) {
-        property = new Property("BCPOptionWideCharacterType", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionWideCharacterType", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -N Keep non text native
       property = properties["BCPOptionKeepNonTextNative"];
       if (property == null) {
-        property = new Property("BCPOptionKeepNonTextNative", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionKeepNonTextNative", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -q Quoted identifier
       property = properties["BCPOptionQuotedIdentifier"];
       if (property == null) {
-        property = new Property("BCPOptionQuotedIdentifier", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionQuotedIdentifier", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -R Regional enable
       property = properties["BCPOptionRegionalEnable"];
       if (property == null) {
-        property = new Property("BCPOptionRegionalEnable", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionRegionalEnable", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -k Keep null values
       property = properties["BCPOptionKeepNullValues"];
       if (property == null) {
-        property = new Property("BCPOptionKeepNullValues", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionKeepNullValues", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
       // Les propriétés privées : -E Keep identity values
       property = properties["BCPOptionKeepIdentityValues"];
       if (property == null) {
-        property = new Property("BCPOptionKeepIdentityValues", bool.FalseString.ToLower(), PaseoCustomType.String, false);
+        property = new Property("BCPOptionKeepIdentityValues", bool.FalseString.ToLower(), PaseoCustomType.Text, false);
         properties.Add(property);
       }
 
@@ -612,7 +613,7 @@ namespace Mitanor.Wrappers.Design {
             // Each property is loaded in its own try block. A value that fails to convert is
             // reported in an ExceptionBox, and the remaining properties still load.
             try {
-              this.bcpCommand = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.bcpCommand = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -625,7 +626,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPExecutablePath"];
           if (property != null) {
             try {
-              this.txtBCPExecutablePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPExecutablePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -654,7 +655,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPDataFilePath"];
           if (property != null) {
             try {
-              this.txtBCPDataFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPDataFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -680,7 +681,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPFormatFilePath"];
           if (property != null) {
             try {
-              this.txtBCPFormatFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPFormatFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -706,7 +707,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPErrorFilePath"];
           if (property != null) {
             try {
-              this.txtBCPErrorFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPErrorFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -732,7 +733,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOutputFilePath"];
           if (property != null) {
             try {
-              this.txtBCPOutputFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPOutputFilePath.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -745,7 +746,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPObjectName"];
           if (property != null) {
             try {
-              this.cbxBCPObjectList.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.cbxBCPObjectList.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -758,7 +759,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOptionMaxErrors"];
           if (property != null) {
             try {
-              this.txtBCPMaxErrors.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.txtBCPMaxErrors.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -773,7 +774,7 @@ namespace Mitanor.Wrappers.Design {
             try {
               // A blank stored value falls back to 0, the same default as in CreateProperties. Max
               // errors above has no such fallback and is shown exactly as stored.
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.txtBCPFirstRow.Text = rquery;
@@ -791,7 +792,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOptionLastRow"];
           if (property != null) {
             try {
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.txtBCPLastRow.Text = rquery;
@@ -809,7 +810,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOptionCodePageSpecifier"];
           if (property != null) {
             try {
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.cbxBCPCodePageSpecifier.ComboBox.Text = rquery;
@@ -828,7 +829,7 @@ namespace Mitanor.Wrappers.Design {
           if (property != null) {
             try {
               // A blank value falls back to the quoted \t text, as in CreateProperties.
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.txtBCPFieldTerminator.Text = rquery;
@@ -846,7 +847,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOptionRowTerminator"];
           if (property != null) {
             try {
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.txtBCPRowTerminator.Text = rquery;
@@ -866,7 +867,7 @@ namespace Mitanor.Wrappers.Design {
             try {
               // A blank value falls back to 4096, as in CreateProperties and
               // InitializeDefaultValue.
-              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              string rquery = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
               rquery = rquery.Trim();
               if (rquery.Length > 0)
                 this.txtBCPPacketSize.Text = rquery;
@@ -897,7 +898,7 @@ namespace Mitanor.Wrappers.Design {
           property = properties["BCPOptionPreviousMSSQLServerVersion"];
           if (property != null) {
             try {
-              this.cbxBCPPreviousSQLServerVersion.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.RUNTIME);
+              this.cbxBCPPreviousSQLServerVersion.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
             }
             catch (PaseoException pe) {
               ExceptionBox.Show(pe);
@@ -1019,15 +1020,15 @@ namespace Mitanor.Wrappers.Design {
       }
       
       // On analyse si les modules sont prêts à l'exécution
-      if (this.state != TaskState.RESULT_OK)
-        this.state = TaskState.READY_TO_RUN;
+      if (this.state != TaskState.Done)
+        this.state = TaskState.Initialized;
 
       this.InitializeText();
     }
 
     /// <summary>
     /// Writes every control back into its property. Paths, numbers and terminators go through
-    /// FormulaConvertor with SERIALIZE, paired with RUNTIME in SetProperties.
+    /// FormulaConvertor with ToGuid, paired with ToFormula in SetProperties.
     /// </summary>
     public override void UpdateProperties() {
       // On met à jour les propriétés
@@ -1039,66 +1040,66 @@ namespace Mitanor.Wrappers.Design {
         #region BCP paths
         property = properties["BCPCommand"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.bcpCommand, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.bcpCommand, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPExecutablePath"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPExecutablePath.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPExecutablePath.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPUseDataFile"];
         if (property != null)
           property.Value = this.chkUseBCPDataFile.Checked.ToString().ToLower();
         property = properties["BCPDataFilePath"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPDataFilePath.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPDataFilePath.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPUseFormatFile"];
         if (property != null)
           property.Value = this.chkUseBCPFormatFile.Checked.ToString().ToLower();
         property = properties["BCPFormatFilePath"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFormatFilePath.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFormatFilePath.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPUseErrorFile"];
         if (property != null)
           property.Value = this.chkUseBCPErrorFile.Checked.ToString().ToLower();
         property = properties["BCPErrorFilePath"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPErrorFilePath.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPErrorFilePath.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPUseOutputFile"];
         if (property != null)
           property.Value = this.chkUseBCPOutputFile.Checked.ToString().ToLower();
         property = properties["BCPOutputFilePath"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPOutputFilePath.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPOutputFilePath.Text, this.scenario, ConvertMode.ToGuid);
 
         property = properties["BCPObjectName"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPObjectList.ComboBox.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPObjectList.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionMaxErrors"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPMaxErrors.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPMaxErrors.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionFirstRow"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFirstRow.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFirstRow.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionLastRow"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPLastRow.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPLastRow.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionCodePageSpecifier"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPCodePageSpecifier.ComboBox.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPCodePageSpecifier.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionFieldTerminator"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFieldTerminator.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPFieldTerminator.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionRowTerminator"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPRowTerminator.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPRowTerminator.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionPacketSize"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.txtBCPPacketSize.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.txtBCPPacketSize.Text, this.scenario, ConvertMode.ToGuid);
 
         property = properties["BCPOptionUsePreviousMSSQLServerVersion"];
         if (property != null)
           property.Value = this.chkBCPUsePreviousMSSQLServerVersion.Checked.ToString().ToLower();
         property = properties["BCPOptionPreviousMSSQLServerVersion"];
         if (property != null)
-          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPPreviousSQLServerVersion.ComboBox.Text, this.scenario, ConvertMode.SERIALIZE);
+          property.Value = FormulaConvertor.ConvertTo(this.cbxBCPPreviousSQLServerVersion.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
         property = properties["BCPOptionNativeType"];
         if (property != null)
           property.Value = this.rdbBCPNativeType.Checked.ToString().ToLower();
@@ -1138,8 +1139,8 @@ namespace Mitanor.Wrappers.Design {
 
       this.PopulatePublicProperties();
 
-      if (this.state != TaskState.RESULT_OK)
-        this.state = TaskState.READY_TO_RUN;
+      if (this.state != TaskState.Done)
+        this.state = TaskState.Initialized;
     }
 
     #region Show
@@ -1176,7 +1177,7 @@ namespace Mitanor.Wrappers.Design {
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
       if (result == DialogResult.Yes) {
         // A new task is built for each test run and loads its settings through SetProperties with
-        // this form's treatment ID and scenario. It executes only if it reports READY_TO_RUN;
+        // this form's treatment ID and scenario. It executes only if it reports Initialized;
         // otherwise a message is appended to the tester output.
         this.localTask = this.GetTask();
         if (this.localTask != null) {
@@ -1187,7 +1188,7 @@ namespace Mitanor.Wrappers.Design {
           this.localTask.RegisterLogCollector(this);
           this.localTask.SetProperties(this.treatmentID, this.scenario);
 
-          if (this.localTask.GetState() == TaskState.READY_TO_RUN) {
+          if (this.localTask.GetState() == TaskState.Initialized) {
             this.localTask.Execute();
           }
           else {
@@ -1329,7 +1330,7 @@ namespace Mitanor.Wrappers.Design {
       this.cbxDatabaseServerName.BackColor = System.Drawing.Color.Transparent;
       this.cbxDatabaseServerName.Caption = "Serveur";
       this.cbxDatabaseServerName.CommonDialogTitleRessourceKey = null;
-      this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.cbxDatabaseServerName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.cbxDatabaseServerName.Enabled = false;
@@ -1360,7 +1361,7 @@ namespace Mitanor.Wrappers.Design {
       this.cbxAuthenticationMode.Caption = "";
       this.cbxAuthenticationMode.CaptionWidth = 0;
       this.cbxAuthenticationMode.CommonDialogTitleRessourceKey = null;
-      this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.cbxAuthenticationMode.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.cbxAuthenticationMode.Enabled = false;
@@ -1476,7 +1477,7 @@ namespace Mitanor.Wrappers.Design {
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
       this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-      this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.REPLACE;
+      this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
       this.paseoOutputMapper.IsActive = false;
       this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
       this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -1537,7 +1538,7 @@ namespace Mitanor.Wrappers.Design {
       this.txtBCPOutputFilePath.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPOutputFilePath.Caption = "<BCP output file path>";
       this.txtBCPOutputFilePath.CommonDialogTitleRessourceKey = null;
-      this.txtBCPOutputFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPOutputFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPOutputFilePath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPOutputFilePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1578,7 +1579,7 @@ namespace Mitanor.Wrappers.Design {
       this.txtBCPErrorFilePath.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPErrorFilePath.Caption = "<BCP error file path>";
       this.txtBCPErrorFilePath.CommonDialogTitleRessourceKey = null;
-      this.txtBCPErrorFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPErrorFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPErrorFilePath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPErrorFilePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1619,7 +1620,7 @@ namespace Mitanor.Wrappers.Design {
       this.txtBCPFormatFilePath.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPFormatFilePath.Caption = "<BCP format file path>";
       this.txtBCPFormatFilePath.CommonDialogTitleRessourceKey = null;
-      this.txtBCPFormatFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPFormatFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPFormatFilePath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPFormatFilePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1660,7 +1661,7 @@ namespace Mitanor.Wrappers.Design {
       this.txtBCPDataFilePath.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPDataFilePath.Caption = "<BCP data file path>";
       this.txtBCPDataFilePath.CommonDialogTitleRessourceKey = null;
-      this.txtBCPDataFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPDataFilePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPDataFilePath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPDataFilePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1704,7 +1705,7 @@ namespace Mitanor.Wrappers.Design {
       this.txtBCPExecutablePath.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPExecutablePath.Caption = "<BCP executable path>";
       this.txtBCPExecutablePath.CommonDialogTitleRessourceKey = null;
-      this.txtBCPExecutablePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPExecutablePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPExecutablePath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPExecutablePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1760,7 +1761,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPMaxErrors.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPMaxErrors.CommonDialogTitleRessourceKey = null;
-      this.txtBCPMaxErrors.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPMaxErrors.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPMaxErrors.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPMaxErrors.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1803,7 +1804,7 @@ namespace Mitanor.Wrappers.Design {
       this.cbxBCPObjectList.BackColor = System.Drawing.Color.Transparent;
       this.cbxBCPObjectList.Caption = "<BCP object list>";
       this.cbxBCPObjectList.CommonDialogTitleRessourceKey = null;
-      this.cbxBCPObjectList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.cbxBCPObjectList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.cbxBCPObjectList.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.cbxBCPObjectList.InitialDirectory = null;
@@ -1901,7 +1902,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPRowTerminator.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPRowTerminator.CommonDialogTitleRessourceKey = null;
-      this.txtBCPRowTerminator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPRowTerminator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPRowTerminator.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPRowTerminator.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1925,7 +1926,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPPacketSize.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPPacketSize.CommonDialogTitleRessourceKey = null;
-      this.txtBCPPacketSize.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPPacketSize.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPPacketSize.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPPacketSize.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1966,7 +1967,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPFieldTerminator.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPFieldTerminator.CommonDialogTitleRessourceKey = null;
-      this.txtBCPFieldTerminator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPFieldTerminator.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPFieldTerminator.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPFieldTerminator.EditBoxForeColor = System.Drawing.Color.Green;
@@ -2006,7 +2007,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.cbxBCPCodePageSpecifier.BackColor = System.Drawing.Color.Transparent;
       this.cbxBCPCodePageSpecifier.CommonDialogTitleRessourceKey = null;
-      this.cbxBCPCodePageSpecifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.cbxBCPCodePageSpecifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.cbxBCPCodePageSpecifier.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.cbxBCPCodePageSpecifier.InitialDirectory = null;
@@ -2040,7 +2041,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.cbxBCPPreviousSQLServerVersion.BackColor = System.Drawing.Color.Transparent;
       this.cbxBCPPreviousSQLServerVersion.CommonDialogTitleRessourceKey = null;
-      this.cbxBCPPreviousSQLServerVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.cbxBCPPreviousSQLServerVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.cbxBCPPreviousSQLServerVersion.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.cbxBCPPreviousSQLServerVersion.InitialDirectory = null;
@@ -2092,7 +2093,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPLastRow.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPLastRow.CommonDialogTitleRessourceKey = null;
-      this.txtBCPLastRow.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPLastRow.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPLastRow.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPLastRow.EditBoxForeColor = System.Drawing.Color.Green;
@@ -2133,7 +2134,7 @@ namespace Mitanor.Wrappers.Design {
       // 
       this.txtBCPFirstRow.BackColor = System.Drawing.Color.Transparent;
       this.txtBCPFirstRow.CommonDialogTitleRessourceKey = null;
-      this.txtBCPFirstRow.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.FILE;
+      this.txtBCPFirstRow.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
       this.txtBCPFirstRow.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
       this.txtBCPFirstRow.EditBoxForeColor = System.Drawing.Color.Green;

@@ -8,8 +8,6 @@ using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.Database;
-using Mitanor.DataExtractionProcess;
 using Janus.Windows.UI.Dock;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.Wrappers.Design;
@@ -73,9 +71,9 @@ namespace Mitanor.Wrappers.Design
 			// This call is required by the Windows Form Designer.
 			InitializeComponent();
 
-			// This is set last, after the controls exist, so the form starts as NEW whatever the
+			// This is set last, after the controls exist, so the form starts as Created whatever the
 			// designer code did.
-			state = TaskState.NEW;
+			state = TaskState.Created;
 		}
 
 		/// <summary>
@@ -181,14 +179,14 @@ namespace Mitanor.Wrappers.Design
 			{
 				// Booleans are stored as lowercase "true"/"false". A property is only added when
 				// absent, so saved values survive and repeated calls add no duplicates.
-				prop = new Property("BCPOptionUseExportFormat", bool.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPOptionUseExportFormat", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPOptionUseExportXmlFormat"];
 			if (prop == null)
 			{
-				prop = new Property("BCPOptionUseExportXmlFormat", bool.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPOptionUseExportXmlFormat", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
@@ -197,42 +195,42 @@ namespace Mitanor.Wrappers.Design
 			{
 				// Object mode is the only option that defaults to true, matching the radio checked
 				// in the designer code.
-				prop = new Property("BCPUseDatabasObject", bool.TrueString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPUseDatabasObject", bool.TrueString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPUseDatabasQuery"];
 			if (prop == null)
 			{
-				prop = new Property("BCPUseDatabasQuery", bool.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPUseDatabasQuery", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPUseDatabasQueryFile"];
 			if (prop == null)
 			{
-				prop = new Property("BCPUseDatabasQueryFile", bool.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPUseDatabasQueryFile", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPDatabasQueryFileName"];
 			if (prop == null)
 			{
-				prop = new Property("BCPDatabasQueryFileName", string.Empty, PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPDatabasQueryFileName", string.Empty, PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPUseDatabasQueryText"];
 			if (prop == null)
 			{
-				prop = new Property("BCPUseDatabasQueryText", bool.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPUseDatabasQueryText", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
 			prop = properties["BCPDatabasQueryText"];
 			if (prop == null)
 			{
-				prop = new Property("BCPDatabasQueryText", string.Empty, PaseoCustomType.BOOLEAN, false);
+				prop = new Property("BCPDatabasQueryText", string.Empty, PaseoCustomType.Boolean, false);
 				properties.Add(prop);
 			}
 
@@ -394,8 +392,8 @@ namespace Mitanor.Wrappers.Design
 						try
 						{
 							// The stored value is turned into formula form for display;
-							// UpdateProperties converts it back with ConvertMode.Variable.
-							this.txtBCPDatabaseQueryFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Formula);
+							// UpdateProperties converts it back with ConvertMode.ToGuid.
+							this.txtBCPDatabaseQueryFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -429,7 +427,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.txtBCPDatabaseQueryText.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.Formula);
+							this.txtBCPDatabaseQueryText.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -453,11 +451,11 @@ namespace Mitanor.Wrappers.Design
 			// whether or not the CheckedChanged handlers ran.
 			ManageOptionState();
 
-			// Change l'état du composant à "SET" pour indiquer que le composant possède des propriétés
-			if (state != TaskState.NOT_SET)
+			// Change l'état du composant à "Initialized" pour indiquer que le composant possède des propriétés
+			if (state != TaskState.Done)
 			{
-				// NOT_SET is left untouched; any other state, NEW included, becomes SET.
-				state = TaskState.SET;
+				// Done is left untouched; any other state, Created included, becomes Initialized.
+				state = TaskState.Initialized;
 			}
 			// Labels are reapplied after every load, last, after the base labels.
 			InitializeText();
@@ -508,9 +506,9 @@ namespace Mitanor.Wrappers.Design
 				prop = properties["BCPDatabasQueryFileName"];
 				if (prop != null)
 				{
-					// This is the reverse of the ConvertMode.Formula conversion done in
+					// This is the reverse of the ConvertMode.ToFormula conversion done in
 					// SetProperties.
-					prop.Value = FormulaConvertor.ConvertTo(this.txtBCPDatabaseQueryFileName.Text, this.scenario, ConvertMode.Variable);
+					prop.Value = FormulaConvertor.ConvertTo(this.txtBCPDatabaseQueryFileName.Text, this.scenario, ConvertMode.ToGuid);
 				}
 
 				prop = properties["BCPUseDatabasQueryText"];
@@ -522,7 +520,7 @@ namespace Mitanor.Wrappers.Design
 				prop = properties["BCPDatabasQueryText"];
 				if (prop != null)
 				{
-					prop.Value = FormulaConvertor.ConvertTo(this.txtBCPDatabaseQueryText.Text, this.scenario, ConvertMode.Variable);
+					prop.Value = FormulaConvertor.ConvertTo(this.txtBCPDatabaseQueryText.Text, this.scenario, ConvertMode.ToGuid);
 				}
 			}
 
@@ -540,10 +538,10 @@ namespace Mitanor.Wrappers.Design
 			// as well.
 			PopulatePublicProperties();
 
-			// Change l'état du composant à "SET" pour indiquer que le composant possède des propriétés
-			if (state != TaskState.NOT_SET)
+			// Change l'état du composant à "Initialized" pour indiquer que le composant possède des propriétés
+			if (state != TaskState.Done)
 			{
-				state = TaskState.SET;
+				state = TaskState.Initialized;
 			}
 		}
 		
@@ -865,7 +863,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.DATABASE_TABLE_TYPE;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";

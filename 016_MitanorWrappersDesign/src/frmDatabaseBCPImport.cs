@@ -53,7 +53,7 @@ namespace Mitanor.Wrappers.Design
             // minimum instead.
             this.MinimumSize = this.Size;
             InitializeComponent();
-            state = TaskState.Designer;
+            state = TaskState.Created;
         }
 
         #endregion
@@ -162,7 +162,7 @@ namespace Mitanor.Wrappers.Design
 			this.cbxBCPObjectList.BackColor = System.Drawing.Color.Transparent;
 			this.cbxBCPObjectList.Caption = "<BCP object list>";
 			this.cbxBCPObjectList.CommonDialogTitleRessourceKey = null;
-			this.cbxBCPObjectList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.cbxBCPObjectList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.cbxBCPObjectList.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.cbxBCPObjectList.InitialDirectory = null;
@@ -187,7 +187,7 @@ namespace Mitanor.Wrappers.Design
 			// 
 			this.cbxBCPCodePageSpecifier.BackColor = System.Drawing.Color.Transparent;
 			this.cbxBCPCodePageSpecifier.CommonDialogTitleRessourceKey = null;
-			this.cbxBCPCodePageSpecifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.cbxBCPCodePageSpecifier.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.cbxBCPCodePageSpecifier.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.cbxBCPCodePageSpecifier.InitialDirectory = null;
@@ -260,7 +260,7 @@ namespace Mitanor.Wrappers.Design
 			// 
 			this.cbxBCPPreviousSQLServerVersion.BackColor = System.Drawing.Color.Transparent;
 			this.cbxBCPPreviousSQLServerVersion.CommonDialogTitleRessourceKey = null;
-			this.cbxBCPPreviousSQLServerVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.cbxBCPPreviousSQLServerVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.cbxBCPPreviousSQLServerVersion.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.cbxBCPPreviousSQLServerVersion.InitialDirectory = null;
@@ -296,7 +296,7 @@ namespace Mitanor.Wrappers.Design
 			this.cbxDatabaseServerName.BackColor = System.Drawing.Color.Transparent;
 			this.cbxDatabaseServerName.Caption = "Serveur";
 			this.cbxDatabaseServerName.CommonDialogTitleRessourceKey = null;
-			this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.cbxDatabaseServerName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.cbxDatabaseServerName.Enabled = false;
@@ -315,7 +315,7 @@ namespace Mitanor.Wrappers.Design
 			this.cbxAuthenticationMode.Caption = "";
 			this.cbxAuthenticationMode.CaptionWidth = 0;
 			this.cbxAuthenticationMode.CommonDialogTitleRessourceKey = null;
-			this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.cbxAuthenticationMode.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.cbxAuthenticationMode.Enabled = false;
@@ -416,7 +416,7 @@ namespace Mitanor.Wrappers.Design
 						| System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.XML;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";

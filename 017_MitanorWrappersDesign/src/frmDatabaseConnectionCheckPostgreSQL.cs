@@ -25,8 +25,8 @@ namespace Mitanor.Wrappers.Design
             this.ShowRulesNode = false;
             this.ShowOutputsNode = false;
 
-            // Stays NotConfigured until saved properties or an edit move it.
-            this.state = TaskState.NotConfigured;
+            // Stays Created until saved properties or an edit move it.
+            this.state = TaskState.Created;
         }
 
         protected override DatabaseBaseTask GetTask()
@@ -68,9 +68,9 @@ namespace Mitanor.Wrappers.Design
                 // a reset.
                 if (edited.Value == bool.TrueString.ToLower())
                 {
-                    // Done is never downgraded; any other state becomes Fix.
+                    // Done is never downgraded; any other state becomes Initialized.
                     if (this.state != TaskState.Done)
-                        this.state = TaskState.Fix;
+                        this.state = TaskState.Initialized;
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace Mitanor.Wrappers.Design
             base.PopulatePublicProperties();
 
             if (this.state != TaskState.Done)
-                this.state = TaskState.Fix;
+                this.state = TaskState.Initialized;
         }
 
         public override void ShowComponent(bool topMost)

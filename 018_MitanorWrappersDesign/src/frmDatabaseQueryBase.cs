@@ -63,7 +63,7 @@ namespace Mitanor.Wrappers.Design
 
             this.ShowRulesNode = false;
             this.ShowOutputsNode = false;
-            this.state = TaskState.Newinstance;
+            this.state = TaskState.Created;
 		}
         #endregion
 
@@ -172,7 +172,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            string value = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.Visual);
+                            string value = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.ToFormula);
                             // Convert.ToBoolean throws FormatException on text other than true or
                             // false. The general catch below wraps that so the remaining
                             // properties still load.
@@ -189,7 +189,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             // Only PaseoException is caught here. Other failures from the
                             // conversion propagate to the caller.
-                            this.txtFilenameQuery.Text = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.Visual);
+                            this.txtFilenameQuery.Text = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException pex) { ExceptionBox.Show(pex); }
                     }
@@ -199,7 +199,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            string value = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.Visual);
+                            string value = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.ToFormula);
                             this.btnTextQuery.Checked = Convert.ToBoolean(value);
                         }
                         catch (PaseoException pex) { ExceptionBox.Show(pex); }
@@ -211,14 +211,14 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtTextQuery.Text = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.Visual);
+                            this.txtTextQuery.Text = FormulaConvertor.ConvertTo(subProperty.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException pex) { ExceptionBox.Show(pex); }
                     }
 
                     // The controls now mirror the stored settings, so the step counts as saved. A
-                    // Disposed state is kept.
-                    if (this.state != TaskState.Disposed) this.state = TaskState.Saved;
+                    // Done state is kept.
+                    if (this.state != TaskState.Done) this.state = TaskState.Initialized;
                 }
                 else
                 {
@@ -243,25 +243,25 @@ namespace Mitanor.Wrappers.Design
             {
                 // bool.ToString() gives "True" or "False". Lowering it keeps the stored value in
                 // the same form as the defaults and the Edited check.
-                property.Value = FormulaConvertor.ConvertTo(this.btnFileQuery.Checked.ToString().ToLower(), scenario, ConvertMode.Internal);
+                property.Value = FormulaConvertor.ConvertTo(this.btnFileQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid);
             }
 
             property = properties["SqlFileNameQuery"];
             if (property != null)
             {
-                property.Value = FormulaConvertor.ConvertTo(this.txtFilenameQuery.Text, scenario, ConvertMode.Internal);
+                property.Value = FormulaConvertor.ConvertTo(this.txtFilenameQuery.Text, scenario, ConvertMode.ToGuid);
             }
 
             property = properties["SqlUseTextQuery"];
             if (property != null)
             {
-                property.Value = FormulaConvertor.ConvertTo(this.btnTextQuery.Checked.ToString().ToLower(), scenario, ConvertMode.Internal);
+                property.Value = FormulaConvertor.ConvertTo(this.btnTextQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid);
             }
 
             property = properties["SqlTextQuery"];
             if (property != null)
             {
-                property.Value = FormulaConvertor.ConvertTo(this.txtTextQuery.Text, scenario, ConvertMode.Internal);
+                property.Value = FormulaConvertor.ConvertTo(this.txtTextQuery.Text, scenario, ConvertMode.ToGuid);
             }
 
             // Marks the step as edited, so the next SetProperties loads these values instead of
@@ -273,7 +273,7 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
 
-            if (this.state != TaskState.Disposed) this.state = TaskState.Saved;
+            if (this.state != TaskState.Done) this.state = TaskState.Initialized;
         }
 
 		public override void ShowComponent(bool topMost)
@@ -353,7 +353,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDatabaseServerName.BackColor = System.Drawing.Color.Transparent;
             this.cbxDatabaseServerName.Caption = "Serveur";
             this.cbxDatabaseServerName.CommonDialogTitleRessourceKey = null;
-            this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxDatabaseServerName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxDatabaseServerName.InitialDirectory = null;
@@ -463,7 +463,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Identity;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -517,7 +517,7 @@ namespace Mitanor.Wrappers.Design
             this.txtTextQuery.BackColor = System.Drawing.Color.Transparent;
             this.txtTextQuery.Caption = "<Text Query>";
             this.txtTextQuery.CommonDialogTitleRessourceKey = null;
-            this.txtTextQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtTextQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtTextQuery.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTextQuery.EditBoxForeColor = System.Drawing.Color.Green;
@@ -543,7 +543,7 @@ namespace Mitanor.Wrappers.Design
             this.txtFilenameQuery.BackColor = System.Drawing.Color.Transparent;
             this.txtFilenameQuery.Caption = "<File Query>";
             this.txtFilenameQuery.CommonDialogTitleRessourceKey = null;
-            this.txtFilenameQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+            this.txtFilenameQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtFilenameQuery.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtFilenameQuery.EditBoxForeColor = System.Drawing.Color.Green;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SysarelCommonLib.Database;
 using System.Data;
 using System.Data.SqlClient;
 using Mitanor.Controls.ListView;
@@ -14,7 +13,7 @@ namespace Mitanor.Wrappers.Design
     /// table row N are the same parameter, and every add, remove and move changes both in the same
     /// order to keep that true.
     /// </summary>
-    public class SysarelStoredProcedureParametersManager : UserControl
+    public class PaseoStoredProcedureParametersManager : UserControl
     {
         /// <summary>
         /// Colonnes
@@ -32,32 +31,32 @@ namespace Mitanor.Wrappers.Design
         /// <summary>
         /// Sysarel
         /// </summary>
-        private Mitanor.MelnoRen.SysarelObjects.Scenario scenario;
-        private Mitanor.MelnoRen.Ressources.SysarelRessourcesManager resMgr;
-        private Mitanor.MelnoRen.SysarelObjects.Table datas;                
-        private Mitanor.Controls.ListView.SysarelColumnHeader pchParameterName;
-        private Mitanor.Controls.ListView.SysarelColumnHeader pchParameterType;
-        private Mitanor.Controls.ListView.SysarelColumnHeader pchParameterIsOutput;
-        private Mitanor.Controls.ListView.SysarelColumnHeader pchParameterValue;
-        private Mitanor.Controls.ListView.SysarelColumnHeader pchParameterNameOutput;
+        private Mitanor.MelnoRen.PaseoObjects.Scenario scenario;
+        private Mitanor.MelnoRen.Ressources.PaseoRessourcesManager resMgr;
+        private Mitanor.MelnoRen.PaseoObjects.Table datas;                
+        private Mitanor.Controls.ListView.PaseoColumnHeader pchParameterName;
+        private Mitanor.Controls.ListView.PaseoColumnHeader pchParameterType;
+        private Mitanor.Controls.ListView.PaseoColumnHeader pchParameterIsOutput;
+        private Mitanor.Controls.ListView.PaseoColumnHeader pchParameterValue;
+        private Mitanor.Controls.ListView.PaseoColumnHeader pchParameterNameOutput;
         private System.ComponentModel.IContainer components = null;
-        private Mitanor.Controls.ListView.SysarelAdvancedListView lvDatas;
+        private Mitanor.Controls.ListView.PaseoAdvancedListView lvDatas;
 
         #region Constructeur
         /// <summary>
         /// Constructeur
         /// </summary>
-        public SysarelStoredProcedureParametersManager()
+        public PaseoStoredProcedureParametersManager()
         {
             InitializeComponent();
             // The resource manager must exist before the headers are built, because every header
             // title is read from it.
-            this.resMgr = new Mitanor.MelnoRen.Ressources.SysarelRessourcesManager();
+            this.resMgr = new Mitanor.MelnoRen.Ressources.PaseoRessourcesManager();
             this.scenario = null;
-            this.pchParameterName = new Mitanor.Controls.ListView.SysarelColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.SysarelEditingControlType.Text);
+            this.pchParameterName = new Mitanor.Controls.ListView.PaseoColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.PaseoEditingControlType.TextBox);
             this.pchParameterName.Text = resMgr.GetRessource("Wrappers.SQL.ParameterName");
             this.pchParameterName.Width = 150;            
-            this.pchParameterType = new Mitanor.Controls.ListView.SysarelColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.SysarelEditingControlType.Text);
+            this.pchParameterType = new Mitanor.Controls.ListView.PaseoColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.PaseoEditingControlType.TextBox);
             this.pchParameterType.Text = resMgr.GetRessource("Wrappers.SQL.ParameterType");
             this.pchParameterType.Width = 70;
             this.pchParameterType.ItemList = new UIComboBoxItem[] {
@@ -65,7 +64,7 @@ namespace Mitanor.Wrappers.Design
                 new UIComboBoxItem("<Numeric>"),
                 new UIComboBoxItem("<Boolean>")
            }; ;
-            this.pchParameterIsOutput = new Mitanor.Controls.ListView.SysarelColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.SysarelEditingControlType.Text);
+            this.pchParameterIsOutput = new Mitanor.Controls.ListView.PaseoColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.PaseoEditingControlType.TextBox);
             this.pchParameterIsOutput.Text = resMgr.GetRessource("Wrappers.SQL.ParameterIsOutput");
             this.pchParameterIsOutput.Width = 50;
             // Direction is stored as the lower-case text "true" or "false", not as a bool.
@@ -73,10 +72,10 @@ namespace Mitanor.Wrappers.Design
                 new UIComboBoxItem(Boolean.TrueString.ToLower()),
                 new UIComboBoxItem(Boolean.FalseString.ToLower()),				
            }; ;
-            this.pchParameterValue = new Mitanor.Controls.ListView.SysarelColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.SysarelEditingControlType.Numeric);
+            this.pchParameterValue = new Mitanor.Controls.ListView.PaseoColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.PaseoEditingControlType.NumericUpDown);
             this.pchParameterValue.Text = resMgr.GetRessource("Wrappers.SQL.ParameterValue");
             this.pchParameterValue.Width = 150;            
-            this.pchParameterNameOutput = new Mitanor.Controls.ListView.SysarelColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.SysarelEditingControlType.Text);
+            this.pchParameterNameOutput = new Mitanor.Controls.ListView.PaseoColumnHeader(true, COLUMN_HEADER_MARGIN, Mitanor.Controls.ListView.PaseoEditingControlType.TextBox);
             this.pchParameterNameOutput.Text = resMgr.GetRessource("Wrappers.SQL.ParameterPropertyName");
             this.pchParameterNameOutput.Width = 150;
             // This add order fixes the column indices: value is index 3, which
@@ -95,7 +94,7 @@ namespace Mitanor.Wrappers.Design
         /// Met à jour le scénario de la commande pour chaque header de colonnes
         /// </summary>
         /// <param name="scenario"></param>
-        public void UpdateScenarioCommand(Mitanor.MelnoRen.SysarelObjects.Scenario scenario)
+        public void UpdateScenarioCommand(Mitanor.MelnoRen.PaseoObjects.Scenario scenario)
         {
             this.scenario = scenario;
             // Each header holds its own scenario reference, so all five are updated together with
@@ -111,7 +110,7 @@ namespace Mitanor.Wrappers.Design
         /// Ajoute les données à la liste
         /// </summary>
         /// <param name="table"></param>
-        public void SetDatasTable(Mitanor.MelnoRen.SysarelObjects.Table table)
+        public void SetDatasTable(Mitanor.MelnoRen.PaseoObjects.Table table)
         {
             if (table != null)
             {
@@ -128,7 +127,7 @@ namespace Mitanor.Wrappers.Design
         /// Sauvegarde les données de la liste
         /// </summary>
         /// <param name="table"></param>
-        public void SaveDatasToTable(Mitanor.MelnoRen.SysarelObjects.Table table)
+        public void SaveDatasToTable(Mitanor.MelnoRen.PaseoObjects.Table table)
         {
         }
 
@@ -136,28 +135,28 @@ namespace Mitanor.Wrappers.Design
         /// Ajoute les données à la liste
         /// </summary>
         /// <param name="table"></param>
-        public void SetDatasTableColumns(Mitanor.MelnoRen.SysarelObjects.Table table)
+        public void SetDatasTableColumns(Mitanor.MelnoRen.PaseoObjects.Table table)
         {
             // Columns are added in a different order from the list headers. Every access goes by
             // name, so the order here does not have to match.
             this.datas = table;
 
             // Parameters
-            Mitanor.MelnoRen.SysarelObjects.Column parameterName = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_NAME, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterName = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_NAME, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterName);
-            Mitanor.MelnoRen.SysarelObjects.Column parameterType = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_TYPE, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterType = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_TYPE, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterType);
-            Mitanor.MelnoRen.SysarelObjects.Column parameterIsOutput = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_DIRECTION, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterIsOutput = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_DIRECTION, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterIsOutput);
-            Mitanor.MelnoRen.SysarelObjects.Column parameterValue = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_VALUE, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterValue = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_VALUE, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterValue);
-            Mitanor.MelnoRen.SysarelObjects.Column parameterNameOutput = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_NAME_OUTPUT, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterNameOutput = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_NAME_OUTPUT, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterNameOutput);
-            Mitanor.MelnoRen.SysarelObjects.Column parameterDataSetType = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_DATASET_TYPE, Mitanor.MelnoRen.SysarelObjects.ColumnType.String);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterDataSetType = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_DATASET_TYPE, Mitanor.MelnoRen.PaseoObjects.ColumnType.Text);
             this.datas.Columns.Add(parameterDataSetType);
             // Size is the only Integer column. Its value still passes through the same string
             // CellValue as the others.
-            Mitanor.MelnoRen.SysarelObjects.Column parameterSize = new Mitanor.MelnoRen.SysarelObjects.Column(COLUMN_NAME_PARAMETER_SIZE, Mitanor.MelnoRen.SysarelObjects.ColumnType.Integer);
+            Mitanor.MelnoRen.PaseoObjects.Column parameterSize = new Mitanor.MelnoRen.PaseoObjects.Column(COLUMN_NAME_PARAMETER_SIZE, Mitanor.MelnoRen.PaseoObjects.ColumnType.Numeric);
             this.datas.Columns.Add(parameterSize);
         }
 
@@ -165,7 +164,7 @@ namespace Mitanor.Wrappers.Design
         /// Ajoute une colonne
         /// </summary>
         /// <param name="pch"></param>
-        public void AddColumn(Mitanor.Controls.ListView.SysarelColumnHeader pch)
+        public void AddColumn(Mitanor.Controls.ListView.PaseoColumnHeader pch)
         {
             this.lvDatas.Columns.Add(pch);
         }
@@ -174,7 +173,7 @@ namespace Mitanor.Wrappers.Design
         /// Ajoute des lignes à la liste
         /// </summary>
         /// <param name="datas"></param>
-        public void AddRows(Mitanor.MelnoRen.SysarelObjects.Table datas)
+        public void AddRows(Mitanor.MelnoRen.PaseoObjects.Table datas)
         {
             if (datas != null)
             {
@@ -186,7 +185,7 @@ namespace Mitanor.Wrappers.Design
                 string parameterNameOuput;
                 string parameterDataSetType;
 
-                foreach (Mitanor.MelnoRen.SysarelObjects.Row row in datas.Rows)
+                foreach (Mitanor.MelnoRen.PaseoObjects.Row row in datas.Rows)
                 {
                     // Cells are read by column name and then by row index. The table needs the
                     // seven columns that SetDatasTableColumns creates, including size and dataset
@@ -290,7 +289,7 @@ namespace Mitanor.Wrappers.Design
         /// Ajoute une ligne à la table des données
         /// </summary>
         /// <param name="row"></param>
-        public void AddTableRow(Mitanor.MelnoRen.SysarelObjects.Row row)
+        public void AddTableRow(Mitanor.MelnoRen.PaseoObjects.Row row)
         {
             if (this.datas != null)
             {
@@ -307,7 +306,7 @@ namespace Mitanor.Wrappers.Design
             {
                 // The new row is created empty and then filled through its own index, so it lands
                 // at the end of the table, in the same place as the list item.
-                Mitanor.MelnoRen.SysarelObjects.Row row = this.datas.AddNewRow();
+                Mitanor.MelnoRen.PaseoObjects.Row row = this.datas.AddNewRow();
                 this.UpdateTableRow(row.Index, parameterName, parameterType, parameterIsOutput, parameterValue, parameterNameOutput, parameterDataSetType, parameterSize);
             }
         }
@@ -369,7 +368,7 @@ namespace Mitanor.Wrappers.Design
         /// Déplace une rangée
         /// </summary>
         /// <param name="direction"></param>
-        private void MoveRow(Mitanor.MelnoRen.SysarelObjects.MoveDirection direction)
+        private void MoveRow(Mitanor.MelnoRen.PaseoObjects.MoveDirection direction)
         {
             if (this.lvDatas.SelectedItems.Count > 0)
             {
@@ -390,10 +389,10 @@ namespace Mitanor.Wrappers.Design
                     lvDatas.DeselectAll();
                     row.Selected = true;
                 }
-                catch (Mitanor.MelnoRen.Exceptions.SysarelException pe)
+                catch (Mitanor.MelnoRen.Exceptions.PaseoException pe)
                 {
                     // Only the message is carried over. Callers must catch Exception, not
-                    // SysarelException.
+                    // PaseoException.
                     throw new Exception(pe.Message);
                 }
             }
@@ -418,7 +417,7 @@ namespace Mitanor.Wrappers.Design
             // Only edits in the value column with its Numeric editor are written to the table. The
             // item index is used as the table row index, which holds while list and table keep the
             // same order.
-            if (row != null && e.SubItemIndex == this.pchParameterValue.Index && e.ColumHeaderType == Mitanor.Controls.ListView.SysarelEditingControlType.Numeric)
+            if (row != null && e.SubItemIndex == this.pchParameterValue.Index && e.ColumHeaderType == Mitanor.Controls.ListView.PaseoEditingControlType.NumericUpDown)
             {
                 this.UpdateTableCell(e.ItemIndex, COLUMN_NAME_PARAMETER_VALUE, e.NewText);
             }
@@ -440,7 +439,7 @@ namespace Mitanor.Wrappers.Design
 
         private void InitializeComponent()
         {
-            this.lvDatas = new Mitanor.Controls.ListView.SysarelAdvancedListView();
+            this.lvDatas = new Mitanor.Controls.ListView.PaseoAdvancedListView();
             this.SuspendLayout();
             this.lvDatas.ComboBoxItemsImageList = null;
             this.lvDatas.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -458,7 +457,7 @@ namespace Mitanor.Wrappers.Design
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.lvDatas);
-            this.Name = "SysarelStoredProcedureParametersManager";
+            this.Name = "PaseoStoredProcedureParametersManager";
             this.Size = new System.Drawing.Size(475, 250);
             this.ResumeLayout(false);
         }

@@ -1,4 +1,4 @@
-using Mitanor.Controls.SysarelUserControls;
+using Mitanor.Controls.PaseoUserControls;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -32,7 +32,7 @@ namespace Mitanor.Wrappers.Design
         {
             this.tpStoredProcedure = new Janus.Windows.UI.Tab.UITabPage();
             this.gbxStoredProcedureParameters = new Janus.Windows.EditControls.UIGroupBox();
-            this.lvStoredProcedureParameterManager = new Mitanor.Controls.SysarelUserControls.SysarelStoredProcedureParametersManager();
+            this.lvStoredProcedureParameterManager = new Mitanor.Wrappers.Design.PaseoStoredProcedureParametersManager();
             this.gbxStoredProcedure = new Janus.Windows.EditControls.UIGroupBox();
             this.cbxStoredProcedureList = new Janus.Windows.EditControls.UIComboBox();
             this.btnLoadStoredProcedureList = new Janus.Windows.EditControls.UIButton();
@@ -71,7 +71,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDatabaseServerName.BackColor = System.Drawing.Color.Transparent;
             this.cbxDatabaseServerName.Caption = "Serveur";
             this.cbxDatabaseServerName.CommonDialogTitleRessourceKey = null;
-            this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectFile;
+            this.cbxDatabaseServerName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxDatabaseServerName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxDatabaseServerName.InitialDirectory = null;
@@ -101,7 +101,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxAuthenticationMode.Caption = "";
             this.cbxAuthenticationMode.CaptionWidth = 0;
             this.cbxAuthenticationMode.CommonDialogTitleRessourceKey = null;
-            this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectFile;
+            this.cbxAuthenticationMode.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxAuthenticationMode.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxAuthenticationMode.InitialDirectory = null;
@@ -133,35 +133,35 @@ namespace Mitanor.Wrappers.Design
             this.tpSettings.Location = new System.Drawing.Point(1, 22);
             this.tpSettings.Size = new System.Drawing.Size(522, 317);
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
             this.uiPanelTables.Location = new System.Drawing.Point(0, 4);
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // uiPanelMgr
             // 
@@ -197,22 +197,22 @@ namespace Mitanor.Wrappers.Design
             // 
             this.executionTester.Lines = new string[0];
             // 
-            // sysarelRulesSelector
+            // paseoRulesSelector
             // 
-            this.sysarelRulesSelector.Size = new System.Drawing.Size(522, 251);
+            this.paseoRulesSelector.Size = new System.Drawing.Size(522, 251);
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.SaveFirst;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // txtMaxItemsToProcess
             // 
@@ -334,7 +334,7 @@ namespace Mitanor.Wrappers.Design
         private Janus.Windows.UI.Tab.UITabPage tpStoredProcedure;
         private Janus.Windows.EditControls.UIGroupBox gbxStoredProcedure;
         private Janus.Windows.EditControls.UIGroupBox gbxStoredProcedureParameters;
-        private SysarelStoredProcedureParametersManager lvStoredProcedureParameterManager;
+        private PaseoStoredProcedureParametersManager lvStoredProcedureParameterManager;
         private Janus.Windows.EditControls.UIButton btnLoadStoredProcedureList;
         private Janus.Windows.EditControls.UIComboBox cbxStoredProcedureList;
     }

@@ -4,14 +4,14 @@ using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
-using Mitanor.Controls.SysarelUserControls;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Wrappers.Design.Properties;
 using Mitanor.Wrappers.Runtime;
-using PropertyCollection = Mitanor.MelnoRen.SysarelObjects.PropertyCollection;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -57,7 +57,7 @@ namespace Mitanor.Wrappers.Design
             storedProcedureReturnValue = null;
             storedProcedureParametersTableId = Guid.Empty;
 
-            state = TaskState.NotConfigured;
+            state = TaskState.Created;
         }
         #endregion
 
@@ -125,13 +125,13 @@ namespace Mitanor.Wrappers.Design
                     }
                 }
             }
-            catch (SysarelException ex)
+            catch (PaseoException ex)
             {
                 Mitanor.Controls.CommonForms.ExceptionBox.Show(ex);
             }
             catch (Exception ex)
             {
-                Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));
+                Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));
             }
         }
 
@@ -180,7 +180,7 @@ namespace Mitanor.Wrappers.Design
         /// Called once per parameter, in the order the procedure lists them. outputName is empty
         /// for input-only parameters.
         /// </summary>
-        protected abstract void AddRow(SysarelStoredProcedureParametersManager pspm, DbParameter parameter, string outputName);
+        protected abstract void AddRow(PaseoStoredProcedureParametersManager pspm, DbParameter parameter, string outputName);
 
         protected virtual void CreateStoredProcedureProperties()
         {
@@ -278,7 +278,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 else
                 {
-                    property = new Property("StoredProcedureParametersTableId", storedProcedureParametersTableId.ToString(), SysarelCustomType.STRING, false);
+                    property = new Property("StoredProcedureParametersTableId", storedProcedureParametersTableId.ToString(), PaseoCustomType.Text, false);
                     properties.Add(property);
                 }
 
@@ -292,13 +292,13 @@ namespace Mitanor.Wrappers.Design
 
             if (!properties.ContainsKey("SqlStoredProcedureName"))
             {
-                property = new Property("SqlStoredProcedureName", string.Empty, SysarelCustomType.STRING, false);
+                property = new Property("SqlStoredProcedureName", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
 
             if (!properties.ContainsKey("SqlStoredProcedureSchema"))
             {
-                property = new Property("SqlStoredProcedureSchema", string.Empty, SysarelCustomType.STRING, false);
+                property = new Property("SqlStoredProcedureSchema", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
         }
@@ -323,7 +323,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         cbxStoredProcedureList.Text = property.Value;
                     }
-                    catch (SysarelException pex)
+                    catch (PaseoException pex)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(pex);
                     }
@@ -344,13 +344,13 @@ namespace Mitanor.Wrappers.Design
                         // state the step was opened with.
                         SaveStoredProcedureParametersTable();
                     }
-                    catch (SysarelException pex)
+                    catch (PaseoException pex)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(pex);
                     }
                     catch (Exception ex)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));
                     }
                 }
                 else
@@ -360,10 +360,10 @@ namespace Mitanor.Wrappers.Design
                     storedProcedureParameters = null;
                     storedProcedureParametersTableId = Guid.Empty;
                 }
-                // A link error takes precedence and is not overwritten by Configured.
-                if (state != TaskState.LinkError)
+                // A Done state takes precedence and is not overwritten by Initialized.
+                if (state != TaskState.Done)
                 {
-                    state = TaskState.Configured;
+                    state = TaskState.Initialized;
                 }
 
             }
@@ -407,9 +407,9 @@ namespace Mitanor.Wrappers.Design
             // properties consume them.
             base.UpdateProperties();
             PopulatePublicProperties();
-            if (state != TaskState.LinkError)
+            if (state != TaskState.Done)
             {
-                state = TaskState.Configured;
+                state = TaskState.Initialized;
             }
         }
 
@@ -445,13 +445,13 @@ namespace Mitanor.Wrappers.Design
                 }
                 cbxStoredProcedureList_TextChanged(this, new EventArgs());
             }
-            catch (SysarelException pex)
+            catch (PaseoException pex)
             {
                 Mitanor.Controls.CommonForms.ExceptionBox.Show(pex);
             }
             catch (Exception ex)
             {
-                Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));
+                Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));
             }
         }
 

@@ -6,14 +6,12 @@ using System.Windows.Forms;
 
 using Mitanor.Controls.CommonForms;
 using Mitanor.Wrappers.Runtime;
-using Mitanor.Wrappers.Design.Common;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.FormWizard;
 using Mitanor.MelnoRen.ToolBox;
 
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 
 using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
@@ -85,6 +83,7 @@ namespace Mitanor.Wrappers.Design
             {
                 MySqlConnection myConnection = connection;
                 MySqlCommand mySqlCommand = new MySqlCommand(sp.Name, myConnection);
+                mySqlCommand.CommandType = CommandType.StoredProcedure;
                 // DeriveParameters asks the server for the parameters, so it needs the connection
                 // still open. It costs one round trip per procedure.
                 MySqlCommandBuilder.DeriveParameters(mySqlCommand);
@@ -251,10 +250,10 @@ namespace Mitanor.Wrappers.Design
                 // This matches the lowercase "true" that UpdateProperties writes into "Edited".
                 if (property.Value == bool.TrueString.ToLower())
                 {
-                    // A Completed task is never moved back to NeedRefresh.
-                    if (state != TaskState.Completed)
+                    // A Done task is never moved back to Initialized.
+                    if (state != TaskState.Done)
                     {
-                        state = TaskState.NeedRefresh;
+                        state = TaskState.Initialized;
                     }
                 }
                 else
@@ -279,10 +278,10 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             PopulatePublicProperties();
 
-            // A Completed task is never moved back to NeedRefresh.
-            if (state != TaskState.Completed)
+            // A Done task is never moved back to Initialized.
+            if (state != TaskState.Done)
             {
-                state = TaskState.NeedRefresh;
+                state = TaskState.Initialized;
             }
 
         }

@@ -1,11 +1,9 @@
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using PaseoCommonControls;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.CommandBars;
 using Mitanor.Controls.CommonForms;
 using Janus.Windows.UI.Tab;
-using Mitanor.MelnoRen.Constants;
 using Mitanor.Wrappers.Design;
 
 namespace Mitanor.Wrappers.Design

@@ -3,18 +3,16 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PaseoCommonLib;
 using System.Data;
 using System.Xml.XPath;
-using PaseoCommonControls;
 using Mitanor.Controls.CommonForms;
-using Mitanor.MelnoRen.Constants;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Wrappers.Runtime;
 using System.Data.Common;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -273,11 +271,11 @@ namespace Mitanor.Wrappers.Design
                 if (edited.Value == bool.TrueString.ToLower())
                 {
                     //Se posso modificare il componente ed è stato marcato come Edited allora
-                    //lo stato è Modified
-                    if (this.state != TaskState.Deprecated)
+                    //lo stato è Initialized
+                    if (this.state != TaskState.Done)
                     {
-                        // A Deprecated task keeps its state here and in UpdateProperties.
-                        this.state = TaskState.Modified;
+                        // A Done task keeps its state here and in UpdateProperties.
+                        this.state = TaskState.Initialized;
                     }
                 }
                 else
@@ -304,9 +302,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
             
-            if (this.state != TaskState.Deprecated)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.Modified;
+                this.state = TaskState.Initialized;
             }
         }
 

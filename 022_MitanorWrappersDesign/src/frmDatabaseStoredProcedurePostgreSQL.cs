@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -43,9 +44,9 @@ namespace Mitanor.Wrappers.Design
             // Caso di retro-compatibilità: Non voglio richiedere rules o output
             this.ShowRulesNode = false;
             this.ShowOutputsNode = false;
-            // A new window starts as Changed; only SetProperties on an edited step or
-            // UpdateProperties moves it to Ready.
-            this.state = TaskState.Changed;
+            // A new window starts as Created; only SetProperties on an edited step or
+            // UpdateProperties moves it to Initialized.
+            this.state = TaskState.Created;
 
         }
 
@@ -73,6 +74,7 @@ namespace Mitanor.Wrappers.Design
             {
                 // Recupero i parametri
                 NpgsqlCommand command = new NpgsqlCommand(sp.Name, connection);
+                command.CommandType = CommandType.StoredProcedure;
                 NpgsqlCommandBuilder.DeriveParameters(command);
 
                 foreach (NpgsqlParameter p in command.Parameters)
@@ -252,10 +254,10 @@ namespace Mitanor.Wrappers.Design
                 // UpdateProperties; any other text counts as not edited.
                 if (p.Value == "true")
                 {
-                    // setto lo stato da Changed a Ready
-                    if (this.state != TaskState.Executed)
+                    // setto lo stato da Created a Initialized
+                    if (this.state != TaskState.Done)
                     {
-                        this.state = TaskState.Ready;
+                        this.state = TaskState.Initialized;
                     }
                 }
                 else
@@ -288,10 +290,10 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             PopulatePublicProperties();
 
-            if (this.state != TaskState.Executed)
+            if (this.state != TaskState.Done)
             {
-                // setto lo stato da Changed a Ready
-                this.state = TaskState.Ready;
+                // setto lo stato da Created a Initialized
+                this.state = TaskState.Initialized;
             }
         }
 

@@ -52,7 +52,7 @@ namespace Mitanor.Wrappers.Design
             this.ShowOutputsNode = false;
             #endregion //Customization code: to remove outputs node
 
-            state = TaskState.Undefined;
+            state = TaskState.Created;
         }
 
         protected override void AddRow(PaseoStoredProcedureParametersManager pspm, DbParameter parameter, string outputName)
@@ -124,7 +124,7 @@ namespace Mitanor.Wrappers.Design
 
                         SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
                         builder.DataSource = databaseServerName;
-                        if (authenticationModeValue == DatabaseBaseTask.AuthenticationMode.Windows)
+                        if (authenticationModeValue == DatabaseBaseTask.AuthenticationMode.WindowsAuthentication)
                         {
                             builder.IntegratedSecurity = true;
                         }
@@ -305,8 +305,8 @@ namespace Mitanor.Wrappers.Design
             PropertyCollection properties = this.Properties;
             Property edited = properties["Edited"];
             // Compares against the lower-cased "true" that UpdateProperties writes into "Edited".
-            // A step already marked OutdatedAtDesignTime keeps that state.
-            if (edited != null && edited.Value == bool.TrueString.ToLower() && state != TaskState.OutdatedAtDesignTime) state = TaskState.NotValidated;
+            // A step already marked Done keeps that state.
+            if (edited != null && edited.Value == bool.TrueString.ToLower() && state != TaskState.Done) state = TaskState.Initialized;
             
             this.InitializeText();
             #endregion //Customization code
@@ -333,9 +333,9 @@ namespace Mitanor.Wrappers.Design
 
             PopulatePublicProperties();
 
-            // OutdatedAtDesignTime takes precedence over NotValidated and is never downgraded
+            // Done takes precedence over Initialized and is never downgraded
             // here.
-            if (state != TaskState.OutdatedAtDesignTime) state = TaskState.NotValidated;
+            if (state != TaskState.Done) state = TaskState.Initialized;
             #endregion //Customization code
             #region Insert any specific instructions
 

@@ -9,17 +9,12 @@ using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.EntryExchange;
 using Mitanor.MelnoRen.ToolBox;
 
 using Mitanor.Controls;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.PaseoCommonDialog;
 using Mitanor.Controls.PaseoUserControls;
 using Mitanor.Controls.PaseoUserControls.PaseoComponents.Connections;
-using Mitanor.Controls.PaseoUserControls.PaseoObjects;
-using Mitanor.Controls.PaseoUserControls.PaseoToolBox;
-using Mitanor.MelnoRen.PaseoObjects.Gallery;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.Wrappers;
 using System.Resources;
@@ -50,9 +45,9 @@ namespace Mitanor.Wrappers.Design
 			// Must follow InitializeComponent, because uctUserAuthority is only created there.
 			RegisterICommandUser(uctUserAuthority);
 
-			// A new form starts in Properties; SetProperties and UpdateProperties move it to
-			// Waiting unless it is already Executed.
-			state = TaskState.Properties;
+			// A new form starts in Created; SetProperties and UpdateProperties move it to
+			// Initialized unless it is already Done.
+			state = TaskState.Created;
 		}
 
 		private IContainer components;
@@ -122,9 +117,9 @@ namespace Mitanor.Wrappers.Design
 					// depends on them.
 					localTask.SetProperties(treatmentID, scenario);
 
-					// Only a task in the Waiting state runs; any other state only adds a message
+					// Only a task in the Initialized state runs; any other state only adds a message
 					// to the execution tester.
-					if (localTask.GetState() == TaskState.Waiting)
+					if (localTask.GetState() == TaskState.Initialized)
 						localTask.Execute();
 					else
 						executionTester.Text += string.Format("{0}{1}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), Environment.NewLine);
@@ -264,7 +259,7 @@ namespace Mitanor.Wrappers.Design
 			//Login
 			if (!properties.ContainsKey("Login"))
 			{
-				Property property = new Property("Login", string.Empty, PaseoCustomType.String, false);
+				Property property = new Property("Login", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(property);
 			}
 
@@ -351,9 +346,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							// Short mode is used for display; UpdateProperties converts back with
-							// Storage mode.
-							uctUserAuthority.Login = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.Short);
+							// ToFormula mode is used for display; UpdateProperties converts back with
+							// ToGuid mode.
+							uctUserAuthority.Login = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -367,7 +362,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							uctUserAuthority.Password = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.Short);
+							uctUserAuthority.Password = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -427,10 +422,10 @@ namespace Mitanor.Wrappers.Design
 						chkWaitEndExecution.Checked = true;
 					}
 
-					// An Executed state is kept; any other state becomes Waiting once the values
+					// A Done state is kept; any other state becomes Initialized once the values
 					// are loaded.
-					if (state != TaskState.Executed)
-						state = TaskState.Waiting;
+					if (state != TaskState.Done)
+						state = TaskState.Initialized;
 				}
 				else
 				{
@@ -453,12 +448,12 @@ namespace Mitanor.Wrappers.Design
 
 			//Login
 			Property property = properties["Login"];
-			// Storage mode is the reverse of the Short mode used when loading.
-			property.Value = FormulaConvertor.ConvertTo(uctUserAuthority.Login, scenario, ConvertMode.Storage);
+			// ToGuid mode is the reverse of the ToFormula mode used when loading.
+			property.Value = FormulaConvertor.ConvertTo(uctUserAuthority.Login, scenario, ConvertMode.ToGuid);
 
 			//Password
 			property = properties["Password"];
-			property.Value = FormulaConvertor.ConvertTo(uctUserAuthority.Password, scenario, ConvertMode.Storage);
+			property.Value = FormulaConvertor.ConvertTo(uctUserAuthority.Password, scenario, ConvertMode.ToGuid);
 
 			//ShowWindow
 			property = properties["ShowWindow"];
@@ -477,8 +472,8 @@ namespace Mitanor.Wrappers.Design
 			// Runs after every value is written, so the public properties reflect the saved state.
 			PopulatePublicProperties();
 
-			if (state != TaskState.Executed)
-				state = TaskState.Waiting;
+			if (state != TaskState.Done)
+				state = TaskState.Initialized;
 		}
 
 		public override void ShowComponent(bool topMost)
@@ -568,7 +563,6 @@ namespace Mitanor.Wrappers.Design
 			// uiPanelVariables
 			// 
 			this.uiPanelVariables.AutoHideExpandButton = true;
-			this.uiPanelVariables.InnerContainer = this.uiVariables;
 			this.uiPanelVariables.Location = new System.Drawing.Point(0, 4);
 			this.uiPanelVariables.Size = new System.Drawing.Size(726, 135);
 			this.uiPanelVariables.Text = "Gestionnaire de Variables";
@@ -601,7 +595,6 @@ namespace Mitanor.Wrappers.Design
 			// uiPanelTables
 			// 
 			this.uiPanelTables.AutoHideExpandButton = true;
-			this.uiPanelTables.InnerContainer = this.uiTables;
 			this.uiPanelTables.Location = new System.Drawing.Point(0, 4);
 			this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
 			this.uiPanelTables.Text = "Gestionnaire de tables";
@@ -615,9 +608,6 @@ namespace Mitanor.Wrappers.Design
 			this.paseoTableMgr.Name = "paseoTableMgr";
 			this.paseoTableMgr.ShowMenuCommandBar = false;
 			// 
-			// paseoTableMgr.PublicPropertyManager
-			// 
-			this.paseoTableMgr.PublicPropertyManager.ListViewBackColor = System.Drawing.SystemColors.Window;
 			this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
 			this.paseoTableMgr.TabIndex = 0;
 			// 
@@ -683,7 +673,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.NoMapping;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";

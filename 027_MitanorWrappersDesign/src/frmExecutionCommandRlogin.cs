@@ -8,7 +8,6 @@ using Mitanor.Controls.Buttons;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.ExceptionJournal;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.ToolBox;
 
@@ -58,7 +57,7 @@ namespace Mitanor.Wrappers.Design
                 this.txtTerminalSpeed
             }
             );
-            state = TaskState.ReadyToDesign;
+            state = TaskState.Created;
         }
         #endregion
         #region Class Methods
@@ -136,7 +135,7 @@ namespace Mitanor.Wrappers.Design
 
                 // If SetProperties leaves the task in any other state, the test does not run and
                 // nothing is reported here.
-                if (localTask.GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.ReadyToRun)
+                if (localTask.GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized)
                 {
                     localTask.Execute();
                 }
@@ -160,25 +159,25 @@ namespace Mitanor.Wrappers.Design
             Property property = base.Properties["useLocalLogin"];
             if (property == null)
             {
-                property = new Property("useLocalLogin", chkLocalLogin.Checked.ToString().ToLower(), PaseoCustomType.BoolType, false);
+                property = new Property("useLocalLogin", chkLocalLogin.Checked.ToString().ToLower(), PaseoCustomType.Boolean, false);
                 base.Properties.Add(property);
             }
             property = base.Properties["localLogin"];
             if (property == null)
             {
-                property = new Property("localLogin", this.txtLocalLogin.Text, PaseoCustomType.String, false);
+                property = new Property("localLogin", this.txtLocalLogin.Text, PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             property = base.Properties["temrinalType"];
             if (property == null)
             {
-                property = new Property("temrinalType", this.cbxTerminalType.ComboBox.Text, PaseoCustomType.String, false);
+                property = new Property("temrinalType", this.cbxTerminalType.ComboBox.Text, PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             property = base.Properties["terminalSpeed"];
             if (property == null)
             {
-                property = new Property("terminalSpeed", this.txtTerminalSpeed.Text, PaseoCustomType.String, false);
+                property = new Property("terminalSpeed", this.txtTerminalSpeed.Text, PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
         }
@@ -211,7 +210,7 @@ namespace Mitanor.Wrappers.Design
             {
                 try
                 {
-                    this.txtLocalLogin.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.PASEO_PROPERTIES);
+                    this.txtLocalLogin.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException except)
                 {
@@ -231,7 +230,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     // The value is stored as lower-case "true" or "false", which Convert.ToBoolean
                     // accepts. Any other text throws, and the catch below reports it.
-                    this.chkLocalLogin.Checked = Convert.ToBoolean(FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.PASEO_PROPERTIES));
+                    this.chkLocalLogin.Checked = Convert.ToBoolean(FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula));
                 }
                 catch (PaseoException except)
                 {
@@ -249,7 +248,7 @@ namespace Mitanor.Wrappers.Design
             {
                 try
                 {
-                    this.cbxTerminalType.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.PASEO_PROPERTIES);
+                    this.cbxTerminalType.ComboBox.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException except)
                 {
@@ -265,7 +264,7 @@ namespace Mitanor.Wrappers.Design
             {
                 try
                 {
-                    this.txtTerminalSpeed.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.PASEO_PROPERTIES);
+                    this.txtTerminalSpeed.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException except)
                 {
@@ -291,52 +290,52 @@ namespace Mitanor.Wrappers.Design
 
             Property property;
             // Each value is added if it is missing and overwritten if not. Values are written in
-            // PASEO_CONFIGURATION mode and read back in PASEO_PROPERTIES mode by SetProperties.
+            // ToGuid mode and read back in ToFormula mode by SetProperties.
             if (!this.Properties.ContainsKey("localLogin"))
             {
                 // The local login is saved even while its box is unticked, so the text comes back
                 // when the box is ticked again.
                 property = new Property("localLogin",
-                    FormulaConvertor.ConvertTo(this.txtLocalLogin.Text, scenario, ConvertMode.PASEO_CONFIGURATION),
-                    PaseoCustomType.String, false);
+                    FormulaConvertor.ConvertTo(this.txtLocalLogin.Text, scenario, ConvertMode.ToGuid),
+                    PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             else
             {
-                ((Property)base.Properties["localLogin"]).Value = FormulaConvertor.ConvertTo(this.txtLocalLogin.Text, scenario, ConvertMode.PASEO_CONFIGURATION); ;
+                ((Property)base.Properties["localLogin"]).Value = FormulaConvertor.ConvertTo(this.txtLocalLogin.Text, scenario, ConvertMode.ToGuid); ;
             }
             if (!this.Properties.ContainsKey("useLocalLogin"))
             {
                 property = new Property("useLocalLogin",
-                    FormulaConvertor.ConvertTo(this.chkLocalLogin.Checked.ToString().ToLower(), scenario, ConvertMode.PASEO_CONFIGURATION),
-                    PaseoCustomType.String, false);
+                    FormulaConvertor.ConvertTo(this.chkLocalLogin.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid),
+                    PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             else
             {
-                ((Property)base.Properties["useLocalLogin"]).Value = FormulaConvertor.ConvertTo(this.chkLocalLogin.Checked.ToString().ToLower(), scenario, ConvertMode.PASEO_CONFIGURATION); ;
+                ((Property)base.Properties["useLocalLogin"]).Value = FormulaConvertor.ConvertTo(this.chkLocalLogin.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid); ;
             }
             if (!this.Properties.ContainsKey("temrinalType"))
             {
                 property = new Property("temrinalType",
-                    FormulaConvertor.ConvertTo(this.cbxTerminalType.ComboBox.Text, scenario, ConvertMode.PASEO_CONFIGURATION),
-                    PaseoCustomType.String, false);
+                    FormulaConvertor.ConvertTo(this.cbxTerminalType.ComboBox.Text, scenario, ConvertMode.ToGuid),
+                    PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             else
             {
-                ((Property)base.Properties["temrinalType"]).Value = FormulaConvertor.ConvertTo(this.cbxTerminalType.ComboBox.Text, scenario, ConvertMode.PASEO_CONFIGURATION); ;
+                ((Property)base.Properties["temrinalType"]).Value = FormulaConvertor.ConvertTo(this.cbxTerminalType.ComboBox.Text, scenario, ConvertMode.ToGuid); ;
             }
             if (!this.Properties.ContainsKey("terminalSpeed"))
             {
                 property = new Property("terminalSpeed",
-                    FormulaConvertor.ConvertTo(this.txtTerminalSpeed.Text, scenario, ConvertMode.PASEO_CONFIGURATION),
-                    PaseoCustomType.String, false);
+                    FormulaConvertor.ConvertTo(this.txtTerminalSpeed.Text, scenario, ConvertMode.ToGuid),
+                    PaseoCustomType.Text, false);
                 base.Properties.Add(property);
             }
             else
             {
-                ((Property)base.Properties["terminalSpeed"]).Value = FormulaConvertor.ConvertTo(this.txtTerminalSpeed.Text, scenario, ConvertMode.PASEO_CONFIGURATION); ;
+                ((Property)base.Properties["terminalSpeed"]).Value = FormulaConvertor.ConvertTo(this.txtTerminalSpeed.Text, scenario, ConvertMode.ToGuid); ;
             }
         }
         #endregion
@@ -502,7 +501,7 @@ namespace Mitanor.Wrappers.Design
             // 
             this.paseoOutputMapper.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.PRIMITIVE;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -534,7 +533,6 @@ namespace Mitanor.Wrappers.Design
             this.txtLocalLogin.BackColor = System.Drawing.Color.Transparent;
             this.txtLocalLogin.Caption = "<Local Login>";
             this.txtLocalLogin.CommonDialogTitleRessourceKey = null;
-            this.txtLocalLogin.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.None;
             this.txtLocalLogin.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtLocalLogin.EditBoxForeColor = System.Drawing.Color.Green;
@@ -576,7 +574,6 @@ namespace Mitanor.Wrappers.Design
             this.txtTerminalSpeed.BackColor = System.Drawing.Color.Transparent;
             this.txtTerminalSpeed.Caption = "<Terminal Speed>";
             this.txtTerminalSpeed.CommonDialogTitleRessourceKey = null;
-            this.txtTerminalSpeed.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.None;
             this.txtTerminalSpeed.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTerminalSpeed.EditBoxForeColor = System.Drawing.Color.Green;

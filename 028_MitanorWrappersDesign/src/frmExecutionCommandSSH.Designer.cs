@@ -9,93 +9,34 @@ namespace Mitanor.Wrappers.Design
     using System.Drawing;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Runtime.InteropServices;
-    using Janus.Windows.CurrencyUpDown;
     using Janus.Windows.EditControls;
-    using Janus.Windows.ExplorerBar;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
-    using Janus.Windows.Common;
-    using Janus.Windows.Common.Dialogs;
-    using Janus.Windows.Schedule;
-    using Janus.Windows.Schedule.Design;
-    using Janus.Windows.TabbedMDI;
-    using Janus.Windows.TaskDock;
     using Janus.Windows.UI;
     using Janus.Windows.UI.CommandBars;
     using Janus.Windows.UI.Dock;
-    using Janus.Windows.UI.InteropServices;
-    using Janus.Windows.UI.Layout;
     using Janus.Windows.UI.StatusBar;
     using Janus.Windows.UI.Tab;
-    using Janus.Windows.UI.TabbedMdi;
-    using Janus.Windows.UI.Table;
-    using Janus.Windows.UI.Table.UIColumnPicker;
-    using Janus.Windows.UI.Tips;
-    using Janus.Windows.UI.Tools;
     using Janus.Windows.ButtonBar;
-    using Janus.Windows.Calendar;
 
     using Mitanor.Controls.CommonForms;
     using Mitanor.Controls.Interfaces;
-    using Mitanor.Controls.SysarelUserControls;
-    using Mitanor.Controls.TextBox;
-    using Mitanor.Controls.ToolTip;
+    using Mitanor.Controls.PaseoUserControls;
     using Mitanor.Controls.EditBox;
     using Mitanor.Controls.ComboBox;
-    using Mitanor.Controls.DateTimePicker;
-    using Mitanor.Controls.MessageBox;
 
-    using Mitanor.SysarelCommonLib;
-    using Mitanor.SysarelCommonLib.Config;
-    using Mitanor.SysarelCommonLib.UICommands;
 
     using Mitanor.MelnoRen;
     using Mitanor.MelnoRen.ToolBox;
-    using Mitanor.MelnoRen.SysarelObjects;
-    using Mitanor.MelnoRen.SysarelContainers;
-    using Mitanor.MelnoRen.SysarelStreamProcessing;
-    using Mitanor.MelnoRen.SysarelForms;
-    using Mitanor.MelnoRen.Partition;
-    using Mitanor.MelnoRen.Analyzer;
-    using Mitanor.MelnoRen.Assignment;
-    using Mitanor.MelnoRen.Command;
-    using Mitanor.MelnoRen.FileManipulation;
-    using Mitanor.MelnoRen.Clean;
-    using Mitanor.MelnoRen.Converter;
-    using Mitanor.MelnoRen.Normalize;
-    using Mitanor.MelnoRen.Indexing;
-    using Mitanor.MelnoRen.StreamProducer;
-    using Mitanor.MelnoRen.Enrich;
-    using Mitanor.MelnoRen.StreamRecorder;
-    using Mitanor.MelnoRen.PipesProducer;
-    using Mitanor.MelnoRen.MultipleData;
-    using Mitanor.MelnoRen.GroupManagement;
-    using Mitanor.MelnoRen.Reference;
-    using Mitanor.MelnoRen.ScenarioCopy;
-    using Mitanor.MelnoRen.Communication;
-    using Mitanor.MelnoRen.Reject;
-    using Mitanor.MelnoRen.DataFlow;
-    using Mitanor.MelnoRen.Dispatcher;
-    using Mitanor.MelnoRen.SysarelUserControls;
-    using Mitanor.MelnoRen.ExceptionHandling;
+    using Mitanor.MelnoRen.PaseoObjects;
 
     using Mitanor.Controls.EditBox.Advanced;
     using Mitanor.MelnoRen.Interfaces;
     using Mitanor.Controls.Buttons;
-    using Mitanor.Controls.DateTimePicker.Advanced;
-    using Mitanor.Controls.TreeView.Advanced;
-    using Mitanor.Controls.ContextMenuStrip.Advanced;
-    using Mitanor.Controls.ContextMenuStrip;
-    using Mitanor.Controls.ShortCut;
-    using Mitanor.Controls.MiniBrowser;
 
-    using Mitanor.Controls.CommonBar;
-    using Mitanor.MelnoRen.SysarelComponents;
-    using Mitanor.MelnoRen.SysarelUserCommands;
+    using Mitanor.MelnoRen.PaseoComponents;
 	
 	using Mitanor.Wrappers.Runtime;
-    using Mitanor.Controls.WrapperPropertiesForm;
-    using Mitanor.Controls.ComboBox.Advanced;
     
     /// <summary>
     /// frmExecutionCommandSSH
@@ -150,7 +91,7 @@ namespace Mitanor.Wrappers.Design
 	            this.txtAuthentificationPrivateKey,
 	            this.txtAuthentificationPassphrase);
 			//------------
-            state=TaskState.Unmodified;
+            state=TaskState.Created;
 
         }
         #endregion
@@ -180,23 +121,23 @@ namespace Mitanor.Wrappers.Design
 		private void InitializeComponent()
 		{
             this.tpProxy = new Janus.Windows.UI.Tab.UITabPage();
-            this.txtProxyPassword = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-            this.txtProxyLogin = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtProxyPassword = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+            this.txtProxyLogin = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkProxySecured = new Janus.Windows.EditControls.UICheckBox();
-            this.txtProxyPort = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-            this.txtProxyHost = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtProxyPort = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+            this.txtProxyHost = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkProxy = new Janus.Windows.EditControls.UICheckBox();
             this.tpAuthentification = new Janus.Windows.UI.Tab.UITabPage();
-            this.txtAuthentificationPassphrase = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtAuthentificationPassphrase = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkAuthentificationPassPhrase = new Janus.Windows.EditControls.UICheckBox();
-            this.txtAuthentificationPrivateKey = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtAuthentificationPrivateKey = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkAuthentificationPrivateKey = new Janus.Windows.EditControls.UICheckBox();
-            this.txtAuthentificationPassword = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtAuthentificationPassword = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkAuthentificationPassword = new Janus.Windows.EditControls.UICheckBox();
             this.tpAdvancedParameters = new Janus.Windows.UI.Tab.UITabPage();
             this.chkAllocationPTY = new Janus.Windows.EditControls.UICheckBox();
-            this.cbxSSHEncryption = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
-            this.cbxSSHVersion = new Mitanor.Controls.ComboBox.SysarelAdvancedComboBox();
+            this.cbxSSHEncryption = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
+            this.cbxSSHVersion = new Mitanor.Controls.ComboBox.PaseoAdvancedComboBox();
             this.tpOptions.SuspendLayout();
             this.tpCommands.SuspendLayout();
             this.uiPanelMenuContainer.SuspendLayout();
@@ -267,19 +208,19 @@ namespace Mitanor.Wrappers.Design
             this.tpSettings.Location = new System.Drawing.Point(1, 22);
             this.tpSettings.Size = new System.Drawing.Size(522, 317);
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
@@ -287,16 +228,16 @@ namespace Mitanor.Wrappers.Design
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             this.uiPanelTables.Text = "Gestionnaire de tables";
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // chPropertyName
             // 
@@ -353,18 +294,18 @@ namespace Mitanor.Wrappers.Design
             this.executionTester.Lines = new string[0];
             this.executionTester.Title = "Test d\'exécution";
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.Local;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // txtMaxItemsToProcess
             // 
@@ -398,10 +339,10 @@ namespace Mitanor.Wrappers.Design
             this.txtProxyPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtProxyPassword.BackColor = System.Drawing.Color.Transparent;
-            this.txtProxyPassword.Behavior = Mitanor.Controls.SysarelUserControls.FormulaBehavior.Password;
+            this.txtProxyPassword.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Password;
             this.txtProxyPassword.Caption = "<Password>";
             this.txtProxyPassword.CommonDialogTitleRessourceKey = null;
-            this.txtProxyPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtProxyPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtProxyPassword.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtProxyPassword.EditBoxForeColor = System.Drawing.Color.Green;
@@ -427,7 +368,7 @@ namespace Mitanor.Wrappers.Design
             this.txtProxyLogin.BackColor = System.Drawing.Color.Transparent;
             this.txtProxyLogin.Caption = "<Login>";
             this.txtProxyLogin.CommonDialogTitleRessourceKey = null;
-            this.txtProxyLogin.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtProxyLogin.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtProxyLogin.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtProxyLogin.EditBoxForeColor = System.Drawing.Color.Green;
@@ -466,7 +407,7 @@ namespace Mitanor.Wrappers.Design
             this.txtProxyPort.BackColor = System.Drawing.Color.Transparent;
             this.txtProxyPort.Caption = "<Port>";
             this.txtProxyPort.CommonDialogTitleRessourceKey = null;
-            this.txtProxyPort.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtProxyPort.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtProxyPort.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtProxyPort.EditBoxForeColor = System.Drawing.Color.Green;
@@ -492,7 +433,7 @@ namespace Mitanor.Wrappers.Design
             this.txtProxyHost.BackColor = System.Drawing.Color.Transparent;
             this.txtProxyHost.Caption = "<Host>";
             this.txtProxyHost.CommonDialogTitleRessourceKey = null;
-            this.txtProxyHost.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtProxyHost.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtProxyHost.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtProxyHost.EditBoxForeColor = System.Drawing.Color.Green;
@@ -544,7 +485,7 @@ namespace Mitanor.Wrappers.Design
             this.txtAuthentificationPassphrase.BackColor = System.Drawing.Color.Transparent;
             this.txtAuthentificationPassphrase.Caption = "<Passphrase>";
             this.txtAuthentificationPassphrase.CommonDialogTitleRessourceKey = null;
-            this.txtAuthentificationPassphrase.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtAuthentificationPassphrase.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtAuthentificationPassphrase.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtAuthentificationPassphrase.EditBoxForeColor = System.Drawing.Color.Green;
@@ -581,7 +522,7 @@ namespace Mitanor.Wrappers.Design
             this.txtAuthentificationPrivateKey.BackColor = System.Drawing.Color.Transparent;
             this.txtAuthentificationPrivateKey.Caption = "<Private Key>";
             this.txtAuthentificationPrivateKey.CommonDialogTitleRessourceKey = null;
-            this.txtAuthentificationPrivateKey.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtAuthentificationPrivateKey.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtAuthentificationPrivateKey.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtAuthentificationPrivateKey.EditBoxForeColor = System.Drawing.Color.Green;
@@ -615,10 +556,10 @@ namespace Mitanor.Wrappers.Design
             // txtAuthentificationPassword
             // 
             this.txtAuthentificationPassword.BackColor = System.Drawing.Color.Transparent;
-            this.txtAuthentificationPassword.Behavior = Mitanor.Controls.SysarelUserControls.FormulaBehavior.Password;
+            this.txtAuthentificationPassword.Behavior = Mitanor.Controls.PaseoUserControls.FormulaBehavior.Password;
             this.txtAuthentificationPassword.Caption = "<Password>";
             this.txtAuthentificationPassword.CommonDialogTitleRessourceKey = null;
-            this.txtAuthentificationPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtAuthentificationPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtAuthentificationPassword.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtAuthentificationPassword.EditBoxForeColor = System.Drawing.Color.Green;
@@ -679,7 +620,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxSSHEncryption.BackColor = System.Drawing.Color.Transparent;
             this.cbxSSHEncryption.Caption = "<SSH Encryption>";
             this.cbxSSHEncryption.CommonDialogTitleRessourceKey = null;
-            this.cbxSSHEncryption.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.cbxSSHEncryption.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxSSHEncryption.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxSSHEncryption.InitialDirectory = null;
@@ -698,7 +639,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxSSHVersion.BackColor = System.Drawing.Color.Transparent;
             this.cbxSSHVersion.Caption = "<SSH Version>";
             this.cbxSSHVersion.CommonDialogTitleRessourceKey = null;
-            this.cbxSSHVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.cbxSSHVersion.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxSSHVersion.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxSSHVersion.InitialDirectory = null;
@@ -746,22 +687,22 @@ namespace Mitanor.Wrappers.Design
 
         private Janus.Windows.UI.Tab.UITabPage tpProxy;
         private Janus.Windows.EditControls.UICheckBox chkProxy;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtProxyPassword;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtProxyLogin;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtProxyPassword;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtProxyLogin;
         private Janus.Windows.EditControls.UICheckBox chkProxySecured;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtProxyPort;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtProxyHost;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtProxyPort;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtProxyHost;
         private Janus.Windows.UI.Tab.UITabPage tpAuthentification;
         private Janus.Windows.EditControls.UICheckBox chkAuthentificationPrivateKey;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtAuthentificationPassword;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtAuthentificationPassword;
         private Janus.Windows.EditControls.UICheckBox chkAuthentificationPassword;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtAuthentificationPrivateKey;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtAuthentificationPassphrase;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtAuthentificationPrivateKey;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtAuthentificationPassphrase;
         private Janus.Windows.EditControls.UICheckBox chkAuthentificationPassPhrase;
         private Janus.Windows.UI.Tab.UITabPage tpAdvancedParameters;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxSSHVersion;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxSSHVersion;
         private Janus.Windows.EditControls.UICheckBox chkAllocationPTY;
-        private Mitanor.Controls.ComboBox.SysarelAdvancedComboBox cbxSSHEncryption;
+        private Mitanor.Controls.ComboBox.PaseoAdvancedComboBox cbxSSHEncryption;
     }
 }
 

@@ -9,7 +9,6 @@ namespace Mitanor.Wrappers.Design
     using Janus.Windows.UI.Dock;
     using Janus.Windows.UI;
 
-    using Mitanor.SysarelCommonLib;
     using Mitanor.Controls.CommonForms;
     using Mitanor.Controls.EditBox;
     using Mitanor.Controls.Buttons;
@@ -17,15 +16,12 @@ namespace Mitanor.Wrappers.Design
 
     using Mitanor.MelnoRen;
     using Mitanor.MelnoRen.ToolBox;
-    using Mitanor.MelnoRen.SysarelObjects;
+    using Mitanor.MelnoRen.PaseoObjects;
     using Mitanor.MelnoRen.Exceptions;
 
-    using Mitanor.MelnoRen.SysarelContainers;
-    using Mitanor.MelnoRen.Converter;
-	using Mitanor.MelnoRen.SysarelComponents;
+	using Mitanor.MelnoRen.PaseoComponents;
 	
 	using Mitanor.Wrappers.Runtime;
-    using Mitanor.Controls.WrapperPropertiesForm;
 
     /// <summary>
     /// Wrapper execution command ssh
@@ -260,91 +256,91 @@ namespace Mitanor.Wrappers.Design
 			//------------
             Property p = this.Properties["useProxy"];
             if(p==null)	{
-		        p=new Property("useProxy", "false", SysarelCustomType.Boolean);
+		        p=new Property("useProxy", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["hostProxy"];
             if(p==null)	{
-		        p=new Property("hostProxy", string.Empty, SysarelCustomType.String);
+		        p=new Property("hostProxy", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["portProxy"];
             if(p==null)	{
-		        p=new Property("portProxy", "0", SysarelCustomType.Integer);
+		        p=new Property("portProxy", "0", PaseoCustomType.Numeric);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["useProxySecured"];
             if(p==null)	{
-		        p=new Property("useProxySecured", "false", SysarelCustomType.Boolean);
+		        p=new Property("useProxySecured", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["loginProxy"];
             if(p==null)	{
-		        p=new Property("loginProxy", string.Empty, SysarelCustomType.String);
+		        p=new Property("loginProxy", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["passwordProxy"];
             if(p==null)	{
-		        p=new Property("passwordProxy", string.Empty, SysarelCustomType.String);
+		        p=new Property("passwordProxy", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationUsePassword"];
             if(p==null)	{
-		        p=new Property("authentificationUsePassword", "false", SysarelCustomType.Boolean);
+		        p=new Property("authentificationUsePassword", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationPassword"];
             if(p==null)	{
-		        p=new Property("authentificationPassword", string.Empty, SysarelCustomType.String);
+		        p=new Property("authentificationPassword", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationUsePrivateKey"];
             if(p==null)	{
-		        p=new Property("authentificationUsePrivateKey", "false", SysarelCustomType.Boolean);
+		        p=new Property("authentificationUsePrivateKey", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationPrivateKey"];
             if(p==null)	{
-		        p=new Property("authentificationPrivateKey", string.Empty, SysarelCustomType.String);
+		        p=new Property("authentificationPrivateKey", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationUsePassphrase"];
             if(p==null)	{
-		        p=new Property("authentificationUsePassphrase", "false", SysarelCustomType.Boolean);
+		        p=new Property("authentificationUsePassphrase", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["authentificationPassphrase"];
             if(p==null)	{
-		        p=new Property("authentificationPassphrase", string.Empty, SysarelCustomType.String);
+		        p=new Property("authentificationPassphrase", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["versionSSH"];
             if(p==null)	{
-		        p=new Property("versionSSH", string.Empty, SysarelCustomType.String);
+		        p=new Property("versionSSH", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["encryptionSSH"];
             if(p==null)	{
-		        p=new Property("encryptionSSH", string.Empty, SysarelCustomType.String);
+		        p=new Property("encryptionSSH", string.Empty, PaseoCustomType.Text);
 				this.Properties.Add(p);
 		    }
 			//------------
             p = this.Properties["useAllocationPTY"];
             if(p==null)	{
-		        p=new Property("useAllocationPTY", "false", SysarelCustomType.Boolean);
+		        p=new Property("useAllocationPTY", "false", PaseoCustomType.Boolean);
 				this.Properties.Add(p);
 		    }
         }
@@ -415,37 +411,37 @@ namespace Mitanor.Wrappers.Design
 		            // still load.
 		            this.chkProxy.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["hostProxy"];
             if(p!=null) {
                 try {
-		            // The stored value is shown in its ConvertMode.View form, the counterpart of
-		            // the ConvertMode.Connect form written by UpdateProperties.
-		            this.txtProxyHost.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            // The stored value is shown in its ConvertMode.ToFormula form, the counterpart of
+		            // the ConvertMode.ToGuid form written by UpdateProperties.
+		            this.txtProxyHost.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["portProxy"];
             if(p!=null) {
                 try {
-		            this.txtProxyPort.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtProxyPort.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["useProxySecured"];
@@ -453,35 +449,35 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            this.chkProxySecured.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["loginProxy"];
             if(p!=null) {
                 try {
-		            this.txtProxyLogin.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtProxyLogin.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["passwordProxy"];
             if(p!=null) {
                 try {
-		            this.txtProxyPassword.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtProxyPassword.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationUsePassword"];
@@ -489,23 +485,23 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            this.chkAuthentificationPassword.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationPassword"];
             if(p!=null) {
                 try {
-		            this.txtAuthentificationPassword.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtAuthentificationPassword.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationUsePrivateKey"];
@@ -513,23 +509,23 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            this.chkAuthentificationPrivateKey.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationPrivateKey"];
             if(p!=null) {
                 try {
-		            this.txtAuthentificationPrivateKey.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtAuthentificationPrivateKey.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationUsePassphrase"];
@@ -537,23 +533,23 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            this.chkAuthentificationPassPhrase.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["authentificationPassphrase"];
             if(p!=null) {
                 try {
-		            this.txtAuthentificationPassphrase.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.txtAuthentificationPassphrase.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["versionSSH"];
@@ -561,25 +557,25 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            // The version is restored through the combo's Text, which matches how
 		            // UpdateProperties saves it.
-		            this.cbxSSHVersion.ComboBox.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.cbxSSHVersion.ComboBox.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["encryptionSSH"];
             if(p!=null) {
                 try {
-		            this.cbxSSHEncryption.ComboBox.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.View);
+		            this.cbxSSHEncryption.ComboBox.Text=FormulaConvertor.ConvertTo(p.Value, this.scenario, ConvertMode.ToFormula);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
             p = this.Properties["useAllocationPTY"];
@@ -587,11 +583,11 @@ namespace Mitanor.Wrappers.Design
                 try {
 		            this.chkAllocationPTY.Checked=Convert.ToBoolean(p.Value);
 		        }
-                catch(SysarelException pe) {
+                catch(PaseoException pe) {
                     ExceptionBox.Show(pe);
                 }
                 catch(Exception ex) {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
         }
@@ -608,7 +604,7 @@ namespace Mitanor.Wrappers.Design
             if(!this.Properties.ContainsKey("useProxy")) {
                 // bool.ToString gives "True" or "False", and ToLower stores "true" or "false", the
                 // same form as the defaults in CreateProperties.
-                p=new Property("useProxy", this.chkProxy.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("useProxy", this.chkProxy.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }
@@ -616,25 +612,25 @@ namespace Mitanor.Wrappers.Design
                 this.Properties["useProxy"].Value=this.chkProxy.Checked.ToString().ToLower();
             }
             if(!this.Properties.ContainsKey("hostProxy")) {
-                // Text is stored in its ConvertMode.Connect form, and SetProperties turns it back
-                // with ConvertMode.View, so the two modes have to stay a matching pair.
-                p=new Property("hostProxy", FormulaConvertor.ConvertTo(this.txtProxyHost.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                // Text is stored in its ConvertMode.ToGuid form, and SetProperties turns it back
+                // with ConvertMode.ToFormula, so the two modes have to stay a matching pair.
+                p=new Property("hostProxy", FormulaConvertor.ConvertTo(this.txtProxyHost.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["hostProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyHost.Text, scenario, ConvertMode.Connect);
+                this.Properties["hostProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyHost.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("portProxy")) {
-                p=new Property("portProxy", FormulaConvertor.ConvertTo(this.txtProxyPort.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("portProxy", FormulaConvertor.ConvertTo(this.txtProxyPort.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["portProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyPort.Text, scenario, ConvertMode.Connect);
+                this.Properties["portProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyPort.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("useProxySecured")) {
-                p=new Property("useProxySecured", this.chkProxySecured.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("useProxySecured", this.chkProxySecured.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }
@@ -642,23 +638,23 @@ namespace Mitanor.Wrappers.Design
                 this.Properties["useProxySecured"].Value=this.chkProxySecured.Checked.ToString().ToLower();
             }
             if(!this.Properties.ContainsKey("loginProxy")) {
-                p=new Property("loginProxy", FormulaConvertor.ConvertTo(this.txtProxyLogin.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("loginProxy", FormulaConvertor.ConvertTo(this.txtProxyLogin.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["loginProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyLogin.Text, scenario, ConvertMode.Connect);
+                this.Properties["loginProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyLogin.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("passwordProxy")) {
-                p=new Property("passwordProxy", FormulaConvertor.ConvertTo(this.txtProxyPassword.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("passwordProxy", FormulaConvertor.ConvertTo(this.txtProxyPassword.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["passwordProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyPassword.Text, scenario, ConvertMode.Connect);
+                this.Properties["passwordProxy"].Value=FormulaConvertor.ConvertTo(this.txtProxyPassword.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("authentificationUsePassword")) {
-                p=new Property("authentificationUsePassword", this.chkAuthentificationPassword.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("authentificationUsePassword", this.chkAuthentificationPassword.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }
@@ -666,15 +662,15 @@ namespace Mitanor.Wrappers.Design
                 this.Properties["authentificationUsePassword"].Value=this.chkAuthentificationPassword.Checked.ToString().ToLower();
             }
             if(!this.Properties.ContainsKey("authentificationPassword")) {
-                p=new Property("authentificationPassword", FormulaConvertor.ConvertTo(this.txtAuthentificationPassword.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("authentificationPassword", FormulaConvertor.ConvertTo(this.txtAuthentificationPassword.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["authentificationPassword"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPassword.Text, scenario, ConvertMode.Connect);
+                this.Properties["authentificationPassword"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPassword.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("authentificationUsePrivateKey")) {
-                p=new Property("authentificationUsePrivateKey", this.chkAuthentificationPrivateKey.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("authentificationUsePrivateKey", this.chkAuthentificationPrivateKey.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }
@@ -682,15 +678,15 @@ namespace Mitanor.Wrappers.Design
                 this.Properties["authentificationUsePrivateKey"].Value=this.chkAuthentificationPrivateKey.Checked.ToString().ToLower();
             }
             if(!this.Properties.ContainsKey("authentificationPrivateKey")) {
-                p=new Property("authentificationPrivateKey", FormulaConvertor.ConvertTo(this.txtAuthentificationPrivateKey.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("authentificationPrivateKey", FormulaConvertor.ConvertTo(this.txtAuthentificationPrivateKey.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["authentificationPrivateKey"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPrivateKey.Text, scenario, ConvertMode.Connect);
+                this.Properties["authentificationPrivateKey"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPrivateKey.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("authentificationUsePassphrase")) {
-                p=new Property("authentificationUsePassphrase", this.chkAuthentificationPassPhrase.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("authentificationUsePassphrase", this.chkAuthentificationPassPhrase.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }
@@ -698,33 +694,33 @@ namespace Mitanor.Wrappers.Design
                 this.Properties["authentificationUsePassphrase"].Value=this.chkAuthentificationPassPhrase.Checked.ToString().ToLower();
             }
             if(!this.Properties.ContainsKey("authentificationPassphrase")) {
-                p=new Property("authentificationPassphrase", FormulaConvertor.ConvertTo(this.txtAuthentificationPassphrase.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("authentificationPassphrase", FormulaConvertor.ConvertTo(this.txtAuthentificationPassphrase.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["authentificationPassphrase"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPassphrase.Text, scenario, ConvertMode.Connect);
+                this.Properties["authentificationPassphrase"].Value=FormulaConvertor.ConvertTo(this.txtAuthentificationPassphrase.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("versionSSH")) {
                 // The combo's text is saved, not its selected item, so the stored value is
                 // whatever the text holds after formula conversion.
-                p=new Property("versionSSH", FormulaConvertor.ConvertTo(this.cbxSSHVersion.ComboBox.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("versionSSH", FormulaConvertor.ConvertTo(this.cbxSSHVersion.ComboBox.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["versionSSH"].Value=FormulaConvertor.ConvertTo(this.cbxSSHVersion.ComboBox.Text, scenario, ConvertMode.Connect);
+                this.Properties["versionSSH"].Value=FormulaConvertor.ConvertTo(this.cbxSSHVersion.ComboBox.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("encryptionSSH")) {
-                p=new Property("encryptionSSH", FormulaConvertor.ConvertTo(this.cbxSSHEncryption.ComboBox.Text, scenario, ConvertMode.Connect), SysarelCustomType.String);
+                p=new Property("encryptionSSH", FormulaConvertor.ConvertTo(this.cbxSSHEncryption.ComboBox.Text, scenario, ConvertMode.ToGuid), PaseoCustomType.Text);
                 this.Properties.Add(p);
                 
             }
             else {
-                this.Properties["encryptionSSH"].Value=FormulaConvertor.ConvertTo(this.cbxSSHEncryption.ComboBox.Text, scenario, ConvertMode.Connect);
+                this.Properties["encryptionSSH"].Value=FormulaConvertor.ConvertTo(this.cbxSSHEncryption.ComboBox.Text, scenario, ConvertMode.ToGuid);
             }
             if(!this.Properties.ContainsKey("useAllocationPTY")) {
-                p=new Property("useAllocationPTY", this.chkAllocationPTY.Checked.ToString().ToLower(), SysarelCustomType.Boolean);
+                p=new Property("useAllocationPTY", this.chkAllocationPTY.Checked.ToString().ToLower(), PaseoCustomType.Boolean);
                 this.Properties.Add(p);
                 
             }

@@ -141,7 +141,7 @@ namespace Mitanor.Wrappers.Design
 				// The test task reads the current definition, so UpdateProperties must have saved
 				// the form values first.
 				this.localTask.SetProperties(this.treatmentID, this.scenario);
-				// When the task is not Ready it is not executed, but its status is still reset and
+				// When the task is not Initialized it is not executed, but its status is still reset and
 				// the public properties refreshed.
 				if(this.localTask.GetState()==TaskState.Initialized)
 				{
@@ -244,7 +244,7 @@ namespace Mitanor.Wrappers.Design
 			// any other value resets to defaults.
 			if (p.Value.ToLower() == "true")
 			{
-				// A running task keeps its Running state while the settings are reloaded.
+				// A running task keeps its InProgress state while the settings are reloaded.
 				if (this.state!=TaskState.InProgress)
 				{
 					this.state = TaskState.Initialized;
@@ -289,7 +289,7 @@ namespace Mitanor.Wrappers.Design
 					try
 					{
 						// Stored definitions hold formulas in definition form; UpdateProperties
-						// converts back with UserInterfaceToDefinition.
+						// converts back with ToGuid.
 						this.paebFileName.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException exp)
@@ -386,7 +386,7 @@ namespace Mitanor.Wrappers.Design
 			// Called after this form's values are written so the base sees the final set.
 			base.UpdateProperties();
 			this.PopulatePublicProperties();
-			// A running task keeps its Running state; otherwise the step is marked Ready once
+			// A running task keeps its InProgress state; otherwise the step is marked Initialized once
 			// saved.
 			if(this.state!=TaskState.InProgress)
 			{

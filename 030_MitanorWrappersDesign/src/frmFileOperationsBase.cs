@@ -247,7 +247,7 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 				if (property != null) {
 					try {
 						// Stored values are in internal form and are converted for display here;
-						// UpdateProperties converts them back with ToInternal.
+						// UpdateProperties converts them back with ToGuid.
 						txtSourceDirectory.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
 					} catch (PaseoException ex) {
 						ExceptionBox.Show(ex);
@@ -264,8 +264,8 @@ public partial class frmFileOperationsBase : frmNewWrapperBase, IDataHandler {
 					} catch (Exception ex) {
 						ExceptionBox.Show(new PaseoException(ex));
 					}
-					// The state becomes Ready only when a SourceFileMask property exists, and a
-					// running task is never moved back to Ready.
+					// The state becomes Initialized only when a SourceFileMask property exists, and a
+					// running task is never moved back to Initialized.
 					if (state != TaskState.InProgress) {
 						state = TaskState.Initialized;
 					}

@@ -98,8 +98,8 @@ namespace Mitanor.Wrappers.Design
 			RegisterICommandUser(txtFileName, uctRangeSelector, uctTableSelector, cbxRowDelimiter, 
                                    cbxFieldDelimiter, cbxTextQualifier, pgStructure, ptmTableMapper, cbxDateFormat);
 
-			// A new step starts as Completed. SetProperties and UpdateProperties move it to
-			// ReadyToExecute.
+			// A new step starts as Created. SetProperties and UpdateProperties move it to
+			// Initialized.
 			state = TaskState.Created;
 
             outputNumber = 0;
@@ -558,9 +558,9 @@ namespace Mitanor.Wrappers.Design
                         workingTable.Columns.Add(col);
 
                         // The first fieldNumber columns are mapped by expression to the file field
-                        // of the same position. Any remaining columns fall back to Link with an
+                        // of the same position. Any remaining columns fall back to Ignore with an
                         // empty expression. For example, with 3 table columns and fieldNumber 2,
-                        // columns 0 and 1 get Expression and column 2 gets Link.
+                        // columns 0 and 1 get HandledData and column 2 gets Ignore.
                         if (i < fieldNumber)
                         {
                             r.SetCellValue("MappingType", MappingType.HandledData.ToString());
@@ -691,9 +691,9 @@ namespace Mitanor.Wrappers.Design
                     ptmTableMapper.SetHandledDataList(outputList);
 
                     // Any mapping row whose expression no longer names a current file field
-                    // (compared case-insensitively) is turned back into a Link. For example, with
+                    // (compared case-insensitively) is turned back into an Ignore. For example, with
                     // fields "Field #0" and "Field #1", removing row 0 renumbers the survivor to
-                    // "Field #0". A mapping to "Field #1" then becomes Link, while a mapping to
+                    // "Field #0". A mapping to "Field #1" then becomes Ignore, while a mapping to
                     // "Field #0" is kept.
                     for (int index = 0; index < currentMappingTable.Rows.Count; index++)
                     {
@@ -804,13 +804,16 @@ namespace Mitanor.Wrappers.Design
 				retVal = false;
 			}
 
-            if (!FormulaComputor.IsValidFormula(cbxFieldDelimiter.ComboBox.Text, scenario))
+            // The combo's own items (the named delimiters) are not formulas: they pass as they are,
+            // and the task reads them by name.
+            bool namedFieldDelimiter = cbxFieldDelimiter.ComboBox.Items[cbxFieldDelimiter.ComboBox.Text] != null;
+            if (!namedFieldDelimiter && !FormulaComputor.IsValidFormula(cbxFieldDelimiter.ComboBox.Text, scenario))
             {
                 msg += string.Format("{0}: {1}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), resMgr.GetRessource("Wrappers.FileToTable.FieldDelimiter"));
                 msg += Environment.NewLine;
                 retVal = false;
             }
-            string fieldDelimiter = FormulaComputor.Resolve(cbxFieldDelimiter.ComboBox.Text, scenario).ToLower();
+            string fieldDelimiter = (namedFieldDelimiter ? cbxFieldDelimiter.ComboBox.Text : FormulaComputor.Resolve(cbxFieldDelimiter.ComboBox.Text, scenario)).ToLower();
             // A delimiter is accepted if it resolves to one of the localized names or is at most
             // one character long. For example, "|" passes, while "ab" fails unless it equals one
             // of the names.
@@ -869,7 +872,7 @@ namespace Mitanor.Wrappers.Design
 		protected override void DoExecutionTest()
 		{
 			// A new task is created for each test run. It only executes if it reports
-			// ReadyToExecute after reading the scenario.
+			// Initialized after reading the scenario.
 			localTask = new FileToTableTask();
 
 			if (localTask != null)
@@ -1107,7 +1110,7 @@ namespace Mitanor.Wrappers.Design
  
             // TabPage Mapping
             gbxMapping.Text             = resMgr.GetRessource("Wrappers.FileToTable.Mapping");
-			lblTable.Text               = resMgr.GetRessource("Wrappers.FileToTable.PaseoTable");
+			lblTable.Text               = resMgr.GetRessource("Wrappers.FileToTable.SysarelTable");
             btnSetMapping.Text          = resMgr.GetRessource("Wrappers.FileToTable.SetMappingTable");
         }
 
@@ -1682,8 +1685,8 @@ namespace Mitanor.Wrappers.Design
                         string startpos  = r.GetCellValue(2);
                         string length    = r.GetCellValue(3);
 
-                        // Cell values go into the scenario in Compute form. SetProperties converts
-                        // a clone of this table back with Edit mode when the step is reopened.
+                        // Cell values go into the scenario in ToGuid form. SetProperties converts
+                        // a clone of this table back with ToFormula mode when the step is reopened.
                         r.SetCellValue(0, FormulaConvertor.ConvertTo(fileField, scenario, ConvertMode.ToGuid));
                         r.SetCellValue(1, FormulaConvertor.ConvertTo(type, scenario, ConvertMode.ToGuid));
                         r.SetCellValue(2, FormulaConvertor.ConvertTo(startpos, scenario, ConvertMode.ToGuid));
@@ -1829,7 +1832,7 @@ namespace Mitanor.Wrappers.Design
             RefreshTableSelector();
 
 			// A step whose test already succeeded keeps that state. Any other state becomes
-			// ReadyToExecute.
+			// Initialized.
 			if (state != TaskState.Done)
 			{
 				state = TaskState.Initialized;
@@ -2462,7 +2465,7 @@ namespace Mitanor.Wrappers.Design
             // 
             // chkIncludeTreatmentResultsInLog
             // 
-            this.chkIncludeTreatmentResultsInLog.Text = "Add to Paseo log";
+            this.chkIncludeTreatmentResultsInLog.Text = "Add to Sysarel log";
             // 
             // chkAppendFile
             // 
@@ -2621,7 +2624,7 @@ namespace Mitanor.Wrappers.Design
             this.pgStructure.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pgStructure.ListViewBackColor = System.Drawing.SystemColors.Window;
             this.pgStructure.Location = new System.Drawing.Point(4, 167);
-            this.pgStructure.Name = "PaseoParametersGrid";
+            this.pgStructure.Name = "SysarelParametersGrid";
             this.pgStructure.ShowNavigationTreeview = false;
             this.pgStructure.Size = new System.Drawing.Size(511, 146);
             this.pgStructure.TabIndex = 7;

@@ -2,17 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Mitanor.Wrappers.Runtime;
-using Mitanor.Wrappers.Runtime.ToolBox;
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.SysarelObjects;
-using Mitanor.MelnoRen.SysarelComponents;
+using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.Controls.SysarelUserControls.SysarelManagers;
 using Mitanor.Controls.ListView;
-using Mitanor.Controls.SysarelUserControls;
-using Mitanor.Controls.SysarelUserControls.SysarelComponents.Connections;
+using Mitanor.Controls.PaseoUserControls;
+using Mitanor.Controls.PaseoUserControls.PaseoComponents.Connections;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -48,36 +46,36 @@ namespace Mitanor.Wrappers.Design
 		protected Table savedParametersTable;
 		protected Guid parametersTableId;
 
-		protected SysarelColumnHeader pchParameterName;
-		protected SysarelColumnHeader pchParameterValue;
+		protected PaseoColumnHeader pchParameterName;
+		protected PaseoColumnHeader pchParameterValue;
 
 		private System.ComponentModel.IContainer components;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebURL;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebTimeOut;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebURL;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebTimeOut;
 		private Janus.Windows.EditControls.UIGroupBox gbxGlobalParameters;
 		private Janus.Windows.EditControls.UICheckBox chkHttpAutoRedirect;
 		private Janus.Windows.UI.Tab.UITabPage tpProxy;
 		private Janus.Windows.EditControls.UIGroupBox gbxProxyAuthentication;
-		private SysarelUserConnection uctProxyLogin;
+		private PaseoUserConnection uctProxyLogin;
 		private Janus.Windows.EditControls.UICheckBox chkProxySecured;
 		private Janus.Windows.EditControls.UIGroupBox gbxProxyNetworkParameters;
-		private SysarelServerConnection uctProxyServer;
+		private PaseoServerConnection uctProxyServer;
 		private Janus.Windows.UI.Tab.UITabPage tpSecurity;
 		private Janus.Windows.EditControls.UIGroupBox gbxSSL;
 		private Janus.Windows.EditControls.UIComboBox cbxHttpUseSSL;
 		private System.Windows.Forms.Label lblHttpUseSSL;
 		private Janus.Windows.EditControls.UICheckBox chkSpecificCertificate;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebCertificatePath;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebCertificatePath;
 		private Janus.Windows.EditControls.UIGroupBox gbxAuthentication;
-		private SysarelUserConnection uctHttpLogin;
+		private PaseoUserConnection uctHttpLogin;
 		private Janus.Windows.EditControls.UICheckBox chkHttpSecured;
 		private Janus.Windows.EditControls.UIGroupBox gbxHttpHeaders;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebReferer;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebSendCookies;
-		private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox paebUserAgent;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebReferer;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebSendCookies;
+		private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox paebUserAgent;
 		protected Janus.Windows.EditControls.UIGroupBox gbxHttpRequestParameters;
 		protected Janus.Windows.UI.Tab.UITabPage tpAdvancedParameters;
-		protected SysarelParametersGrid pgParameters;
+		protected PaseoParametersGrid pgParameters;
 		
 		public frmHTTPBase()
 		{
@@ -105,7 +103,7 @@ namespace Mitanor.Wrappers.Design
 
 			this.paebCertificatePath.DialogFilters = new string[]{"Wrappers.Net.CerFileFormat"};
 			
-			this.state = TaskState.TASK_CREATED;
+			this.state = TaskState.Created;
 		}
  
 		
@@ -116,9 +114,9 @@ namespace Mitanor.Wrappers.Design
 			// The template has two string columns. New rows get "param" as their name and an empty
 			// value.
 			this.savedParametersTable.SystemTable = true;
-			Column parameterName = new Column(COLUMN_NAME_PARAMETER_NAME, ColumnType.STRING);
+			Column parameterName = new Column(COLUMN_NAME_PARAMETER_NAME, ColumnType.Text);
 			parameterName.DefaultValue = "param";
-			Column parameterValue = new Column(COLUMN_NAME_PARAMETER_VALUE, ColumnType.STRING);
+			Column parameterValue = new Column(COLUMN_NAME_PARAMETER_VALUE, ColumnType.Text);
  
 			this.savedParametersTable.Columns.Add(parameterName);
 			this.savedParametersTable.Columns.Add(parameterValue);
@@ -137,16 +135,16 @@ namespace Mitanor.Wrappers.Design
 			// The headers are looked up by column name, so the grid's current table must already
 			// have both columns. Setting ItemList to null leaves plain edit boxes with no value
 			// list.
-			this.pchParameterName = this.pgParameters.ColumnHeaders[COLUMN_NAME_PARAMETER_NAME] as SysarelColumnHeader;
+			this.pchParameterName = this.pgParameters.ColumnHeaders[COLUMN_NAME_PARAMETER_NAME] as PaseoColumnHeader;
 			this.pchParameterName.Text = this.resMgr.GetRessource("Wrappers.Http.ParameterName");
 			this.pchParameterName.Width = COLUMN_WIDTH;
-			this.pchParameterName.EditingControlType = SysarelEditingControlType.EDITBOX;
+			this.pchParameterName.EditingControlType = PaseoEditingControlType.VariableBox;
 			this.pchParameterName.ItemList = null;
  
-			this.pchParameterValue = this.pgParameters.ColumnHeaders[COLUMN_NAME_PARAMETER_VALUE] as SysarelColumnHeader;
+			this.pchParameterValue = this.pgParameters.ColumnHeaders[COLUMN_NAME_PARAMETER_VALUE] as PaseoColumnHeader;
 			this.pchParameterValue.Text = this.resMgr.GetRessource("Wrappers.Http.ParameterValue");
 			this.pchParameterValue.Width = COLUMN_WIDTH;
-			this.pchParameterValue.EditingControlType = SysarelEditingControlType.EDITBOX;
+			this.pchParameterValue.EditingControlType = PaseoEditingControlType.VariableBox;
 			this.pchParameterValue.ItemList = null;
 		}
  
@@ -368,7 +366,7 @@ namespace Mitanor.Wrappers.Design
 				
 				// Execute is called only when the task reports ready after SetProperties.
 				// Otherwise the handlers stay attached and nothing runs.
-				if(this.localTask.GetState() == TaskState.TASK_READY_TO_RUN)
+				if(this.localTask.GetState() == TaskState.Initialized)
 					this.localTask.Execute();
 			}
 		}
@@ -397,7 +395,7 @@ namespace Mitanor.Wrappers.Design
 			// Par contre je dois enregistrer la table de paramètres dans le scénario au cas ou.
 			if(properties.ContainsKey("HttpRequestParametersTableId") == false)
 			{		
-				currentProperty = new Property("HttpRequestParametersTableId", this.parametersTableId.ToString(), SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpRequestParametersTableId", this.parametersTableId.ToString(), PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -409,19 +407,19 @@ namespace Mitanor.Wrappers.Design
 			// -1, port 8080, redirect "true".
 			if(properties.ContainsKey("HttpUrl") == false)
 			{		
-				currentProperty = new Property("HttpUrl", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpUrl", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpTimeout") == false)
 			{		
-				currentProperty = new Property("HttpTimeout", (-1).ToString(), SysarelCustomType.INT, false);
+				currentProperty = new Property("HttpTimeout", (-1).ToString(), PaseoCustomType.Numeric, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpUseAutoRedirecton") == false)
 			{		
-				currentProperty = new Property("HttpUseAutoRedirecton", bool.TrueString.ToLower(), SysarelCustomType.BOOLEAN, false);
+				currentProperty = new Property("HttpUseAutoRedirecton", bool.TrueString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(currentProperty);
 			}
 			
@@ -430,31 +428,31 @@ namespace Mitanor.Wrappers.Design
 			#region Propriétés HTTP dans la partie Proxy
 			if(properties.ContainsKey("ProxyServerHost") == false)
 			{		
-				currentProperty = new Property("ProxyServerHost", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("ProxyServerHost", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ProxyServerPort") == false)
 			{		
-				currentProperty = new Property("ProxyServerPort", 8080.ToString(), SysarelCustomType.INT, false);
+				currentProperty = new Property("ProxyServerPort", 8080.ToString(), PaseoCustomType.Numeric, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ProxyLogin") == false)
 			{		
-				currentProperty = new Property("ProxyLogin", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("ProxyLogin", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ProxyPassword") == false)
 			{		
-				currentProperty = new Property("ProxyPassword", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("ProxyPassword", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ProxySecured") == false)
 			{		
-				currentProperty = new Property("ProxySecured", bool.FalseString.ToLower(), SysarelCustomType.BOOLEAN, false);
+				currentProperty = new Property("ProxySecured", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -464,37 +462,37 @@ namespace Mitanor.Wrappers.Design
 			// text is what gets written on the first save.
 			if(properties.ContainsKey("HttpUseSSL") == false)
 			{		
-				currentProperty = new Property("HttpUseSSL", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpUseSSL", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpUseCertificate") == false)
 			{		
-				currentProperty = new Property("HttpUseCertificate", bool.FalseString.ToLower(), SysarelCustomType.BOOLEAN, false);
+				currentProperty = new Property("HttpUseCertificate", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpPathCertificate") == false)
 			{		
-				currentProperty = new Property("HttpPathCertificate", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpPathCertificate", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpLogin") == false)
 			{		
-				currentProperty = new Property("HttpLogin", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpLogin", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpPassword") == false)
 			{		
-				currentProperty = new Property("HttpPassword", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpPassword", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpSecured") == false)
 			{		
-				currentProperty = new Property("HttpSecured", bool.FalseString.ToLower(), SysarelCustomType.BOOLEAN, false);
+				currentProperty = new Property("HttpSecured", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -503,18 +501,18 @@ namespace Mitanor.Wrappers.Design
 			
 			if(properties.ContainsKey("HttpUserAgent") == false)
 			{		
-				currentProperty = new Property("HttpUserAgent", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpUserAgent", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			if(properties.ContainsKey("HttpReferer") == false)
 			{		
-				currentProperty = new Property("HttpReferer", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpReferer", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpCookies") == false)
 			{		
-				currentProperty = new Property("HttpCookies", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpCookies", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -523,43 +521,43 @@ namespace Mitanor.Wrappers.Design
 			
 			if(properties.ContainsKey("LastModified") == false)
 			{		
-				currentProperty = new Property("LastModified", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("LastModified", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ContentType") == false)
 			{		
-				currentProperty = new Property("ContentType", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("ContentType", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("Expires") == false)
 			{		
-				currentProperty = new Property("Expires", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("Expires", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("Charset") == false)
 			{		
-				currentProperty = new Property("Charset", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("Charset", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ContentEncoding") == false)
 			{		
-				currentProperty = new Property("ContentEncoding", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("ContentEncoding", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("ContentLength") == false)
 			{		
-				currentProperty = new Property("ContentLength", string.Empty, SysarelCustomType.INT, false);
+				currentProperty = new Property("ContentLength", string.Empty, PaseoCustomType.Numeric, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("CumulatedCookies") == false)
 			{
-				currentProperty = new Property("CumulatedCookies", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("CumulatedCookies", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -567,25 +565,25 @@ namespace Mitanor.Wrappers.Design
 			#region Propriétés nommées en sortie
 			if(properties.ContainsKey("HttpStatusCode") == false)
 			{		
-				currentProperty = new Property("HttpStatusCode", string.Empty, SysarelCustomType.INT, true);
+				currentProperty = new Property("HttpStatusCode", string.Empty, PaseoCustomType.Numeric, true);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpRedirected") == false)
 			{		
-				currentProperty = new Property("HttpRedirected", bool.FalseString.ToLower(), SysarelCustomType.BOOLEAN, false);
+				currentProperty = new Property("HttpRedirected", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpLocation") == false)
 			{		
-				currentProperty = new Property("HttpLocation", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpLocation", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("HttpResponseHeaders") == false)
 			{		
-				currentProperty = new Property("HttpResponseHeaders", string.Empty, SysarelCustomType.STRING, false);
+				currentProperty = new Property("HttpResponseHeaders", string.Empty, PaseoCustomType.Text, false);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -593,13 +591,13 @@ namespace Mitanor.Wrappers.Design
 			#region Mise à jour des propriétés concernant la page web chargée en réponse
 			if(properties.ContainsKey("ConnectionStatus") == false)
 			{
-				currentProperty = new Property("ConnectionStatus", string.Empty, SysarelCustomType.STRING, true);
+				currentProperty = new Property("ConnectionStatus", string.Empty, PaseoCustomType.Text, true);
 				properties.Add(currentProperty);
 			}
 			
 			if(properties.ContainsKey("TimeToConnect") == false)
 			{		
-				currentProperty = new Property("TimeToConnect", string.Empty, SysarelCustomType.INT, true);
+				currentProperty = new Property("TimeToConnect", string.Empty, PaseoCustomType.Numeric, true);
 				properties.Add(currentProperty);
 			}
 			#endregion
@@ -696,17 +694,17 @@ namespace Mitanor.Wrappers.Design
 							// The copy is converted for display before it is handed to the grid.
 							// UpdateProperties reverses this with ToInclude, so the two calls must
 							// stay paired.
-							this.ConvertParameterTable(ConvertMode.ToEvaluate);
+							this.ConvertParameterTable(ConvertMode.ToFormula);
 							this.pgParameters.CurrentTable = this.parametersTable;
 							this.pgParameters.UpdateScenarioCommand(this.scenario);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{
 							Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);
 						}
 						catch(Exception ex)
 						{
-							Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));
+							Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));
 						}
 					}
 					else
@@ -720,10 +718,10 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebURL.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebURL.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(PaseoException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["HttpTimeout"];
@@ -731,9 +729,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebTimeOut.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebTimeOut.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["HttpUseAutoRedirecton"];
@@ -746,7 +744,7 @@ namespace Mitanor.Wrappers.Design
 							// error is shown.
 							chkHttpAutoRedirect.Checked = Convert.ToBoolean(currentProperty.Value);
 						}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["ProxyServerHost"];
@@ -754,9 +752,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctProxyServer.Hostname = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctProxyServer.Hostname = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["ProxyServerPort"];
@@ -764,9 +762,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctProxyServer.Port = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctProxyServer.Port = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["ProxyLogin"];
@@ -774,10 +772,10 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctProxyLogin.Login = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctProxyLogin.Login = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(PaseoException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["ProxyPassword"];
@@ -785,10 +783,10 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctProxyLogin.Password = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctProxyLogin.Password = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(PaseoException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["ProxySecured"];
@@ -798,7 +796,7 @@ namespace Mitanor.Wrappers.Design
 						{
 							this.chkProxySecured.Checked = Convert.ToBoolean(currentProperty.Value);
 						}
-						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(ex));}
+						catch(Exception ex){Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(ex));}
 					}
 					
 					currentProperty = properties["HttpUseSSL"];
@@ -810,7 +808,7 @@ namespace Mitanor.Wrappers.Design
 							// holds plain labels, so the quotes are removed here.
 							this.cbxHttpUseSSL.Text = FormulaConvertor.UnQuoteValue(currentProperty.Value);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					#region Gestion du certificat pour la sécurisation SSL
@@ -821,7 +819,7 @@ namespace Mitanor.Wrappers.Design
 						{
 							this.chkSpecificCertificate.Checked = Convert.ToBoolean(currentProperty.Value);
 						}
-						catch(SysarelException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
+						catch(PaseoException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
 					currentProperty = properties["HttpPathCertificate"];
@@ -829,9 +827,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebCertificatePath.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebCertificatePath.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					#endregion
@@ -841,9 +839,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctHttpLogin.Login = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctHttpLogin.Login = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
+						catch(PaseoException pEx){Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
 					currentProperty = properties["HttpPassword"];
@@ -851,9 +849,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctHttpLogin.Password = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.uctHttpLogin.Password = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
@@ -864,7 +862,7 @@ namespace Mitanor.Wrappers.Design
 						{
 							this.chkHttpSecured.Checked = Convert.ToBoolean(currentProperty.Value);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
@@ -874,9 +872,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebUserAgent.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebUserAgent.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
@@ -885,9 +883,9 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebReferer.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebReferer.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					
@@ -896,15 +894,15 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.paebSendCookies.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToEvaluate);
+							this.paebSendCookies.Text = FormulaConvertor.ConvertTo(currentProperty.Value, this.scenario, ConvertMode.ToFormula);
 						}
-						catch(SysarelException pEx)
+						catch(PaseoException pEx)
 						{Mitanor.Controls.CommonForms.ExceptionBox.Show(pEx);}
 					}
 					#endregion
 					// A state of TASK_SUCCESSFULLY_UPDATED is kept. Any other state becomes ready
 					// to run.
-					if(this.state != TaskState.TASK_SUCCESSFULLY_UPDATED) this.state = TaskState.TASK_READY_TO_RUN;
+					if(this.state != TaskState.Done) this.state = TaskState.Initialized;
 				}
 				else
 				{
@@ -942,7 +940,7 @@ namespace Mitanor.Wrappers.Design
 				// The grid's copy was converted with ToEvaluate when loaded, so it is converted
 				// back with ToInclude before cloning. The clone therefore holds the stored form of
 				// every name and value.
-				this.ConvertParameterTable(ConvertMode.ToInclude);
+				this.ConvertParameterTable(ConvertMode.ToGuid);
 				this.savedParametersTable = this.parametersTable.Clone() as Table;
 				// The working copy was loaded with its own ID reset, so the stored id is put back
 				// here. This keeps the table reachable through HttpRequestParametersTableId.
@@ -956,11 +954,11 @@ namespace Mitanor.Wrappers.Design
 			/// à présent, je récupère les valeurs contenues dans les IExecutable pour les enregistrer en tant que variables XML.
 			currentProperty = properties["HttpUrl"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebURL.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebURL.Text, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpTimeout"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebTimeOut.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebTimeOut.Text, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpUseAutoRedirecton"];
 			if(currentProperty != null)
@@ -968,19 +966,19 @@ namespace Mitanor.Wrappers.Design
 			
 			currentProperty = properties["ProxyServerHost"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyServer.Hostname, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyServer.Hostname, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["ProxyServerPort"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyServer.Port, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyServer.Port, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["ProxyLogin"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyLogin.Login, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyLogin.Login, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["ProxyPassword"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyLogin.Password, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctProxyLogin.Password, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["ProxySecured"];
 			if(currentProperty != null)
@@ -996,15 +994,15 @@ namespace Mitanor.Wrappers.Design
 			
 			currentProperty = properties["HttpPathCertificate"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebCertificatePath.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebCertificatePath.Text, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpLogin"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctHttpLogin.Login, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctHttpLogin.Login, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpPassword"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctHttpLogin.Password, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.uctHttpLogin.Password, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpSecured"];
 			if(currentProperty != null)
@@ -1012,15 +1010,15 @@ namespace Mitanor.Wrappers.Design
 			
 			currentProperty = properties["HttpUserAgent"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebUserAgent.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebUserAgent.Text, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpReferer"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebReferer.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebReferer.Text, this.scenario, ConvertMode.ToGuid);
 			
 			currentProperty = properties["HttpCookies"];
 			if(currentProperty != null)
-				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebSendCookies.Text, this.scenario, ConvertMode.ToInclude);
+				currentProperty.Value = FormulaConvertor.ConvertTo(this.paebSendCookies.Text, this.scenario, ConvertMode.ToGuid);
 			
 			// Marking the step as edited makes the next SetProperties load these values instead of
 			// recreating properties and resetting the controls to defaults.
@@ -1032,7 +1030,7 @@ namespace Mitanor.Wrappers.Design
 			
 			// Synchronisation des valeurs publiques dans le gestionaire de variables
 			this.PopulatePublicProperties();
-			if(this.state != TaskState.TASK_SUCCESSFULLY_UPDATED) this.state = TaskState.TASK_READY_TO_RUN;
+			if(this.state != TaskState.Done) this.state = TaskState.Initialized;
 		}
 		
 		/// <summary>
@@ -1101,32 +1099,32 @@ namespace Mitanor.Wrappers.Design
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHTTPBase));
-			this.paebURL = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-			this.paebTimeOut = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+			this.paebURL = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+			this.paebTimeOut = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
 			this.gbxGlobalParameters = new Janus.Windows.EditControls.UIGroupBox();
 			this.chkHttpAutoRedirect = new Janus.Windows.EditControls.UICheckBox();
 			this.tpProxy = new Janus.Windows.UI.Tab.UITabPage();
 			this.gbxProxyAuthentication = new Janus.Windows.EditControls.UIGroupBox();
-			this.uctProxyLogin = new SysarelUserConnection();
+			this.uctProxyLogin = new PaseoUserConnection();
 			this.chkProxySecured = new Janus.Windows.EditControls.UICheckBox();
 			this.gbxProxyNetworkParameters = new Janus.Windows.EditControls.UIGroupBox();
-			this.uctProxyServer = new SysarelServerConnection();
+			this.uctProxyServer = new PaseoServerConnection();
 			this.tpSecurity = new Janus.Windows.UI.Tab.UITabPage();
 			this.gbxAuthentication = new Janus.Windows.EditControls.UIGroupBox();
-			this.uctHttpLogin = new SysarelUserConnection();
+			this.uctHttpLogin = new PaseoUserConnection();
 			this.chkHttpSecured = new Janus.Windows.EditControls.UICheckBox();
 			this.gbxSSL = new Janus.Windows.EditControls.UIGroupBox();
-			this.paebCertificatePath = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+			this.paebCertificatePath = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
 			this.chkSpecificCertificate = new Janus.Windows.EditControls.UICheckBox();
 			this.cbxHttpUseSSL = new Janus.Windows.EditControls.UIComboBox();
 			this.lblHttpUseSSL = new System.Windows.Forms.Label();
 			this.tpAdvancedParameters = new Janus.Windows.UI.Tab.UITabPage();
 			this.gbxHttpRequestParameters = new Janus.Windows.EditControls.UIGroupBox();
-			this.pgParameters = new SysarelParametersGrid();
+			this.pgParameters = new PaseoParametersGrid();
 			this.gbxHttpHeaders = new Janus.Windows.EditControls.UIGroupBox();
-			this.paebReferer = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-			this.paebSendCookies = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
-			this.paebUserAgent = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+			this.paebReferer = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+			this.paebSendCookies = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
+			this.paebUserAgent = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
 			this.uiPanelMenuContainer.SuspendLayout();
 			this.uiPanelParametersContainer.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.uiPanelVariables)).BeginInit();
@@ -1192,19 +1190,19 @@ namespace Mitanor.Wrappers.Design
 			this.tpSettings.Location = new System.Drawing.Point(1, 1);
 			this.tpSettings.Size = new System.Drawing.Size(522, 338);
 			// 
-			// sysarelVarMgr
+			// paseoVarMgr
 			// 
-			this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-			this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-			this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-			this.sysarelVarMgr.Name = "sysarelVarMgr";
-			this.sysarelVarMgr.ShowMenuCommandBar = false;
-			this.sysarelVarMgr.ShowNavigationTreeview = false;
-			this.sysarelVarMgr.ShowStatusBar = false;
-			this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-			this.sysarelVarMgr.TabIndex = 0;
+			this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+			this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+			this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+			this.paseoVarMgr.Name = "paseoVarMgr";
+			this.paseoVarMgr.ShowMenuCommandBar = false;
+			this.paseoVarMgr.ShowNavigationTreeview = false;
+			this.paseoVarMgr.ShowStatusBar = false;
+			this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+			this.paseoVarMgr.TabIndex = 0;
 			// 
 			// uiPanelTables
 			// 
@@ -1212,16 +1210,16 @@ namespace Mitanor.Wrappers.Design
 			this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
 			this.uiPanelTables.Text = "Gestionnaire de tables";
 			// 
-			// sysarelTableMgr
+			// paseoTableMgr
 			// 
-			this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-			this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-			this.sysarelTableMgr.Name = "sysarelTableMgr";
-			this.sysarelTableMgr.ShowMenuCommandBar = false;
-			this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-			this.sysarelTableMgr.TabIndex = 0;
+			this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+			this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+			this.paseoTableMgr.Name = "paseoTableMgr";
+			this.paseoTableMgr.ShowMenuCommandBar = false;
+			this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+			this.paseoTableMgr.TabIndex = 0;
 			// 
 			// chPropertyName
 			// 
@@ -1281,18 +1279,18 @@ namespace Mitanor.Wrappers.Design
 			this.executionTester.Lines = new string[0];
 			this.executionTester.Title = "Test d'exécution";
 			// 
-			// sysarelOutputMapper
+			// paseoOutputMapper
 			// 
-			this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.sysarelOutputMapper.DefaultMappingType = MappingType.NONE;
-			this.sysarelOutputMapper.IsActive = false;
-			this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-			this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-			this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-			this.sysarelOutputMapper.TabIndex = 0;
+			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+			this.paseoOutputMapper.DefaultMappingType = MappingType.Ignore;
+			this.paseoOutputMapper.IsActive = false;
+			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+			this.paseoOutputMapper.Name = "paseoOutputMapper";
+			this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+			this.paseoOutputMapper.TabIndex = 0;
 			// 
 			// txtMaxItemsToProcess
 			// 
@@ -1319,7 +1317,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebURL.Caption = "<URL>";
 			this.paebURL.CaptionWidth = 130;
 			this.paebURL.CommonDialogTitleRessourceKey = null;
-			this.paebURL.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebURL.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebURL.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebURL.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1346,7 +1344,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebTimeOut.Caption = "<Timeout>";
 			this.paebTimeOut.CaptionWidth = 130;
 			this.paebTimeOut.CommonDialogTitleRessourceKey = null;
-			this.paebTimeOut.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebTimeOut.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebTimeOut.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebTimeOut.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1535,7 +1533,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebCertificatePath.BackColor = System.Drawing.Color.Transparent;
 			this.paebCertificatePath.Caption = "";
 			this.paebCertificatePath.CommonDialogTitleRessourceKey = null;
-			this.paebCertificatePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebCertificatePath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebCertificatePath.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebCertificatePath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1646,7 +1644,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebReferer.BackColor = System.Drawing.Color.Transparent;
 			this.paebReferer.Caption = "<Referer>";
 			this.paebReferer.CommonDialogTitleRessourceKey = null;
-			this.paebReferer.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebReferer.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebReferer.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebReferer.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1672,7 +1670,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebSendCookies.BackColor = System.Drawing.Color.Transparent;
 			this.paebSendCookies.Caption = "<Cookies>";
 			this.paebSendCookies.CommonDialogTitleRessourceKey = null;
-			this.paebSendCookies.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebSendCookies.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebSendCookies.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebSendCookies.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1698,7 +1696,7 @@ namespace Mitanor.Wrappers.Design
 			this.paebUserAgent.BackColor = System.Drawing.Color.Transparent;
 			this.paebUserAgent.Caption = "<User-Agent>";
 			this.paebUserAgent.CommonDialogTitleRessourceKey = null;
-			this.paebUserAgent.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OPEN_FILE;
+			this.paebUserAgent.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.paebUserAgent.DialogFilters = new string[] {
 				"ScenarioDesigner.Filter.All"};
 			this.paebUserAgent.EditBoxForeColor = System.Drawing.Color.Green;

@@ -46,7 +46,7 @@ namespace Mitanor.Wrappers.Design
             ICommandUser[] users = new ICommandUser[] { this.paebSaveFolder, this.paebFileName };
             base.RegisterICommandUser(users);
             this.InitializeDefaultValue();
-            this.state = TaskState.association;
+            this.state = TaskState.Created;
         }
 
         /// <summary>
@@ -115,12 +115,12 @@ namespace Mitanor.Wrappers.Design
             Property property = null;
             if (!properties.ContainsKey("SavePath"))
             {
-                property = new Property("SavePath", string.Empty, PaseoCustomType.String, false);
+                property = new Property("SavePath", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
             if (!properties.ContainsKey("ResponseFileName"))
             {
-                property = new Property("ResponseFileName", string.Empty, PaseoCustomType.String, false);
+                property = new Property("ResponseFileName", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
             if (!properties.ContainsKey("RenameResponseFile"))
@@ -130,12 +130,12 @@ namespace Mitanor.Wrappers.Design
             }
             if (!properties.ContainsKey("FileName"))
             {
-                property = new Property("FileName", string.Empty, PaseoCustomType.String, false);
+                property = new Property("FileName", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
             if (!properties.ContainsKey("FilePath"))
             {
-                property = new Property("FilePath", string.Empty, PaseoCustomType.String, false);
+                property = new Property("FilePath", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(property);
             }
             if (!properties.ContainsKey("CanOverwrite"))
@@ -266,7 +266,7 @@ namespace Mitanor.Wrappers.Design
             this.executionTester.Lines = new string[0];
             ((Control) this.paseoOutputMapper).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             ((Control) this.paseoOutputMapper).BackColor = Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = MappingType.Rename;
+            this.paseoOutputMapper.DefaultMappingType = MappingType.Ignore;
             this.paseoOutputMapper.IsActive = false;
             ((Control) this.paseoOutputMapper).Location = new Point(5, 10);
             ((Control) this.paseoOutputMapper).Name = "paseoOutputMapper";
@@ -299,7 +299,7 @@ namespace Mitanor.Wrappers.Design
             this.paebFileName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.paebFileName.BackColor = Color.Transparent;
             this.paebFileName.CommonDialogTitleRessourceKey = null;
-            this.paebFileName.CommonDialogType = CommonDialogSelection.File;
+            this.paebFileName.CommonDialogType = CommonDialogSelection.OpenFile;
             this.paebFileName.EditBoxForeColor = Color.Green;
             this.paebFileName.InitialDirectory = null;
             this.paebFileName.IntelliSensePadding = new Point(5, 1);
@@ -329,7 +329,7 @@ namespace Mitanor.Wrappers.Design
             this.paebSaveFolder.Caption = "<Save Folder>";
             this.paebSaveFolder.CaptionWidth = 160;
             this.paebSaveFolder.CommonDialogTitleRessourceKey = null;
-            this.paebSaveFolder.CommonDialogType = CommonDialogSelection.Folder;
+            this.paebSaveFolder.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.paebSaveFolder.EditBoxForeColor = Color.Green;
             this.paebSaveFolder.InitialDirectory = null;
             this.paebSaveFolder.IntelliSensePadding = new Point(5, 1);
@@ -419,7 +419,7 @@ namespace Mitanor.Wrappers.Design
             {
                 try
                 {
-                    this.paebSaveFolder.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.userToDB);
+                    this.paebSaveFolder.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exception2)
                 {
@@ -431,7 +431,7 @@ namespace Mitanor.Wrappers.Design
             {
                 try
                 {
-                    this.paebFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.userToDB);
+                    this.paebFileName.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exception3)
                 {
@@ -470,12 +470,12 @@ namespace Mitanor.Wrappers.Design
             property = properties["SavePath"];
             if (property != null)
             {
-                property.Value = FormulaConvertor.ConvertTo(this.paebSaveFolder.Text, this.scenario, ConvertMode.DBToUser);
+                property.Value = FormulaConvertor.ConvertTo(this.paebSaveFolder.Text, this.scenario, ConvertMode.ToGuid);
             }
             property = properties["ResponseFileName"];
             if (property != null)
             {
-                property.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, this.scenario, ConvertMode.DBToUser);
+                property.Value = FormulaConvertor.ConvertTo(this.paebFileName.Text, this.scenario, ConvertMode.ToGuid);
             }
             property = properties["CanOverwrite"];
             if (property != null)
@@ -492,9 +492,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
             // A finished task keeps its state. Any other task moves to edition.
-            if (this.state != TaskState.isFinished)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.edition;
+                this.state = TaskState.Initialized;
             }
         }
     }

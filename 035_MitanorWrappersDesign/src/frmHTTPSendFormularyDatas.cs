@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.Helpers;
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.PaseoComponents;
@@ -14,7 +13,6 @@ using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.Controls.PaseoUserControls;
 
-using Mitanor.Windows;
 using Mitanor.Wrappers;
 using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
@@ -25,7 +23,6 @@ using Mitanor.Controls.EditBox;
 using Mitanor.Controls.Buttons;
 using Mitanor.MelnoRen.ToolBox;
 using Janus.Windows.UI.Tab;
-using Mitanor.Controls.Grid;
 using Mitanor.Controls.EditBox.Advanced;
 
 namespace Mitanor.Wrappers.Design
@@ -88,7 +85,7 @@ namespace Mitanor.Wrappers.Design
             // only afterwards, so resetting defaults does not trigger them.
             InitializeDefaultValue();
 
-            state = TaskState.Ready;
+            state = TaskState.Initialized;
 
             // Bind events to methods
             pgParameters.OnTableChanged += new TableEventHandler(pgParameters_OnTableChanged);
@@ -234,7 +231,7 @@ namespace Mitanor.Wrappers.Design
             base.CreateNewParametersTable();
 
             // ParameterType column
-            Column col = new Column(COLUMN_NAME_PARAMETER_TYPE, ColumnType.General);
+            Column col = new Column(COLUMN_NAME_PARAMETER_TYPE, ColumnType.Text);
             col.DefaultValue = HttpRequestParameterType.POST_FIELD.ToString();
             // Index 1 makes ParameterType the second column, which assumes the base table already
             // has at least one column. New rows default to POST_FIELD, which is never treated as
@@ -340,7 +337,7 @@ namespace Mitanor.Wrappers.Design
             pchParameterType = pgParameters.ColumnHeaders[COLUMN_NAME_PARAMETER_TYPE] as PaseoColumnHeader;
             pchParameterType.Text = resMgr.GetRessource("Wrappers.Http.ParameterType");
             pchParameterType.Width = 150;
-            pchParameterType.EditingControlType = PaseoEditingControlType.EditableComboBox;
+            pchParameterType.EditingControlType = PaseoEditingControlType.ComboBox;
             pchParameterType.ItemList = uicbItemList1.ToArray();
         }
 
@@ -409,7 +406,7 @@ namespace Mitanor.Wrappers.Design
                     // ToScreenMode here pairs with ToProcessMode in UpdateProperties. Stored
                     // values are kept in process form and shown in screen form.
                     paebSaveFolder.Text = FormulaConvertor.ConvertTo(
-                        property.Value, scenario, ConvertMode.ToScreenMode);
+                        property.Value, scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exc)
                 {
@@ -424,7 +421,7 @@ namespace Mitanor.Wrappers.Design
                 try
                 {
                     paebFileName.Text = FormulaConvertor.ConvertTo(
-                        property.Value, scenario, ConvertMode.ToScreenMode);
+                        property.Value, scenario, ConvertMode.ToFormula);
                 }
                 catch (PaseoException exc)
                 {
@@ -515,7 +512,7 @@ namespace Mitanor.Wrappers.Design
             if (currentProperty != null)
             {
                 currentProperty.Value = FormulaConvertor.ConvertTo(
-                    paebSaveFolder.Text, scenario, ConvertMode.ToProcessMode);
+                    paebSaveFolder.Text, scenario, ConvertMode.ToGuid);
             }
 
             // ResponseFileName
@@ -523,7 +520,7 @@ namespace Mitanor.Wrappers.Design
             if (currentProperty != null)
             {
                 currentProperty.Value = FormulaConvertor.ConvertTo(
-                    paebFileName.Text, scenario, ConvertMode.ToProcessMode);
+                    paebFileName.Text, scenario, ConvertMode.ToGuid);
             }
 
             // CanOverwrite
@@ -568,9 +565,9 @@ namespace Mitanor.Wrappers.Design
             PopulatePublicProperties();
 
             // A DefaultComment state is kept, and any other state becomes Edited.
-            if (state != TaskState.DefaultComment)
+            if (state != TaskState.Done)
             {
-                state = TaskState.Edited;
+                state = TaskState.Initialized;
             }
         }
 
@@ -789,7 +786,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Manual;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -878,7 +875,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paebFileName.BackColor = System.Drawing.Color.Transparent;
             this.paebFileName.CommonDialogTitleRessourceKey = null;
-            this.paebFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Save;
+            this.paebFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.paebFileName.EditBoxForeColor = System.Drawing.Color.Green;
             this.paebFileName.InitialDirectory = null;
             this.paebFileName.IntelliSensePadding = new System.Drawing.Point(5, 1);
@@ -916,7 +913,7 @@ namespace Mitanor.Wrappers.Design
             this.paebSaveFolder.Caption = "<Save Folder>";
             this.paebSaveFolder.CaptionWidth = 160;
             this.paebSaveFolder.CommonDialogTitleRessourceKey = null;
-            this.paebSaveFolder.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Directory;
+            this.paebSaveFolder.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
             this.paebSaveFolder.EditBoxForeColor = System.Drawing.Color.Green;
             this.paebSaveFolder.InitialDirectory = null;
             this.paebSaveFolder.IntelliSensePadding = new System.Drawing.Point(5, 1);

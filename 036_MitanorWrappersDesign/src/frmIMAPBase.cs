@@ -3,17 +3,16 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelComponents.BaseClasses.Mail;
-using Mitanor.MelnoRen.SysarelComponents.BaseClasses.Trace;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Controls.CommonForms;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.EditControls;
-using Mitanor.Controls.SysarelUserControls;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.Controls.Buttons;
 using Mitanor.Controls.EditBox.Advanced;
 
@@ -41,7 +40,7 @@ namespace Mitanor.Wrappers.Design
         private UIRadioButton rdbSelectAllFolders;
         private UICheckBox chkIgnoreFolderNotExisted;
         private TreeView tvFoldersTree;
-        private SysarelAdvancedEditBox txtSelectedFolders;
+        private PaseoAdvancedEditBox txtSelectedFolders;
         private UIButton btnRefresh;
         private Label lblSelectedFolders;
 		#endregion
@@ -77,7 +76,7 @@ namespace Mitanor.Wrappers.Design
             // Needs tvFoldersTree, which InitializeComponent creates.
             this.InitFolderSelectionTreeView();
             
-			this.state = TaskState.ValidEmpty;
+			this.state = TaskState.Created;
 		}
 
         protected override void InitializeNavigationTree()
@@ -346,7 +345,7 @@ namespace Mitanor.Wrappers.Design
             if (property == null)
             {
                 property = new Property("FolderSelectionTableId", folderSelectionTableId.ToString(),
-                    SysarelCustomType.PString, false);
+                    PaseoCustomType.Text, false);
                 properties.Add(property);
             }
 
@@ -358,14 +357,14 @@ namespace Mitanor.Wrappers.Design
             this.folderSelectionTable.Columns.Add(column);
             column = new Column("ChildNodeFullPath", ColumnType.Text);
             this.folderSelectionTable.Columns.Add(column);
-            column = new Column("ChildNodeSelected", ColumnType.Bool);
+            column = new Column("ChildNodeSelected", ColumnType.Boolean);
             this.folderSelectionTable.Columns.Add(column);
             this.scenario.Tables.Add(this.folderSelectionTable);
 
             if (!properties.ContainsKey("SelectedFolders"))
             {
                 property = new Property("SelectedFolders", string.Empty,
-                    SysarelCustomType.PString, false);
+                    PaseoCustomType.Text, false);
                 properties.Add(property);
             }
 
@@ -373,14 +372,14 @@ namespace Mitanor.Wrappers.Design
             {
                 // The designer checks rdbSelectFolder, so the default here is "true".
                 property = new Property("UseSelectedFolders", this.rdbSelectFolder.Checked.ToString().ToLower(),
-                    SysarelCustomType.PBool, false);
+                    PaseoCustomType.Boolean, false);
                 properties.Add(property);
             }
 
             if (!properties.ContainsKey("IgnoreFolderIfNotExists"))
             {
                 property = new Property("IgnoreFolderIfNotExists", bool.FalseString.ToLower(),
-                    SysarelCustomType.PBool, false);
+                    PaseoCustomType.Boolean, false);
                 properties.Add(property);
             }
 
@@ -422,13 +421,13 @@ namespace Mitanor.Wrappers.Design
                             // put it back in the scenario under the same ID.
                             this.SavedFolderSelectionTable();
                         }
-                        catch (SysarelException sysarelEx)
+                        catch (PaseoException sysarelEx)
                         {
                             ExceptionBox.Show(sysarelEx);
                         }
                         catch (Exception ex)
                         {
-                            ExceptionBox.Show(new SysarelException(ex));
+                            ExceptionBox.Show(new PaseoException(ex));
                         }
                     }
 
@@ -438,16 +437,16 @@ namespace Mitanor.Wrappers.Design
                         try
                         {
                             // Semantic form is shown for editing. UpdateProperties converts back
-                            // with ConvertMode.Normal.
-                            this.txtSelectedFolders.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.Semantic);
+                            // with ConvertMode.ToGuid.
+                            this.txtSelectedFolders.Text = FormulaConvertor.ConvertTo(property.Value, scenario, ConvertMode.ToFormula);
                         }
-                        catch (SysarelException sysarelEx)
+                        catch (PaseoException sysarelEx)
                         {
                             ExceptionBox.Show(sysarelEx);
                         }
                         catch (Exception ex)
                         {
-                            ExceptionBox.Show(new SysarelException(ex));
+                            ExceptionBox.Show(new PaseoException(ex));
                         }
                     }
 
@@ -462,13 +461,13 @@ namespace Mitanor.Wrappers.Design
                             this.rdbSelectFolder.Checked = Convert.ToBoolean(property.Value);
                             this.rdbSelectAllFolders.Checked = !this.rdbSelectFolder.Checked; 
                         }
-                        catch (SysarelException sysarelEx)
+                        catch (PaseoException sysarelEx)
                         {
                             ExceptionBox.Show(sysarelEx);
                         }
                         catch (Exception ex)
                         {
-                            ExceptionBox.Show(new SysarelException(ex));
+                            ExceptionBox.Show(new PaseoException(ex));
                         }
                     }
 
@@ -479,13 +478,13 @@ namespace Mitanor.Wrappers.Design
                         {
                             this.chkIgnoreFolderNotExisted.Checked = Convert.ToBoolean(property.Value);
                         }
-                        catch (SysarelException sysarelEx)
+                        catch (PaseoException sysarelEx)
                         {
                             ExceptionBox.Show(sysarelEx);
                         }
                         catch (Exception ex)
                         {
-                            ExceptionBox.Show(new SysarelException(ex));
+                            ExceptionBox.Show(new PaseoException(ex));
                         }
                     }
                     #endregion
@@ -493,9 +492,9 @@ namespace Mitanor.Wrappers.Design
             }
             
             // A Tested state is kept. Any other state becomes ValidNotEmpty.
-            if (this.state != TaskState.Tested)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.ValidNotEmpty;
+                this.state = TaskState.Initialized;
             }
 
             this.InitializeText();
@@ -513,14 +512,14 @@ namespace Mitanor.Wrappers.Design
                 {
                     // The tree is saved into the table only when the step has this property, after
                     // its ID has been written.
-                    property.Value = FormulaConvertor.ConvertTo(this.folderSelectionTableId.ToString(), this.scenario, ConvertMode.Normal);
+                    property.Value = FormulaConvertor.ConvertTo(this.folderSelectionTableId.ToString(), this.scenario, ConvertMode.ToGuid);
                     this.SaveFolderSelection(this.folderSelectionTable, this.rootNode, true);
                 }
 
                 property = properties["SelectedFolders"];
                 if (property != null)
                 {
-                    property.Value = FormulaConvertor.ConvertTo(this.txtSelectedFolders.Text, this.scenario, ConvertMode.Normal);
+                    property.Value = FormulaConvertor.ConvertTo(this.txtSelectedFolders.Text, this.scenario, ConvertMode.ToGuid);
                 }
 
                 property = properties["UseSelectedFolders"];
@@ -546,9 +545,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
 
-            if (this.state != TaskState.Tested)
+            if (this.state != TaskState.Done)
             {
-                this.state = TaskState.ValidNotEmpty;
+                this.state = TaskState.Initialized;
             }
         }
 
@@ -591,7 +590,7 @@ namespace Mitanor.Wrappers.Design
             }
             catch (Exception ex)
             {
-                ExceptionBox.Show(new SysarelException(ex));
+                ExceptionBox.Show(new PaseoException(ex));
             }
             finally
             {
@@ -658,7 +657,7 @@ namespace Mitanor.Wrappers.Design
             this.tpFolderSelection = new UITabPage();
             this.gbxFolderSelection = new UIGroupBox();
             this.lblSelectedFolders = new Label();
-            this.txtSelectedFolders = new SysarelAdvancedEditBox();
+            this.txtSelectedFolders = new PaseoAdvancedEditBox();
             this.btnRefresh = new UIButton();
             this.chkIgnoreFolderNotExisted = new UICheckBox();
             this.tvFoldersTree = new TreeView();
@@ -711,35 +710,35 @@ namespace Mitanor.Wrappers.Design
             this.tpSettings.Size = new System.Drawing.Size(522, 317);
             this.tpSettings.Text = "Paramètres réseau";
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
             this.uiPanelTables.Location = new System.Drawing.Point(0, 4);
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // uiPanelMgr
             // 
@@ -775,18 +774,18 @@ namespace Mitanor.Wrappers.Design
             // 
             this.executionTester.Lines = new string[0];
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.Builtin;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // uiBackground
             // 
@@ -842,7 +841,7 @@ namespace Mitanor.Wrappers.Design
             this.txtSelectedFolders.BackColor = System.Drawing.Color.Transparent;
             this.txtSelectedFolders.Caption = "<Selected Folders>";
             this.txtSelectedFolders.CommonDialogTitleRessourceKey = null;
-            this.txtSelectedFolders.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFileDialog;
+            this.txtSelectedFolders.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtSelectedFolders.DialogFilters = new string[] {"ScenarioDesigner.Filter.All"};
             this.txtSelectedFolders.EditBoxForeColor = System.Drawing.Color.Green;
             this.txtSelectedFolders.InitialDirectory = null;

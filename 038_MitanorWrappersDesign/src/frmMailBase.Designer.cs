@@ -7,8 +7,6 @@ using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
 
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.SplitterBox;
-using Mitanor.Controls.MessageForm;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.TreeView;
 using Mitanor.Controls.PaseoUserControls.Rules;
@@ -206,7 +204,7 @@ namespace Mitanor.Wrappers.Design
 			// 
 			this.paseoOutputMapper.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Text;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -284,7 +282,7 @@ namespace Mitanor.Wrappers.Design
 			this.txtTimeout.BackColor = System.Drawing.Color.Transparent;
 			this.txtTimeout.Caption = "<Timeout>";
 			this.txtTimeout.CommonDialogTitleRessourceKey = null;
-			this.txtTimeout.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.File;
+			this.txtTimeout.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
 			this.txtTimeout.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.txtTimeout.EditBoxForeColor = System.Drawing.Color.Green;
@@ -393,7 +391,7 @@ namespace Mitanor.Wrappers.Design
 			this.txtRootDirectoryDestination.BackColor = System.Drawing.Color.Transparent;
 			this.txtRootDirectoryDestination.Caption = "<Root destination directory>";
 			this.txtRootDirectoryDestination.CommonDialogTitleRessourceKey = null;
-			this.txtRootDirectoryDestination.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Folder;
+			this.txtRootDirectoryDestination.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
 			this.txtRootDirectoryDestination.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
 			this.txtRootDirectoryDestination.EditBoxForeColor = System.Drawing.Color.Green;

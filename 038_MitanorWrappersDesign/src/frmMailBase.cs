@@ -7,8 +7,6 @@ using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
 
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.SplitterBox;
-using Mitanor.Controls.MessageForm;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.TreeView;
 using Mitanor.Controls.PaseoUserControls.Rules;
@@ -129,7 +127,7 @@ namespace Mitanor.Wrappers.Design
 
 			this.ChangeState();
 			// The form starts Ready; SetProperties later moves it to Edited unless it is Inactive.
-			this.state = TaskState.Ready;
+			this.state = TaskState.Created;
 		}
 
 		#endregion
@@ -239,91 +237,91 @@ namespace Mitanor.Wrappers.Design
 			//Table Properties
 			if (!p.ContainsKey("MailServerHost"))
 			{
-				property = new Property("MailServerHost", string.Empty, PaseoCustomType.STRING, false);
+				property = new Property("MailServerHost", string.Empty, PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailServerPort"))
 			{
-				property = new Property("MailServerPort", string.Empty, PaseoCustomType.NUMERIC, false);
+				property = new Property("MailServerPort", string.Empty, PaseoCustomType.Numeric, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailTimeout"))
 			{
 				// The default timeout is stored as the text "60000".
-				property = new Property("MailTimeout", Convert.ToString(60000), PaseoCustomType.NUMERIC, false);
+				property = new Property("MailTimeout", Convert.ToString(60000), PaseoCustomType.Numeric, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailUseSPA"))
 			{
-				property = new Property("MailUseSPA", Boolean.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				property = new Property("MailUseSPA", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailUseSSL"))
 			{
-				property = new Property("MailUseSSL", "none", PaseoCustomType.STRING, false);
+				property = new Property("MailUseSSL", "none", PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailLogin"))
 			{
-				property = new Property("MailLogin", string.Empty, PaseoCustomType.STRING, false);
+				property = new Property("MailLogin", string.Empty, PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailPassword"))
 			{
-				property = new Property("MailPassword", string.Empty, PaseoCustomType.STRING, false);
+				property = new Property("MailPassword", string.Empty, PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailGetBody"))
 			{
-				property = new Property("MailGetBody", Boolean.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				property = new Property("MailGetBody", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailGetAttachment"))
 			{
-				property = new Property("MailGetAttachment", Boolean.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				property = new Property("MailGetAttachment", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MailSaveMethod"))
 			{
 				property = new Property("MailSaveMethod", MailSaveMethod.All.ToString().ToLower(),
-					PaseoCustomType.STRING, false);
+					PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("RootDirectoryDestination"))
 			{
-				property = new Property("RootDirectoryDestination", string.Empty, PaseoCustomType.STRING, false);
+				property = new Property("RootDirectoryDestination", string.Empty, PaseoCustomType.Text, false);
 				p.Add(property);
 			}
 			
 			if (!p.ContainsKey("MailDeleteFromServer"))
 			{
-				property = new Property("MailDeleteFromServer", Boolean.FalseString.ToLower(), PaseoCustomType.BOOLEAN, false);
+				property = new Property("MailDeleteFromServer", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
 				p.Add(property);
 			}
 
 			if (!p.ContainsKey("TotalCount"))
 			{
-				property = new Property("TotalCount", string.Empty, PaseoCustomType.NUMERIC, true);
+				property = new Property("TotalCount", string.Empty, PaseoCustomType.Numeric, true);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("MatchedCount"))
 			{
-				property = new Property("MatchedCount", string.Empty, PaseoCustomType.NUMERIC, true);
+				property = new Property("MatchedCount", string.Empty, PaseoCustomType.Numeric, true);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("UnmatchedCount"))
 			{
-				property = new Property("UnmatchedCount", string.Empty, PaseoCustomType.NUMERIC, true);
+				property = new Property("UnmatchedCount", string.Empty, PaseoCustomType.Numeric, true);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("ProcessedCount"))
 			{
-				property = new Property("ProcessedCount", string.Empty, PaseoCustomType.NUMERIC, true);
+				property = new Property("ProcessedCount", string.Empty, PaseoCustomType.Numeric, true);
 				p.Add(property);
 			}
 			if (!p.ContainsKey("UnprocessedCount"))
 			{
-				property = new Property("UnprocessedCount", string.Empty, PaseoCustomType.NUMERIC, true);
+				property = new Property("UnprocessedCount", string.Empty, PaseoCustomType.Numeric, true);
 				p.Add(property);
 			}
 			
@@ -419,7 +417,7 @@ namespace Mitanor.Wrappers.Design
 						// error box and the remaining fields still load.
 						try
 						{
-							this.uctHost.Hostname = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.uctHost.Hostname = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -435,7 +433,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctHost.Port = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.uctHost.Port = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -451,7 +449,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.txtTimeout.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.txtTimeout.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -502,7 +500,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctAuthentication.Login = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.uctAuthentication.Login = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -518,7 +516,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.uctAuthentication.Password = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.uctAuthentication.Password = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -585,7 +583,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.txtRootDirectoryDestination.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.Graphical);
+							this.txtRootDirectoryDestination.Text = FormulaConvertor.ConvertTo(property.Value, this.scenario, ConvertMode.ToFormula);
 						}
 						catch (PaseoException ex)
 						{
@@ -623,9 +621,9 @@ namespace Mitanor.Wrappers.Design
 
 			// An inactive step keeps its state; any other state becomes Edited once values are
 			// loaded.
-			if (this.state != TaskState.Inactive)
+			if (this.state != TaskState.None)
 			{
-				this.state = TaskState.Edited;
+				this.state = TaskState.Initialized;
 			}
 
 			// Texts are applied last, after the values, so the captions reflect the current
@@ -634,8 +632,8 @@ namespace Mitanor.Wrappers.Design
 		}
 
 		/// <summary>
-		/// Mirrors SetProperties. Values go through ConvertMode.Internal here and back through
-		/// ConvertMode.Graphical on load, so both methods must convert each property the same way.
+		/// Mirrors SetProperties. Values go through ConvertMode.ToGuid here and back through
+		/// ConvertMode.ToFormula on load, so both methods must convert each property the same way.
 		/// </summary>
 		public override void UpdateProperties()
 		{
@@ -647,22 +645,22 @@ namespace Mitanor.Wrappers.Design
 				property = p["MailServerHost"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo(this.uctHost.Hostname, this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo(this.uctHost.Hostname, this.scenario, ConvertMode.ToGuid);
 				}
 				property = p["MailServerPort"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo(this.uctHost.Port, this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo(this.uctHost.Port, this.scenario, ConvertMode.ToGuid);
 				}
 				property = p["MailTimeout"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo((this.txtTimeout.Text), this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo((this.txtTimeout.Text), this.scenario, ConvertMode.ToGuid);
 				}
 				property = p["MailLogin"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo(this.uctAuthentication.Login, this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo(this.uctAuthentication.Login, this.scenario, ConvertMode.ToGuid);
 				}
 				property = p["MailUseSPA"];
 				if (property != null)
@@ -679,7 +677,7 @@ namespace Mitanor.Wrappers.Design
 				property = p["MailPassword"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo(this.uctAuthentication.Password, this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo(this.uctAuthentication.Password, this.scenario, ConvertMode.ToGuid);
 				}
 				property = p["MailGetBody"];
 				if (property != null)
@@ -699,7 +697,7 @@ namespace Mitanor.Wrappers.Design
 				property = p["RootDirectoryDestination"];
 				if (property != null)
 				{
-					property.Value = FormulaConvertor.ConvertTo(this.txtRootDirectoryDestination.Text, this.scenario, ConvertMode.Internal);
+					property.Value = FormulaConvertor.ConvertTo(this.txtRootDirectoryDestination.Text, this.scenario, ConvertMode.ToGuid);
 				}
 				
 				property = p["MailDeleteFromServer"];
@@ -719,16 +717,16 @@ namespace Mitanor.Wrappers.Design
 			base.UpdateProperties ();
 			// Public properties are rebuilt after the base class has saved its own values.
 			this.PopulatePublicProperties();
-			if (this.state != TaskState.Inactive)
+			if (this.state != TaskState.None)
 			{
-				this.state = TaskState.Edited;
+				this.state = TaskState.Initialized;
 			}
 		}
 
 		/// <summary>
 		/// Rebuilds attributeList on every call, so the rule selector always gets a fresh list.
-		/// Sender, sender address and subject can be used only inside rules. Date and size can be
-		/// used only outside them. The attachment flag is offered as a true/false choice.
+		/// Sender, sender address and subject are matched as patterns. Date and size are compared
+		/// by order. The attachment flag is offered as a true/false choice.
 		/// </summary>
 		protected override ArrayList GetHandledDataList()
 		{
@@ -736,40 +734,40 @@ namespace Mitanor.Wrappers.Design
 			this.attributeList = new ArrayList();
 			HandledDataBuilder handledDataBuilder = HandledDataBuilder.GetInstance();
 
-			HandledData hdMailFrom = new HandledData("MailFrom", "sender", PaseoCustomType.STRING);
+			HandledData hdMailFrom = new HandledData("MailFrom", "sender", PaseoCustomType.Text);
 			attributeList.Add(new PaseoRuleAttribute(hdMailFrom,
-				PaseoEditingControlType.MailExpression,
-				RuleAttributeBehavior.OnlyInRule));
+				PaseoEditingControlType.TextBox,
+				RuleAttributeBehavior.Pattern));
 			handledDataList.Add(hdMailFrom);
 
-			HandledData hdMailFromAddress = new HandledData("MailFromAddress", "sender(address)", PaseoCustomType.STRING);
+			HandledData hdMailFromAddress = new HandledData("MailFromAddress", "sender(address)", PaseoCustomType.Text);
 			attributeList.Add(new PaseoRuleAttribute(hdMailFromAddress,
-				PaseoEditingControlType.MailExpression,
-				RuleAttributeBehavior.OnlyInRule));
+				PaseoEditingControlType.TextBox,
+				RuleAttributeBehavior.Pattern));
 			handledDataList.Add(hdMailFromAddress);
 
-			HandledData hdSubject = new HandledData("MailSubject", "subject", PaseoCustomType.STRING);
+			HandledData hdSubject = new HandledData("MailSubject", "subject", PaseoCustomType.Text);
 			attributeList.Add(new PaseoRuleAttribute(hdSubject,
-				PaseoEditingControlType.MailExpression,
-				RuleAttributeBehavior.OnlyInRule));
+				PaseoEditingControlType.TextBox,
+				RuleAttributeBehavior.Pattern));
 			handledDataList.Add(hdSubject);
 
-			HandledData hdDATE = new HandledData("Date", "date", PaseoCustomType.DATE);
+			HandledData hdDATE = new HandledData("Date", "date", PaseoCustomType.Date);
 			attributeList.Add(new PaseoRuleAttribute(hdDATE,
 				PaseoEditingControlType.DateTimePicker,
-				RuleAttributeBehavior.OnlyNotInRule));
+				RuleAttributeBehavior.Comparison));
 			handledDataList.Add(hdDATE);
 
-			HandledData hdSIZE = new HandledData("Size", "size", PaseoCustomType.NUMERIC);
+			HandledData hdSIZE = new HandledData("Size", "size", PaseoCustomType.Numeric);
 			attributeList.Add(new PaseoRuleAttribute(hdSIZE,
-				PaseoEditingControlType.MailExpression,
-				RuleAttributeBehavior.OnlyNotInRule));
+				PaseoEditingControlType.TextBox,
+				RuleAttributeBehavior.Comparison));
 			handledDataList.Add(hdSIZE);
 
-			HandledData hdAttachments = new HandledData("MailAttachments", "hasattachment", PaseoCustomType.BOOLEAN);
+			HandledData hdAttachments = new HandledData("MailAttachments", "hasattachment", PaseoCustomType.Boolean);
 			PaseoRuleAttribute hdAttachmentsPRA = new PaseoRuleAttribute(hdAttachments,
-				PaseoEditingControlType.Combobox,
-				RuleAttributeBehavior.Nothing);
+				PaseoEditingControlType.ComboBox,
+				RuleAttributeBehavior.Equality);
 			hdAttachmentsPRA.AddValue(Boolean.TrueString.ToLower());
 			hdAttachmentsPRA.AddValue(Boolean.FalseString.ToLower());
 			attributeList.Add(hdAttachmentsPRA);
@@ -777,16 +775,16 @@ namespace Mitanor.Wrappers.Design
 
 			// The mail ID, the directories, the status and the error message get no rule
 			// attribute. They are handled data only and are not offered in the rule editor.
-			HandledData hdMailID = new HandledData("MailID", "mailid", PaseoCustomType.STRING);
+			HandledData hdMailID = new HandledData("MailID", "mailid", PaseoCustomType.Text);
 			handledDataList.Add(hdMailID);
 
-			HandledData hdRootDirectory = new HandledData("MailRootDirectory", "rootdirectory", PaseoCustomType.STRING);
+			HandledData hdRootDirectory = new HandledData("MailRootDirectory", "rootdirectory", PaseoCustomType.Text);
 			handledDataList.Add(hdRootDirectory);
 
-			HandledData hdBodyDirectory = new HandledData("MailBodyDirectory", "bodydirectory", PaseoCustomType.STRING);
+			HandledData hdBodyDirectory = new HandledData("MailBodyDirectory", "bodydirectory", PaseoCustomType.Text);
 			handledDataList.Add(hdBodyDirectory);
 
-			HandledData hdAttachmentDirectory = new HandledData("MailAttachmentDirectory", "attachmentdirectory", PaseoCustomType.STRING);
+			HandledData hdAttachmentDirectory = new HandledData("MailAttachmentDirectory", "attachmentdirectory", PaseoCustomType.Text);
 			handledDataList.Add(hdAttachmentDirectory);
 
 			HandledData hdStatus = handledDataBuilder.GetHandledData("ProcessStatus");
@@ -816,7 +814,7 @@ namespace Mitanor.Wrappers.Design
 				this.localTask.RegisterLogCollector(this);
 				this.localTask.SetProperties(this.treatmentID, this.scenario);
 
-				if (this.localTask.GetState() == TaskState.Edited)
+				if (this.localTask.GetState() == TaskState.Initialized)
 				{
 					this.localTask.Execute();
 				}

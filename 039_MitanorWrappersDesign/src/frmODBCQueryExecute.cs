@@ -17,6 +17,7 @@ using Mitanor.Wrappers.Runtime;
 using Janus.Windows.EditControls;
 using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
+using PropertyCollection = Mitanor.MelnoRen.PaseoObjects.PropertyCollection;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -74,9 +75,9 @@ namespace Mitanor.Wrappers.Design
 
             // Both query boxes take part in the shared command handling of the base form.
             RegisterICommandUser(new ICommandUser[] { txtFileQuery, txtTextQuery });
-            // The form stays Corrupted until SetProperties or UpdateProperties moves it to
-            // Initialized. A state of Local is never overwritten by either method.
-            state = TaskState.Corrupted;
+            // The form stays Created until SetProperties or UpdateProperties moves it to
+            // Initialized. A state of Done is never overwritten by either method.
+            state = TaskState.Created;
         }
 
         #endregion
@@ -186,7 +187,7 @@ namespace Mitanor.Wrappers.Design
                 prop = new Property(
 					"SqlUseFileNameQuery", 
 					bool.FalseString.ToLower(), 
-					PaseoCustomType.PseudoBoolean, 
+					PaseoCustomType.Boolean, 
 					false
 				);
 
@@ -198,7 +199,7 @@ namespace Mitanor.Wrappers.Design
                 prop = new Property(
 					"SqlFileNameQuery",
 					string.Empty, 
-					PaseoCustomType.String, 
+					PaseoCustomType.Text, 
 					false
 				);
 
@@ -210,7 +211,7 @@ namespace Mitanor.Wrappers.Design
                 prop = new Property(
 					"SqlUseTextQuery", 
 					bool.TrueString.ToLower(), 
-					PaseoCustomType.PseudoBoolean, 
+					PaseoCustomType.Boolean, 
 					false
 				);
 
@@ -222,7 +223,7 @@ namespace Mitanor.Wrappers.Design
                 prop = new Property(
 					"SqlTextQuery",
 					string.Empty, 
-					PaseoCustomType.String, 
+					PaseoCustomType.Text, 
 					false
 				);
 
@@ -254,10 +255,10 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            // Values are read with ForceLocalization here and written with
-                            // ForceCanonical in UpdateProperties. The two modes must change
+                            // Values are read with ToFormula here and written with
+                            // ToGuid in UpdateProperties. The two modes must change
                             // together, or stored values will not round-trip.
-                            string convValue = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ForceLocalization);
+                            string convValue = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             // Convert.ToBoolean accepts "true" or "false" in any case. Any other
                             // text throws FormatException, which the generic catch below wraps in
                             // a PaseoException.
@@ -278,7 +279,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtFileQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ForceLocalization);
+                            txtFileQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -291,7 +292,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            string convValue = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ForceLocalization);
+                            string convValue = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                             btnTextQuery.Checked = Convert.ToBoolean(convValue);
                         }
                         catch (PaseoException ex)
@@ -309,7 +310,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            txtTextQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ForceLocalization);
+                            txtTextQuery.Text = FormulaConvertor.ConvertTo(prop.Value, scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException ex)
                         {
@@ -317,7 +318,7 @@ namespace Mitanor.Wrappers.Design
                         }
                     }
 
-                    if (state != TaskState.Local)
+                    if (state != TaskState.Done)
                         state = TaskState.Initialized;
                 }
                 else
@@ -342,19 +343,19 @@ namespace Mitanor.Wrappers.Design
             // bool.ToString().ToLower() yields "true" or "false", the same form as the defaults in
             // CreateProperties.
             if (prop != null)
-                prop.Value          = FormulaConvertor.ConvertTo(btnFileQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ForceCanonical);
+                prop.Value          = FormulaConvertor.ConvertTo(btnFileQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid);
 
             prop = properties["SqlFileNameQuery"];
             if (prop != null)
-                prop.Value          = FormulaConvertor.ConvertTo(txtFileQuery.Text, scenario, ConvertMode.ForceCanonical);
+                prop.Value          = FormulaConvertor.ConvertTo(txtFileQuery.Text, scenario, ConvertMode.ToGuid);
 
             prop = properties["SqlUseTextQuery"];
             if (prop != null)
-    	        prop.Value          = FormulaConvertor.ConvertTo(btnTextQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ForceCanonical);
+    	        prop.Value          = FormulaConvertor.ConvertTo(btnTextQuery.Checked.ToString().ToLower(), scenario, ConvertMode.ToGuid);
 
             prop = properties["SqlTextQuery"];
             if (prop != null)
-                prop.Value          = FormulaConvertor.ConvertTo(txtTextQuery.Text, scenario, ConvertMode.ForceCanonical);
+                prop.Value          = FormulaConvertor.ConvertTo(txtTextQuery.Text, scenario, ConvertMode.ToGuid);
 
             // Marking the task as edited makes the next SetProperties reload the stored values
             // instead of the defaults.
@@ -368,7 +369,7 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
 
-            if (state != TaskState.Local)
+            if (state != TaskState.Done)
                 state = TaskState.Initialized;
         }
 
@@ -458,7 +459,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDataSourceNameList.Caption = "Source de données";
             this.cbxDataSourceNameList.CaptionWidth = 150;
             this.cbxDataSourceNameList.CommonDialogTitleRessourceKey = null;
-            this.cbxDataSourceNameList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.cbxDataSourceNameList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxDataSourceNameList.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxDataSourceNameList.InitialDirectory = null;
@@ -584,7 +585,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.field;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -632,7 +633,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtFileQuery.BackColor = System.Drawing.Color.Transparent;
             this.txtFileQuery.CommonDialogTitleRessourceKey = null;
-            this.txtFileQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtFileQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtFileQuery.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtFileQuery.EditBoxForeColor = System.Drawing.Color.Green;
@@ -657,7 +658,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtTextQuery.BackColor = System.Drawing.Color.Transparent;
             this.txtTextQuery.CommonDialogTitleRessourceKey = null;
-            this.txtTextQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtTextQuery.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtTextQuery.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtTextQuery.EditBoxForeColor = System.Drawing.SystemColors.WindowText;

@@ -54,7 +54,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDataSourceNameList.Caption = "Source de données";
             this.cbxDataSourceNameList.CaptionWidth = 150;
             this.cbxDataSourceNameList.CommonDialogTitleRessourceKey = null;
-            this.cbxDataSourceNameList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenDialog;
+            this.cbxDataSourceNameList.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxDataSourceNameList.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxDataSourceNameList.InitialDirectory = null;
@@ -177,7 +177,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.OutputMapping;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";

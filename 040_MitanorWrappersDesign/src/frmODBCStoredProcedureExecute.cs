@@ -26,6 +26,7 @@ namespace Mitanor.Wrappers.Design
         private PaseoSQLColumn storedProcedureReturnValue;
         private Guid storedProcedureParametersTableId;
         private PaseoObjects.Table storedProcedureParametersSaved;
+        protected TreeNode tnStoredProcedure;
 
         public frmODBCStoredProcedureExecute()
         {
@@ -42,7 +43,7 @@ namespace Mitanor.Wrappers.Design
             this.storedProcedureReturnValue = null;
             this.storedProcedureParametersTableId = Guid.Empty;
             
-            state = TaskState.Init;
+            state = TaskState.Created;
         }
         
         #region Gestion de l'interface graphique
@@ -149,12 +150,12 @@ namespace Mitanor.Wrappers.Design
                         outputParameterName = "SP_" + parameter.Name;
                         // Direction and ODBC type are stored lowercased.
                         // CreateStoredProcedureProperties parses them back case-insensitively.
-                        lvStoredProcedureParameterManager.AddRow(parameter.Name, parameter.Type, parameter.Direction.ToString().ToLower(), string.Empty, outputParameterName, parameter.OdbcType.ToString().ToLower(), true);
+                        lvStoredProcedureParameterManager.AddRow(parameter.Name, parameter.Type, parameter.Direction.ToString().ToLower(), string.Empty, outputParameterName, parameter.OdbcType.ToString().ToLower(), parameter.Size.ToString(), true);
                     }
                     else
                     {
                         outputParameterName = string.Empty;
-                        lvStoredProcedureParameterManager.AddRow(parameter.Name, parameter.Type, parameter.Direction.ToString().ToLower(), string.Empty, outputParameterName, parameter.OdbcType.ToString().ToLower(), true);
+                        lvStoredProcedureParameterManager.AddRow(parameter.Name, parameter.Type, parameter.Direction.ToString().ToLower(), string.Empty, outputParameterName, parameter.OdbcType.ToString().ToLower(), parameter.Size.ToString(), true);
                     }
                 }
                 this.storedProcedureReturnValue = psp.ReturnValue;
@@ -194,7 +195,7 @@ namespace Mitanor.Wrappers.Design
                                     string.Empty,
                                     paseoCustomType,
                                     true,
-                                    PropertyOptions.IgnoreOnBackgroundTaskArguments);
+                                    PropertyOptions.Dynamic);
                                 publicProperties.Add(parameterValueOutputArgument);
                             }
                         }
@@ -292,7 +293,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 else
                 {
-                    publicProperty = new PaseoObjects.Property("StoredProcedureParametersTableId", this.storedProcedureParametersTableId.ToString(), PaseoCustomType.String, false);
+                    publicProperty = new PaseoObjects.Property("StoredProcedureParametersTableId", this.storedProcedureParametersTableId.ToString(), PaseoCustomType.Text, false);
                     publicProperties.Add(publicProperty);
                 }
                 this.scenario.Tables.Add(this.storedProcedureParameters);
@@ -302,7 +303,7 @@ namespace Mitanor.Wrappers.Design
             }
             if (!publicProperties.ContainsKey("SqlStoredProcedureName"))
             {
-                publicProperty = new PaseoObjects.Property("SqlStoredProcedureName", string.Empty, PaseoCustomType.String, false);
+                publicProperty = new PaseoObjects.Property("SqlStoredProcedureName", string.Empty, PaseoCustomType.Text, false);
                 publicProperties.Add(publicProperty);
             }
         }
@@ -362,10 +363,10 @@ namespace Mitanor.Wrappers.Design
                             PaseoExceptionBox.Show(pex);
                         }
                     }
-                    // An Apply state is kept rather than overwritten by Configured.
-                    if (this.state != TaskState.Apply)
+                    // A Done state is kept rather than overwritten by Initialized.
+                    if (this.state != TaskState.Done)
                     {
-                        state = TaskState.Configured;
+                        state = TaskState.Initialized;
                     }
                 }
                 else
@@ -394,9 +395,9 @@ namespace Mitanor.Wrappers.Design
 
             base.UpdateProperties();
             this.PopulatePublicProperties(); 
-            if (this.state != TaskState.Apply)
+            if (this.state != TaskState.Done)
             {
-                state = TaskState.Configured;
+                state = TaskState.Initialized;
             }
         }
 

@@ -27,8 +27,8 @@ namespace Mitanor.Wrappers.Design {
             // entry here. InitializeComponent sets no size.
             InitializeComponent();
 
-            // L'état devient Prêt.
-            state = TaskState.Ready;
+            // L'état devient Créé.
+            state = TaskState.Created;
         }
 
         #endregion
@@ -64,25 +64,26 @@ namespace Mitanor.Wrappers.Design {
             rulesList = new ArrayList();
             PaseoRuleAttribute ptruleVolumeLetter = new PaseoRuleAttribute(hdVolumeLetter,
                                                                            PaseoEditingControlType.ComboBox,
-                                                                           RuleAttributeBehavior.None);
+                                                                           RuleAttributeBehavior.Equality);
             PaseoRuleAttribute ptruleVolumeLabel = new PaseoRuleAttribute(hdVolumeLabel,
                                                                           PaseoEditingControlType.ComboBox,
-                                                                          RuleAttributeBehavior.None);
+                                                                          RuleAttributeBehavior.Equality);
             PaseoRuleAttribute ptruleVolumeType = new PaseoRuleAttribute(hdVolumeType,
                                                                          PaseoEditingControlType.ComboBox,
-                                                                         RuleAttributeBehavior.None);
+                                                                         RuleAttributeBehavior.Equality);
             PaseoRuleAttribute ptruleVolumeFormat = new PaseoRuleAttribute(hdVolumeFormat,
                                                                            PaseoEditingControlType.ComboBox,
-                                                                           RuleAttributeBehavior.None);
-            // Size, free space and free space percent are ReadOnly, while the other four use None.
+                                                                           RuleAttributeBehavior.Equality);
+            // Size, free space and free space percent are compared by order, while the other four are
+            // matched against one of their values.
             PaseoRuleAttribute ptruleVolumeSize = new PaseoRuleAttribute(hdVolumeSize, PaseoEditingControlType.ComboBox,
-                                                                         RuleAttributeBehavior.ReadOnly);
+                                                                         RuleAttributeBehavior.Comparison);
             PaseoRuleAttribute ptruleFreeSpace = new PaseoRuleAttribute(hdFreeSpace,
                                                                         PaseoEditingControlType.ComboBox,
-                                                                        RuleAttributeBehavior.ReadOnly);
+                                                                        RuleAttributeBehavior.Comparison);
             PaseoRuleAttribute ptruleFreeSpacePercent = new PaseoRuleAttribute(hdFreeSpacePercent,
                                                                                PaseoEditingControlType.ComboBox,
-                                                                               RuleAttributeBehavior.ReadOnly);
+                                                                               RuleAttributeBehavior.Comparison);
             // Rules are added in the same order as the handled data, keeping both lists aligned by
             // position.
             rulesList.AddRange(new[]

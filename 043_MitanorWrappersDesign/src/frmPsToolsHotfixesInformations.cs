@@ -2,11 +2,10 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Mitanor.Wrappers.Design;
-using Mitanor.Wrappers.Runtime.PsToolsHotfixesInformations;
 using Mitanor.Controls.ListView;
-using Mitanor.Controls.SysarelUserControls.Rules;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelComponents.BaseClasses;
+using Mitanor.Controls.PaseoUserControls.Rules;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -26,7 +25,7 @@ namespace Mitanor.Wrappers.Design
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			this.state = TaskState.PAUSED;
+			this.state = TaskState.Created;
 		}
 
 		#region Component Designer generated code
@@ -42,11 +41,11 @@ namespace Mitanor.Wrappers.Design
 			// Rebuilt on every call. GetRulesAttributeList returns this field, so it holds these
 			// rules only after GetHandledDataList has run.
 			this.rulesList = new ArrayList();
-			// The installation date is optional and typed into a text box. The update is required
-			// and picked from a drop-down list.
-			SysarelRuleAttribute rProcess = new SysarelRuleAttribute(hdIDate, SysarelEditingControlType.TextBox, RuleAttributeBehavior.Optional);
-			SysarelRuleAttribute rTime = new SysarelRuleAttribute(hdHotfix, SysarelEditingControlType.ComboBox, RuleAttributeBehavior.Obligatory);
-			this.rulesList.AddRange(new SysarelRuleAttribute[]{rProcess, rTime});
+			// The installation date is typed into a text box and compared by order. The update is
+			// picked from a drop-down list and matched against one of its values.
+			PaseoRuleAttribute rProcess = new PaseoRuleAttribute(hdIDate, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Comparison);
+			PaseoRuleAttribute rTime = new PaseoRuleAttribute(hdHotfix, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.Equality);
+			this.rulesList.AddRange(new PaseoRuleAttribute[]{rProcess, rTime});
 
 			return handledDataArray;
 		}

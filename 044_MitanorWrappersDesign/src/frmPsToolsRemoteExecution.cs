@@ -97,7 +97,7 @@ namespace Mitanor.Wrappers.Design
 			base.ShowRulesNode = false;
 			base.ShowOutputsNode = false;
 
-			state = MelnoRen.PaseoComponents.TaskState.running;
+			state = MelnoRen.PaseoComponents.TaskState.Created;
 		}
 
 		#endregion
@@ -213,10 +213,10 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					// Loading uses ConvertMode.Variables and UpdateProperties saves with
-					// ConvertMode.Spots. The two modes are a pair, so changing one side without
+					// Loading uses ConvertMode.ToFormula and UpdateProperties saves with
+					// ConvertMode.ToGuid. The two modes are a pair, so changing one side without
 					// the other breaks the stored text of every field handled this way.
-					this.txtCommand.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtCommand.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex) 
 				{
@@ -232,7 +232,7 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					this.txtArguments.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtArguments.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex)
 				{
@@ -246,7 +246,7 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					this.txtRemoteWorkingDirectory.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtRemoteWorkingDirectory.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex)
 				{
@@ -260,7 +260,7 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					this.txtTimeout.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtTimeout.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex)
 				{
@@ -386,7 +386,7 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					this.txtSession.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtSession.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex)
 				{
@@ -429,7 +429,7 @@ namespace Mitanor.Wrappers.Design
 			{
 				try 
 				{
-					this.txtProcessors.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.Variables);
+					this.txtProcessors.Text = FormulaConvertor.ConvertTo(Property.Value, this.scenario, ConvertMode.ToFormula);
 				} 
 				catch (Exception ex)
 				{
@@ -447,28 +447,28 @@ namespace Mitanor.Wrappers.Design
 
 			MelnoRen.PaseoObjects.PropertyCollection TreatmentProperties = Properties;
 
-			string strCommand = FormulaConvertor.ConvertTo(txtCommand.Text, scenario, ConvertMode.Spots);
+			string strCommand = FormulaConvertor.ConvertTo(txtCommand.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"Command", 
 				strCommand, 
-				MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
-			string strArguments = FormulaConvertor.ConvertTo(txtArguments.Text, scenario, ConvertMode.Spots);
+			string strArguments = FormulaConvertor.ConvertTo(txtArguments.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"Arguments", 
 				strArguments, 
-				MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
-			string strRemoteWorkingDirectory = FormulaConvertor.ConvertTo(txtRemoteWorkingDirectory.Text, scenario, ConvertMode.Spots);
+			string strRemoteWorkingDirectory = FormulaConvertor.ConvertTo(txtRemoteWorkingDirectory.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"RemoteWorkingDirectory", 
 				strRemoteWorkingDirectory, 
-				MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
-			string strConnectionTimeOut = FormulaConvertor.ConvertTo(txtTimeout.Text, scenario, ConvertMode.Spots);
+			string strConnectionTimeOut = FormulaConvertor.ConvertTo(txtTimeout.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"ConnectionTimeOut", 
 				strConnectionTimeOut, 
@@ -478,13 +478,13 @@ namespace Mitanor.Wrappers.Design
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"WaitEndOfExecution", 
 				chkWaitEndOfExecution.Checked.ToString(), 
-				MelnoRen.PaseoObjects.PaseoCustomType.Bool, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Boolean, 
 				false);
 
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"CopyProgram", 
 				chkCopyProgram.Checked.ToString(), 
-				MelnoRen.PaseoObjects.PaseoCustomType.Bool, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Boolean, 
 				false);
 
 			// If neither button is checked, CopyMode is not written and keeps whatever the
@@ -494,7 +494,7 @@ namespace Mitanor.Wrappers.Design
 				Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 					"CopyMode", 
 					PsToolsExecutionCopyMode.CopyIfNewer.ToString(), 
-					MelnoRen.PaseoObjects.PaseoCustomType.String, 
+					MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 					false);
 			} 
 			else if (rdbForceCopy.Checked) 
@@ -502,7 +502,7 @@ namespace Mitanor.Wrappers.Design
 				Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 					"CopyMode", 
 					PsToolsExecutionCopyMode.ForceCopy.ToString(), 
-					MelnoRen.PaseoObjects.PaseoCustomType.String, 
+					MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 					false);
 			}
 
@@ -513,7 +513,7 @@ namespace Mitanor.Wrappers.Design
 				Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 					"RunMode", 
 					PsToolsExecutionRunMode.SystemAccount.ToString(), 
-					MelnoRen.PaseoObjects.PaseoCustomType.String, 
+					MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 					false);
 			} 
 			else if (rdbSpecifiedAccount.Checked) 
@@ -521,34 +521,34 @@ namespace Mitanor.Wrappers.Design
 				Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 					"RunMode", 
 					PsToolsExecutionRunMode.AccountSpecified.ToString(), 
-					MelnoRen.PaseoObjects.PaseoCustomType.String, 
+					MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 					false);
 			}
 
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"RunAsLimitedUser", 
 				chkRunAsLimitedUser.Checked.ToString(), 
-				MelnoRen.PaseoObjects.PaseoCustomType.Bool, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Boolean, 
 				false);
 
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"InteractWithDesktop", 
 				chkInteractWithDesktop.Checked.ToString(), 
-				MelnoRen.PaseoObjects.PaseoCustomType.Bool, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Boolean, 
 				false);
 
 			// Session is saved even while the box is disabled because the desktop option is off.
-			string strSession = FormulaConvertor.ConvertTo(txtSession.Text, scenario, ConvertMode.Spots);
+			string strSession = FormulaConvertor.ConvertTo(txtSession.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"Session", 
 				strSession, 
-				MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"DisplayUI", 
 				chkShowUI.Checked.ToString(), 
-				MelnoRen.PaseoObjects.PaseoCustomType.Bool, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Boolean, 
 				false);
 
 			// Text is stored rather than SelectedValue, so the saved value is the enum name shown
@@ -556,14 +556,14 @@ namespace Mitanor.Wrappers.Design
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"Priority", 
 				this.cbxPriority.Text, 
-				Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
-			string strProcessors = FormulaConvertor.ConvertTo(txtProcessors.Text, scenario, ConvertMode.Spots);
+			string strProcessors = FormulaConvertor.ConvertTo(txtProcessors.Text, scenario, ConvertMode.ToGuid);
 			Mitanor.MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(TreatmentProperties, 
 				"Processors", 
 				strProcessors, 
-				MelnoRen.PaseoObjects.PaseoCustomType.String, 
+				MelnoRen.PaseoObjects.PaseoCustomType.Text, 
 				false);
 
 		}
@@ -755,7 +755,7 @@ namespace Mitanor.Wrappers.Design
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Variable;
+			this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
 			this.paseoOutputMapper.IsActive = false;
 			this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
 			this.paseoOutputMapper.Name = "paseoOutputMapper";

@@ -45,7 +45,7 @@ namespace Mitanor.Wrappers.Design
 			this.MinimumSize = this.Size;
 			InitializeComponent();
 
-			this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Inactive;
+			this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Created;
 
 		}
 		#endregion
@@ -82,20 +82,20 @@ namespace Mitanor.Wrappers.Design
 			//
 			rulesList = new ArrayList();
 
-			// Only name, display name, description and dependencies are editable; every other
-			// field gets a ReadOnly rule.
-			PaseoRuleAttribute paseoRuleAttributeServiceName = new PaseoRuleAttribute(hdServiceName, PaseoEditingControlType.Text, RuleAttributeBehavior.Default);
-			PaseoRuleAttribute paseoRuleAttributeServiceDisplayName = new PaseoRuleAttribute(hdServiceDisplayName, PaseoEditingControlType.Text, RuleAttributeBehavior.Default);
-			PaseoRuleAttribute paseoRuleAttributeServiceDescription = new PaseoRuleAttribute(hdServiceDescription, PaseoEditingControlType.Text, RuleAttributeBehavior.Default);
-			PaseoRuleAttribute paseoRuleAttributeServiceType = new PaseoRuleAttribute(hdServiceType, PaseoEditingControlType.Text, RuleAttributeBehavior.ReadOnly);
-			PaseoRuleAttribute paseoRuleAttributeServiceGroup = new PaseoRuleAttribute(hdServiceGroup, PaseoEditingControlType.Text, RuleAttributeBehavior.ReadOnly);
-			PaseoRuleAttribute paseoRuleAttributeServiceStatus = new PaseoRuleAttribute(hdServiceStatus, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.ReadOnly);
+			// The text fields are matched against a pattern; status and startup type against one
+			// of the values they offer.
+			PaseoRuleAttribute paseoRuleAttributeServiceName = new PaseoRuleAttribute(hdServiceName, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceDisplayName = new PaseoRuleAttribute(hdServiceDisplayName, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceDescription = new PaseoRuleAttribute(hdServiceDescription, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceType = new PaseoRuleAttribute(hdServiceType, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceGroup = new PaseoRuleAttribute(hdServiceGroup, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceStatus = new PaseoRuleAttribute(hdServiceStatus, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.Equality);
 			// Status choices are the enum member names in upper case, in enum order, and are not
 			// localized.
 			foreach(PsToolsServiceStatus serviceStatus in Enum.GetValues(typeof(PsToolsServiceStatus)))
 				paseoRuleAttributeServiceStatus.AddValue(serviceStatus.ToString().ToUpper());
 
-			PaseoRuleAttribute paseoRuleAttributeServiceStartupType = new PaseoRuleAttribute(hdServiceStartupType, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.ReadOnly);
+			PaseoRuleAttribute paseoRuleAttributeServiceStartupType = new PaseoRuleAttribute(hdServiceStartupType, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.Equality);
 			foreach (PsToolsServiceStartupType serviceStartupType in Enum.GetValues(typeof(PsToolsServiceStartupType)))
 			{
 				// Each startup type member needs a resource entry under
@@ -105,9 +105,9 @@ namespace Mitanor.Wrappers.Design
 				paseoRuleAttributeServiceStartupType.AddValue(serviceStartupTypeMediator.ToUpper());
 			}
 				
-			PaseoRuleAttribute paseoRuleAttributeServiceBinaryPathName = new PaseoRuleAttribute(hdServiceBinaryPathName, PaseoEditingControlType.Text, RuleAttributeBehavior.ReadOnly);
-			PaseoRuleAttribute paseoRuleAttributeServiceDependencies = new PaseoRuleAttribute(hdServiceDependencies, PaseoEditingControlType.Text, RuleAttributeBehavior.Default);
-			PaseoRuleAttribute paseoRuleAttributeServiceAccount = new PaseoRuleAttribute(hdServiceAccount, PaseoEditingControlType.Text, RuleAttributeBehavior.ReadOnly);
+			PaseoRuleAttribute paseoRuleAttributeServiceBinaryPathName = new PaseoRuleAttribute(hdServiceBinaryPathName, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceDependencies = new PaseoRuleAttribute(hdServiceDependencies, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
+			PaseoRuleAttribute paseoRuleAttributeServiceAccount = new PaseoRuleAttribute(hdServiceAccount, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
 
 			// Holds one rule per handled data item, in the same order as the handled data list.
 			rulesList.AddRange(new PaseoRuleAttribute[] { paseoRuleAttributeServiceName, paseoRuleAttributeServiceDisplayName, 

@@ -42,7 +42,7 @@ namespace Mitanor.Wrappers.Design
             InitializeComponent();           
 
             // Set last, after the base constructor and InitializeComponent have run.
-            this.state = TaskState.Ready;
+            this.state = TaskState.Created;
         }
 
         /// <summary>

@@ -7,29 +7,18 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using Mitanor.Data;
-using Mitanor.Data.Configuration;
 using Mitanor.Controls;
-using Mitanor.Controls.ImageLists;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.SysarelUserControls;
-using Mitanor.Controls.IconsAndImageGallery;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.Controls.EditBox;
-using Mitanor.Controls.Trees;
-using Mitanor.Controls.Specific.Scripting;
-using Mitanor.Controls.SqlEditor;
 using Mitanor.Controls.EditBox.Advanced;
-using Mitanor.Controls.Outlook;
 
 using Mitanor.MelnoRen;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.Events.Args;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelAttributes;
-using Mitanor.MelnoRen.Designer;
+using Mitanor.MelnoRen.PaseoComponents;
 
 using Mitanor.Wrappers.Runtime;
 
@@ -51,7 +40,7 @@ namespace Mitanor.Wrappers.Design
         private Janus.Windows.EditControls.UICheckBox chkDisplaySpecificMessage;
         private Janus.Windows.EditControls.UICheckBox chkAllowAbort;
         private Janus.Windows.EditControls.UICheckBox chkForceClose;
-        private Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox txtMessage;
+        private Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox txtMessage;
         #endregion --- FIELDS --- //
 
         #region --- CTOR --- //
@@ -80,7 +69,7 @@ namespace Mitanor.Wrappers.Design
             this.ShowRulesNode = false;
             this.ShowOutputsNode = false;
 
-            this.state = TaskState.New;
+            this.state = TaskState.Created;
         }
         #endregion --- CTOR --- //
 
@@ -168,7 +157,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 catch (Exception ex)
                 {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
 
@@ -183,7 +172,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 catch (Exception ex)
                 {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
 
@@ -196,7 +185,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 catch (Exception ex)
                 {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
 
@@ -209,7 +198,7 @@ namespace Mitanor.Wrappers.Design
                 }
                 catch (Exception ex)
                 {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
 
@@ -219,12 +208,12 @@ namespace Mitanor.Wrappers.Design
                 try
                 {
                     // Turns the stored formula into its display form. UpdateProperties converts it
-                    // back with ForProcessing, so the two must stay paired.
-                    this.txtMessage.Text = FormulaConvertor.ConvertTo(reqProp.Value, this.scenario, ConvertMode.ForDisplay);
+                    // back with ToGuid, so the two must stay paired.
+                    this.txtMessage.Text = FormulaConvertor.ConvertTo(reqProp.Value, this.scenario, ConvertMode.ToFormula);
                 }
                 catch (Exception ex)
                 {
-                    ExceptionBox.Show(new SysarelException(ex));
+                    ExceptionBox.Show(new PaseoException(ex));
                 }
             }
         }
@@ -236,17 +225,17 @@ namespace Mitanor.Wrappers.Design
 
             // Saves the enum name, for example "Shutdown", which SetProperties parses back with
             // Enum.Parse.
-            PublicProperties.UpdateProperty(properties, "ShutdownOption", this.cbxAction.SelectedValue.ToString(), SysarelCustomType.Text, false);
+            PublicProperties.UpdateProperty(properties, "ShutdownOption", this.cbxAction.SelectedValue.ToString(), PaseoCustomType.Text, false);
             // Boolean.ToString gives "True" or "False", which SetProperties compares
             // case-insensitively.
-            PublicProperties.UpdateProperty(properties, "ForceClose", this.chkForceClose.Checked.ToString(), SysarelCustomType.TrueFalse, false);
-            PublicProperties.UpdateProperty(properties, "AllowAbort", this.chkAllowAbort.Checked.ToString(), SysarelCustomType.TrueFalse, false);
-            PublicProperties.UpdateProperty(properties, "DisplaySpecificMessage", this.chkDisplaySpecificMessage.Checked.ToString(), SysarelCustomType.TrueFalse, false);
+            PublicProperties.UpdateProperty(properties, "ForceClose", this.chkForceClose.Checked.ToString(), PaseoCustomType.Boolean, false);
+            PublicProperties.UpdateProperty(properties, "AllowAbort", this.chkAllowAbort.Checked.ToString(), PaseoCustomType.Boolean, false);
+            PublicProperties.UpdateProperty(properties, "DisplaySpecificMessage", this.chkDisplaySpecificMessage.Checked.ToString(), PaseoCustomType.Boolean, false);
 
             // The message and the three options are saved even while gbxOptions is disabled, so
             // values entered for Reboot survive a switch to another action.
-            String msgValue = FormulaConvertor.ConvertTo(this.txtMessage.Text, this.scenario, ConvertMode.ForProcessing);
-            PublicProperties.UpdateProperty(properties, "ShutdownMessage", msgValue, SysarelCustomType.Text, false);
+            String msgValue = FormulaConvertor.ConvertTo(this.txtMessage.Text, this.scenario, ConvertMode.ToGuid);
+            PublicProperties.UpdateProperty(properties, "ShutdownMessage", msgValue, PaseoCustomType.Text, false);
         }
 
         #endregion
@@ -288,7 +277,7 @@ namespace Mitanor.Wrappers.Design
         {
             this.tpExecution = new Janus.Windows.UI.Tab.UITabPage();
             this.gbxOptions = new Janus.Windows.EditControls.UIGroupBox();
-            this.txtMessage = new Mitanor.Controls.EditBox.Advanced.SysarelAdvancedEditBox();
+            this.txtMessage = new Mitanor.Controls.EditBox.Advanced.PaseoAdvancedEditBox();
             this.chkDisplaySpecificMessage = new Janus.Windows.EditControls.UICheckBox();
             this.chkAllowAbort = new Janus.Windows.EditControls.UICheckBox();
             this.chkForceClose = new Janus.Windows.EditControls.UICheckBox();
@@ -339,35 +328,35 @@ namespace Mitanor.Wrappers.Design
             this.tpSettings.Location = new System.Drawing.Point(1, 22);
             this.tpSettings.Size = new System.Drawing.Size(522, 324);
             // 
-            // sysarelVarMgr
+            // paseoVarMgr
             // 
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F);
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             // 
             // uiPanelTables
             // 
             this.uiPanelTables.Location = new System.Drawing.Point(0, 4);
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             // 
-            // sysarelTableMgr
+            // paseoTableMgr
             // 
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F);
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F);
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             // 
             // uiPanelMgr
             // 
@@ -403,18 +392,18 @@ namespace Mitanor.Wrappers.Design
             // 
             this.executionTester.Lines = new string[0];
             // 
-            // sysarelOutputMapper
+            // paseoOutputMapper
             // 
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.Output;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             // 
             // uiBackground
             // 
@@ -458,7 +447,7 @@ namespace Mitanor.Wrappers.Design
             this.txtMessage.BackColor = System.Drawing.Color.Transparent;
             this.txtMessage.Caption = "<Message>";
             this.txtMessage.CommonDialogTitleRessourceKey = null;
-            this.txtMessage.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenDlg;
+            this.txtMessage.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtMessage.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtMessage.EditBoxForeColor = System.Drawing.Color.Green;

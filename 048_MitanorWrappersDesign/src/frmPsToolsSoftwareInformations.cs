@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using Mitanor.Wrappers.Runtime;
-using Mitanor.MelnoRen.PaseoComponents.Descriptors;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Wrappers.Runtime.Rules;
 using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.Controls.ListView;
 using Mitanor.MelnoRen.PaseoComponents;
-using PaseoDataUtility;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Wrappers.Design;
 
@@ -40,7 +38,7 @@ namespace Mitanor.Wrappers.Design
 			InitializeComponent();
 			// Set after InitializeComponent so it replaces any state assigned earlier in
 			// construction.
-			this.state = TaskState.SupportedButNotInstalled;
+			this.state = TaskState.Created;
 		}	
 
 		protected override System.Collections.ArrayList GetHandledDataList()
@@ -54,9 +52,9 @@ namespace Mitanor.Wrappers.Design
 		{
 			ArrayList rules = new ArrayList();
 
-			HandledData hr = HDBuilder.CreateHandledDataObject(PsToolsRuleType.HostsRule.ToString(), PaseoCustomType.list);
-			// Single behaviour limits the host list to one choice in the combo box.
-			PaseoRuleAttribute ra = new PaseoRuleAttribute(hr, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.single);
+			HandledData hr = HDBuilder.CreateHandledDataObject(PsToolsRuleType.HostsRule.ToString(), PaseoCustomType.Text);
+			// The computer of each row is matched against the one chosen in the combo box.
+			PaseoRuleAttribute ra = new PaseoRuleAttribute(hr, PaseoEditingControlType.ComboBox, RuleAttributeBehavior.Equality);
 			rules.Add(ra);
 
 			return rules;

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.ListView;
-using Mitanor.Controls.SysarelUserControls.Rules;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelComponents.BaseClasses;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.Controls.PaseoUserControls.Rules;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.Wrappers.Runtime.Rules;
 
@@ -38,8 +38,8 @@ namespace Mitanor.Wrappers.Design
             this.MinimumSize = this.Size;
 
             InitializeComponent();
-            // The task counts as configured from construction, without any user input.
-            state = Mitanor.MelnoRen.SysarelComponents.TaskState.Configured;
+            // The task counts as created until its entries are checked.
+            state = Mitanor.MelnoRen.PaseoComponents.TaskState.Created;
         }
 
         protected override System.Collections.ArrayList GetHandledDataList()
@@ -57,8 +57,8 @@ namespace Mitanor.Wrappers.Design
         {
             ArrayList results = new ArrayList();
 
-            HandledData hdaGeneralParams = HDBuilder.CreateHandledDataObject(PsToolsRuleType.PsTools.ToString(), SysarelCustomType.INVALID);
-            SysarelRuleAttribute pra = new SysarelRuleAttribute(hdaGeneralParams, SysarelEditingControlType.PsToolsSpecific, RuleAttributeBehavior.DisplayAndUpdate);
+            HandledData hdaGeneralParams = HDBuilder.CreateHandledDataObject(PsToolsRuleType.PsTools.ToString(), PaseoCustomType.All);
+            PaseoRuleAttribute pra = new PaseoRuleAttribute(hdaGeneralParams, PaseoEditingControlType.TextBox, RuleAttributeBehavior.Pattern);
             results.Add(pra);
 
             return results;

@@ -11,7 +11,6 @@ using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.TreeView;
 using Mitanor.Controls.PaseoUserControls;
-using Mitanor.Controls.MessageBox;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.ToolBox;
@@ -87,7 +86,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxSmtpUseSSL.Items.Add(new Janus.Windows.EditControls.UIComboBoxItem("SSL"));
 
             // The state stays Unchecked until stored values are loaded or saved.
-            this.state = TaskState.Unchecked;
+            this.state = TaskState.Created;
         }
 
         private void InitializeDefaultValue()
@@ -230,7 +229,7 @@ namespace Mitanor.Wrappers.Design
                 this.localTask.OnTaskFinished += this.OnTaskFinished;
                 (this.localTask as SMTPTask).RegisterLogCollector(this as ILogCollector);
                 this.localTask.SetProperties(this.treatmentID, this.scenario);
-                if (this.localTask.GetState() == TaskState.Checked)
+                if (this.localTask.GetState() == TaskState.Initialized)
                 {
                     this.localTask.Execute();
                 }
@@ -286,9 +285,9 @@ namespace Mitanor.Wrappers.Design
             #region INIT. ATTACHMENTS TABLE
             this.savedAttachments = new Table("SmtpAttachmentFileTable");
             this.savedAttachments.SystemTable = true;
-            Column cFileAttachment = new Column(COLUMN_NAME_FILE_ATTACHMENT, ColumnType.String);
-            Column cIncludeToMessage = new Column(COLUMN_NAME_INCLUDE_TO_MESSAGE, ColumnType.Bool);
-            Column cAttachmentEncoding = new Column(COLUMN_NAME_ATTACHMENT_ENCODING, ColumnType.String);
+            Column cFileAttachment = new Column(COLUMN_NAME_FILE_ATTACHMENT, ColumnType.Text);
+            Column cIncludeToMessage = new Column(COLUMN_NAME_INCLUDE_TO_MESSAGE, ColumnType.Boolean);
+            Column cAttachmentEncoding = new Column(COLUMN_NAME_ATTACHMENT_ENCODING, ColumnType.Text);
             // New rows default to QuotedPrintable, one of the names offered in the encoding
             // column.
             cAttachmentEncoding.DefaultValue = TransferEncoding.QuotedPrintable.ToString();
@@ -311,7 +310,7 @@ namespace Mitanor.Wrappers.Design
             }
             else
             {
-                ppt = new Property("SmtpAttachmentFileTableId", this.attachmentsTableId.ToString(), PaseoCustomType.String);
+                ppt = new Property("SmtpAttachmentFileTableId", this.attachmentsTableId.ToString(), PaseoCustomType.Text);
                 properties.Add(ppt);
             }
 
@@ -326,101 +325,101 @@ namespace Mitanor.Wrappers.Design
 
             if (!properties.ContainsKey("Name"))
             {
-                ppt = new Property("Name", string.Empty, PaseoCustomType.String);
+                ppt = new Property("Name", string.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("From"))
             {
-                ppt = new Property("From", String.Empty, PaseoCustomType.String);
+                ppt = new Property("From", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("To"))
             {
-                ppt = new Property("To", String.Empty, PaseoCustomType.String);
+                ppt = new Property("To", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Bc"))
             {
-                ppt = new Property("Bc", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Bc", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Bci"))
             {
-                ppt = new Property("Bci", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Bci", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Subject"))
             {
-                ppt = new Property("Subject", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Subject", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Body"))
             {
-                ppt = new Property("Body", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Body", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Priority"))
             {
-                ppt = new Property("Priority", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Priority", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("Format"))
             {
-                ppt = new Property("Format", String.Empty, PaseoCustomType.String);
+                ppt = new Property("Format", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("ReadReceiptTo"))
             {
                 // Booleans are stored in lower case, "true" or "false", and read back with
                 // Convert.ToBoolean.
-                ppt = new Property("ReadReceiptTo", false.ToString().ToLower(), PaseoCustomType.Bool);
+                ppt = new Property("ReadReceiptTo", false.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("ReturnReceiptTo"))
             {
-                ppt = new Property("ReturnReceiptTo", false.ToString().ToLower(), PaseoCustomType.Bool);
+                ppt = new Property("ReturnReceiptTo", false.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpServerHost"))
             {
-                ppt = new Property("SmtpServerHost", String.Empty, PaseoCustomType.String);
+                ppt = new Property("SmtpServerHost", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpServerPort"))
             {
                 // Stored as text although typed Int. SmtpTimeout below starts as an empty string.
-                ppt = new Property("SmtpServerPort", 25.ToString(), PaseoCustomType.Int);
+                ppt = new Property("SmtpServerPort", 25.ToString(), PaseoCustomType.Numeric);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpTimeout"))
             {
-                ppt = new Property("SmtpTimeout", String.Empty, PaseoCustomType.Int);
+                ppt = new Property("SmtpTimeout", String.Empty, PaseoCustomType.Numeric);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpLogin"))
             {
-                ppt = new Property("SmtpLogin", String.Empty, PaseoCustomType.String);
+                ppt = new Property("SmtpLogin", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpPassword"))
             {
-                ppt = new Property("SmtpPassword", String.Empty, PaseoCustomType.String);
+                ppt = new Property("SmtpPassword", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpSecured"))
             {
-                ppt = new Property("SmtpSecured", false.ToString().ToLower(), PaseoCustomType.Bool);
+                ppt = new Property("SmtpSecured", false.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(ppt);
             }
 
             if (!properties.ContainsKey("SmtpUseSSL"))
             {
-                ppt = new Property("SmtpUseSSL", String.Empty, PaseoCustomType.String);
+                ppt = new Property("SmtpUseSSL", String.Empty, PaseoCustomType.Text);
                 properties.Add(ppt);
             }
             if (!properties.ContainsKey("SmtpUseSPA"))
             {
-                ppt = new Property("SmtpUseSPA", false.ToString().ToLower(), PaseoCustomType.Bool);
+                ppt = new Property("SmtpUseSPA", false.ToString().ToLower(), PaseoCustomType.Boolean);
                 properties.Add(ppt);
             }
             // Return properties are added once all input properties exist, and then the public
@@ -461,7 +460,7 @@ namespace Mitanor.Wrappers.Design
                                 this.attachments.ID = Guid.Empty;
                                 // Only the clone is converted, so the table in the scenario keeps
                                 // its consumer form while the grid shows editor form.
-                                this.ConvertAttachmentsTable(ConvertMode.Editor);
+                                this.ConvertAttachmentsTable(ConvertMode.ToFormula);
                                 this.pgAttachments.CurrentTable = this.attachments;
                                 pgAttachments.UpdateScenarioCommand(this.scenario);
                             }
@@ -493,7 +492,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailSenderName.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailSenderName.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -505,7 +504,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailFrom.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailFrom.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -517,7 +516,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailTo.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailTo.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -529,7 +528,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailCarbonCopy.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailCarbonCopy.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -541,7 +540,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailBlindCarbonCopy.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailBlindCarbonCopy.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -553,7 +552,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailSubject.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailSubject.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -565,7 +564,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtMailBody.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtMailBody.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -635,7 +634,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.uctSmtpServer.Hostname = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.uctSmtpServer.Hostname = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -647,7 +646,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.uctSmtpServer.Port = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.uctSmtpServer.Port = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -659,7 +658,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.txtSmtpTimeout.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.txtSmtpTimeout.Text = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -671,7 +670,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.uctSmtpLogin.Login = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.uctSmtpLogin.Login = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -683,7 +682,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.uctSmtpLogin.Password = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.Editor);
+                            this.uctSmtpLogin.Password = FormulaConvertor.ConvertTo(ppt.Value, this.scenario, ConvertMode.ToFormula);
                         }
                         catch (PaseoException paseEx)
                         {
@@ -731,9 +730,9 @@ namespace Mitanor.Wrappers.Design
                     }                       
                     // A Finished state is kept; any other state becomes Checked once the stored
                     // values are loaded.
-                    if (state != TaskState.Finished)
+                    if (state != TaskState.Done)
                     {
-                        state = TaskState.Checked;
+                        state = TaskState.Initialized;
                     }
                 }
                 else
@@ -756,7 +755,7 @@ namespace Mitanor.Wrappers.Design
             #region File Attachment            
             PaseoColumnHeader chFileAttachment = this.pgAttachments.ColumnHeaders[COLUMN_NAME_FILE_ATTACHMENT] as PaseoColumnHeader;
             chFileAttachment.Text = this.resMgr.GetRessource("Wrappers.IO.FileName");
-            chFileAttachment.EditingControlType = PaseoEditingControlType.TextBox;
+            chFileAttachment.EditingControlType = PaseoEditingControlType.VariableBox;
             (chFileAttachment.EditingControl as PaseoAdvancedEditBox).ShowEllipsisButton = true;
             chFileAttachment.Width = COLUMN_WIDTH;
             #endregion
@@ -815,7 +814,7 @@ namespace Mitanor.Wrappers.Design
             {                
                 // This converts the editing table in place before it is cloned, so after saving,
                 // the grid's own rows also hold the consumer form of the file paths.
-                this.ConvertAttachmentsTable(ConvertMode.Consumer);
+                this.ConvertAttachmentsTable(ConvertMode.ToGuid);
                 this.savedAttachments = (Table)this.attachments.Clone();
                 // The clone takes the stored id so the SmtpAttachmentFileTableId property keeps
                 // pointing at it, while the editing copy keeps Guid.Empty.
@@ -827,19 +826,19 @@ namespace Mitanor.Wrappers.Design
 
             // Wrapper
             ppt = properties["Name"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailSenderName.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailSenderName.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["From"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailFrom.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailFrom.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["To"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailTo.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailTo.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["Bc"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailCarbonCopy.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailCarbonCopy.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["Bci"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailBlindCarbonCopy.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailBlindCarbonCopy.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["Subject"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailSubject.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailSubject.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["Body"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailBody.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtMailBody.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["Priority"];
             // Priority is stored quoted and unquoted again on load. The text is a lower-cased
             // MailPriority name such as "normal".
@@ -866,15 +865,15 @@ namespace Mitanor.Wrappers.Design
             ppt = properties["ReturnReceiptTo"];
             ppt.Value = chkMailReturnReceiptTo.Checked.ToString().ToLower();
             ppt = properties["SmtpServerHost"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpServer.Hostname, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpServer.Hostname, this.scenario, ConvertMode.ToGuid);
             ppt = properties["SmtpServerPort"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpServer.Port, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpServer.Port, this.scenario, ConvertMode.ToGuid);
             ppt = properties["SmtpTimeout"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.txtSmtpTimeout.Text, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.txtSmtpTimeout.Text, this.scenario, ConvertMode.ToGuid);
             ppt = properties["SmtpLogin"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpLogin.Login, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpLogin.Login, this.scenario, ConvertMode.ToGuid);
             ppt = properties["SmtpPassword"];
-            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpLogin.Password, this.scenario, ConvertMode.Consumer);
+            ppt.Value = FormulaConvertor.ConvertTo(this.uctSmtpLogin.Password, this.scenario, ConvertMode.ToGuid);
             ppt = properties["SmtpSecured"];
             ppt.Value = this.chkSmtpSecured.Checked.ToString().ToLower();
             ppt = properties["SmtpUseSSL"];
@@ -892,9 +891,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             this.PopulatePublicProperties();
             // Same rule as in SetProperties: a Finished state is left as it is.
-            if (state != TaskState.Finished)
+            if (state != TaskState.Done)
             {
-                state = TaskState.Checked;
+                state = TaskState.Initialized;
             }
         }
         public override void ShowComponent(bool topMost)

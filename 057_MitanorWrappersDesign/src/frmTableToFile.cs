@@ -517,7 +517,7 @@ namespace Mitanor.Wrappers.Design
 				newName.DeclareFileName(table.Name);
 			}
 
-			// In Increment mode, the generator returns a name not among those declared above.
+			// In Index mode, the generator returns a name not among those declared above.
 			workingTable.Name		= newName.GetNewFileName("TableToFile");
 
 			// Working tables are marked as system tables. Apply and auto-mapping reject system
@@ -619,7 +619,7 @@ namespace Mitanor.Wrappers.Design
 				// is left unmapped.
 				if (i < sourceTable.Columns.Count)
 				{
-					// Type de l'association["DIRECT"]
+					// Type de l'association["HandledData"]
 					aRow.SetCellValue("MappingType", MappingType.HandledData.ToString());
 
 					// Copie dans le champ expression la relation d'association
@@ -739,7 +739,9 @@ namespace Mitanor.Wrappers.Design
 			}
 			
 			// If the row delimiter cbxRowDelimiter.ComboBox can be resolved as a number or a constant
-			if (!FormulaComputor.IsValidFormula(this.cbxRowDelimiter.ComboBox.Text, this.scenario))
+			// The combos' own items ({CR}/{LF} tokens, named delimiters) are not formulas: they pass
+			// as they are, and the task reads them by name.
+			if (this.cbxRowDelimiter.ComboBox.Items[this.cbxRowDelimiter.ComboBox.Text] == null && !FormulaComputor.IsValidFormula(this.cbxRowDelimiter.ComboBox.Text, this.scenario))
 			{
 				msg += string.Format("{0}: {1}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), resMgr.GetRessource("Wrappers.TableToFile.RowDelimiter"));
 				msg += Environment.NewLine;
@@ -747,7 +749,8 @@ namespace Mitanor.Wrappers.Design
 			}
 			
 			// If the column delimiter cbxFieldDelimiter.ComboBox can be resolved as a number or a constant
-			if (!FormulaComputor.IsValidFormula(this.cbxFieldDelimiter.ComboBox.Text, this.scenario))
+			bool namedFieldDelimiter = this.cbxFieldDelimiter.ComboBox.Items[this.cbxFieldDelimiter.ComboBox.Text] != null;
+			if (!namedFieldDelimiter && !FormulaComputor.IsValidFormula(this.cbxFieldDelimiter.ComboBox.Text, this.scenario))
 			{
 				msg += string.Format("{0}: {1}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), resMgr.GetRessource("Wrappers.TableToFile.FieldDelimiter"));
 				msg += Environment.NewLine;
@@ -755,7 +758,7 @@ namespace Mitanor.Wrappers.Design
 			}
 
 			// verify field delimiter content
-			string separator = Mitanor.MelnoRen.ToolBox.FormulaComputor.Resolve(cbxFieldDelimiter.ComboBox.Text, this.scenario).ToLower(); 
+			string separator = (namedFieldDelimiter ? cbxFieldDelimiter.ComboBox.Text : Mitanor.MelnoRen.ToolBox.FormulaComputor.Resolve(cbxFieldDelimiter.ComboBox.Text, this.scenario)).ToLower(); 
 			// The delimiter passes when it resolves, case-insensitively, to one of the localized
 			// names used in the drop-down list, or when it is at most one character long. For
 			// example, ";" passes, "ab" fails and an empty result passes.
@@ -839,7 +842,7 @@ namespace Mitanor.Wrappers.Design
 				this.localTask.RegisterLogCollector(this);
 
 				// The task reads the same treatment and scenario as the dialog; it is only
-				// executed if it reports Runnable afterwards.
+				// executed if it reports Initialized afterwards.
 				this.localTask.SetProperties(this.treatmentID, this.scenario);
 			
 				if (this.localTask.GetState() == Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized)
@@ -1596,7 +1599,7 @@ namespace Mitanor.Wrappers.Design
 					}
 					#endregion
 
-					// A step already Done keeps that state; any other state becomes Runnable once
+					// A step already Done keeps that state; any other state becomes Initialized once
 					// saved values are loaded.
 					if (this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done)
 					{
@@ -1986,7 +1989,7 @@ namespace Mitanor.Wrappers.Design
 			this.PopulatePublicProperties();
 			this.RefreshTableSelector();
 
-			// As in SetProperties, a Done state is kept and any other state becomes Runnable.
+			// As in SetProperties, a Done state is kept and any other state becomes Initialized.
 			if ((this.state != Mitanor.MelnoRen.PaseoComponents.TaskState.Done))
 			{
 				this.state = Mitanor.MelnoRen.PaseoComponents.TaskState.Initialized;

@@ -630,6 +630,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         private void frmDesigner_Load(object sender, EventArgs e)
         {
             this.InitializeMenus();
+            this.LoadRecentFiles();
             this.DisplayHeadband();
 
             this.InitializeText();
@@ -799,6 +800,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         {
             scenarioList.AddScenarioInfo(scenarioFilePath);
             SerializationTools.SerializeScenarioInfoFile(this.scenarioList, SettingsObjects.ScenarioInfoFile.GetScenarioInfoFilePath());
+            AddRecentFile(scenarioFilePath);
         }
 
         private void scenarioView_OnScenarioValidationResults(object sender, DebugResults results)
@@ -818,9 +820,10 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             {
                 frmScenarioBaseView sv = (frmScenarioBaseView)sender;
 
-                // Cleanup runs only when the closing sheet is the active child, because the small
-                // flow view shows the active sheet.
-                if(this.ActiveMdiChild.Equals(sv))
+                // Cleanup runs only when the closing sheet is the active child (or no child is
+                // active any more, as under Mono once the last active sheet closed), because the
+                // small flow view shows the active sheet.
+                if(this.ActiveMdiChild == null || this.ActiveMdiChild.Equals(sv))
                 {
                     DisableSmallFlow();
                     sv.Hide();

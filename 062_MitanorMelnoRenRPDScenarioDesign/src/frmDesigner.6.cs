@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 using Janus.Windows.UI;
@@ -23,6 +24,12 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         /// New scenarios are named from this root: "Scenario", "Scenario1", "Scenario2"...
         /// </summary>
         private const string NEW_SCENARIO_ROOT_NAME = "Scenario";
+
+        /// <summary>
+        /// The scenario files opened or saved last, newest first, kept in the registry; the
+        /// recent-files menu lists them.
+        /// </summary>
+        private MostRecentlyUsedItems recentFiles;
 
         #region IDebugInformation
 
@@ -77,6 +84,10 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             if (createScenario)
             {
                 cmd.Scenario.Name = namesIndexor.GetNewFileName(NEW_SCENARIO_ROOT_NAME);
+                // The scenario belongs to the connected user and his group: the scenario
+                // manager lists a user's own scenarios to him.
+                cmd.Scenario.Owner = Program.ConnectedProfile.ID;
+                cmd.Scenario.Group = Program.ConnectedProfile.Group.ID;
             }
 
             frmScenarioDesignView scenarioView = new frmScenarioDesignView(cmd);
@@ -106,7 +117,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
         /// <summary>
         /// Opens each scenario file in a sheet; a file already open only brings its sheet to the
-        /// front, and a file that holds no scenario is reported in the Infos panel.
+        /// front, and a file that holds no scenario is reported in a message and in the Infos panel.
         /// </summary>
         private void OpenScenarioSheets(string[] scenarioFilePaths)
         {
@@ -127,20 +138,21 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                 PaseoCommand cmd = null;
                 try
                 {
-                    cmd = SerializationTools.DeserializePaseoCommand(scenarioFilePath);
+                    cmd = frmScenarioBaseView.ReadScenarioFile(scenarioFilePath);
                 }
                 catch (SignatureException ex)
                 {
                     ExceptionBox.Show(ex);
                     continue;
                 }
-
-                if (cmd == null)
+                catch (InvalidDataException ex)
                 {
-                    DebugInformation(string.Format("{0} : {1}", scenarioFilePath, resMgr.GetRessource("SysarelApps.CommandLineBuilder.InvalidScenarioFile")), DebugItemType.Error);
+                    DebugInformation(ex.Message, DebugItemType.Error);
+                    MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
                 }
                 LoadScenarioSheet(scenarioFilePath, cmd);
+                AddRecentFile(scenarioFilePath);
             }
         }
 
@@ -165,6 +177,117 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             }
         }
 
+        /// <summary>
+        /// Shows the recent files in the File menu, above Exit.
+        /// </summary>
+        private void LoadRecentFiles()
+        {
+            ReadRecentFiles();
+            mnuFile.Commands.Insert(mnuFile.Commands.IndexOf(Separator12), new UICommand(mnuMRUFiles.Key));
+            mnuMRUFiles.Visible = InheritableBoolean.True;
+            RefreshRecentFilesMenu();
+        }
+
+        /// <summary>
+        /// Reads the recent files from the registry. Each read opens its own registry keys: under
+        /// Mono, keys kept open are no longer usable once another RegistryManager of the same keys
+        /// was disposed.
+        /// </summary>
+        private void ReadRecentFiles()
+        {
+            recentFiles = new MostRecentlyUsedItems(new System.Collections.ArrayList(), Program.DesignerPreferences.RecentFilesNumber);
+            recentFiles.LoadFromRegistry();
+        }
+
+        /// <summary>
+        /// Puts a scenario file at the top of the recent files.
+        /// </summary>
+        private void AddRecentFile(string scenarioFilePath)
+        {
+            ReadRecentFiles();
+            recentFiles.Add(scenarioFilePath);
+            recentFiles.SaveToRegistry();
+            RefreshRecentFilesMenu();
+        }
+
+        /// <summary>
+        /// One command per recent file ("1 - path"), its path in the Tag; "(None)" when there is
+        /// none.
+        /// </summary>
+        private void RefreshRecentFilesMenu()
+        {
+            mnuMRUFiles.Commands.Clear();
+            System.Collections.ArrayList texts = recentFiles.GetIndexedItemList();
+            for (int i = 0; i < texts.Count; i++)
+            {
+                UICommand recentFile = new UICommand(RECENT_FILES_COMMAND_KEY_PREFIX + i, texts[i].ToString(), CommandType.Command);
+                recentFile.Tag = recentFiles[i];
+                mnuMRUFiles.Commands.Add(recentFile);
+            }
+            if (texts.Count == 0)
+            {
+                mnuMRUFiles.Commands.Add(mnuMRUNone1);
+            }
+        }
+
+        /// <summary>
+        /// The properties of the active scenario: name, description, version, timeouts,
+        /// technology.
+        /// </summary>
+        private void ShowScenarioProperties()
+        {
+            frmScenarioProperties properties = new frmScenarioProperties(activeScenarioSheet);
+            properties.Font = Program.DesignerPreferences.GetFont();
+            if (properties.ShowDialog(this) == DialogResult.OK)
+            {
+                DisplayScenarioInformations();
+            }
+            properties.Dispose();
+        }
+
+        /// <summary>
+        /// The designer's parameters: the security file, and the connected user's password, which
+        /// is kept in that file (the independent profile has none).
+        /// </summary>
+        private void ShowParameters()
+        {
+            frmParameters parameters = new frmParameters();
+            parameters.Font = Program.DesignerPreferences.GetFont();
+            bool independentProfile = Program.ConnectedProfile.ID == ProfileManager.INDEPENDENTPROFILE_ID;
+            if (independentProfile)
+            {
+                parameters.DisableChangePasswordGroupBox();
+            }
+            if (parameters.ShowDialog(this) == DialogResult.OK && !independentProfile && parameters.ConnectedProfilePassword != string.Empty)
+            {
+                Program.ConnectedProfile.CryptPassword(parameters.ConnectedProfilePassword);
+                SerializationTools.SerializeProfileManager(Program.AllProfiles, ProfileManager.GetProfileManagerFilePath());
+            }
+            parameters.Dispose();
+        }
+
+        /// <summary>
+        /// The documentation of the active scenario: the report of the scenario, its variables,
+        /// tables, tasks and loops, in the report window.
+        /// </summary>
+        private void GenerateDocumentation()
+        {
+            frmViewLog report = new frmViewLog(activeScenarioSheet.ScenarioCommand, true);
+            report.Font = Program.DesignerPreferences.GetFont();
+            report.Show(this);
+        }
+
+        /// <summary>
+        /// Shows the XML of the active scenario, as it would be saved, in the program that opens
+        /// XML files (as the report window's View source does).
+        /// </summary>
+        private void ViewScenarioSource()
+        {
+            string previewFilePath = Path.Combine(Path.GetTempPath(), "paseoScenarioPreview.xml");
+            SerializationTools.SerializePaseoCommand(activeScenarioSheet.ScenarioCommand, previewFilePath);
+            PaseoAssistance.Navigate(previewFilePath);
+        }
+
         #endregion
 
         #region Command manager events
@@ -178,6 +301,11 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             // The panel and toolbar toggles keep their panel or bar in the Tag of the command
             // registered in the manager (InitializeMenus); the generated toolbar toggles are only
             // in the Toolbars menu and carry their own Tag.
+            if (e.Command.Key.StartsWith(RECENT_FILES_COMMAND_KEY_PREFIX) && e.Command.Tag is string)
+            {
+                OpenScenarioSheets(new string[] { (string)e.Command.Tag });
+                return;
+            }
             if (e.Command.Key.StartsWith(SHOW_COMMAND_KEY_PREFIX))
             {
                 UICommand toggle = uiCommandMgr.Commands[e.Command.Key];
@@ -216,12 +344,45 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                         activeScenarioSheet.SaveScenarioSheet();
                     }
                     break;
+                case "mnuSaveAs":
+                    if (activeScenarioSheet != null)
+                    {
+                        activeScenarioSheet.SaveScenarioSheetAs();
+                    }
+                    break;
                 case "mnuSaveAll":
                     SaveAllScenarioSheets();
+                    break;
+                case "mnuPrint":
+                    // The scenario prints from its report window (its Print command).
+                    if (activeScenarioSheet != null)
+                    {
+                        GenerateDocumentation();
+                    }
                     break;
                 case "mnuExit":
                     // FormClosing asks about the modified scenarios and saves the layout.
                     Close();
+                    break;
+
+                // Edit
+                case "mnuUndo":
+                    if (activeScenarioSheet != null)
+                    {
+                        activeScenarioSheet.Undo();
+                    }
+                    break;
+                case "mnuRedo":
+                    if (activeScenarioSheet != null)
+                    {
+                        activeScenarioSheet.Redo();
+                    }
+                    break;
+                case "mnuSelectAll":
+                    if (activeScenarioSheet != null)
+                    {
+                        activeScenarioSheet.SelectAll();
+                    }
                     break;
 
                 // Scenario
@@ -229,6 +390,30 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     if (activeScenarioSheet != null)
                     {
                         RenameScenario();
+                    }
+                    break;
+                case "mnuProperties":
+                    if (activeScenarioSheet != null)
+                    {
+                        ShowScenarioProperties();
+                    }
+                    break;
+                case "mnuGenerateDoc":
+                    if (activeScenarioSheet != null)
+                    {
+                        GenerateDocumentation();
+                    }
+                    break;
+                case "mnuViewSource":
+                    if (activeScenarioSheet != null)
+                    {
+                        ViewScenarioSource();
+                    }
+                    break;
+                case "mnuOpenContainingFolder":
+                    if (activeScenarioSheet != null && activeScenarioSheet.ScenarioFilePath != null)
+                    {
+                        PaseoAssistance.Navigate(Path.GetDirectoryName(activeScenarioSheet.ScenarioFilePath));
                     }
                     break;
 
@@ -250,6 +435,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     break;
 
                 // Tools
+                case "mnuParameters":
+                    ShowParameters();
+                    break;
                 case "mnuPreferences":
                     ShowPreferencesForm();
                     break;

@@ -1,7 +1,10 @@
+using System.IO;
 using System.Windows.Forms;
 
 using Mitanor.Controls.CommonForms;
 using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.MelnoRen.Ressources;
+using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 {
@@ -27,6 +30,20 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         public string ScenarioFilePath
         {
             get { return scenarioFilePath; }
+        }
+
+        /// <summary>
+        /// Reads the command of a scenario file. A file that holds no scenario (missing, not XML,
+        /// another document) gives an InvalidDataException with the message to show the user.
+        /// </summary>
+        public static PaseoCommand ReadScenarioFile(string scenarioFilePath)
+        {
+            PaseoCommand cmd = SerializationTools.DeserializePaseoCommand(scenarioFilePath);
+            if (cmd == null)
+            {
+                throw new InvalidDataException(string.Format(new PaseoRessourcesManager().GetRessource("ScenarioDesigner.Messages.DeserializeError"), scenarioFilePath));
+            }
+            return cmd;
         }
 
         /// <summary>

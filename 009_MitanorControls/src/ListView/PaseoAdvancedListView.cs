@@ -91,6 +91,15 @@ namespace Mitanor.Controls.ListView
 		}
 
 		/// <summary>
+		/// Clears the selection.
+		/// </summary>
+		public void DeselectAll()
+		{
+			foreach (ListViewItem item in this.SelectedItems)
+				item.Selected = false;
+		}
+
+		/// <summary>
 		/// Starts editing a cell with its column's editing control; columns without one are not
 		/// editable.
 		/// </summary>

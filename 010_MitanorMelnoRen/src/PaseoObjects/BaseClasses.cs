@@ -397,9 +397,11 @@ namespace Mitanor.MelnoRen.PaseoObjects
     public enum PropertyOptions
     {
         /// <summary>
-        /// Only flag defined; its value is 1.
+        /// Its value is 1.
         /// </summary>
-        Dynamic = 1
+        Dynamic = 1,
+        ReadOnly = 2,
+        Required = 4
     }
 
     public enum ScenarioItemType

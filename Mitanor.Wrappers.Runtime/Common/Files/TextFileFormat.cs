@@ -10,8 +10,9 @@ namespace Mitanor.Wrappers.Runtime
     /// <summary>
     /// The text layout chosen in the file/table forms (032, 057): the row delimiter ({CR}, {LF}
     /// tokens), the field delimiter and the text qualifier. The delimiter and qualifier combos hold
-    /// either one of their localized names (PointComma, Comma, Tabulation, VerticalBar,
-    /// QuotationMark, Quote, None) or a formula giving the character.
+    /// one of their localized names (PointComma, Comma, Tabulation, VerticalBar, QuotationMark,
+    /// Quote, None), as it is or quoted as a formula (the combo quotes the item picked), or a
+    /// formula giving the character.
     /// </summary>
     public static class TextFileFormat
     {
@@ -24,11 +25,16 @@ namespace Mitanor.Wrappers.Runtime
             { "Wrappers.FileToTable.QuotationMark", "\"" }, { "Wrappers.FileToTable.Quote", "'" },
             { "Wrappers.FileToTable.None", "" } };
 
+        /// <summary>
+        /// The row delimiter: the combo's text as it is ({CR}{LF}) or, once an item is picked, the
+        /// formula quoting it ("{CR}{LF}"); the tokens become the characters.
+        /// </summary>
         public static string ReadRowDelimiter(string stored, Scenario scenario)
         {
-            if (stored.Contains("{CR}") || stored.Contains("{LF}"))
-                return stored.Replace("{CR}", "\r").Replace("{LF}", "\n");
-            return ReadCharacters(stored, scenario, "row delimiter");
+            string text = stored;
+            if (!(stored.StartsWith("{CR}") || stored.StartsWith("{LF}")))
+                text = ReadCharacters(stored, scenario, "row delimiter");
+            return text.Replace("{CR}", "\r").Replace("{LF}", "\n");
         }
 
         public static string ReadFieldDelimiter(string stored, Scenario scenario, PaseoRessourcesManager resMgr)

@@ -1,5 +1,6 @@
 using System;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP;
+using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.Wrappers.Runtime
 {
@@ -42,7 +43,7 @@ namespace Mitanor.Wrappers.Runtime
             this.port = this.ReadPort("FtpServerPort", DEFAULT_PORT);
             this.secured = this.ReadBoolean("FtpSecured");
             this.login = this.Resolve("FtpLogin");
-            this.password = this.Resolve("FtpPassword");
+            this.password = this.ResolveSecret("FtpPassword");
             this.passiveMode = this.ReadBoolean("FtpPassiveMode");
             this.binaryMode = this.ReadBoolean("FtpBinaryMode");
             this.useSSL = this.ReadBoolean("FtpUseSSL");
@@ -52,11 +53,22 @@ namespace Mitanor.Wrappers.Runtime
             this.proxyPort = this.ReadPort("ProxyServerPort", 8080);
             this.proxySecured = this.ReadBoolean("ProxySecured");
             this.proxyLogin = this.Resolve("ProxyLogin");
-            this.proxyPassword = this.Resolve("ProxyPassword");
+            this.proxyPassword = this.ResolveSecret("ProxyPassword");
 
             if (this.host.Length == 0)
                 this.AddError(string.Format("{0} '{1}' {2}", resMgr.GetRessource("Wrappers.Messages.Parameter"),
                     "FtpServerHost", resMgr.GetRessource("Wrappers.Messages.IsMissing")));
+        }
+
+        /// <summary>
+        /// A password property resolved without writing its value to the debug log.
+        /// </summary>
+        private string ResolveSecret(string propertyName)
+        {
+            string value = this.ResolveProperty(propertyName, false);
+            if (FormulaComputor.LastError != null && this.Properties[propertyName] != null)
+                this.AddError(string.Format("{0}: {1}", propertyName, FormulaComputor.LastError.GetErrorMessage()));
+            return value;
         }
 
         private int ReadPort(string propertyName, int defaultPort)

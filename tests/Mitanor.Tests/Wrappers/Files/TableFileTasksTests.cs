@@ -89,7 +89,7 @@ namespace Mitanor.Tests.Wrappers.Files
             using (FileTaskRunner runner = FileToTableStep(new[] { "Text", "Numeric" }, new[] { "0", "5" }, new[] { "5", "3" }, out target))
             {
                 File.WriteAllText(runner.PathOf("in.txt"), "HEAD LINE\r\nABC   42\r\nXYZ  7\r\n");
-                runner.Set("delimitedFormat", "false").Set("allRows", "false").Set("indexRows", "\"2-3\"");
+                runner.Set("delimitedFormat", "false").Set("allRows", "false").Set("indexRows", "\"2-3\"").Set("rowDelimiter", "\"{CR}{LF}\"");
 
                 runner.Completes(new FileToTableTask());
                 Assert.Equal(2, target.Rows.Count);
@@ -121,7 +121,7 @@ namespace Mitanor.Tests.Wrappers.Files
                     .Set("allRows", "true").Set("indexRows", "").Set("useCondition", "true").Set("condition", "{Export.CurrentIndex} != 1")
                     .Set("fileName", runner.Quoted("out.csv")).Set("overwrite", "true").Set("encoding", "\"utf-8\"").Set("outputName", "true")
                     .Set("rowDelimiter", "{LF}").Set("fieldDelimiter", Texts.GetRessource("Wrappers.FileToTable.PointComma"))
-                    .Set("textQualifier", Texts.GetRessource("Wrappers.FileToTable.QuotationMark")).Set("decimalSeparator", ",")
+                    .Set("textQualifier", "\"" + Texts.GetRessource("Wrappers.FileToTable.QuotationMark") + "\"").Set("decimalSeparator", ",")
                     .Set("defaultDateFormat", "false").Set("dateFormat", "\"dd MMMM yyyy\"").Set("dateCulture", "French")
                     .Set("CurrentIndex", "0", true).Set("NumbersOfRow", "0");
                 string expected = "\"Name\";\"Amount\";\"Day\"\n\"a;b\";1,5;01 mars 2024\n\"d\";3;03 mars 2024\n";

@@ -373,7 +373,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             DataSet dataSet = null;
 
             // No schema filter is applied, so system-catalog functions are listed as well.
-            string query = "select proname, proallargtypes, proargnames, proargmodes, proretset, prorettype from pg_proc ";
+            string query = "select proname, proargtypes, proallargtypes, proargnames, proargmodes, proretset, prorettype from pg_proc ";
 
             OdbcDataAdapter odbcDataAdapter = new OdbcDataAdapter(query, odbcConnection);
             // Create a new dataset to hold the results.
@@ -403,6 +403,10 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                     string proRetSet = dRow["proretset"] as string;
                     
                     string proParamTypes = dRow["proallargtypes"] as string;
+                    // A function with input arguments only has no proallargtypes: its argument
+                    // types are the oidvector proargtypes, e.g. "23 25".
+                    if (proParamTypes == null || proParamTypes.Length == 0)
+                        proParamTypes = dRow["proargtypes"] as string;
                     if (proParamTypes != null && proParamTypes.Length > 0)
                     {
                         // The array text is split into word tokens; braces and commas are dropped.
@@ -414,9 +418,9 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                     {
                         mcParamModes = Regex.Matches(proParamModes, @"(?<ParameterMode>[\w]+),?", RegexOptions.IgnoreCase);
                     }
-                    // Parameters are built only when both proallargtypes and proargmodes are
-                    // present; otherwise only a return value may be added.
-                    if (mcParamTypes != null && mcParamModes != null)
+                    // Parameters are built when the argument types are known; without
+                    // proargmodes every argument is an input.
+                    if (mcParamTypes != null)
                     {
                         string proInParams = dRow["proargnames"] as string;
 
@@ -450,7 +454,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                                             string paramName = mcParamNames[l].Groups["ParameterName"].Value;
 
                                             // Sens du paramètre
-                                            string paramMode = mcParamModes[l].Groups["ParameterMode"].Value;
+                                            string paramMode = mcParamModes != null ? mcParamModes[l].Groups["ParameterMode"].Value : "i";
 
                                             ParameterDirection paramDirection = ParameterDirection.Input;
 
@@ -477,7 +481,9 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                     }
 
                     // Paramètre de retour de procédure ?   
-                    if (proRetSet == "0")
+                    // A function with output arguments gives them as its row (its prorettype is
+                    // record): it has no return value of its own.
+                    if (proRetSet == "0" && (proParamModes == null || !Regex.IsMatch(proParamModes, "[ob]")))
                     {
                         long paramTypeId = (long)dRow["prorettype"];
                         DataSet dSetType = GetTypeInfos(odbcConnection, paramTypeId);

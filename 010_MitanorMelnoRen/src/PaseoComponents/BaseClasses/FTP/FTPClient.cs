@@ -499,10 +499,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
                 /* Check if overwrite allowed */
                 if (!overwrite)
                 {
-                    // The leading slash is removed because the name is used as a mask against the
-                    // root listing, and listed names never contain '/'.
+                    // Listed names never contain '/', so the name is looked for as a mask in the
+                    // listing of its own folder.
                     string remoteFile = remoteFileName.TrimStart('/');
-                    if (Exists("", remoteFile))
+                    int slash = remoteFile.LastIndexOf('/');
+                    if (Exists(slash < 0 ? "" : remoteFile.Substring(0, slash), remoteFile.Substring(slash + 1)))
                         throw new Exception(resMgr.GetRessource("Exceptions.IO.FileAlreadyExists"));
 
                 }

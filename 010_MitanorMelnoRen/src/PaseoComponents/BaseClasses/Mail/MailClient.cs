@@ -297,11 +297,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
 
             responseLine        = ReadLine(this.streamReader.BaseStream);
             responseToEnd       = new StringBuilder();
-            responseToEnd.AppendLine(responseLine);
+            responseToEnd.Append(responseLine).Append("\r\n");
             while (responseLine != null && !System.Text.RegularExpressions.Regex.IsMatch(responseLine, this.tagCommand))
             {
                 responseLine    = ReadLine(this.streamReader.BaseStream);
-                responseToEnd.AppendLine(responseLine);
+                responseToEnd.Append(responseLine).Append("\r\n");
             }
             return responseToEnd.ToString();
         }

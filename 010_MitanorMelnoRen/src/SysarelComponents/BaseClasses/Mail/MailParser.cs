@@ -566,7 +566,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
             StringBuilder headerBuilder = new StringBuilder();
             while ((line = stringReader.ReadLine()).Length > 0)
             {
-                headerBuilder.AppendLine(line);
+                headerBuilder.Append(line).Append("\r\n");
             }
 
             List<MimeItem> mimeCollection = ParseMime(headerBuilder.ToString());
@@ -690,7 +690,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
             StringBuilder headerBuilder = new StringBuilder();
             while ((line = stringReader.ReadLine()).Length > 0)
             {
-                headerBuilder.AppendLine(line);
+                headerBuilder.Append(line).Append("\r\n");
             }
 
             List<MimeItem> mimeCollection = ParseMime(headerBuilder.ToString());
@@ -860,7 +860,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
             StringBuilder headerBuilder = new StringBuilder();
             while ((line = stringReader.ReadLine()).Length > 0)
             {
-                headerBuilder.AppendLine(line);
+                headerBuilder.Append(line).Append("\r\n");
             }
 
             List<MimeItem> mimeCollection = ParseMime(headerBuilder.ToString());

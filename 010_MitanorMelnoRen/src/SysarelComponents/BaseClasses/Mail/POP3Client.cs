@@ -57,7 +57,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
 
             while ((line != null) && (line.Trim() != "."))
             {
-                responseBuilder.AppendLine(line);
+                responseBuilder.Append(line).Append("\r\n");
                 line = ReadLine(streamReader.BaseStream);
             }
 

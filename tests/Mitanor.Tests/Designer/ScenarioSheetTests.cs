@@ -1,0 +1,105 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.ButtonBar;
+using Mitanor.Controls.AddFlow;
+using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.MelnoRen.Ressources;
+using Mitanor.MelnoRen.RPDScenarioDesigner.Forms;
+using Mitanor.MelnoRen.ToolBox;
+using Xunit;
+using File = System.IO.File;
+
+namespace Mitanor.Tests.Designer
+{
+    public class ScenarioSheetTests
+    {
+        // A sheet's scenario built as the designer builds it (two tasks from the palette, a link
+        // drawn with the mouse in the "on success" model, a property the task's form would write),
+        // saved, read back and shown again: the flow, the condition the link sets and the task's
+        // property are all back.
+        [Fact]
+        public void SavedSheetReopensWithItsFlowAndTaskProperties()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                frmScenarioDesignView sheet = new frmScenarioDesignView(new PaseoCommand());
+                sheet.LoadScenario(file, new PaseoCommand());
+                PaseoAddFlow flow = sheet.CurrentAddFlow;
+                ButtonBarItem ping = new ButtonBarItem("Ping");
+                ping.Key = Guid.NewGuid().ToString();
+                TreatmentNode first = flow.CreateTreatmentNode(ping);
+                TreatmentNode second = flow.CreateTreatmentNode(ping);
+                flow.CurrentDefLink = flow.DefaultLinks.GetDefLink(LinkModelType.Success);
+                Drag(flow, Center(first), Center(second));
+                first.Treatment.Properties.Add(new Property("Hostname", "\"localhost\"", PaseoCustomType.Text, false));
+                Assert.True(sheet.IsModified);
+                Assert.True(sheet.SaveScenarioSheet());
+
+                frmScenarioDesignView reopened = new frmScenarioDesignView(new PaseoCommand());
+                reopened.LoadScenario(file, frmScenarioBaseView.ReadScenarioFile(file));
+
+                Assert.False(reopened.IsModified);
+                Assert.Equal(2, reopened.MasterView.Nodes.Count);
+                TreatmentNode pingNode = (TreatmentNode)reopened.MasterView.Nodes[0];
+                TreatmentNode ping1Node = (TreatmentNode)reopened.MasterView.Nodes[1];
+                Assert.Equal("Ping", pingNode.Text);
+                Assert.Equal("Ping1", ping1Node.Text);
+                Assert.Equal(second.Rect, ping1Node.Rect);
+                Lassalle.Flow.Link link = Assert.Single(reopened.MasterView.Links);
+                Assert.Same(pingNode, link.Org);
+                Assert.Same(ping1Node, link.Dst);
+                Assert.Equal(LinkModelType.Success, link.Tag);
+                Assert.Equal(FormulaManipulation.ComputeFormula(FormulaManipulation.FORMULA_SUCCESS_PATTERN, pingNode.Treatment.InstanceID),
+                    ping1Node.Treatment.Condition.Formula);
+                Assert.Equal("\"localhost\"", pingNode.Treatment.Properties["Hostname"].Value);
+                Assert.Equal(new Guid(ping.Key), pingNode.Treatment.ComponentID);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // A file that holds no scenario is refused with the designer's message naming it.
+        [Fact]
+        public void FileWithoutScenarioGivesTheDesignersMessage()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "not a scenario");
+                InvalidDataException error = Assert.Throws<InvalidDataException>(() => frmScenarioBaseView.ReadScenarioFile(file));
+                string text = new PaseoRessourcesManager().GetRessource("ScenarioDesigner.Messages.DeserializeError");
+                Assert.Equal(string.Format(text, file), error.Message);
+                Assert.Contains(file, error.Message);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static Point Center(Lassalle.Flow.Node node)
+        {
+            return Point.Round(new PointF(node.Rect.X + node.Rect.Width / 2, node.Rect.Y + node.Rect.Height / 2));
+        }
+
+        // The user's gesture: press on a node, move to another one, release.
+        private static void Drag(Control flow, Point from, Point to)
+        {
+            Mouse(flow, "OnMouseDown", from);
+            Mouse(flow, "OnMouseMove", to);
+            Mouse(flow, "OnMouseUp", to);
+        }
+
+        private static void Mouse(Control control, string handler, Point at)
+        {
+            MethodInfo method = typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            method.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+        }
+    }
+}
