@@ -1,7 +1,7 @@
 // Writes the .resx files that hold the blank placeholder images of the designer's start path (the
-// original images did not ship): the image lists and icons of the designer's forms (062) and the
-// image gallery and category icons of the core library (010). The .resx files are kept in the
-// repository; run this again only to remake them:
+// original images did not ship): the image lists and icons of the designer's forms (062) and of the
+// catalog editor (007), and the image gallery and category icons of the core library (010). The .resx
+// files are kept in the repository; run this again only to remake them:
 //   mcs -r:System.Windows.Forms -r:System.Drawing scripts/placeholder-resx.cs -out:/tmp/placeholder-resx.exe
 //   mono /tmp/placeholder-resx.exe .
 // Mono's own ImageListStreamer serializer fails on a streamer taken from an ImageList (it leaves the
@@ -170,6 +170,13 @@ static class PlaceholderResx
         {
             foreach (string key in new string[] { "uiTabPageGeneral.Image", "uiTabPageExecution.Image", "uiTabPageAdvanced.Image", "uiTabPageDebug.Image", "optTechnologyJava.Image", "optTechnologyDotNet.Image" })
                 w.AddResource(key, Square(16, 16, Color.SteelBlue));
+            w.AddResource("$this.Icon", appIcon);
+        }
+
+        // The catalog editor (007): its toolbar image list and window icon.
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "007_NormeTix/src/frmCatalogEditor.resx")))
+        {
+            w.AddResource("ilToolbar.ImageStream", ImageStream(16, new string[] { "Close", "Delete", "New", "Open", "Save" }));
             w.AddResource("$this.Icon", appIcon);
         }
 

@@ -5,14 +5,12 @@ using System.IO;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
 using Mitanor.Controls.CommonForms;
-using Mitanor.Controls.Skinning;
 using Mitanor.MelnoRen.Catalog;
 using Mitanor.MelnoRen.Ressources;
-using Mitanor.MelnoRen.Scenario;
 using Mitanor.MelnoRen.SettingsObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.RegistryOps;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoObjects;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 
@@ -43,7 +41,7 @@ namespace NormeTix
         /// <summary>
         /// Gestionnaire de ressources.
         /// </summary>
-        private SysarelRessourcesManager resMgr;
+        private PaseoRessourcesManager resMgr;
 
         /// <summary>
         /// Case à cocher de l'association des fichiers pcc.
@@ -198,8 +196,8 @@ namespace NormeTix
             txtFrenchSummary.Text = string.Empty;
             txtEnglishTitle.Text = string.Empty;
             txtEnglishSummary.Text = string.Empty;
-            cbxTechnology.SelectedValue = Technology.Basic;
-            cbxEdition.SelectedValue = SysarelEditions.Undefined;
+            cbxTechnology.SelectedValue = Technology.DotNet;
+            cbxEdition.SelectedValue = PaseoEditions.Unknown;
             picSmallImage.Image = null;
             picLargeImage.Image = null;
             // Guarded because the category list is empty when the preferences define no
@@ -216,7 +214,7 @@ namespace NormeTix
         /// </summary>
         private void InitializeText()
         {
-            resMgr = new SysarelRessourcesManager();
+            resMgr = new PaseoRessourcesManager();
             regMgr = new RegistryManager();
 
             this.Text = System.Windows.Forms.Application.ProductName;
@@ -258,7 +256,7 @@ namespace NormeTix
         /// </summary>
         private void OpenCatalogFile()
         {
-            string startupDirectory = Path.Combine(RegistryManager.GetSysarelHome(), "catalogs");
+            string startupDirectory = Path.Combine(RegistryManager.GetPaseoHome(), "catalogs");
 
             // This dialog is shared with picImage_Click, which replaces the filter with PNG. The
             // catalog filter has to be set again on every open.
@@ -333,9 +331,9 @@ namespace NormeTix
         private void PopulateCombos()
         {
             //Editions de logiciel
-            SysarelEditions[] editions = (SysarelEditions[])Enum.GetValues(typeof(SysarelEditions));
+            PaseoEditions[] editions = (PaseoEditions[])Enum.GetValues(typeof(PaseoEditions));
             cbxEdition.Items.Clear();
-            foreach (SysarelEditions edition in editions)
+            foreach (PaseoEditions edition in editions)
             {
                 cbxEdition.Items.Add(edition.ToString(), edition);
             }
@@ -390,7 +388,7 @@ namespace NormeTix
 
             //Informations
             catalogEntry.WrapperID = new Guid(txtWrapperID.Text);
-            catalogEntry.Edition = (SysarelEditions)cbxEdition.SelectedValue;
+            catalogEntry.Edition = (PaseoEditions)cbxEdition.SelectedValue;
             catalogEntry.EnglishSummary = txtEnglishSummary.Text;
             catalogEntry.EnglishTitle = txtEnglishTitle.Text;
             catalogEntry.FrenchSummary = txtFrenchSummary.Text;

@@ -477,6 +477,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
         private void AddExecutionItem(FileInfo fi)
         {
+            // The panel, disabled while it lists nothing, opens to the reports once there is one.
+            uiPanelExecutions.Enabled = true;
             lvExecutions.ShowGroups = true;
             // Runs are grouped by the name of the folder holding the result file, so two folders
             // with the same name in different places share one group.

@@ -826,6 +826,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             frmScenarioExecutionView outView = new frmScenarioExecutionView(cmd, Program.ConnectedProfile, ref Program.ComponentsManager);
 
 			outView.FormClosed += new FormClosedEventHandler(this.scenarioView_FormClosed);
+			outView.OnExecutionBackedUp += new ExecutionBackedUpEventHandler(this.executionView_OnExecutionBackedUp);
 
 			return outView;
 		}

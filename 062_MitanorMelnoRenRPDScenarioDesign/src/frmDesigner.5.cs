@@ -849,6 +849,13 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
             Application.DoEvents();
         }
+        /// <summary>
+        /// A finished run backed up by its execution view joins the execution reports.
+        /// </summary>
+        private void executionView_OnExecutionBackedUp(object sender, string backupFilePath)
+        {
+            AddExecutionItem(new System.IO.FileInfo(backupFilePath));
+        }
         private void scenarioView_OnResetDefLink(object sender, EventArgs e)
         {
             this.SetAllCurrentDefLink(LinkModelType.LinearMonoOutput, true);

@@ -134,6 +134,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         CreateSpecialNodesButtons();
 
         FormatExecutionListView();
+        LoadExecutionBackupFiles();
         // The execution list is formatted before the imported scenario loads, so that entries
         // added while loading get the prepared columns.
         LoadImportedScenario();

@@ -49,8 +49,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
         /// <summary>Raised when the scenario changes.</summary>
         public event EventHandler HasChanged;
-        // The design commands that raise the three events below (run, check, reset the link model)
-        // belong to the flow editor.
+        // The design commands that raise the check and reset-link events below belong to the flow
+        // editor; the Run command (RunScenario) raises OnExecutionMonitorOpened.
         /// <summary>Raised when the user asks to run the scenario.</summary>
         public event ExecutionMonitorOpenedEventHandler OnExecutionMonitorOpened;
         /// <summary>Raised after the scenario was written to its file.</summary>
@@ -615,6 +615,25 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             if (e.KeyCode == Keys.Delete)
             {
                 DeleteSelection();
+            }
+            else if (e.KeyCode == Keys.F5)
+            {
+                RunScenario();
+            }
+        }
+
+        /// <summary>
+        /// The Run command (F5 on a flow): saves the scenario, then asks for its execution monitor.
+        /// </summary>
+        public void RunScenario()
+        {
+            if (IsModified && !SaveScenarioSheet())
+            {
+                return;
+            }
+            if (OnExecutionMonitorOpened != null)
+            {
+                OnExecutionMonitorOpened(this);
             }
         }
 

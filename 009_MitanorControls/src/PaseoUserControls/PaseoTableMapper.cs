@@ -213,9 +213,18 @@ namespace Mitanor.Controls.PaseoUserControls
 		/// </summary>
 		public Table GetMappingTable()
 		{
+			this.lvMapping.EndEdit(true);
+			return this.WriteMappingTable();
+		}
+
+		/// <summary>
+		/// Rewrites the mapping table from the lines. The table handed to SetMappingTable is kept
+		/// up to date, since some wrappers save it without asking for it again.
+		/// </summary>
+		private Table WriteMappingTable()
+		{
 			if (this.mappingTable == null)
 				this.mappingTable = PublicTableStructure.CreateMappingTable();
-			this.lvMapping.EndEdit(true);
 			this.mappingTable.ClearAllRows();
 			Table target = this.TargetTable;
 			if (target != null)
@@ -354,7 +363,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			{
 				item.SubItems[1].Text = type.ToString();
 				item.SubItems[2].Text = string.Empty;
-			}
+			}	this.WriteMappingTable();
 		}
 
 		/// <summary>
@@ -369,7 +378,7 @@ namespace Mitanor.Controls.PaseoUserControls
 				bool found = this.IsHandledData(column);
 				item.SubItems[1].Text = (found ? MappingType.HandledData : MappingType.Ignore).ToString();
 				item.SubItems[2].Text = found ? column : string.Empty;
-			}
+			}	this.WriteMappingTable();
 		}
 
 		private void SelectTable(Guid tableID)
@@ -541,6 +550,14 @@ namespace Mitanor.Controls.PaseoUserControls
 		private void cbxTable_SelectedItemChanged(object sender, EventArgs e)
 		{
 			this.FillLines();
+			if (this.TargetTable != null)
+				this.WriteMappingTable();
+		}
+
+		private void lvMapping_OnUpdateCell(object sender, UpdateCellEventArgs e)
+		{
+			this.lvMapping.Items[e.ItemIndex].SubItems[e.SubItemIndex].Text = e.NewText;
+			this.WriteMappingTable();
 		}
 
 		/// <summary>
@@ -667,6 +684,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			this.chExpression.Width = 220;
 			this.lvMapping.Columns.AddRange(new ColumnHeader[] { this.chTargetColumn, this.chMappingType, this.chExpression });
 			this.lvMapping.Dock = DockStyle.Fill;
+			this.lvMapping.OnUpdateCell += new UpdateCellEventHandler(this.lvMapping_OnUpdateCell);
 			this.lvMapping.HideSelection = false;
 			this.lvMapping.MultiSelect = false;
 			this.lvMapping.Name = "lvMapping";
