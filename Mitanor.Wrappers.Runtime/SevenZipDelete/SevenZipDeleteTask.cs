@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using File = System.IO.File;
 
 namespace Mitanor.Wrappers.Runtime
 {
@@ -35,6 +37,16 @@ namespace Mitanor.Wrappers.Runtime
             this.compressionLevel = this.Resolve("CompressionLevel").Trim();
             this.createSolidArchive = this.ReadBoolean("CreateSolidArchive");
             this.useMultiThread = this.ReadBoolean("UseMultiThread");
+        }
+
+        /// <summary>
+        /// 7-Zip would create a missing archive: there is nothing to delete from, so that fails.
+        /// </summary>
+        protected override void Run()
+        {
+            if (!File.Exists(this.archiveFileName))
+                throw new FileNotFoundException(string.Format("Archive '{0}' not found", this.archiveFileName));
+            base.Run();
         }
 
         protected override string GetCommand()

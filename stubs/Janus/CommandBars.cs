@@ -274,6 +274,14 @@ namespace Janus.Windows.UI.CommandBars
             {
                 bar.Rebuild();
             }
+            // The rebars belong to the container control, as their designer code expects.
+            if (ContainerControl != null)
+            {
+                foreach (UIRebar rebar in new UIRebar[] { TopRebar, BottomRebar, LeftRebar, RightRebar })
+                {
+                    if (rebar != null && rebar.Parent == null) ContainerControl.Controls.Add(rebar);
+                }
+            }
         }
 
         /// <summary>Shows the context menu when the control is right-clicked.</summary>

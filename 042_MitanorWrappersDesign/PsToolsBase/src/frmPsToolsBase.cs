@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Mitanor.Controls.CommonForms;
+using Mitanor.MelnoRen.Events;
 using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
@@ -168,7 +169,6 @@ namespace Mitanor.Wrappers.Design
             localTask = GetSpecificPsToolsTask();
             if (localTask == null)
                 return;
-            localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
             localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
             localTask.RegisterLogCollector(this);
             localTask.SetProperties(treatmentID, scenario);
@@ -181,10 +181,33 @@ namespace Mitanor.Wrappers.Design
             executionTester_OnTaskFinished(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The task ends on its own thread: the form is updated on its own.
+        /// </summary>
         private void OnTaskFinished(object sender, EventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new TaskExecutionFinishedEventHandler(OnTaskFinished), sender, e);
+                return;
+            }
+            executionTester_OnTaskFinished(sender, e);
             ((Task)sender).ResetStatus();
             PopulatePublicProperties();
+        }
+
+        /// <summary>
+        /// The task writes its log from its own thread: the messages reach the test preview on the
+        /// form's thread (Mono's X11 driver blocks a control scrolled from another thread).
+        /// </summary>
+        public override void WriteLog(ILogProvider provider, LogMessageEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<ILogProvider, LogMessageEventArgs>(base.WriteLog), provider, e);
+                return;
+            }
+            base.WriteLog(provider, e);
         }
 
         protected override void Dispose(bool disposing)

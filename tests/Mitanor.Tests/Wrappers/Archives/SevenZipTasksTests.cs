@@ -93,11 +93,12 @@ namespace Mitanor.Tests.Wrappers.Archives
                 DeleteStep(runner, "none.7z", "7z");
                 AddMask(runner, "SevenZipIncludeFilesTableId", "", "\"*.txt\"", "true");
                 Assert.Equal(PaseoStatus.Error, runner.Run(new SevenZipDeleteTask()));
-                Assert.StartsWith("7-Zip ended with code 2", runner["ReturnMessage"]);
+                Assert.False(File.Exists(runner.PathOf("none.7z")));
 
                 MakeArchive(runner, "s.7z", "-t7z -mhe=on -psecret");
                 runner.Set("ArchiveFileName", runner.Quoted("s.7z")).Set("ArchiveSecured", "true").Set("ArchivePassword", "\"wrong\"");
                 Assert.Equal(PaseoStatus.Error, runner.Run(new SevenZipDeleteTask()));
+                Assert.StartsWith("7-Zip ended with code 2", runner["ReturnMessage"]);
                 runner.Set("ArchivePassword", "\"secret\"");
                 runner.Completes(new SevenZipDeleteTask());
                 Assert.Equal("2", runner["ArchiveFilesCountProcessed"]);
