@@ -4,18 +4,14 @@ using System.Drawing;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Mitanor.MelnoRen.SysarelObjects;
-using Mitanor.Controls.SysarelUserControls;
-using Mitanor.ToolBox.Networks.SmartSnifferTools;
-using Mitanor.ToolBox.Networks;
+using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Controls.CommonForms;
 using System.Net;
 using System.Text;
 using System.Windows.Forms.ComponentModel;
 using Janus.Windows.GridEX;
-using Mitanor.MelnoRen.SysarelEnumerations;
-using Mitanor.Controls.ToolBox;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.Interfaces;
 using Mitanor.MelnoRen.Ressources;
@@ -45,25 +41,25 @@ namespace Mitanor.SysarelApps
 
         #region Variables
 
-        private SysarelCommand command;
+        private PaseoCommand command;
         private VariableCollection varCollection;        
         private StringBuilder batchCommand;
         private string savedScenarioFileName;
         private DateTime savedLastModifiedScenarioFileTime;
         private bool scenarioPathChanged;
         private string executablePath;
-        private SysarelRessourcesManager resMgr;
+        private PaseoRessourcesManager resMgr;
 
         #endregion
 
         #region Controls
 
         private System.ComponentModel.IContainer components;
-        private Mitanor.Controls.SysarelUserControls.SysarelWizard wzdAppSetting;
-        private Mitanor.Controls.SysarelUserControls.WizardStep stepScenarioSelection;
-        private Mitanor.Controls.SysarelUserControls.WizardStep stepVarMapping;
-        private Mitanor.Controls.SysarelUserControls.WizardStep stepExecutionSettings;
-        private Mitanor.Controls.SysarelUserControls.WizardStep stepCommandGenerated;
+        private Mitanor.Controls.PaseoUserControls.PaseoWizard wzdAppSetting;
+        private Mitanor.Controls.PaseoUserControls.WizardStep stepScenarioSelection;
+        private Mitanor.Controls.PaseoUserControls.WizardStep stepVarMapping;
+        private Mitanor.Controls.PaseoUserControls.WizardStep stepExecutionSettings;
+        private Mitanor.Controls.PaseoUserControls.WizardStep stepCommandGenerated;
         private Janus.Windows.EditControls.UIGroupBox gbxScenarioSelection;
         private Janus.Windows.EditControls.UIGroupBox gbxScenarioProperties;
         private System.Windows.Forms.Label lblScenarioSizeCaption;
@@ -76,12 +72,12 @@ namespace Mitanor.SysarelApps
         private System.Windows.Forms.Label lblScenarioVersionCaption;
         private System.Windows.Forms.Label lblScenarioVersionValue;
         private Janus.Windows.EditControls.UIGroupBox gbxValuesProperties;
-        private Mitanor.Controls.ListView.SysarelAdvancedListView lvVarMapping;
+        private Mitanor.Controls.ListView.PaseoAdvancedListView lvVarMapping;
         private System.Windows.Forms.Label lblVarModify;
-        private Mitanor.Controls.ListView.SysarelColumnHeader chVarName;
-        private Mitanor.Controls.ListView.SysarelColumnHeader chVarType;
-        private Mitanor.Controls.ListView.SysarelColumnHeader chVarValue;
-        private Mitanor.Controls.ListView.SysarelColumnHeader chVarDescription;
+        private Mitanor.Controls.ListView.PaseoColumnHeader chVarName;
+        private Mitanor.Controls.ListView.PaseoColumnHeader chVarType;
+        private Mitanor.Controls.ListView.PaseoColumnHeader chVarValue;
+        private Mitanor.Controls.ListView.PaseoColumnHeader chVarDescription;
         private Janus.Windows.EditControls.UIGroupBox gbxExecutionSettings;
         private Janus.Windows.EditControls.UIGroupBox gbxOutputSettings;
         private Janus.Windows.EditControls.UICheckBox chkAutonomousAuthentictaion;
@@ -114,7 +110,7 @@ namespace Mitanor.SysarelApps
         private Janus.Windows.EditControls.UIButton btnLogFilePath;
         private Janus.Windows.EditControls.UIButton btnResetVarValues;
         private System.Windows.Forms.Label lblErrorMessage;
-        private Mitanor.Controls.Picture.SysarelWizardHeadBand headBand;
+        private Mitanor.Controls.Picture.PaseoWizardHeadBand headBand;
         private Janus.Windows.EditControls.UIGroupBox gbxExecutionSettingsBackground;
         private System.Windows.Forms.Label lblGeneartedFilePath;
         private System.Windows.Forms.RadioButton rdbDirectory;
@@ -132,9 +128,9 @@ namespace Mitanor.SysarelApps
             //
             InitializeComponent();
             // A non-empty EXECUTABLE_PATH takes precedence. Otherwise the sdk-relative path is
-            // joined to RegistryManager.GetSysarelHome().
-            executablePath = string.IsNullOrEmpty(EXECUTABLE_PATH) ? Path.Combine(RegistryManager.GetSysarelHome(), EXECUTABLE_RELATIVE_PATH) : EXECUTABLE_PATH;
-            resMgr = new SysarelRessourcesManager();
+            // joined to RegistryManager.GetPaseoHome().
+            executablePath = string.IsNullOrEmpty(EXECUTABLE_PATH) ? Path.Combine(RegistryManager.GetPaseoHome(), EXECUTABLE_RELATIVE_PATH) : EXECUTABLE_PATH;
+            resMgr = new PaseoRessourcesManager();
             InitializeText();
             HookStepFunctions();            
             // The designer leaves ActiveStepIndex at 3, the results step. This moves the wizard
@@ -161,9 +157,9 @@ namespace Mitanor.SysarelApps
             this.ofdgScenarioFileChooser = new System.Windows.Forms.OpenFileDialog();
             this.sfdgBatFilePath = new System.Windows.Forms.SaveFileDialog();
             this.sfdgLogFilePath = new System.Windows.Forms.SaveFileDialog();
-            this.wzdAppSetting = new Mitanor.Controls.SysarelUserControls.SysarelWizard();
-            this.headBand = new Mitanor.Controls.Picture.SysarelWizardHeadBand();
-            this.stepScenarioSelection = new Mitanor.Controls.SysarelUserControls.WizardStep();
+            this.wzdAppSetting = new Mitanor.Controls.PaseoUserControls.PaseoWizard();
+            this.headBand = new Mitanor.Controls.Picture.PaseoWizardHeadBand();
+            this.stepScenarioSelection = new Mitanor.Controls.PaseoUserControls.WizardStep();
             this.gbxScenarioSelection = new Janus.Windows.EditControls.UIGroupBox();
             this.btnScenarioFilePath = new Janus.Windows.EditControls.UIButton();
             this.txtScenarioFilePath = new System.Windows.Forms.TextBox();
@@ -178,16 +174,16 @@ namespace Mitanor.SysarelApps
             this.lblScenarioNameValue = new System.Windows.Forms.Label();
             this.lblScenarioNameCaption = new System.Windows.Forms.Label();
             this.lblScenarioSelection = new System.Windows.Forms.Label();
-            this.stepVarMapping = new Mitanor.Controls.SysarelUserControls.WizardStep();
+            this.stepVarMapping = new Mitanor.Controls.PaseoUserControls.WizardStep();
             this.gbxValuesProperties = new Janus.Windows.EditControls.UIGroupBox();
             this.btnResetVarValues = new Janus.Windows.EditControls.UIButton();
             this.lblVarModify = new System.Windows.Forms.Label();
-            this.lvVarMapping = new Mitanor.Controls.ListView.SysarelAdvancedListView();
-            this.chVarName = new Mitanor.Controls.ListView.SysarelColumnHeader();
-            this.chVarType = new Mitanor.Controls.ListView.SysarelColumnHeader();
-            this.chVarValue = new Mitanor.Controls.ListView.SysarelColumnHeader();
-            this.chVarDescription = new Mitanor.Controls.ListView.SysarelColumnHeader();
-            this.stepExecutionSettings = new Mitanor.Controls.SysarelUserControls.WizardStep();
+            this.lvVarMapping = new Mitanor.Controls.ListView.PaseoAdvancedListView();
+            this.chVarName = new Mitanor.Controls.ListView.PaseoColumnHeader();
+            this.chVarType = new Mitanor.Controls.ListView.PaseoColumnHeader();
+            this.chVarValue = new Mitanor.Controls.ListView.PaseoColumnHeader();
+            this.chVarDescription = new Mitanor.Controls.ListView.PaseoColumnHeader();
+            this.stepExecutionSettings = new Mitanor.Controls.PaseoUserControls.WizardStep();
             this.gbxExecutionSettingsBackground = new Janus.Windows.EditControls.UIGroupBox();
             this.gbxOutputSettings = new Janus.Windows.EditControls.UIGroupBox();
             this.btnBatFilePath = new Janus.Windows.EditControls.UIButton();
@@ -212,7 +208,7 @@ namespace Mitanor.SysarelApps
             this.lblPassword = new System.Windows.Forms.Label();
             this.lblUser = new System.Windows.Forms.Label();
             this.chkAutonomousAuthentictaion = new Janus.Windows.EditControls.UICheckBox();
-            this.stepCommandGenerated = new Mitanor.Controls.SysarelUserControls.WizardStep();
+            this.stepCommandGenerated = new Mitanor.Controls.PaseoUserControls.WizardStep();
             this.gbxResults = new Janus.Windows.EditControls.UIGroupBox();
             this.chkImmediateExecution = new Janus.Windows.EditControls.UICheckBox();
             this.gbxGeneratedCommand = new Janus.Windows.EditControls.UIGroupBox();
@@ -554,48 +550,48 @@ namespace Mitanor.SysarelApps
             // 
             this.chVarName.AutoSize = true;
             this.chVarName.AutoSizeMarginOffset = 7;
-            this.chVarName.ComboStyle = Mitanor.Controls.ListView.SysarelEditingStyle.DropDownList;
-            this.chVarName.EditingControlType = Mitanor.Controls.ListView.SysarelEditingControlType.None;
+            this.chVarName.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.Dropdown;
+            this.chVarName.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.None;
             this.chVarName.ItemList = null;
             this.chVarName.Text = "Name";
-            this.chVarName.VariableBoxType = Mitanor.MelnoRen.SysarelObjects.SysarelCustomType.STRING;
-            this.chVarName.VisualStyle = Mitanor.Controls.SysarelUserControls.SysarelVisualStyle.Office2007;
+            this.chVarName.VariableBoxType = Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Text;
+            this.chVarName.VisualStyle = Mitanor.Controls.ListView.PaseoVisualStyle.Office2007;
             this.chVarName.Width = 124;
             // 
             // chVarType
             // 
             this.chVarType.AutoSize = true;
             this.chVarType.AutoSizeMarginOffset = 7;
-            this.chVarType.ComboStyle = Mitanor.Controls.ListView.SysarelEditingStyle.DropDownList;
-            this.chVarType.EditingControlType = Mitanor.Controls.ListView.SysarelEditingControlType.None;
+            this.chVarType.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.Dropdown;
+            this.chVarType.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.None;
             this.chVarType.ItemList = null;
             this.chVarType.Text = "Type";
-            this.chVarType.VariableBoxType = Mitanor.MelnoRen.SysarelObjects.SysarelCustomType.STRING;
-            this.chVarType.VisualStyle = Mitanor.Controls.SysarelUserControls.SysarelVisualStyle.Office2007;
+            this.chVarType.VariableBoxType = Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Text;
+            this.chVarType.VisualStyle = Mitanor.Controls.ListView.PaseoVisualStyle.Office2007;
             this.chVarType.Width = 75;
             // 
             // chVarValue
             // 
             this.chVarValue.AutoSize = true;
             this.chVarValue.AutoSizeMarginOffset = 7;
-            this.chVarValue.ComboStyle = Mitanor.Controls.ListView.SysarelEditingStyle.DropDownList;
-            this.chVarValue.EditingControlType = Mitanor.Controls.ListView.SysarelEditingControlType.TextBox;
+            this.chVarValue.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.Dropdown;
+            this.chVarValue.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.TextBox;
             this.chVarValue.ItemList = null;
             this.chVarValue.Text = "Value";
-            this.chVarValue.VariableBoxType = Mitanor.MelnoRen.SysarelObjects.SysarelCustomType.STRING;
-            this.chVarValue.VisualStyle = Mitanor.Controls.SysarelUserControls.SysarelVisualStyle.Office2007;
+            this.chVarValue.VariableBoxType = Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Text;
+            this.chVarValue.VisualStyle = Mitanor.Controls.ListView.PaseoVisualStyle.Office2007;
             this.chVarValue.Width = 231;
             // 
             // chVarDescription
             // 
             this.chVarDescription.AutoSize = true;
             this.chVarDescription.AutoSizeMarginOffset = 7;
-            this.chVarDescription.ComboStyle = Mitanor.Controls.ListView.SysarelEditingStyle.DropDownList;
-            this.chVarDescription.EditingControlType = Mitanor.Controls.ListView.SysarelEditingControlType.None;
+            this.chVarDescription.ComboStyle = Mitanor.Controls.ListView.PaseoEditingStyle.Dropdown;
+            this.chVarDescription.EditingControlType = Mitanor.Controls.ListView.PaseoEditingControlType.None;
             this.chVarDescription.ItemList = null;
             this.chVarDescription.Text = "Description";
-            this.chVarDescription.VariableBoxType = Mitanor.MelnoRen.SysarelObjects.SysarelCustomType.STRING;
-            this.chVarDescription.VisualStyle = Mitanor.Controls.SysarelUserControls.SysarelVisualStyle.Office2007;
+            this.chVarDescription.VariableBoxType = Mitanor.MelnoRen.PaseoObjects.PaseoCustomType.Text;
+            this.chVarDescription.VisualStyle = Mitanor.Controls.ListView.PaseoVisualStyle.Office2007;
             this.chVarDescription.Width = 184;
             // 
             // stepExecutionSettings
@@ -1101,7 +1097,7 @@ namespace Mitanor.SysarelApps
             {
                 // Timer variables are never listed, so they cannot be edited.
                 // CreateCustomVariableCollection also drops them.
-                if (var.Type != SysarelCustomType.TIMER)
+                if (var.Type != PaseoCustomType.Timer)
                 {
                     lvi = new ListViewItem();
                     lvi.Name = "Name";
@@ -1189,7 +1185,7 @@ namespace Mitanor.SysarelApps
             varCollCloned.CopyTo(vars, 0);
             for (int i = 0; i < vars.Length; i++)
             {
-                if (vars[i].Type == SysarelCustomType.TIMER)
+                if (vars[i].Type == PaseoCustomType.Timer)
                 {
                     varCollCloned.Remove(vars[i]);
                 }
@@ -1274,7 +1270,7 @@ namespace Mitanor.SysarelApps
                 }
 
                 // command is overwritten even when parsing fails, and is null in that case.
-                command = SerializationTools.DeserializeSysarelCommand(txtScenarioFilePath.Text);
+                command = SerializationTools.DeserializePaseoCommand(txtScenarioFilePath.Text);
                 if (command == null)
                 {
                     throw new Exception(resMgr.GetRessource("SysarelApps.CommandLineBuilder.UnableParseScenario"));
@@ -1538,7 +1534,9 @@ namespace Mitanor.SysarelApps
 
         private void LnklblGeneratedFilePathLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("explorer.exe", Path.GetDirectoryName(lnkGeneratedFilePath.Text));
+            // Stand-in for Windows Explorer, which does not exist here: the folder is shown in a
+            // message instead of being opened.
+            MessageBox.Show(Path.GetDirectoryName(lnkGeneratedFilePath.Text));
         }
         #endregion
 

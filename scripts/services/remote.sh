@@ -55,6 +55,8 @@ UsePAM yes
 PasswordAuthentication yes
 KbdInteractiveAuthentication no
 PubkeyAuthentication yes
+# The SSH wrapper offers Triple DES among its encryptions; OpenSSH keeps it off by default.
+Ciphers +3des-cbc
 PermitRootLogin no
 AllowUsers $REMOTE_USER
 PrintMotd no

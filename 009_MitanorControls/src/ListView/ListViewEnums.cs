@@ -34,6 +34,7 @@ namespace Mitanor.Controls.ListView
 	{
 		Default,
 		Office2003,
-		Standard
+		Standard,
+		Office2007
 	}
 }

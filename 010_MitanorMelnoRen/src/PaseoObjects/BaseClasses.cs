@@ -215,7 +215,10 @@ namespace Mitanor.MelnoRen.PaseoObjects
         Date,
 
         [XmlEnum(Name = "Status")]
-        Status
+        Status,
+
+        [XmlEnum(Name = "Timer")]
+        Timer
     }
 
     public enum PaseoEditions

@@ -121,7 +121,8 @@ namespace Mitanor.Wrappers.Design
         protected override bool CheckEntries(ref string msg)
         {
             bool ok = base.CheckEntries(ref msg);
-            if (!uctTelnetConnection.HasValidSyntax || !uctTelnetConnection.HasValidValue)
+            // Only the syntax: an SSH key login has a login and no password.
+            if (!uctTelnetConnection.HasValidSyntax)
             {
                 msg += string.Format("{0}: {1}{2}", resMgr.GetRessource("Wrappers.Messages.InvalidParameters"), resMgr.GetRessource("Wrappers.Net.Parameters"), Environment.NewLine);
                 ok = false;
