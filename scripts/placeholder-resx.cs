@@ -1,7 +1,8 @@
 // Writes the .resx files that hold the blank placeholder images of the designer's start path (the
-// original images did not ship): the image lists and icons of the designer's forms (062) and of the
-// catalog editor (007), and the image gallery and category icons of the core library (010). The .resx
-// files are kept in the repository; run this again only to remake them:
+// original images did not ship): the image lists and icons of the designer's forms (062), of the
+// catalog editor (007) and of the process controller (063), and the image gallery and category
+// icons of the core library (010). The .resx files are kept in the repository; run this again only
+// to remake them:
 //   mcs -r:System.Windows.Forms -r:System.Drawing scripts/placeholder-resx.cs -out:/tmp/placeholder-resx.exe
 //   mono /tmp/placeholder-resx.exe .
 // Mono's own ImageListStreamer serializer fails on a streamer taken from an ImageList (it leaves the
@@ -177,6 +178,24 @@ static class PlaceholderResx
         using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "007_NormeTix/src/frmCatalogEditor.resx")))
         {
             w.AddResource("ilToolbar.ImageStream", ImageStream(16, new string[] { "Close", "Delete", "New", "Open", "Save" }));
+            w.AddResource("$this.Icon", appIcon);
+        }
+
+        // The process controller (063): start / stop / pause images (green, red, yellow) of its buttons,
+        // tree and status, its menu images, the selector's arrows, the window and tray icons.
+        string[] statusFamilies = { "Green", "Red", "Yellow", "Green", "Red", "Yellow", "Green", "Red", "Yellow" };
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "063_ZalreVan/src/ZalreVan.resx")))
+        {
+            w.AddResource("ilControlsButtons.ImageStream", ImageStream(16, new string[] { "Green", "Red", "Yellow", "Blue", "Purple", "Orange" }));
+            w.AddResource("ilMenus.ImageStream", ImageStream(16, Numbered(5)));
+            w.AddResource("ilSmallServicesIcons.ImageStream", ImageStream(16, statusFamilies));
+            w.AddResource("ilServicesIcons.ImageStream", ImageStream(64, statusFamilies));
+            w.AddResource("trayIcon.Icon", appIcon);
+            w.AddResource("$this.Icon", appIcon);
+        }
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "063_ZalreVan/src/SysarelProcessSelect.resx")))
+        {
+            w.AddResource("ilGUI.ImageStream", ImageStream(16, new string[] { "Blue", "Blue", "Green", "Red" }));
             w.AddResource("$this.Icon", appIcon);
         }
 

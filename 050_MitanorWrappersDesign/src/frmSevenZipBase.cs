@@ -126,11 +126,11 @@ namespace Mitanor.Wrappers.Design
             {
                 PaseoColumnHeader pchPath = new PaseoColumnHeader();
                 pchPath.Text = "<Include file mask>";
-                pchPath.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchPath.EditingControlType = PaseoEditingControlType.VariableBox;
 
                 PaseoColumnHeader pchDestinationPath = new PaseoColumnHeader();
                 pchDestinationPath.Text = "<Exclude file mask>";
-                pchDestinationPath.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchDestinationPath.EditingControlType = PaseoEditingControlType.VariableBox;
             }
 
             /// <summary>
@@ -153,42 +153,42 @@ namespace Mitanor.Wrappers.Design
                 // Column headers are looked up by the names CreateProperties gives the columns. If
                 // a name changes in one place only, the cast yields null and the next line throws.
                 PaseoColumnHeader pchSource = (PaseoColumnHeader)this.pgIncludeFiles.ColumnHeaders["SevenZipSourceDirectory"];
-                pchSource.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchSource.EditingControlType = PaseoEditingControlType.VariableBox;
                 pchSource.Text = resMgr.GetRessource("Wrappers.SevenZip.SourceDirectory");
                 PaseoAdvancedEditBox txtParameter = (PaseoAdvancedEditBox)pchSource.EditingControl;
-                txtParameter.CommonDialogType = CommonDialogSelection.FolderSelection;
+                txtParameter.CommonDialogType = CommonDialogSelection.SelectDirectory;
                 txtParameter.MultiLine = false;
                 txtParameter.ShowEllipsisButton = true;
 
                 //params for file mask
                 PaseoColumnHeader pchFileMask = (PaseoColumnHeader)this.pgIncludeFiles.ColumnHeaders["SevenZipFileMask"];
-                pchFileMask.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchFileMask.EditingControlType = PaseoEditingControlType.VariableBox;
                 pchFileMask.Text = resMgr.GetRessource("Wrappers.SevenZip.FileMask");
 
                 //params for Recurse
                 PaseoColumnHeader pchRecurse = (PaseoColumnHeader)this.pgIncludeFiles.ColumnHeaders["SevenZipOptionRecurse"];
-                pchRecurse.EditingControlType = PaseoEditingControlType.UIComboBox;
+                pchRecurse.EditingControlType = PaseoEditingControlType.ComboBox;
                 pchRecurse.ItemList = RecurseList;
                 pchRecurse.Text = resMgr.GetRessource("Wrappers.SevenZip.Recurse");
 
                 //params for source directory
                 pgExcludeFiles.CurrentTable = this.excludeFilesTable;
                 pchSource = (PaseoColumnHeader)this.pgExcludeFiles.ColumnHeaders["SevenZipSourceDirectory"];
-                pchSource.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchSource.EditingControlType = PaseoEditingControlType.VariableBox;
                 pchSource.Text = resMgr.GetRessource("Wrappers.SevenZip.SourceDirectory");
                 txtParameter = (PaseoAdvancedEditBox)pchSource.EditingControl;
-                txtParameter.CommonDialogType = CommonDialogSelection.FolderSelection;
+                txtParameter.CommonDialogType = CommonDialogSelection.SelectDirectory;
                 txtParameter.MultiLine = false;
                 txtParameter.ShowEllipsisButton = true;
 
                 //params for file mask
                 pchFileMask = (PaseoColumnHeader)this.pgExcludeFiles.ColumnHeaders["SevenZipFileMask"];
-                pchFileMask.EditingControlType = PaseoEditingControlType.BaseEditBox;
+                pchFileMask.EditingControlType = PaseoEditingControlType.VariableBox;
                 pchFileMask.Text = resMgr.GetRessource("Wrappers.SevenZip.FileMask");
 
                 //params for Recurse
                 pchRecurse = (PaseoColumnHeader)this.pgExcludeFiles.ColumnHeaders["SevenZipOptionRecurse"];
-                pchRecurse.EditingControlType = PaseoEditingControlType.UIComboBox;
+                pchRecurse.EditingControlType = PaseoEditingControlType.ComboBox;
                 pchRecurse.ItemList = CreateItemList;
                 pchRecurse.Text = resMgr.GetRessource("Wrappers.SevenZip.Recurse");
             }
@@ -275,7 +275,7 @@ namespace Mitanor.Wrappers.Design
                         // Properties are passed before GetState, so the state check sees this
                         // treatment and scenario.
                         localTask.SetProperties(this.treatmentID, this.scenario);
-                        if (localTask.GetState() == TaskState.Ready)
+                        if (localTask.GetState() == TaskState.Initialized)
                         {
                             // A new task is taken on each test, so handlers are attached to that
                             // task only. The base handler is subscribed first, then the local one.
@@ -287,7 +287,7 @@ namespace Mitanor.Wrappers.Design
                         }
                         else
                         {
-                            // The task did not become Ready, so nothing runs and the reason is
+                            // The task did not become Initialized, so nothing runs and the reason is
                             // appended to the tester output.
                             executionTester.Text += resMgr.GetRessource("Wrappers.Messages.InvalidParameters") + Environment.NewLine;
                         }
@@ -369,11 +369,11 @@ namespace Mitanor.Wrappers.Design
                 Property propertyItem = null;
                 includeFilesTable = this.pgIncludeFiles.CurrentTable;
                 includeFilesTableId = includeFilesTable.ID;
-                Column columnItem = new Column("SevenZipSourceDirectory", ColumnType.Formula);
+                Column columnItem = new Column("SevenZipSourceDirectory", ColumnType.Text);
                 includeFilesTable.Columns.Add(columnItem);
-                columnItem = new Column("SevenZipFileMask", ColumnType.Formula);
+                columnItem = new Column("SevenZipFileMask", ColumnType.Text);
                 includeFilesTable.Columns.Add(columnItem);
-                columnItem = new Column("SevenZipOptionRecurse", ColumnType.Formula);
+                columnItem = new Column("SevenZipOptionRecurse", ColumnType.Text);
                 // A new include row recurses by default. Boolean.TrueString is "True", and the
                 // recurse combo lists "true" and "false".
                 columnItem.DefaultValue = Boolean.TrueString;
@@ -387,28 +387,28 @@ namespace Mitanor.Wrappers.Design
                 {
                     // The table ID is stored as a string property. SetProperties parses it back
                     // with new Guid(...) to find the same table in the scenario.
-                    propertyItem = new Property("SevenZipIncludeFilesTableId", includeFilesTableId.ToString(), PaseoCustomType.String);
+                    propertyItem = new Property("SevenZipIncludeFilesTableId", includeFilesTableId.ToString(), PaseoCustomType.Text);
                     localProperties.Add(propertyItem);
                 }
 
                 excludeFilesTable = this.pgExcludeFiles.CurrentTable;
                 excludeFilesTableId = excludeFilesTable.ID;
-                columnItem = new Column("SevenZipSourceDirectory", ColumnType.Formula);
+                columnItem = new Column("SevenZipSourceDirectory", ColumnType.Text);
                 excludeFilesTable.Columns.Add(columnItem);
-                columnItem = new Column("SevenZipFileMask", ColumnType.Formula);
+                columnItem = new Column("SevenZipFileMask", ColumnType.Text);
                 excludeFilesTable.Columns.Add(columnItem);
-                columnItem = new Column("SevenZipOptionRecurse", ColumnType.Formula);
+                columnItem = new Column("SevenZipOptionRecurse", ColumnType.Text);
                 columnItem.DefaultValue = Boolean.TrueString;
                 excludeFilesTable.Columns.Add(columnItem);
                 this.scenario.Tables.Add(excludeFilesTable);
                 if (!localProperties.ContainsKey("SevenZipExcludeFilesTableId"))
                 {
-                    propertyItem = new Property("SevenZipExcludeFilesTableId", excludeFilesTableId.ToString(), PaseoCustomType.String);
+                    propertyItem = new Property("SevenZipExcludeFilesTableId", excludeFilesTableId.ToString(), PaseoCustomType.Text);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveFileName"))
                 {
-                    propertyItem = new Property("ArchiveFileName", string.Empty, PaseoCustomType.String);
+                    propertyItem = new Property("ArchiveFileName", string.Empty, PaseoCustomType.Text);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveSecured"))
@@ -421,37 +421,37 @@ namespace Mitanor.Wrappers.Design
                 }
                 if (!localProperties.ContainsKey("ArchivePassword"))
                 {
-                    propertyItem = new Property("ArchivePassword", string.Empty, PaseoCustomType.Credential);
+                    propertyItem = new Property("ArchivePassword", string.Empty, PaseoCustomType.Password);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveSize"))
                 {
-                    propertyItem = new Property("ArchiveSize", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveSize", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveNumberOfFolders"))
                 {
-                    propertyItem = new Property("ArchiveNumberOfFolders", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveNumberOfFolders", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveNumberOfFiles"))
                 {
-                    propertyItem = new Property("ArchiveNumberOfFiles", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveNumberOfFiles", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveSize"))
                 {
-                    propertyItem = new Property("ArchiveSize", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveSize", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveTotalFileSize"))
                 {
-                    propertyItem = new Property("ArchiveTotalFileSize", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveTotalFileSize", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 if (!localProperties.ContainsKey("ArchiveFilesCountProcessed"))
                 {
-                    propertyItem = new Property("ArchiveFilesCountProcessed", "0", PaseoCustomType.Integer, true);
+                    propertyItem = new Property("ArchiveFilesCountProcessed", "0", PaseoCustomType.Numeric, true);
                     localProperties.Add(propertyItem);
                 }
                 // Return properties are created before the public list is populated, so the
@@ -487,9 +487,9 @@ namespace Mitanor.Wrappers.Design
                                 if (includeFilesTable != null)
                                 {
                                     // Converts the stored formulas in place to their display form.
-                                    // UpdateProperties converts them back with InputMode before
+                                    // UpdateProperties converts them back with ToGuid before
                                     // saving.
-                                    ConvertTableValues(includeFilesTable, ConvertMode.OutputMode);
+                                    ConvertTableValues(includeFilesTable, ConvertMode.ToFormula);
                                 }
                             }
                             catch (Exception exc)
@@ -506,7 +506,7 @@ namespace Mitanor.Wrappers.Design
                                 excludeFilesTable = this.scenario.Tables[excludeFilesTableId];
                                 if (excludeFilesTable != null)
                                 {
-                                    ConvertTableValues(excludeFilesTable, ConvertMode.OutputMode);
+                                    ConvertTableValues(excludeFilesTable, ConvertMode.ToFormula);
                                 }
                             }
                             catch (Exception exc)
@@ -519,7 +519,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                this.txtArchiveFileName.Text = FormulaConvertor.ConvertTo(tmpPropertyItem.Value, this.scenario, ConvertMode.OutputMode);
+                                this.txtArchiveFileName.Text = FormulaConvertor.ConvertTo(tmpPropertyItem.Value, this.scenario, ConvertMode.ToFormula);
                             }
                             catch (PaseoException PE)
                             {
@@ -550,7 +550,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             try
                             {
-                                this.txtArchivePassword.Text = FormulaConvertor.ConvertTo(tmpPropertyItem.Value, this.scenario, ConvertMode.OutputMode);
+                                this.txtArchivePassword.Text = FormulaConvertor.ConvertTo(tmpPropertyItem.Value, this.scenario, ConvertMode.ToFormula);
                             }
                             catch (PaseoException PE)
                             {
@@ -561,10 +561,10 @@ namespace Mitanor.Wrappers.Design
                                 ExceptionBox.Show(new PaseoException(exc));
                             }
                         }
-                        // A completed task keeps its state. Any other state becomes Ready once the
+                        // A completed task keeps its state. Any other state becomes Initialized once the
                         // saved values are loaded.
-                        if (this.state != TaskState.Completed)
-                            this.state = TaskState.Ready;
+                        if (this.state != TaskState.Done)
+                            this.state = TaskState.Initialized;
                     }
                     else
                     {
@@ -587,13 +587,13 @@ namespace Mitanor.Wrappers.Design
 
                 // Converts the grid tables in place to the stored form. After this call the cells
                 // hold input-mode values until SetProperties converts them back.
-                ConvertTableValues(includeFilesTable, ConvertMode.InputMode);
-                ConvertTableValues(excludeFilesTable, ConvertMode.InputMode);
+                ConvertTableValues(includeFilesTable, ConvertMode.ToGuid);
+                ConvertTableValues(excludeFilesTable, ConvertMode.ToGuid);
 
                 propertyItem = localProperties["ArchiveFileName"];
                 if (propertyItem != null)
                 {
-                    propertyItem.Value = FormulaConvertor.ConvertTo(this.txtArchiveFileName.Text, this.scenario, ConvertMode.InputMode);
+                    propertyItem.Value = FormulaConvertor.ConvertTo(this.txtArchiveFileName.Text, this.scenario, ConvertMode.ToGuid);
                 }
                 propertyItem = localProperties["ArchiveSecured"];
                 if (propertyItem != null)
@@ -605,15 +605,15 @@ namespace Mitanor.Wrappers.Design
                 {
                     // Saved even when the archive is not secured, so the password survives
                     // unchecking and checking the box again.
-                    propertyItem.Value = FormulaConvertor.ConvertTo(this.txtArchivePassword.Text, this.scenario, ConvertMode.InputMode);
+                    propertyItem.Value = FormulaConvertor.ConvertTo(this.txtArchivePassword.Text, this.scenario, ConvertMode.ToGuid);
                 }
                 // Marks the component as configured, so the next SetProperties restores these
                 // values instead of recreating properties.
                 if (localProperties.ContainsKey("Edited"))
                     localProperties["Edited"].Value = Boolean.TrueString.ToLower();
                 base.PopulatePublicProperties();
-                if (this.state != TaskState.Completed)
-                    this.state = TaskState.Ready;
+                if (this.state != TaskState.Done)
+                    this.state = TaskState.Initialized;
             }
 
             /// <summary>
@@ -865,7 +865,7 @@ namespace Mitanor.Wrappers.Design
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = global::Mitanor.MelnoRen.PaseoObjects.MappingType.OverryteIfExist;
+            this.paseoOutputMapper.DefaultMappingType = global::Mitanor.MelnoRen.PaseoObjects.MappingType.Formula;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -905,7 +905,7 @@ namespace Mitanor.Wrappers.Design
             this.txtArchiveFileName.Caption = "<Archive File Name>";
             this.txtArchiveFileName.CaptionWidth = 150;
             this.txtArchiveFileName.CommonDialogTitleRessourceKey = null;
-            this.txtArchiveFileName.CommonDialogType = global::Mitanor.Controls.Buttons.CommonDialogSelection.None;
+            this.txtArchiveFileName.CommonDialogType = global::Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtArchiveFileName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtArchiveFileName.EditBoxForeColor = System.Drawing.Color.Green;
@@ -1043,7 +1043,7 @@ namespace Mitanor.Wrappers.Design
             this.txtArchivePassword.Caption = "<Archive Password>";
             this.txtArchivePassword.CaptionWidth = 150;
             this.txtArchivePassword.CommonDialogTitleRessourceKey = null;
-            this.txtArchivePassword.CommonDialogType = global::Mitanor.Controls.Buttons.CommonDialogSelection.None;
+            this.txtArchivePassword.CommonDialogType = global::Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtArchivePassword.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtArchivePassword.EditBoxForeColor = System.Drawing.Color.Green;

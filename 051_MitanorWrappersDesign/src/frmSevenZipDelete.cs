@@ -7,14 +7,12 @@ using Mitanor.Controls.Buttons;
 using Mitanor.Controls.ComboBox;
 using Mitanor.Controls.EditBox;
 using Mitanor.Controls.EditBox.Advanced;
-using Mitanor.Controls.SysarelUserControls;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.ExecutionEngine;
 using Mitanor.MelnoRen.Interfaces;
-using Mitanor.MelnoRen.SysarelComponents;
-using Mitanor.MelnoRen.SysarelComponents.SysarelWrapper;
-using Mitanor.MelnoRen.SysarelObjects;
+using Mitanor.MelnoRen.PaseoComponents;
+using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Wrappers.Design;
 
@@ -34,16 +32,16 @@ namespace Mitanor.Wrappers.Design
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private SysarelAdvancedEditBox txtWorkingDirectory;
+        private PaseoAdvancedEditBox txtWorkingDirectory;
         private UIGroupBox gbxSevenZipDeleteOptions;
         private UICheckBox chkUseMultiThreading;
         private UICheckBox chkCreateSolidArchive;
         private UICheckBox chkCreateSFXArchive;
-        private SysarelAdvancedComboBox cbxWordSize;
-        private SysarelAdvancedComboBox cbxDictionarySize;
-        private SysarelAdvancedComboBox cbxCompressionLevel;
-        private SysarelAdvancedComboBox cbxCompressionMethod;
-        private SysarelAdvancedComboBox cbxArchiveType;
+        private PaseoAdvancedComboBox cbxWordSize;
+        private PaseoAdvancedComboBox cbxDictionarySize;
+        private PaseoAdvancedComboBox cbxCompressionLevel;
+        private PaseoAdvancedComboBox cbxCompressionMethod;
+        private PaseoAdvancedComboBox cbxArchiveType;
 
         #region Constructor
         public frmSevenZipDelete() : base()
@@ -79,7 +77,7 @@ namespace Mitanor.Wrappers.Design
             // The handler is attached only after the initial fill. Setting the archive type text
             // and sorting above therefore cannot trigger an extra reload.
             this.cbxArchiveType.ComboBox.SelectedIndexChanged += new EventHandler(cbxArchiveType_SelectedIndexChanged);
-            this.state = TaskState.Waiting;
+            this.state = TaskState.Created;
         }
         #endregion
 
@@ -285,45 +283,45 @@ namespace Mitanor.Wrappers.Design
         public override void CreateProperties()
         {
             base.CreateProperties();
-            Mitanor.MelnoRen.SysarelObjects.PropertyCollection properties = base.Properties;
+            Mitanor.MelnoRen.PaseoObjects.PropertyCollection properties = base.Properties;
             Property p = null;
             // A property is added only when its key is absent, so stored values survive repeated
             // calls.
             if (!properties.ContainsKey("WorkingDirectory"))
             {
-                p = new Property("WorkingDirectory", string.Empty, SysarelCustomType.String, false);
+                p = new Property("WorkingDirectory", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("ArchiveType"))
             {
-                p = new Property("ArchiveType", string.Empty, SysarelCustomType.String, false);
+                p = new Property("ArchiveType", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("CompressionMethod"))
             {
-                p = new Property("CompressionMethod", string.Empty, SysarelCustomType.String, false);
+                p = new Property("CompressionMethod", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("CompressionLevel"))
             {
-                p = new Property("CompressionLevel", string.Empty, SysarelCustomType.String, false);
+                p = new Property("CompressionLevel", string.Empty, PaseoCustomType.Text, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("CreateSfxArchive"))
             {
                 // Boolean defaults are lower-case "false", the same form UpdateProperties writes
                 // from the checkboxes. Convert.ToBoolean reads either case.
-                p = new Property("CreateSfxArchive", Boolean.FalseString.ToLower(), SysarelCustomType.Bool, false);
+                p = new Property("CreateSfxArchive", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("CreateSolidArchive"))
             {
-                p = new Property("CreateSolidArchive", Boolean.FalseString.ToLower(), SysarelCustomType.Bool, false);
+                p = new Property("CreateSolidArchive", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                 properties.Add(p);
             }
             if (!properties.ContainsKey("UseMultiThread"))
             {
-                p = new Property("UseMultiThread", Boolean.FalseString.ToLower(), SysarelCustomType.Bool, false);
+                p = new Property("UseMultiThread", Boolean.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                 properties.Add(p);
             }
 
@@ -337,7 +335,7 @@ namespace Mitanor.Wrappers.Design
             // The scenario command is updated before any property is converted, because the
             // conversions below use the scenario.
             UpdateScenarioCommand(scenario);
-            Mitanor.MelnoRen.SysarelObjects.PropertyCollection properties = base.Properties;
+            Mitanor.MelnoRen.PaseoObjects.PropertyCollection properties = base.Properties;
             Property p = properties["Edited"];
             // Stored values are loaded only when Edited is exactly "true" in lower case, as
             // UpdateProperties writes it. Otherwise the controls keep the defaults from
@@ -352,15 +350,15 @@ namespace Mitanor.Wrappers.Design
                     // reported and the remaining ones still load.
                     try
                     {
-                        this.txtWorkingDirectory.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.Read);
+                        this.txtWorkingDirectory.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                     }
-                    catch (SysarelException Err)
+                    catch (PaseoException Err)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(Err);
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["ArchiveType"];
@@ -371,15 +369,15 @@ namespace Mitanor.Wrappers.Design
                         // Archive type is loaded before method and level. If setting this text
                         // raises SelectedIndexChanged, LoadAdditionalParameters refills both lists
                         // and resets their text, which would overwrite values read before it.
-                        this.cbxArchiveType.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.Read);
+                        this.cbxArchiveType.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                     }
-                    catch (SysarelException Err)
+                    catch (PaseoException Err)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(Err);
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["CompressionMethod"];
@@ -387,15 +385,15 @@ namespace Mitanor.Wrappers.Design
                 {
                     try
                     {
-                        this.cbxCompressionMethod.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.Read);
+                        this.cbxCompressionMethod.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                     }
-                    catch (SysarelException Err)
+                    catch (PaseoException Err)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(Err);
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["CompressionLevel"];
@@ -403,15 +401,15 @@ namespace Mitanor.Wrappers.Design
                 {
                     try
                     {
-                        this.cbxCompressionLevel.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.Read);
+                        this.cbxCompressionLevel.ComboBox.Text = FormulaConvertor.ConvertTo(p.Value, scenario, ConvertMode.ToFormula);
                     }
-                    catch (SysarelException Err)
+                    catch (PaseoException Err)
                     {
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(Err);
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["CreateSfxArchive"];
@@ -423,7 +421,7 @@ namespace Mitanor.Wrappers.Design
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["CreateSolidArchive"];
@@ -435,7 +433,7 @@ namespace Mitanor.Wrappers.Design
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 p = properties["UseMultiThread"];
@@ -447,14 +445,14 @@ namespace Mitanor.Wrappers.Design
                     }
                     catch (Exception exc)
                     {
-                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new SysarelException(exc));
+                        Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
                 // A disabled task stays disabled. Any other state becomes Opened once stored
                 // values are loaded.
-                if (this.state != TaskState.Disabled)
+                if (this.state != TaskState.ParametersErrors)
                 {
-                    this.state = TaskState.Opened;
+                    this.state = TaskState.Initialized;
                 }
             }
             // Texts are set on every call, whether or not stored values were loaded.
@@ -463,7 +461,7 @@ namespace Mitanor.Wrappers.Design
 
         public override void UpdateProperties()
         {
-            Mitanor.MelnoRen.SysarelObjects.PropertyCollection properties = base.Properties;
+            Mitanor.MelnoRen.PaseoObjects.PropertyCollection properties = base.Properties;
 
             Property p = null;
             p = properties["WorkingDirectory"];
@@ -471,22 +469,22 @@ namespace Mitanor.Wrappers.Design
             {
                 // Values are converted in Save mode, the counterpart of the Read mode used in
                 // SetProperties.
-                p.Value = FormulaConvertor.ConvertTo(this.txtWorkingDirectory.Text, this.scenario, ConvertMode.Save);
+                p.Value = FormulaConvertor.ConvertTo(this.txtWorkingDirectory.Text, this.scenario, ConvertMode.ToGuid);
             }
             p = properties["ArchiveType"];
             if (p != null)
             {
-                p.Value = FormulaConvertor.ConvertTo(this.cbxArchiveType.ComboBox.Text, this.scenario, ConvertMode.Save);
+                p.Value = FormulaConvertor.ConvertTo(this.cbxArchiveType.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
             }
             p = properties["CompressionMethod"];
             if (p != null)
             {
-                p.Value = FormulaConvertor.ConvertTo(this.cbxCompressionMethod.ComboBox.Text, this.scenario, ConvertMode.Save);
+                p.Value = FormulaConvertor.ConvertTo(this.cbxCompressionMethod.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
             }
             p = properties["CompressionLevel"];
             if (p != null)
             {
-                p.Value = FormulaConvertor.ConvertTo(this.cbxCompressionLevel.ComboBox.Text, this.scenario, ConvertMode.Save);
+                p.Value = FormulaConvertor.ConvertTo(this.cbxCompressionLevel.ComboBox.Text, this.scenario, ConvertMode.ToGuid);
             }
             p = properties["CreateSfxArchive"];
             if (p != null)
@@ -515,9 +513,9 @@ namespace Mitanor.Wrappers.Design
             base.UpdateProperties();
             base.PopulatePublicProperties();
 
-            if (this.state != TaskState.Disabled)
+            if (this.state != TaskState.ParametersErrors)
             {
-                this.state = TaskState.Opened;
+                this.state = TaskState.Initialized;
             }
         }
 
@@ -562,16 +560,16 @@ namespace Mitanor.Wrappers.Design
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtWorkingDirectory = new SysarelAdvancedEditBox();
+            this.txtWorkingDirectory = new PaseoAdvancedEditBox();
             this.chkUseMultiThreading = new UICheckBox();
             this.chkCreateSolidArchive = new UICheckBox();
             this.chkCreateSFXArchive = new UICheckBox();
-            this.cbxWordSize = new SysarelAdvancedComboBox();
-            this.cbxDictionarySize = new SysarelAdvancedComboBox();
-            this.cbxCompressionLevel = new SysarelAdvancedComboBox();
+            this.cbxWordSize = new PaseoAdvancedComboBox();
+            this.cbxDictionarySize = new PaseoAdvancedComboBox();
+            this.cbxCompressionLevel = new PaseoAdvancedComboBox();
             this.gbxSevenZipDeleteOptions = new UIGroupBox();
-            this.cbxCompressionMethod = new SysarelAdvancedComboBox();
-            this.cbxArchiveType = new SysarelAdvancedComboBox();
+            this.cbxCompressionMethod = new PaseoAdvancedComboBox();
+            this.cbxArchiveType = new PaseoAdvancedComboBox();
             this.tpSevenZipOptions.SuspendLayout();
             this.gbxAuthentication.BeginInit();
             this.gbxAuthentication.SuspendLayout();
@@ -644,35 +642,35 @@ namespace Mitanor.Wrappers.Design
             this.tpSettings.Location = new System.Drawing.Point(1, 22);
             this.tpSettings.Size = new System.Drawing.Size(522, 317);
             //
-            // sysarelVarMgr
+            // paseoVarMgr
             //
-            this.sysarelVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
-            this.sysarelVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.sysarelVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelVarMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelVarMgr.Name = "sysarelVarMgr";
-            this.sysarelVarMgr.ShowMenuCommandBar = false;
-            this.sysarelVarMgr.ShowNavigationTreeview = false;
-            this.sysarelVarMgr.ShowStatusBar = false;
-            this.sysarelVarMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelVarMgr.TabIndex = 0;
+            this.paseoVarMgr.ChangedVariableColor = System.Drawing.Color.Blue;
+            this.paseoVarMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoVarMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.paseoVarMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoVarMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoVarMgr.Name = "paseoVarMgr";
+            this.paseoVarMgr.ShowMenuCommandBar = false;
+            this.paseoVarMgr.ShowNavigationTreeview = false;
+            this.paseoVarMgr.ShowStatusBar = false;
+            this.paseoVarMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoVarMgr.TabIndex = 0;
             //
             // uiPanelTables
             //
             this.uiPanelTables.Location = new System.Drawing.Point(0, 4);
             this.uiPanelTables.Size = new System.Drawing.Size(726, 135);
             //
-            // sysarelTableMgr
+            // paseoTableMgr
             //
-            this.sysarelTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sysarelTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.sysarelTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
-            this.sysarelTableMgr.Location = new System.Drawing.Point(0, 0);
-            this.sysarelTableMgr.Name = "sysarelTableMgr";
-            this.sysarelTableMgr.ShowMenuCommandBar = false;
-            this.sysarelTableMgr.Size = new System.Drawing.Size(724, 134);
-            this.sysarelTableMgr.TabIndex = 0;
+            this.paseoTableMgr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paseoTableMgr.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.paseoTableMgr.ListViewBackColor = System.Drawing.SystemColors.Window;
+            this.paseoTableMgr.Location = new System.Drawing.Point(0, 0);
+            this.paseoTableMgr.Name = "paseoTableMgr";
+            this.paseoTableMgr.ShowMenuCommandBar = false;
+            this.paseoTableMgr.Size = new System.Drawing.Size(724, 134);
+            this.paseoTableMgr.TabIndex = 0;
             //
             // uiPanelMgr
             //
@@ -708,16 +706,16 @@ namespace Mitanor.Wrappers.Design
             //
             this.executionTester.Lines = new string[0];
             //
-            // sysarelOutputMapper
+            // paseoOutputMapper
             //
-            this.sysarelOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.sysarelOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.sysarelOutputMapper.DefaultMappingType = Mitanor.MelnoRen.SysarelObjects.MappingType.basedOnOuptuts;
-            this.sysarelOutputMapper.IsActive = false;
-            this.sysarelOutputMapper.Location = new System.Drawing.Point(5, 10);
-            this.sysarelOutputMapper.Name = "sysarelOutputMapper";
-            this.sysarelOutputMapper.Size = new System.Drawing.Size(512, 300);
-            this.sysarelOutputMapper.TabIndex = 0;
+            this.paseoOutputMapper.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
+            this.paseoOutputMapper.IsActive = false;
+            this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
+            this.paseoOutputMapper.Name = "paseoOutputMapper";
+            this.paseoOutputMapper.Size = new System.Drawing.Size(512, 300);
+            this.paseoOutputMapper.TabIndex = 0;
             //
             // uiBackground
             //
@@ -734,7 +732,7 @@ namespace Mitanor.Wrappers.Design
             this.txtWorkingDirectory.Caption = "<Working Directory>";
             this.txtWorkingDirectory.CaptionWidth = 150;
             this.txtWorkingDirectory.CommonDialogTitleRessourceKey = null;
-            this.txtWorkingDirectory.CommonDialogType = CommonDialogSelection.File;
+            this.txtWorkingDirectory.CommonDialogType = CommonDialogSelection.OpenFile;
             this.txtWorkingDirectory.DialogFilters = new string[] {
                                                                       "ScenarioDesigner.Filter.All"};
             this.txtWorkingDirectory.EditBoxForeColor = System.Drawing.Color.Green;
@@ -788,7 +786,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxWordSize.Caption = "<Word Size>";
             this.cbxWordSize.CaptionWidth = 150;
             this.cbxWordSize.CommonDialogTitleRessourceKey = null;
-            this.cbxWordSize.CommonDialogType = CommonDialogSelection.Folder;
+            this.cbxWordSize.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.cbxWordSize.DialogFilters = new string[] {
                                                               "ScenarioDesigner.Filter.All"};
             this.cbxWordSize.InitialDirectory = null;
@@ -808,7 +806,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxDictionarySize.Caption = "<Dictionary Size>";
             this.cbxDictionarySize.CaptionWidth = 150;
             this.cbxDictionarySize.CommonDialogTitleRessourceKey = null;
-            this.cbxDictionarySize.CommonDialogType = CommonDialogSelection.Folder;
+            this.cbxDictionarySize.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.cbxDictionarySize.DialogFilters = new string[] {
                                                                     "ScenarioDesigner.Filter.All"};
             this.cbxDictionarySize.InitialDirectory = null;
@@ -828,7 +826,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxCompressionLevel.Caption = "<Compression Level>";
             this.cbxCompressionLevel.CaptionWidth = 150;
             this.cbxCompressionLevel.CommonDialogTitleRessourceKey = null;
-            this.cbxCompressionLevel.CommonDialogType = CommonDialogSelection.Folder;
+            this.cbxCompressionLevel.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.cbxCompressionLevel.DialogFilters = new string[] {
                                                                       "ScenarioDesigner.Filter.All"};
             this.cbxCompressionLevel.InitialDirectory = null;
@@ -866,7 +864,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxCompressionMethod.Caption = "<Compression Method>";
             this.cbxCompressionMethod.CaptionWidth = 150;
             this.cbxCompressionMethod.CommonDialogTitleRessourceKey = null;
-            this.cbxCompressionMethod.CommonDialogType = CommonDialogSelection.Folder;
+            this.cbxCompressionMethod.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.cbxCompressionMethod.DialogFilters = new string[] {
                                                                        "ScenarioDesigner.Filter.All"};
             this.cbxCompressionMethod.InitialDirectory = null;
@@ -885,7 +883,7 @@ namespace Mitanor.Wrappers.Design
             this.cbxArchiveType.Caption = "<Archive Type>";
             this.cbxArchiveType.CaptionWidth = 150;
             this.cbxArchiveType.CommonDialogTitleRessourceKey = null;
-            this.cbxArchiveType.CommonDialogType = CommonDialogSelection.Folder;
+            this.cbxArchiveType.CommonDialogType = CommonDialogSelection.SelectDirectory;
             this.cbxArchiveType.DialogFilters = new string[] {
                                                                  "ScenarioDesigner.Filter.All"};
             this.cbxArchiveType.InitialDirectory = null;

@@ -1,5 +1,6 @@
 using System;
 using System.ServiceProcess;
+using ServiceController = Mitanor.Stubs.ServiceManager.ServiceController;
 using System.Collections;
 using System.Windows.Forms;
 using System.Reflection;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using Mitanor.SysarelStudioControls.Forms;
 using System.ServiceProcess;
+using ServiceController = Mitanor.Stubs.ServiceManager.ServiceController;
 using System.Collections;
 using System;
 using System.Drawing;
@@ -98,7 +98,7 @@ namespace ZalreVan
         private RegistryManager RM;
 
         // Variable de gestion des ressources (multi-langue)
-        private SysarelRessourcesManager resMgr;
+        private PaseoRessourcesManager resMgr;
 
         // Variable de gestion des fichiers de paramètrage
         private ParamManager parametersManager;
@@ -193,7 +193,7 @@ namespace ZalreVan
             LoadSysarelServices();
 
             RM = new RegistryManager();
-            resMgr = new SysarelRessourcesManager();
+            resMgr = new PaseoRessourcesManager();
 
             // This must run before InitializeText, which sets the text of lblStartMode,
             // btnChanged, labelNo and btnSaveParameters created here.
@@ -260,7 +260,7 @@ namespace ZalreVan
         {
             try
             {
-                sysarelApplications = parametersManager.GetGroupsByType(GroupType.application);
+                sysarelApplications = parametersManager.GetGroupsByType(GroupType.Application);
             }
             catch (System.Xml.XmlException xmle)
             {
@@ -281,7 +281,7 @@ namespace ZalreVan
         {
             try
             {
-                sysarelServices = parametersManager.GetGroupsByType(GroupType.service);
+                sysarelServices = parametersManager.GetGroupsByType(GroupType.Service);
             }
             catch (System.Xml.XmlException xmle)
             {
@@ -357,9 +357,9 @@ namespace ZalreVan
                 // out of the tree.
                 if (allServices.ContainsKey(key))
                 {
-                    // Any service name containing "sysarel", in any case, goes under the sysarel
+                    // Any service name containing "paseo", in any case, goes under the paseo
                     // node.
-                    if (key.ToLower().Contains("sysarel")) SysarelServicesNode.Nodes.Add(tnService);
+                    if (key.ToLower().Contains("paseo")) SysarelServicesNode.Nodes.Add(tnService);
                     else OthersServicesNode.Nodes.Add(tnService);
 
                 }
@@ -413,8 +413,8 @@ namespace ZalreVan
             this.tpInformations.Controls.Clear();
             this.tcInfo.SelectTab(this.tpInformations);
 
-            // Changing the start mode is offered only for services whose name contains "sysarel".
-            if (selectedServiceName.ToLower().Contains("sysarel"))
+            // Changing the start mode is offered only for services whose name contains "paseo".
+            if (selectedServiceName.ToLower().Contains("paseo"))
                 cbStartMode.Enabled = true;
             else
                 cbStartMode.Enabled = false;
@@ -532,7 +532,7 @@ namespace ZalreVan
 
             switch (param.Type)
             {
-                case ParameterType.integer:
+                case ParameterType.Numeric:
 
                     ctrl = new Janus.Windows.GridEX.EditControls.IntegerUpDown();
                     ctrl.Name = string.Format("{0}{1}", DYNAMIC_NAME, param.Key);
@@ -542,7 +542,7 @@ namespace ZalreVan
 
                     break;
 
-                case ParameterType.text:
+                case ParameterType.Text:
                     
                     ctrl = new Janus.Windows.GridEX.EditControls.EditBox();
                     ctrl.Name = string.Format("{0}{1}", DYNAMIC_NAME, param.Key);
@@ -552,7 +552,7 @@ namespace ZalreVan
 
                     break;
 
-                case ParameterType.booleans:
+                case ParameterType.Boolean:
                     
                     ctrl = new Janus.Windows.EditControls.UIComboBox();
                     ctrl.Name = string.Format("{0}{1}", DYNAMIC_NAME, param.Key); 
@@ -620,7 +620,7 @@ namespace ZalreVan
 
         /// <summary>
         /// Both service icon lists hold three images per family, in the order start, stop, pause.
-        /// IndexImage is the first image of a family, so a paused sysarel service gives 3 + 2 = 5.
+        /// IndexImage is the first image of a family, so a paused paseo service gives 3 + 2 = 5.
         /// Pending states take the image of the state they are heading for. Any other status
         /// returns 0 whatever the offset.
         /// </summary>
@@ -731,10 +731,10 @@ namespace ZalreVan
                 grpInfo.Text = currentService.DisplayName;
 
                 int imageIndex = 0;
-                // Services whose name contains "sysarel", in any case, use the second image family
+                // Services whose name contains "paseo", in any case, use the second image family
                 // at offset 3. The same name test decides the tree group, whether the start mode
                 // combo is enabled and whether the parameters tab is shown.
-                if (!currentService.ServiceName.ToLower().Contains("sysarel"))
+                if (!currentService.ServiceName.ToLower().Contains("paseo"))
                 {
                     imageIndex = GetImageByStatus(currentService.Status, 0);
                     imgStatus.Image = ilServicesIcons.Images[imageIndex];
@@ -1348,7 +1348,7 @@ namespace ZalreVan
                         this.tcInfo.Controls.Add(this.tpInformations);
                     }
 
-                    if (selectedServiceName.ToLower().Contains("sysarel") 
+                    if (selectedServiceName.ToLower().Contains("paseo") 
                         && !tcInfo.Controls.Contains(tpParameters) )
                     {
                         // The group is cleared before the tab is shown, so controls from the
@@ -1364,9 +1364,9 @@ namespace ZalreVan
                         }
                     }
 
-                    // Services whose name does not contain "sysarel" never keep the parameters
+                    // Services whose name does not contain "paseo" never keep the parameters
                     // tab.
-                    if (!selectedServiceName.ToLower().Contains("sysarel")
+                    if (!selectedServiceName.ToLower().Contains("paseo")
                         && tcInfo.Controls.Contains(tpParameters))
                     {
                         this.tcInfo.Controls.Remove(this.tpParameters);

@@ -10,7 +10,8 @@
 //   </document>
 // Users are listed in busobj.users beside this assembly ("login=password" or "domain\login=password").
 // Logged in, a document can be refreshed (every prompt must have an answer); offline it can't. Reports export
-// as text, RTF, HTML (layout and characteristics) or PDF; a document exports all its reports into one file.
+// as text, RTF, HTML (layout and characteristics), PDF, Excel (SpreadsheetML 2003, one worksheet per report,
+// one row per line) or XML (the document format above); a document exports all its reports into one file.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -65,7 +66,7 @@ namespace busobj
         /// </summary>
         public void LoginAs(string user, string password, bool offline, string domain)
         {
-            string usersFile = Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "busobj.users");
+            string usersFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Application).Assembly.CodeBase).LocalPath), "busobj.users");
             bool known = false;
             if (File.Exists(usersFile))
             {
@@ -241,6 +242,16 @@ namespace busobj
             Report.WriteHtml(fileName, this.reports, layout, characteristics);
         }
 
+        public void ExportAsExcel(string fileName)
+        {
+            Report.WriteExcel(fileName, this.reports);
+        }
+
+        public void ExportAsXml(string fileName)
+        {
+            Report.WriteXml(fileName, this.Name, this.reports);
+        }
+
         public void Close()
         {
         }
@@ -290,6 +301,72 @@ namespace busobj
         public void ExportAsHtml(string fileName, BoHTMLLayout layout, int characteristics)
         {
             WriteHtml(fileName, new List<Report> { this }, layout, characteristics);
+        }
+
+        public void ExportAsExcel(string fileName)
+        {
+            WriteExcel(fileName, new List<Report> { this });
+        }
+
+        public void ExportAsXml(string fileName)
+        {
+            WriteXml(fileName, this.Name, new List<Report> { this });
+        }
+
+        internal static void WriteExcel(string fileName, List<Report> reports)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            using (XmlWriter xml = XmlWriter.Create(fileName, settings))
+            {
+                xml.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
+                xml.WriteStartElement("Workbook", ss);
+                xml.WriteAttributeString("xmlns", "ss", null, ss);
+                foreach (Report report in reports)
+                {
+                    xml.WriteStartElement("Worksheet", ss);
+                    xml.WriteAttributeString("Name", ss, report.Name);
+                    xml.WriteStartElement("Table", ss);
+                    foreach (string page in report.pages)
+                    {
+                        foreach (string line in page.Split('\n'))
+                        {
+                            xml.WriteStartElement("Row", ss);
+                            xml.WriteStartElement("Cell", ss);
+                            xml.WriteStartElement("Data", ss);
+                            xml.WriteAttributeString("Type", ss, "String");
+                            xml.WriteString(line.TrimEnd('\r'));
+                            xml.WriteEndElement();
+                            xml.WriteEndElement();
+                            xml.WriteEndElement();
+                        }
+                    }
+                    xml.WriteEndElement();
+                    xml.WriteEndElement();
+                }
+                xml.WriteEndElement();
+            }
+        }
+
+        internal static void WriteXml(string fileName, string documentName, List<Report> reports)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            using (XmlWriter xml = XmlWriter.Create(fileName, settings))
+            {
+                xml.WriteStartElement("document");
+                xml.WriteAttributeString("name", documentName);
+                foreach (Report report in reports)
+                {
+                    xml.WriteStartElement("report");
+                    xml.WriteAttributeString("name", report.Name);
+                    foreach (string page in report.pages)
+                        xml.WriteElementString("page", page);
+                    xml.WriteEndElement();
+                }
+                xml.WriteEndElement();
+            }
         }
 
         internal static void WriteText(string fileName, List<Report> reports)

@@ -79,6 +79,27 @@ namespace Janus.Windows.GridEX.EditControls
         }
 
         public new int Value { get { return (int)base.Value; } set { base.Value = value; } }
+
+        /// <summary>
+        /// The text is the number shown: a number set as text becomes the Value (the range widens to
+        /// hold it, as callers may set Minimum and Maximum after the text).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                int number;
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.CurrentCulture, out number) && number != base.Value)
+                {
+                    if (number > base.Maximum) base.Maximum = number;
+                    if (number < base.Minimum) base.Minimum = number;
+                    base.Value = number;
+                }
+            }
+        }
+
         public new int Minimum { get { return (int)base.Minimum; } set { base.Minimum = value; } }
         public new int Maximum { get { return (int)base.Maximum; } set { base.Maximum = value; } }
 

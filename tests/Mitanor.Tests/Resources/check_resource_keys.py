@@ -8,7 +8,7 @@ Keys are gathered from:
   * the CommonResources constants the code uses (their values are read from CommonResources.cs);
   * the computed key families (prefix + enum member, constant or control name) listed below;
   * other literals that reach the resource manager: DialogFilters entries, CustomMessageBox keys,
-    category group names and the resourceKey attributes of the parameter file.
+    category group names and the resourceKey and label attributes of the parameter file.
 Both PaseoClassLibrary-EN.resx and -FR.resx must hold a text for every key. The {n} placeholders
 of each text must fit the arguments the code formats into it, EN and FR must use the same
 placeholders, and file-dialog filter texts must be "description|pattern" pairs.
@@ -260,6 +260,9 @@ def families(sources):
         for g in ET.parse(params).getroot().iter('Group'):
             if g.get('resourceKey'):
                 add(g.get('resourceKey'), 'PaseoParams.xml')
+            for prm in g.iter('Parameter'):
+                if prm.get('label'):
+                    add(prm.get('label'), 'PaseoParams.xml')
     return fam
 
 
