@@ -119,9 +119,15 @@ namespace Mitanor.Controls.ListView
 			if (this.editor is Janus.Windows.EditControls.UIComboBox && this.comboBoxItemsImageList != null)
 				((Janus.Windows.EditControls.UIComboBox)this.editor).ImageList = this.comboBoxItemsImageList;
 
-			if (this.editor.Parent != this)
-				this.Controls.Add(this.editor);
-			this.editor.Bounds = this.GetCellBounds(item, subItem);
+			// The editor lies over the cell on the list's parent: a control inside the list view is
+			// never drawn by Mono's ListView.
+			Control host = this.Parent != null ? this.Parent : this;
+			if (this.editor.Parent != host)
+				host.Controls.Add(this.editor);
+			Rectangle bounds = this.GetCellBounds(item, subItem);
+			if (host != this)
+				bounds.Location = host.PointToClient(this.PointToScreen(bounds.Location));
+			this.editor.Bounds = bounds;
 			this.editor.Text = subItem < item.SubItems.Count ? item.SubItems[subItem].Text : string.Empty;
 			this.editor.KeyDown += new KeyEventHandler(this.editor_KeyDown);
 			this.editor.Leave += new EventHandler(this.editor_Leave);

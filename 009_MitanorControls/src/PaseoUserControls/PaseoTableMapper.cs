@@ -182,7 +182,11 @@ namespace Mitanor.Controls.PaseoUserControls
 			set { this.clearBehavior = value; }
 		}
 
-		private Table TargetTable
+		/// <summary>
+		/// The table the mapping fills (the one chosen in the table box), or null.
+		/// </summary>
+		[Browsable(false)]
+		public Table TargetTable
 		{
 			get { return this.cbxTable.SelectedValue as Table; }
 		}
@@ -248,6 +252,14 @@ namespace Mitanor.Controls.PaseoUserControls
 		{
 			this.handledDataList = handledData == null ? new ArrayList() : handledData;
 			this.FillExpressionChoices();
+		}
+
+		/// <summary>
+		/// The data the wrapper hands out, as given to SetHandledDataList.
+		/// </summary>
+		public ArrayList GetHandledDataList()
+		{
+			return this.handledDataList;
 		}
 
 		/// <summary>
