@@ -1170,8 +1170,9 @@ namespace ZalreVan
             if (e.TabPage.Name == NAME_TP_PARAMETERS)
             {
                 // Service groups in the settings file are looked up with the service name as ID.
-                // With no matching group, the tab stays empty.
-                currentGroup = parametersManager.GetGroupByID(currentService.ServiceName);
+                // With no matching group, the tab stays empty. An application keeps the group
+                // selected in its tree.
+                if (tcProcess.SelectedTab == tpServices) currentGroup = parametersManager.GetGroupByID(currentService.ServiceName);
                 if (currentGroup != null) this.AddParametersServices();
 
                 if (this.grpParams != null) this.UpdateGroupBoxPosition(ref grpParams, tpParameters.Size);
