@@ -949,9 +949,10 @@ namespace Mitanor.SysarelApps
             this.lnkGeneratedFilePath.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.lnkGeneratedFilePath.AutoEllipsis = true;
             this.lnkGeneratedFilePath.Location = new System.Drawing.Point(9, 276);
-            this.lnkGeneratedFilePath.MaximumSize = new System.Drawing.Size(680, 13);
+            // 16 pixels high rather than 13: Mono draws no text in a link label lower than its line.
+            this.lnkGeneratedFilePath.MaximumSize = new System.Drawing.Size(680, 16);
             this.lnkGeneratedFilePath.Name = "lnkGeneratedFilePath";
-            this.lnkGeneratedFilePath.Size = new System.Drawing.Size(679, 13);
+            this.lnkGeneratedFilePath.Size = new System.Drawing.Size(679, 16);
             this.lnkGeneratedFilePath.TabIndex = 2;
             this.lnkGeneratedFilePath.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnklblGeneratedFilePathLinkClicked);
             // 

@@ -1917,6 +1917,13 @@ namespace Mitanor.Controls.CommonForms
         /// <param name="e">Message de log à écrire</param>
         public virtual void WriteLog(ILogProvider provider, LogMessageEventArgs e)
         {
+            // A task logs from its own thread: the message is handed to the window's thread, since
+            // appending from another thread can hang the window under Mono.
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.executionTester.AddLogMessage(e.PaseoMessage, e.Level); }));
+                return;
+            }
             // Log messages go to the execution test preview.
             executionTester.AddLogMessage(e.PaseoMessage, e.Level);
         }
