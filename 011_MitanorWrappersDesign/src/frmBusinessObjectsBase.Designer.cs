@@ -1,10 +1,8 @@
 using Mitanor.Controls.PaseoUserControls;
-using Mitanor.Controls.ControlsStyle;
 using Mitanor.Controls.Buttons;
 using Mitanor.Controls.EditBox;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Controls.ComboBox;
-using Mitanor.Controls.Utils;
 using System.Windows.Forms;
 namespace Mitanor.Wrappers.Design
 {
@@ -203,7 +201,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.NoMapping;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -239,7 +237,7 @@ namespace Mitanor.Wrappers.Design
             this.txtDocument.BackColor = System.Drawing.Color.Transparent;
             this.txtDocument.Caption = "<Report path>";
             this.txtDocument.CommonDialogTitleRessourceKey = null;
-            this.txtDocument.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtDocument.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtDocument.DialogFilters = new string[] {
                     "ScenarioDesigner.Filter.All"};
             this.txtDocument.EditBoxForeColor = System.Drawing.Color.Green;
@@ -316,7 +314,7 @@ namespace Mitanor.Wrappers.Design
             this.txtDomain.BackColor = System.Drawing.Color.Transparent;
             this.txtDomain.Caption = "<Domain>";
             this.txtDomain.CommonDialogTitleRessourceKey = null;
-            this.txtDomain.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtDomain.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtDomain.DialogFilters = new string[] {
                     "ScenarioDesigner.Filter.All"};
             this.txtDomain.EditBoxForeColor = System.Drawing.Color.Green;
@@ -342,7 +340,7 @@ namespace Mitanor.Wrappers.Design
             this.txtPassword.BackColor = System.Drawing.Color.Transparent;
             this.txtPassword.Caption = "<Password>";
             this.txtPassword.CommonDialogTitleRessourceKey = null;
-            this.txtPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtPassword.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtPassword.DialogFilters = new string[] {
                     "ScenarioDesigner.Filter.All"};
             this.txtPassword.EditBoxForeColor = System.Drawing.Color.Green;
@@ -368,7 +366,7 @@ namespace Mitanor.Wrappers.Design
             this.txtLogin.BackColor = System.Drawing.Color.Transparent;
             this.txtLogin.Caption = "<Login>";
             this.txtLogin.CommonDialogTitleRessourceKey = null;
-            this.txtLogin.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.Open;
+            this.txtLogin.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtLogin.DialogFilters = new string[] {
                     "ScenarioDesigner.Filter.All"};
             this.txtLogin.EditBoxForeColor = System.Drawing.Color.Green;

@@ -6,18 +6,12 @@ using System.Collections.Generic;
 using Mitanor.MelnoRen;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.ApplicationAutomation;
-using Mitanor.MelnoRen.Configuration;
-using Mitanor.MelnoRen.ApplicationAutomation.TraceLog;
 
 using Mitanor.Controls.CommonForms;
 using Mitanor.MelnoRen.ToolBox;
-using Mitanor.MelnoRen.AutomationResources;
-using Mitanor.Controls.Utils;
 using Mitanor.Controls.PaseoUserControls;
 using Mitanor.Controls.EditBox;
 using Mitanor.Controls.Buttons;
-using Mitanor.Controls.ControlsStyle;
 using Mitanor.Controls.ListView;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
@@ -42,8 +36,8 @@ namespace Mitanor.Wrappers.Design
 			InitializeContols();
             RegisterICommandUser(new ICommandUser[] { txtDocument, txtLogin, txtPassword, txtDomain });
             checkReportSelection = true;
-            // A new step starts Dirty until saved properties are loaded or the step is saved.
-            state = TaskState.Dirty;
+            // A new step starts Created until saved properties are loaded or the step is saved.
+            state = TaskState.Created;
         }
 
         #region Méthodes
@@ -102,7 +96,7 @@ namespace Mitanor.Wrappers.Design
             if (ch != null)
             {
                 ch.Text = resMgr.GetRessource("Common.Info.Value");
-                ch.EditingControlType = PaseoEditingControlType.Expression;
+                ch.EditingControlType = PaseoEditingControlType.VariableBox;
             }
         }
         /// <summary>
@@ -208,7 +202,7 @@ namespace Mitanor.Wrappers.Design
             catch (Exception ex)
             {
                 lst.Add(ex.Message);
-                state = TaskState.Failed;
+                state = TaskState.ParametersErrors;
             }
             finally
             {
@@ -326,9 +320,9 @@ namespace Mitanor.Wrappers.Design
                 localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
                 localTask.RegisterLogCollector(this);
                 localTask.SetProperties(treatmentID, scenario);
-                // The test runs only if the task reports Ready after reading its properties;
+                // The test runs only if the task reports Initialized after reading its properties;
                 // otherwise it is neither executed nor disposed.
-                if (localTask.GetState() == TaskState.Ready) { localTask.Execute(); }
+                if (localTask.GetState() == TaskState.Initialized) { localTask.Execute(); }
             }
         }
 
@@ -374,7 +368,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     // Each property is loaded in its own try block, so one bad value shows an
                     // error without stopping the others from loading.
-                    try { txtDocument.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.Variables); }
+                    try { txtDocument.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.ToFormula); }
                     catch (Exception ex) { ExceptionBox.Show(new PaseoException(ex)); }
                 }
                 currProp = lstProps["RefreshDocument"];
@@ -386,19 +380,19 @@ namespace Mitanor.Wrappers.Design
                 currProp = lstProps["Login"];
                 if (currProp != null)
                 {
-                    try { txtLogin.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.Variables); }
+                    try { txtLogin.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.ToFormula); }
                     catch (Exception ex) { ExceptionBox.Show(new PaseoException(ex)); }
                 }
                 currProp = lstProps["Password"];
                 if (currProp != null)
                 {
-                    try { txtPassword.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.Variables); }
+                    try { txtPassword.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.ToFormula); }
                     catch (Exception ex) { ExceptionBox.Show(new PaseoException(ex)); }
                 }
                 currProp = lstProps["SecurityDomain"];
                 if (currProp != null)
                 {
-                    try { txtDomain.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.Variables); }
+                    try { txtDomain.Text = FormulaConvertor.ConvertTo(currProp.Value, this.scenario, ConvertMode.ToFormula); }
                     catch (Exception ex) { ExceptionBox.Show(new PaseoException(ex)); }
                 }
                 currProp = lstProps["WorkOffline"];
@@ -423,9 +417,9 @@ namespace Mitanor.Wrappers.Design
                     }
                     catch (Exception ex) { ExceptionBox.Show(new PaseoException(ex)); }
                 }
-                // A Failed state is kept so an earlier failure is not hidden by a later successful
+                // A ParametersErrors state is kept so an earlier failure is not hidden by a later successful
                 // load.
-                if (state != TaskState.Failed) { state = TaskState.Ready; }
+                if (state != TaskState.ParametersErrors) { state = TaskState.Initialized; }
             }
             // Runs on every call because SetProperties may have replaced the grid's table, which
             // resets its headers.
@@ -438,15 +432,15 @@ namespace Mitanor.Wrappers.Design
             PropertyCollection lstProps = Properties;
 			if (lstProps != null)
 			{
-                string doc = FormulaConvertor.ConvertTo(txtDocument.Text, scenario, ConvertMode.Persist);
-                PublicProperties.UpdateProperty(lstProps, "DocumentPath", doc, PaseoCustomType.String, false);
+                string doc = FormulaConvertor.ConvertTo(txtDocument.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(lstProps, "DocumentPath", doc, PaseoCustomType.Text, false);
                 PublicProperties.UpdateProperty(lstProps, "RefreshDocument", chkRefreshDocument.Checked.ToString(), PaseoCustomType.Boolean, false);
-                string login = FormulaConvertor.ConvertTo(txtLogin.Text, scenario, ConvertMode.Persist);
-                PublicProperties.UpdateProperty(lstProps, "Login", login, PaseoCustomType.String, false);
-                string pass = FormulaConvertor.ConvertTo(txtPassword.Text, scenario, ConvertMode.Persist);
-                PublicProperties.UpdateProperty(lstProps, "Password", pass, PaseoCustomType.String, false);
-                string domain = FormulaConvertor.ConvertTo(txtDomain.Text, scenario, ConvertMode.Persist);
-                PublicProperties.UpdateProperty(lstProps, "SecurityDomain", domain, PaseoCustomType.String, false);
+                string login = FormulaConvertor.ConvertTo(txtLogin.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(lstProps, "Login", login, PaseoCustomType.Text, false);
+                string pass = FormulaConvertor.ConvertTo(txtPassword.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(lstProps, "Password", pass, PaseoCustomType.Text, false);
+                string domain = FormulaConvertor.ConvertTo(txtDomain.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(lstProps, "SecurityDomain", domain, PaseoCustomType.Text, false);
                 PublicProperties.UpdateProperty(lstProps, "WorkOffline", chkOffline.Checked.ToString(), PaseoCustomType.Boolean, false);
                 PublicProperties.UpdateProperty(lstProps, "ReportSelectionActivated", chkSelectionActivated.Checked.ToString(), PaseoCustomType.Boolean, false);
                 List<string> reportSelection = new List<string>();
@@ -460,7 +454,7 @@ namespace Mitanor.Wrappers.Design
                 // Tags are joined with ";", for example checked items 1 and 3 give "1;3"; an empty
                 // selection gives an empty string.
                 string lst = string.Join(";", reportSelection.ToArray());
-                PublicProperties.UpdateProperty(lstProps, "ReportSelection", lst, PaseoCustomType.String, false);
+                PublicProperties.UpdateProperty(lstProps, "ReportSelection", lst, PaseoCustomType.Text, false);
 
                 // update variables
                 Guid idToDelete = pgVariables.CurrentTable.ID;
@@ -470,17 +464,17 @@ namespace Mitanor.Wrappers.Design
                 Table t = (Table)pgVariables.CurrentTable.Clone();
                 // Expressions are converted to their persisted form on the clone only, so the grid
                 // keeps showing the editable form.
-                ConvertBoVariablesTable(t, ConvertMode.Persist);
+                ConvertBoVariablesTable(t, ConvertMode.ToGuid);
 
                 scenario.Tables.Add(t);
-                PublicProperties.UpdateProperty(lstProps, "BoVariablesTableID", t.ID.ToString(), PaseoCustomType.String, false);
+                PublicProperties.UpdateProperty(lstProps, "BoVariablesTableID", t.ID.ToString(), PaseoCustomType.Text, false);
 			}
             // After the first save the step counts as edited, so the next SetProperties and
             // OnShown restore its values.
             if (lstProps != null && lstProps.ContainsKey("Edited")) { lstProps["Edited"].Value = bool.TrueString.ToLower(); }
             base.UpdateProperties();
-            // Failed set by a report load is kept here as well.
-            if (state != TaskState.Failed) { state = TaskState.Ready; }
+            // ParametersErrors set by a report load is kept here as well.
+            if (state != TaskState.ParametersErrors) { state = TaskState.Initialized; }
 		}
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace Mitanor.Wrappers.Design
 
         public frmBusinessObjectsExport()
         {
+            componentID = new Guid(WRAPPER_ID);
             InitializeComponent();
             InitializeControls();
 
@@ -199,10 +200,10 @@ namespace Mitanor.Wrappers.Design
                 {
                     try
                     {
-                        // The stored text is converted in AnalysisScenario mode for display.
-                        // UpdateProperties converts it back in Default mode, so the two
+                        // The stored text is converted in ToFormula mode for display.
+                        // UpdateProperties converts it back in ToGuid mode, so the two
                         // conversions must stay paired.
-                        txtExportFileName.Text = FormulaConvertor.ConvertTo(exportFileName.Value, this.scenario, ConvertMode.AnalysisScenario);
+                        txtExportFileName.Text = FormulaConvertor.ConvertTo(exportFileName.Value, this.scenario, ConvertMode.ToFormula);
                     }
                     catch (Exception exception)
                     {
@@ -215,7 +216,7 @@ namespace Mitanor.Wrappers.Design
                 {
                     try
                     {
-                        txtExportFolderPath.Text = FormulaConvertor.ConvertTo(exportFolderPath.Value, this.scenario, ConvertMode.AnalysisScenario);
+                        txtExportFolderPath.Text = FormulaConvertor.ConvertTo(exportFolderPath.Value, this.scenario, ConvertMode.ToFormula);
                     }
                     catch (Exception exception)
                     {
@@ -292,9 +293,9 @@ namespace Mitanor.Wrappers.Design
 
                 }
 
-                // Reloading properties sends the step back to NotInitialized unless it is locked.
-                if (state != TaskState.Locked)
-                    state = TaskState.NotInitialized;
+                // Reloading properties sends the step back to Created unless it is running.
+                if (state != TaskState.InProgress)
+                    state = TaskState.Created;
             }
         }
 
@@ -305,17 +306,17 @@ namespace Mitanor.Wrappers.Design
             if (myProp != null)
             {
                 // These properties are written before base.UpdateProperties runs.
-                PublicProperties.UpdateProperty(myProp, "ExportFormat", Convert.ToString(cbxExportFormat.SelectedValue), PaseoCustomType.string_t, false);
+                PublicProperties.UpdateProperty(myProp, "ExportFormat", Convert.ToString(cbxExportFormat.SelectedValue), PaseoCustomType.Text, false);
 
-                // The text is converted in Default mode for storage; see the reverse conversion in
+                // The text is converted in ToGuid mode for storage; see the reverse conversion in
                 // SetProperties.
-                string exportFileName = FormulaConvertor.ConvertTo(txtExportFileName.Text, scenario, ConvertMode.Default);
-                PublicProperties.UpdateProperty(myProp, "ExportFileName", exportFileName, PaseoCustomType.string_t, false);
+                string exportFileName = FormulaConvertor.ConvertTo(txtExportFileName.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(myProp, "ExportFileName", exportFileName, PaseoCustomType.Text, false);
 
-                string exportFolderPath = FormulaConvertor.ConvertTo(txtExportFolderPath.Text, scenario, ConvertMode.Default);
-                PublicProperties.UpdateProperty(myProp, "ExportFolderPath", exportFolderPath, PaseoCustomType.string_t, false);
+                string exportFolderPath = FormulaConvertor.ConvertTo(txtExportFolderPath.Text, scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(myProp, "ExportFolderPath", exportFolderPath, PaseoCustomType.Text, false);
 
-                PublicProperties.UpdateProperty(myProp, "DeleteExportFileIfExists", chkDeleteExportFileIfExists.Checked.ToString(), PaseoCustomType.boolean_t, false);
+                PublicProperties.UpdateProperty(myProp, "DeleteExportFileIfExists", chkDeleteExportFileIfExists.Checked.ToString(), PaseoCustomType.Boolean, false);
 
                 int boHtmlCHaracterisitics = 0;
                 // The stored number is the sum of the checked flags. A sum matches a bitwise OR
@@ -333,7 +334,7 @@ namespace Mitanor.Wrappers.Design
                             boHtmlCHaracterisitics += (int)boHtmlCharacteristic;
                     }
                 }
-                PublicProperties.UpdateProperty(myProp, "HtmlCharacteristics", boHtmlCHaracterisitics.ToString(), PaseoCustomType.number_t, false);
+                PublicProperties.UpdateProperty(myProp, "HtmlCharacteristics", boHtmlCHaracterisitics.ToString(), PaseoCustomType.Numeric, false);
 
                 // OnePage is used when neither of the other two layout buttons is checked.
                 BoHTMLLayout boHtmlLayout = BoHTMLLayout.boHTMLOnePage;
@@ -341,7 +342,7 @@ namespace Mitanor.Wrappers.Design
                     boHtmlLayout = BoHTMLLayout.boHTMLBoth;
                 else if (rdbSectionBySection.Checked)
                     boHtmlLayout = BoHTMLLayout.boHTMLSectionBySection;
-                PublicProperties.UpdateProperty(myProp, "HtmlLayout", boHtmlLayout.ToString(), PaseoCustomType.string_t, false);
+                PublicProperties.UpdateProperty(myProp, "HtmlLayout", boHtmlLayout.ToString(), PaseoCustomType.Text, false);
 
             }
 
@@ -537,7 +538,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Initial;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Ignore;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -732,7 +733,7 @@ namespace Mitanor.Wrappers.Design
             this.txtExportFolderPath.Caption = "<ExportFolderPath>";
             this.txtExportFolderPath.CaptionWidth = 150;
             this.txtExportFolderPath.CommonDialogTitleRessourceKey = null;
-            this.txtExportFolderPath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.ExistingFolder;
+            this.txtExportFolderPath.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SelectDirectory;
             this.txtExportFolderPath.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtExportFolderPath.EditBoxForeColor = System.Drawing.Color.Green;
@@ -758,7 +759,7 @@ namespace Mitanor.Wrappers.Design
             this.txtExportFileName.Caption = "<ExportFileName>";
             this.txtExportFileName.CaptionWidth = 150;
             this.txtExportFileName.CommonDialogTitleRessourceKey = null;
-            this.txtExportFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveAs;
+            this.txtExportFileName.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.SaveFile;
             this.txtExportFileName.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtExportFileName.EditBoxForeColor = System.Drawing.Color.Green;

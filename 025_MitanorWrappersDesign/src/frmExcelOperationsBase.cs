@@ -4,17 +4,14 @@ using System.ComponentModel;
 using Janus.Windows.EditControls;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
-using Mitanor.Controls.ControlMarkers;
 using Mitanor.Controls.CommonForms;
 using System.Collections.Generic;
-using Mitanor.MelnoRen.ToolBox.PaseoXmlFile;
 using Mitanor.Wrappers.Runtime;
 using Mitanor.MelnoRen.Events;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses.Office;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Exceptions;
-using Mitanor.Controls.CustomMessageBox;
 using Mitanor.MelnoRen.ToolBox;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoComponents;
@@ -74,8 +71,8 @@ namespace Mitanor.Wrappers.Design
             // shown in OnShown.
             isExcelInstalled = OfficeTools.IsApplicationInstalled(MsoApplication.Excel);
 
-            // Stays NotConfigured until SetProperties or UpdateProperties marks it Ready.
-            this.state = TaskState.NotConfigured;
+            // Stays Created until SetProperties or UpdateProperties marks it Initialized.
+            this.state = TaskState.Created;
         }
 
         void Mitanor.MelnoRen.Interfaces.ILogCollector.WriteLog(ILogProvider provider, LogMessageEventArgs e)
@@ -89,15 +86,13 @@ namespace Mitanor.Wrappers.Design
                     // base log.
                     this.errors.Add(e.PaseoMessage);
                     break;
-                case LogMessageLevel.Trace:
+                case LogMessageLevel.ComponentOutput:
                     break;
-                case LogMessageLevel.Debug:
+                case LogMessageLevel.DebugOnly:
                     break;
                 case LogMessageLevel.Information:
                     break;
                 case LogMessageLevel.Warning:
-                    break;
-                case LogMessageLevel.Fatal:
                     break;
             }
         }
@@ -170,7 +165,7 @@ namespace Mitanor.Wrappers.Design
                 catch (Exception ex)
                 {
                     this.errors.Add(ex.Message);
-                    this.state = TaskState.Error;
+                    this.state = TaskState.ParametersErrors;
                 }
                 finally
                 {
@@ -246,7 +241,7 @@ namespace Mitanor.Wrappers.Design
                         List<string> columns = task.GetNamedColumns(selection);
                         foreach (string columnname in columns)
                         {
-                            HandledData mapping = new HandledData( columnname, string.Format(this.resMgr.GetRessource("Wrappers.Excel.ColumnDisplayName"), columnname), PaseoCustomType.String);
+                            HandledData mapping = new HandledData( columnname, string.Format(this.resMgr.GetRessource("Wrappers.Excel.ColumnDisplayName"), columnname), PaseoCustomType.Text);
                             columnsList.Add(mapping);
                         }
                     }
@@ -302,7 +297,7 @@ namespace Mitanor.Wrappers.Design
             catch (Exception ex)
             {
                 this.errors.Add(ex.Message);
-                this.state = TaskState.Error;
+                this.state = TaskState.ParametersErrors;
             }
             finally
             {
@@ -351,7 +346,7 @@ namespace Mitanor.Wrappers.Design
             // The mapping table is always required. The current destination table is required only
             // while checkDestinationTable is true, which is false only during column loading from
             // the Outputs tab.
-            if ((this.checkDestinationTable && this.paseoOutputMapper.CurrentTable == null) || (this.paseoOutputMapper.GetMappingTable() == null)) 
+            if ((this.checkDestinationTable && this.paseoOutputMapper.TargetTable == null) || (this.paseoOutputMapper.GetMappingTable() == null)) 
             {
                 // The label's text is reused as the error line, so it must keep the
                 // destination-table prompt set in InitializeText.
@@ -377,9 +372,9 @@ namespace Mitanor.Wrappers.Design
                 localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(this.OnTaskFinished);
                 localTask.RegisterLogCollector(this);
                 localTask.SetProperties(this.treatmentID, this.scenario);
-                // Execution starts only when the task reports Ready; otherwise nothing runs and no
+                // Execution starts only when the task reports Initialized; otherwise nothing runs and no
                 // finish event fires.
-                if (localTask.GetState() == TaskState.Ready)
+                if (localTask.GetState() == TaskState.Initialized)
                 {
                     localTask.Execute();
                 }
@@ -460,7 +455,7 @@ namespace Mitanor.Wrappers.Design
                         {                                                       
                             // Each property is read in its own try block, so one bad value is
                             // reported without stopping the others from loading.
-                            this.txtExcelFile.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToDesigner);                            
+                            this.txtExcelFile.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);                            
                         }
                         catch (Exception ex)
                         {
@@ -473,7 +468,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {
-                            this.cbxExcelWorksheet.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToDesigner);                            
+                            this.cbxExcelWorksheet.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);                            
                         }
                         catch (Exception ex)
                         {
@@ -510,7 +505,7 @@ namespace Mitanor.Wrappers.Design
                     {
                         try
                         {                            
-                            this.txtCellRange.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToDesigner);                            
+                            this.txtCellRange.Text = FormulaConvertor.ConvertTo(prop.Value, this.scenario, ConvertMode.ToFormula);                            
                         }
                         catch (Exception ex)
                         {
@@ -533,11 +528,11 @@ namespace Mitanor.Wrappers.Design
                         }
                     }
 
-                    // An Error state already set is kept; otherwise loading saved values makes the
-                    // step Ready.
-                    if (this.state != TaskState.Error )
+                    // A ParametersErrors state already set is kept; otherwise loading saved values makes the
+                    // step Initialized.
+                    if (this.state != TaskState.ParametersErrors )
                     {
-                        this.state = TaskState.Ready;
+                        this.state = TaskState.Initialized;
                     }
                 }
                 else
@@ -546,9 +541,9 @@ namespace Mitanor.Wrappers.Design
                 }
                 // These counters are reset to 0 each time properties are loaded, for both edited
                 // and new steps.
-                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "CurrentSourceIndex", "0", PaseoCustomType.Integer, true);
-                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "CurrentDestinationIndex", "0", PaseoCustomType.Integer, true);
-                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "ProcessedRowsNumber", "0", PaseoCustomType.Integer, true);
+                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "CurrentSourceIndex", "0", PaseoCustomType.Numeric, true);
+                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "CurrentDestinationIndex", "0", PaseoCustomType.Numeric, true);
+                MelnoRen.PaseoObjects.PublicProperties.UpdateProperty(propertiesCol, "ProcessedRowsNumber", "0", PaseoCustomType.Numeric, true);
             }
         }
 
@@ -558,19 +553,19 @@ namespace Mitanor.Wrappers.Design
             MelnoRen.PaseoObjects.PropertyCollection propertiesCol = this.Properties;
             if (propertiesCol != null)
             {
-                // Stored in ToDatabase form; SetProperties converts back with ToDesigner.
-                string excelFilePath = FormulaConvertor.ConvertTo(this.txtExcelFile.Text, this.scenario, ConvertMode.ToDatabase);
-                PublicProperties.UpdateProperty(propertiesCol, "ExcelFilePath", excelFilePath, PaseoCustomType.String, false);
+                // Stored in ToGuid form; SetProperties converts back with ToFormula.
+                string excelFilePath = FormulaConvertor.ConvertTo(this.txtExcelFile.Text, this.scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(propertiesCol, "ExcelFilePath", excelFilePath, PaseoCustomType.Text, false);
 
-                string worksheetName = FormulaConvertor.ConvertTo(this.cbxExcelWorksheet.Text, this.scenario, ConvertMode.ToDatabase);
-                PublicProperties.UpdateProperty(propertiesCol, "ExcelWorksheet", worksheetName, PaseoCustomType.String, false);
+                string worksheetName = FormulaConvertor.ConvertTo(this.cbxExcelWorksheet.Text, this.scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(propertiesCol, "ExcelWorksheet", worksheetName, PaseoCustomType.Text, false);
 
                 // Stored as the enum name, which SetProperties reads back with Enum.Parse.
                 ExcelOperationsBaseTask.SelectionType type = (rdbCoordinates.Checked) ? ExcelOperationsBaseTask.SelectionType.ByCoordinates : ExcelOperationsBaseTask.SelectionType.ByNamedRange;
-                PublicProperties.UpdateProperty(propertiesCol, "ExcelSelectionType", type.ToString(), PaseoCustomType.String, false);
+                PublicProperties.UpdateProperty(propertiesCol, "ExcelSelectionType", type.ToString(), PaseoCustomType.Text, false);
 
-                string excelSelectionRange = FormulaConvertor.ConvertTo(this.txtCellRange.Text, this.scenario, ConvertMode.ToDatabase);
-                PublicProperties.UpdateProperty(propertiesCol, "ExcelSelectionRange", excelSelectionRange, PaseoCustomType.String, false);
+                string excelSelectionRange = FormulaConvertor.ConvertTo(this.txtCellRange.Text, this.scenario, ConvertMode.ToGuid);
+                PublicProperties.UpdateProperty(propertiesCol, "ExcelSelectionRange", excelSelectionRange, PaseoCustomType.Text, false);
 
                 PublicProperties.UpdateProperty(propertiesCol, "ExcelColumnsNameOnFirstRow", this.chkColumnsNameOnFirstRow.Checked.ToString(), PaseoCustomType.Boolean, false);
             }
@@ -581,9 +576,9 @@ namespace Mitanor.Wrappers.Design
                 // reload the saved fields.
                 propertiesCol["Edited"].Value = bool.TrueString.ToLower();
             }
-            if (this.state != TaskState.Error )
+            if (this.state != TaskState.ParametersErrors )
             {
-                this.state = TaskState.Ready;
+                this.state = TaskState.Initialized;
             }
         }
 
@@ -780,7 +775,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.paseoOutputMapper.BackColor = System.Drawing.Color.Transparent;
-            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.Direct;
+            this.paseoOutputMapper.DefaultMappingType = Mitanor.MelnoRen.PaseoObjects.MappingType.HandledData;
             this.paseoOutputMapper.IsActive = false;
             this.paseoOutputMapper.Location = new System.Drawing.Point(5, 10);
             this.paseoOutputMapper.Name = "paseoOutputMapper";
@@ -815,7 +810,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtExcelFile.BackColor = System.Drawing.Color.Transparent;
             this.txtExcelFile.CommonDialogTitleRessourceKey = null;
-            this.txtExcelFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialog;
+            this.txtExcelFile.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtExcelFile.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtExcelFile.EditBoxForeColor = System.Drawing.Color.Green;
@@ -838,7 +833,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.cbxExcelWorksheet.BackColor = System.Drawing.Color.Transparent;
             this.cbxExcelWorksheet.CommonDialogTitleRessourceKey = null;
-            this.cbxExcelWorksheet.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialog;
+            this.cbxExcelWorksheet.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.cbxExcelWorksheet.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.cbxExcelWorksheet.InitialDirectory = null;
@@ -883,7 +878,7 @@ namespace Mitanor.Wrappers.Design
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCellRange.BackColor = System.Drawing.Color.Transparent;
             this.txtCellRange.CommonDialogTitleRessourceKey = null;
-            this.txtCellRange.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFileDialog;
+            this.txtCellRange.CommonDialogType = Mitanor.Controls.Buttons.CommonDialogSelection.OpenFile;
             this.txtCellRange.DialogFilters = new string[] {
         "ScenarioDesigner.Filter.All"};
             this.txtCellRange.EditBoxForeColor = System.Drawing.Color.Green;

@@ -448,7 +448,7 @@ namespace Mitanor.Wrappers.Design
                         Mitanor.Controls.CommonForms.ExceptionBox.Show(new PaseoException(exc));
                     }
                 }
-                // A disabled task stays disabled. Any other state becomes Opened once stored
+                // A task in error stays in error. Any other state becomes Initialized once stored
                 // values are loaded.
                 if (this.state != TaskState.ParametersErrors)
                 {
@@ -467,7 +467,7 @@ namespace Mitanor.Wrappers.Design
             p = properties["WorkingDirectory"];
             if (p != null)
             {
-                // Values are converted in Save mode, the counterpart of the Read mode used in
+                // Values are converted in ToGuid mode, the counterpart of the ToFormula mode used in
                 // SetProperties.
                 p.Value = FormulaConvertor.ConvertTo(this.txtWorkingDirectory.Text, this.scenario, ConvertMode.ToGuid);
             }

@@ -850,11 +850,13 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             Application.DoEvents();
         }
         /// <summary>
-        /// A finished run backed up by its execution view joins the execution reports.
+        /// A finished run backed up by its execution view joins the execution reports, which are
+        /// shown.
         /// </summary>
         private void executionView_OnExecutionBackedUp(object sender, string backupFilePath)
         {
             AddExecutionItem(new System.IO.FileInfo(backupFilePath));
+            uiPanelExecutions.Activate();
         }
         private void scenarioView_OnResetDefLink(object sender, EventArgs e)
         {

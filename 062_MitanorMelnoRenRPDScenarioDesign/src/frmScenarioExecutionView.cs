@@ -67,7 +67,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             this.btnRefresh = new ToolStripButton(resMgr.GetRessource("ScenarioDesigner.Menus.Refresh"));
             this.btnRefresh.Click += new EventHandler(btnRefresh_Click);
             this.lblStatus = new ToolStripLabel();
-            this.tsCommands = new ToolStrip(new ToolStripItem[] { btnStop, btnResume, btnRefresh, new ToolStripSeparator(), lblStatus });
+            // Mono shows no item given to the ToolStrip(ToolStripItem[]) constructor: they are added.
+            this.tsCommands = new ToolStrip();
+            this.tsCommands.Items.AddRange(new ToolStripItem[] { btnStop, btnResume, btnRefresh, new ToolStripSeparator(), lblStatus });
             this.tsCommands.GripStyle = ToolStripGripStyle.Hidden;
 
             this.lvItems = new ListView();

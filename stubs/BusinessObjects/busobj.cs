@@ -31,13 +31,13 @@ namespace busobj
     /// <summary>
     /// The BusinessObjects application: a login, then the documents it opens.
     /// </summary>
-    public class Application
+    public class ApplicationClass
     {
         private readonly Documents documents;
         private bool loggedIn;
         private bool offline;
 
-        public Application()
+        public ApplicationClass()
         {
             this.documents = new Documents(this);
         }
@@ -66,7 +66,7 @@ namespace busobj
         /// </summary>
         public void LoginAs(string user, string password, bool offline, string domain)
         {
-            string usersFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Application).Assembly.CodeBase).LocalPath), "busobj.users");
+            string usersFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ApplicationClass).Assembly.CodeBase).LocalPath), "busobj.users");
             bool known = false;
             if (File.Exists(usersFile))
             {
@@ -96,10 +96,10 @@ namespace busobj
 
     public class Documents
     {
-        private readonly Application application;
+        private readonly ApplicationClass application;
         private readonly List<Document> open = new List<Document>();
 
-        internal Documents(Application application)
+        internal Documents(ApplicationClass application)
         {
             this.application = application;
         }
@@ -147,11 +147,11 @@ namespace busobj
 
     public class Document
     {
-        private readonly Application application;
+        private readonly ApplicationClass application;
         private readonly List<Report> reports = new List<Report>();
         private readonly List<Variable> variables = new List<Variable>();
 
-        internal Document(Application application, string fileName)
+        internal Document(ApplicationClass application, string fileName)
         {
             this.application = application;
             this.FullName = fileName;

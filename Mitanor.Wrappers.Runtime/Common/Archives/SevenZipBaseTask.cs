@@ -15,8 +15,8 @@ namespace Mitanor.Wrappers.Runtime
     /// <summary>
     /// Base of the 7-Zip tasks (form frmSevenZipBase and its subclasses). The include and exclude
     /// tables (SevenZipSourceDirectory, SevenZipFileMask, SevenZipOptionRecurse, all formulas) become
-    /// 7-Zip's -i!/-ir! and -x!/-xr! wildcards (directory/mask, recursive when the row says so), the
-    /// subclass gives the command and its switches, and the 7-Zip program (`7z`) is run on
+    /// 7-Zip's -i!/-ir! and -x!/-xr! wildcards (directory/mask, recursive when the row says so; at least
+    /// one include is needed), the subclass gives the command and its switches, and the 7-Zip program (`7z`) is run on
     /// ArchiveFileName, with ArchivePassword when ArchiveSecured. The archive is listed before and
     /// after the run; the archive statistics come from the second listing, and the entries the
     /// subclass reports as processed are counted and written as output rows.
@@ -87,9 +87,11 @@ namespace Mitanor.Wrappers.Runtime
                 string mask = this.ResolveCell(row, "SevenZipFileMask");
                 string recurse = this.ResolveCell(row, "SevenZipOptionRecurse");
                 bool recursive = recurse.Length == 0 || recurse.Equals(Boolean.TrueString, StringComparison.OrdinalIgnoreCase);
-                if (mask.Length == 0)
-                    mask = "*";
-                string path = directory.Length == 0 ? mask : directory.TrimEnd('/', '\\') + "/" + mask;
+                // A directory without a mask names the directory with all it holds; a row naming
+                // nothing is left out.
+                string path = directory.Length == 0 ? mask : mask.Length == 0 ? directory : directory.TrimEnd('/', '\\') + "/" + mask;
+                if (path.Length == 0)
+                    continue;
                 masks.Add(prefix + (recursive ? "r" : string.Empty) + "!" + path);
             }
             return masks;
@@ -105,6 +107,9 @@ namespace Mitanor.Wrappers.Runtime
 
         protected override void Run()
         {
+            // Without a name 7-Zip takes every file (of the archive, or of the current folder).
+            if (this.includeFiles.Count == 0)
+                throw new ArgumentException("No file to include is named");
             List<ArchiveEntry> before = File.Exists(this.archiveFileName) ? this.ListArchive() : new List<ArchiveEntry>();
 
             List<string> arguments = new List<string>();

@@ -45,7 +45,7 @@ namespace Mitanor.Wrappers.Runtime
         #region BusinessObjects application
         public override object GetApplicationInstance()
         {
-            BO.Application application = new BO.Application();
+            BO.ApplicationClass application = new BO.ApplicationClass();
             application.Interactive = false;
             application.Visible = false;
             return application;
@@ -63,7 +63,7 @@ namespace Mitanor.Wrappers.Runtime
 
         public override void QuitApplication()
         {
-            ((BO.Application)this.Application).Quit();
+            ((BO.ApplicationClass)this.Application).Quit();
         }
         #endregion
 
@@ -123,7 +123,7 @@ namespace Mitanor.Wrappers.Runtime
         /// </summary>
         private BO.Document OpenDocument()
         {
-            BO.Application application = (BO.Application)this.Application;
+            BO.ApplicationClass application = (BO.ApplicationClass)this.Application;
             application.LoginAs(this.login, this.password, this.workOffline, this.securityDomain);
             return application.Documents.Open(this.documentPath);
         }

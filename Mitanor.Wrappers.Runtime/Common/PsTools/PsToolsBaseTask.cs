@@ -111,7 +111,7 @@ namespace Mitanor.Wrappers.Runtime
 
         /// <summary>
         /// Runs a PsTools program of the tools folder on a computer: [\\computer] [-u login
-        /// [-p password]] -accepteula, then the step's arguments, then rawArguments as they are.
+        /// [-p password]] -accepteula -nobanner, then the step's arguments, then rawArguments as they are.
         /// Returns its exit code, with what it printed (output and errors) in output.
         /// </summary>
         protected int RunTool(string tool, string computer, List<string> arguments, string rawArguments, out string output)
@@ -129,7 +129,7 @@ namespace Mitanor.Wrappers.Runtime
                 if (password.Length > 0)
                     all.AddRange(new[] { "-p", password });
             }
-            all.Add("-accepteula");
+            all.AddRange(new[] { "-accepteula", "-nobanner" });
             all.AddRange(arguments);
             string line = JoinArguments(all);
             if (!string.IsNullOrEmpty(rawArguments))

@@ -59,7 +59,7 @@ namespace Mitanor.Tests.Engine
 			Assert.Equal(PaseoStatus.Error, ((Treatment)answer.Scenario.Children[0]).Status);
 		}
 
-		private static Treatment SetVariable(string variable, string value)
+		internal static Treatment SetVariable(string variable, string value)
 		{
 			Treatment treatment = new Treatment("Set " + variable);
 			treatment.ComponentID = new Guid(SetVariableTask.WRAPPER_ID);
@@ -99,7 +99,7 @@ namespace Mitanor.Tests.Engine
 		/// A product home with the suite's parameter file (ListenPort changed), the test component
 		/// and its catalog entry, and the registry values pointing at them.
 		/// </summary>
-		private static Process StartEngine(string home, int port)
+		internal static Process StartEngine(string home, int port)
 		{
 			string productHome = RegistryManager.GetPaseoHome();
 			Directory.CreateDirectory(Path.Combine(home, "components"));
@@ -138,7 +138,7 @@ namespace Mitanor.Tests.Engine
 			Assert.False(results.Errors.HasErrors, results.Errors.Count > 0 ? results.Errors[0].ToString() : "");
 		}
 
-		private static int FreePort()
+		internal static int FreePort()
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();

@@ -95,7 +95,16 @@ namespace Mitanor.Tests.Wrappers.Archives
                 Assert.Equal(PaseoStatus.Error, runner.Run(new SevenZipDeleteTask()));
                 Assert.False(File.Exists(runner.PathOf("none.7z")));
 
+                // A row naming nothing is left out, and with no name left nothing is deleted.
+                MakeArchive(runner, "t.zip", "-tzip");
+                DeleteStep(runner, "t.zip", "zip");
+                AddMask(runner, "SevenZipIncludeFilesTableId", "", "", "true");
+                Assert.Equal(PaseoStatus.Error, runner.Run(new SevenZipDeleteTask()));
+                Assert.Equal("No file to include is named", runner["ReturnMessage"]);
+
                 MakeArchive(runner, "s.7z", "-t7z -mhe=on -psecret");
+                DeleteStep(runner, "s.7z", "7z");
+                AddMask(runner, "SevenZipIncludeFilesTableId", "", "\"*.txt\"", "true");
                 runner.Set("ArchiveFileName", runner.Quoted("s.7z")).Set("ArchiveSecured", "true").Set("ArchivePassword", "\"wrong\"");
                 Assert.Equal(PaseoStatus.Error, runner.Run(new SevenZipDeleteTask()));
                 Assert.StartsWith("7-Zip ended with code 2", runner["ReturnMessage"]);
