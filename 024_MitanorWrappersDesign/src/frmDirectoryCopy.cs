@@ -14,7 +14,7 @@ namespace Mitanor.Wrappers.Design
     /// directory gets and whether an existing destination is overwritten. The subclass gives the
     /// runtime task through GetTask; the base gives none, so it runs no test.
     /// </summary>
-    public class frmDirectoryCopy : frmNewWrapperBase
+    public class frmDirectoryCopy : frmNewWrapperTaskBase
     {
         public const string WRAPPER_ID = "00000000-0000-0000-0000-000000000000";
 
@@ -83,23 +83,7 @@ namespace Mitanor.Wrappers.Design
 
         protected override void DoExecutionTest()
         {
-            localTask = GetTask();
-            if (localTask != null)
-            {
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
-                localTask.RegisterLogCollector(this);
-                localTask.SetProperties(treatmentID, scenario);
-                if (localTask.GetState() == TaskState.Initialized)
-                {
-                    localTask.Execute();
-                    return;
-                }
-                // A task that is not ready still gives its finish handlers their due, so the
-                // tester shows the errors and the public properties refresh.
-                executionTester_OnTaskFinished(this, new EventArgs());
-                OnTaskFinished(localTask, new EventArgs());
-            }
+            RunExecutionTest(GetTask());
         }
 
         public override void CreateProperties()
@@ -160,13 +144,6 @@ namespace Mitanor.Wrappers.Design
             properties["DestinationDirectory"].Value = FormulaConvertor.ConvertTo(txtDestinationDirectory.Text, scenario, ConvertMode.ToGuid);
             properties["Overwrite"].Value = chkOverwrite.Checked.ToString().ToLower();
             base.UpdateProperties();
-        }
-
-        private void OnTaskFinished(object sender, EventArgs e)
-        {
-            Task task = (Task)sender;
-            task.ResetStatus();
-            PopulatePublicProperties();
         }
 
         protected override void Dispose(bool disposing)

@@ -16,7 +16,7 @@ namespace Mitanor.Wrappers.Design
     /// the runtime task through GetTask and adds its pages under the Configuration node
     /// (InitializeNavigationTree).
     /// </summary>
-    public class frmDatabaseBase : frmNewWrapperBase
+    public class frmDatabaseBase : frmNewWrapperTaskBase
     {
         public const string WRAPPER_ID = "00000000-0000-0000-0000-000000000000";
 
@@ -123,23 +123,7 @@ namespace Mitanor.Wrappers.Design
 
         protected override void DoExecutionTest()
         {
-            localTask = GetTask();
-            if (localTask != null)
-            {
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
-                localTask.RegisterLogCollector(this);
-                localTask.SetProperties(treatmentID, scenario);
-                if (localTask.GetState() == TaskState.Initialized)
-                {
-                    localTask.Execute();
-                    return;
-                }
-                // A task that is not ready still gives its finish handlers their due, so the
-                // tester shows the errors and the public properties refresh.
-                executionTester_OnTaskFinished(this, new EventArgs());
-                OnTaskFinished(localTask, new EventArgs());
-            }
+            RunExecutionTest(GetTask());
         }
 
         public override void CreateProperties()
@@ -250,13 +234,6 @@ namespace Mitanor.Wrappers.Design
         private void ConnectionChoiceChanged(object sender, EventArgs e)
         {
             UpdateConnectionControls();
-        }
-
-        private void OnTaskFinished(object sender, EventArgs e)
-        {
-            Task task = (Task)sender;
-            task.ResetStatus();
-            PopulatePublicProperties();
         }
 
         protected override void Dispose(bool disposing)

@@ -19,7 +19,7 @@ namespace Mitanor.Wrappers.Design
     /// returns. The subclass gives the runtime task through GetExecutionCommand and adds its pages
     /// under the Configuration node (InitializeNavigationTree, called from its constructor).
     /// </summary>
-    public class frmODBCBase : frmNewWrapperBase
+    public class frmODBCBase : frmNewWrapperTaskBase
     {
         public const string WRAPPER_ID = "00000000-0000-0000-0000-000000000000";
 
@@ -122,23 +122,7 @@ namespace Mitanor.Wrappers.Design
 
         protected override void DoExecutionTest()
         {
-            localTask = GetExecutionCommand();
-            if (localTask != null)
-            {
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(executionTester_OnTaskFinished);
-                localTask.OnTaskFinished += new TaskExecutionFinishedEventHandler(OnTaskFinished);
-                localTask.RegisterLogCollector(this);
-                localTask.SetProperties(treatmentID, scenario);
-                if (localTask.GetState() == TaskState.Initialized)
-                {
-                    localTask.Execute();
-                    return;
-                }
-                // A task that is not ready still gives its finish handlers their due, so the
-                // tester shows the errors and the public properties refresh.
-                executionTester_OnTaskFinished(this, new EventArgs());
-                OnTaskFinished(localTask, new EventArgs());
-            }
+            RunExecutionTest(GetExecutionCommand());
         }
 
         public override void CreateProperties()
@@ -258,13 +242,6 @@ namespace Mitanor.Wrappers.Design
         private void OptionChanged(object sender, EventArgs e)
         {
             UpdateControls();
-        }
-
-        private void OnTaskFinished(object sender, EventArgs e)
-        {
-            Task task = (Task)sender;
-            task.ResetStatus();
-            PopulatePublicProperties();
         }
 
         protected override void Dispose(bool disposing)

@@ -2,10 +2,7 @@ using System;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Text;
-using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
-using Mitanor.MelnoRen.ToolBox;
 
 namespace Mitanor.Wrappers.Runtime
 {
@@ -18,7 +15,7 @@ namespace Mitanor.Wrappers.Runtime
     /// and ends in Complete, or in Error with the message in the log (and in ReturnMessage where
     /// the step has it).
     /// </summary>
-    public class DatabaseBaseTask : Task
+    public class DatabaseBaseTask : ConnectionBaseTask
     {
         /// <summary>
         /// How the login is made: with the account running the task (integrated security), or
@@ -39,34 +36,7 @@ namespace Mitanor.Wrappers.Runtime
         protected string connectionString = string.Empty;
         protected AuthenticationMode authenticationMode = AuthenticationMode.DatabaseAuthentication;
 
-        public override Guid GetComponentID()
-        {
-            return Guid.Empty;
-        }
-
-        public override void SetProperties(Guid treatmentID, Scenario scenario)
-        {
-            // A task set up again (one run per loop iteration) starts from a clean state.
-            this.state = TaskState.Created;
-            base.SetProperties(treatmentID, scenario);
-            try
-            {
-                this.ReadConnectionProperties();
-                this.ReadProperties();
-            }
-            catch (PaseoException pex)
-            {
-                this.AddError(pex.LocalizedMessage);
-            }
-            catch (Exception ex)
-            {
-                this.AddError(ex.Message);
-            }
-            if (this.state != TaskState.ParametersErrors)
-                this.state = TaskState.Initialized;
-        }
-
-        private void ReadConnectionProperties()
+        protected override void ReadConnectionProperties()
         {
             this.useConnectionString = this.ReadBoolean("UseConnectionString");
             if (this.useConnectionString)
@@ -88,66 +58,13 @@ namespace Mitanor.Wrappers.Runtime
         }
 
         /// <summary>
-        /// Reads the task's own properties; a failure is logged with AddError.
-        /// </summary>
-        protected virtual void ReadProperties()
-        {
-        }
-
-        /// <summary>
         /// Does the job. Throwing ends the run in Error.
         /// </summary>
-        protected virtual void Run()
+        protected override void Run()
         {
             using (DbConnection connection = this.OpenConnection())
             {
             }
-        }
-
-        public override void Execute()
-        {
-            base.Execute();
-            if (this.state == TaskState.Initialized)
-            {
-                this.state = TaskState.InProgress;
-                this.Start(new RunMethod(this.RunTask));
-            }
-        }
-
-        private void RunTask()
-        {
-            string error = null;
-            PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_CODE, "0");
-            PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_MSG, string.Empty);
-            try
-            {
-                this.Run();
-            }
-            catch (PaseoException pex)
-            {
-                error = pex.LocalizedMessage;
-            }
-            catch (Exception ex)
-            {
-                error = ex.Message;
-            }
-
-            if (error == null)
-            {
-                if (this.state == TaskState.InProgress)
-                    this.state = TaskState.Done;
-            }
-            else
-            {
-                this.AddError(error);
-                PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_CODE, "1");
-                PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_MSG, error);
-            }
-            this.SetExecutionEndDate();
-            this.AddInformation(string.Format(resMgr.GetRessource("Wrappers.Messages.ExecutionFinished"),
-                DateTime.Now.ToString(), this.treatmentName));
-            this.SetStatus(error == null ? PaseoStatus.Complete : PaseoStatus.Error);
-            this.EndExecution();
         }
 
         #region Connection
@@ -224,18 +141,6 @@ namespace Mitanor.Wrappers.Runtime
 
         #region Property helpers
         /// <summary>
-        /// The property's formula resolved; a missing property or a formula that does not resolve
-        /// is logged as an error and gives an empty string.
-        /// </summary>
-        protected string Resolve(string propertyName)
-        {
-            string value = this.ResolveProperty(propertyName, propertyName != "DatabasePassword");
-            if (FormulaComputor.LastError != null && this.Properties[propertyName] != null)
-                this.AddError(string.Format("{0}: {1}", propertyName, FormulaComputor.LastError.GetErrorMessage()));
-            return value;
-        }
-
-        /// <summary>
         /// The stored text of a property, as the form wrote it; a missing property is logged as an
         /// error and gives an empty string.
         /// </summary>
@@ -244,31 +149,10 @@ namespace Mitanor.Wrappers.Runtime
             Property property = this.Properties[propertyName];
             if (property == null)
             {
-                this.AddError(string.Format("{0} '{1}' {2}", resMgr.GetRessource("Wrappers.Messages.Parameter"),
-                    propertyName, resMgr.GetRessource("Wrappers.Messages.IsMissing")));
+                this.AddMissing(propertyName);
                 return string.Empty;
             }
             return property.Value;
-        }
-
-        /// <summary>
-        /// A "true"/"false" property as the form stores it; a missing property is logged as an
-        /// error and gives false.
-        /// </summary>
-        protected bool ReadBoolean(string propertyName)
-        {
-            Property property = this.Properties[propertyName];
-            if (property == null)
-            {
-                this.AddError(string.Format("{0} '{1}' {2}", resMgr.GetRessource("Wrappers.Messages.Parameter"),
-                    propertyName, resMgr.GetRessource("Wrappers.Messages.IsMissing")));
-                return false;
-            }
-            string value = property.Value.Trim();
-            bool result = false;
-            if (value.Length > 0 && !Boolean.TryParse(value, out result))
-                this.AddError(string.Format("{0}: '{1}' is not a boolean", propertyName, value));
-            return result;
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Globalization;
-using Mitanor.MelnoRen.Exceptions;
-using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
@@ -19,7 +17,7 @@ namespace Mitanor.Wrappers.Runtime
     /// Initialized only when every property read; Execute runs the job on the task thread and ends
     /// in Complete, or in Error with the message in the log and in ReturnCode/ReturnMessage.
     /// </summary>
-    public class ODBCBaseTask : Task
+    public class ODBCBaseTask : ConnectionBaseTask
     {
         protected string dataSourceName = string.Empty;
         protected bool secured;
@@ -29,34 +27,7 @@ namespace Mitanor.Wrappers.Runtime
         protected bool useResultTable;
         protected string resultTableName = string.Empty;
 
-        public override Guid GetComponentID()
-        {
-            return Guid.Empty;
-        }
-
-        public override void SetProperties(Guid treatmentID, Scenario scenario)
-        {
-            // A task set up again (one run per loop iteration) starts from a clean state.
-            this.state = TaskState.Created;
-            base.SetProperties(treatmentID, scenario);
-            try
-            {
-                this.ReadDataSourceProperties();
-                this.ReadProperties();
-            }
-            catch (PaseoException pex)
-            {
-                this.AddError(pex.LocalizedMessage);
-            }
-            catch (Exception ex)
-            {
-                this.AddError(ex.Message);
-            }
-            if (this.state != TaskState.ParametersErrors)
-                this.state = TaskState.Initialized;
-        }
-
-        private void ReadDataSourceProperties()
+        protected override void ReadConnectionProperties()
         {
             this.dataSourceName = this.Resolve("DataSourceName").Trim();
             if (this.dataSourceName.Length == 0)
@@ -88,71 +59,26 @@ namespace Mitanor.Wrappers.Runtime
         }
 
         /// <summary>
-        /// Reads the task's own properties; a failure is logged with AddError.
-        /// </summary>
-        protected virtual void ReadProperties()
-        {
-        }
-
-        /// <summary>
         /// Does the job on an open data source. Throwing ends the run in Error.
         /// </summary>
         protected virtual void Run(PaseoDatabaseManager manager)
         {
         }
 
-        public override void Execute()
+        /// <summary>
+        /// Opens the data source for the job and closes it after.
+        /// </summary>
+        protected override void Run()
         {
-            base.Execute();
-            if (this.state == TaskState.Initialized)
-            {
-                this.state = TaskState.InProgress;
-                this.Start(new RunMethod(this.RunTask));
-            }
-        }
-
-        private void RunTask()
-        {
-            string error = null;
-            PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_CODE, "0");
-            PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_MSG, string.Empty);
+            PaseoDatabaseManager manager = this.OpenDataSource();
             try
             {
-                PaseoDatabaseManager manager = this.OpenDataSource();
-                try
-                {
-                    this.Run(manager);
-                }
-                finally
-                {
-                    manager.Close();
-                }
+                this.Run(manager);
             }
-            catch (PaseoException pex)
+            finally
             {
-                error = pex.LocalizedMessage;
+                manager.Close();
             }
-            catch (Exception ex)
-            {
-                error = ex.Message;
-            }
-
-            if (error == null)
-            {
-                if (this.state == TaskState.InProgress)
-                    this.state = TaskState.Done;
-            }
-            else
-            {
-                this.AddError(error);
-                PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_CODE, "1");
-                PublicProperties.UpdatePropertyValue(this.Properties, PublicProperties.PARAM_ERR_MSG, error);
-            }
-            this.SetExecutionEndDate();
-            this.AddInformation(string.Format(resMgr.GetRessource("Wrappers.Messages.ExecutionFinished"),
-                DateTime.Now.ToString(), this.treatmentName));
-            this.SetStatus(error == null ? PaseoStatus.Complete : PaseoStatus.Error);
-            this.EndExecution();
         }
 
         /// <summary>
@@ -215,43 +141,6 @@ namespace Mitanor.Wrappers.Runtime
                 }
             }
             this.AddInformation(string.Format("{0} row(s) written to the table {1}.", result.Rows.Count, this.resultTableName));
-        }
-
-        /// <summary>
-        /// The property's formula resolved; a missing property or a formula that does not resolve
-        /// is logged as an error and gives an empty string.
-        /// </summary>
-        protected string Resolve(string propertyName)
-        {
-            string value = this.ResolveProperty(propertyName, propertyName != "OdbcPassword");
-            if (FormulaComputor.LastError != null && this.Properties[propertyName] != null)
-                this.AddError(string.Format("{0}: {1}", propertyName, FormulaComputor.LastError.GetErrorMessage()));
-            return value;
-        }
-
-        protected void AddMissing(string propertyName)
-        {
-            this.AddError(string.Format("{0} '{1}' {2}", resMgr.GetRessource("Wrappers.Messages.Parameter"),
-                propertyName, resMgr.GetRessource("Wrappers.Messages.IsMissing")));
-        }
-
-        /// <summary>
-        /// A "true"/"false" property as the form stores it; a missing property is logged as an
-        /// error and gives false.
-        /// </summary>
-        protected bool ReadBoolean(string propertyName)
-        {
-            Property property = this.Properties[propertyName];
-            if (property == null)
-            {
-                this.AddMissing(propertyName);
-                return false;
-            }
-            string value = property.Value.Trim();
-            bool result = false;
-            if (value.Length > 0 && !Boolean.TryParse(value, out result))
-                this.AddError(string.Format("{0}: '{1}' is not a boolean", propertyName, value));
-            return result;
         }
     }
 }

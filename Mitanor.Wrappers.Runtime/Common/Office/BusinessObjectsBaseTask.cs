@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using BO = busobj;
@@ -17,7 +15,7 @@ namespace Mitanor.Wrappers.Runtime
     /// reports to ProcessReports: those listed in ReportSelection (1-based indexes joined by ';')
     /// when ReportSelectionActivated is set, else all. Disposing the task quits BusinessObjects.
     /// </summary>
-    public abstract class BusinessObjectsBaseTask : ApplicationAutomationTask
+    public abstract class BusinessObjectsBaseTask : OfficeBaseTask
     {
         protected string documentPath;
         protected bool refreshDocument;
@@ -136,14 +134,7 @@ namespace Mitanor.Wrappers.Runtime
             return this.OpenDocument().Reports;
         }
 
-        public override void Execute()
-        {
-            base.Execute();
-            if (this.state == TaskState.Initialized)
-                this.Start(new RunMethod(this.RunTask));
-        }
-
-        private void Run()
+        protected override void Run()
         {
             BO.Document document = this.OpenDocument();
             if (this.variablesTable != null)
@@ -177,44 +168,6 @@ namespace Mitanor.Wrappers.Runtime
             }
             this.ProcessReports(document, reports);
             document.Close();
-        }
-
-        private void RunTask()
-        {
-            string error = null;
-            try
-            {
-                this.state = TaskState.InProgress;
-                this.Run();
-            }
-            catch (PaseoException pex)
-            {
-                error = pex.LocalizedMessage;
-            }
-            catch (Exception ex)
-            {
-                error = ex.Message;
-            }
-
-            PropertyCollection properties = this.Properties;
-            if (error == null)
-            {
-                this.state = TaskState.Done;
-                PublicProperties.UpdateReturnProperties(properties);
-                this.SetExecutionEndDate();
-                this.SetStatus(PaseoStatus.Complete);
-            }
-            else
-            {
-                this.AddError(error);
-                PublicProperties.UpdatePropertyValue(properties, PublicProperties.PARAM_ERR_CODE, "1");
-                PublicProperties.UpdatePropertyValue(properties, PublicProperties.PARAM_ERR_MSG, error);
-                this.SetExecutionEndDate();
-                this.SetStatus(PaseoStatus.Error);
-            }
-            this.AddInformation(string.Format(resMgr.GetRessource("Wrappers.Messages.ExecutionFinished"),
-                DateTime.Now.ToString(), this.treatmentName));
-            this.EndExecution();
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoComponents;
-using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.ToolBox;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -20,7 +18,7 @@ namespace Mitanor.Wrappers.Runtime
     /// being copied, CurrentDestinationIndex the index of the row it becomes, ProcessedRowsNumber
     /// the number of rows copied. Disposing the task quits Excel.
     /// </summary>
-    public class ExcelOperationsBaseTask : ApplicationAutomationTask
+    public class ExcelOperationsBaseTask : OfficeBaseTask
     {
         public const string WRAPPER_ID = "00000000-0000-0000-0000-000000000000";
 
@@ -182,52 +180,7 @@ namespace Mitanor.Wrappers.Runtime
             return letters;
         }
 
-        public override void Execute()
-        {
-            base.Execute();
-            if (this.state == TaskState.Initialized)
-                this.Start(new RunMethod(this.RunTask));
-        }
-
-        private void RunTask()
-        {
-            string error = null;
-            try
-            {
-                this.state = TaskState.InProgress;
-                this.CopyRows();
-            }
-            catch (PaseoException pex)
-            {
-                error = pex.LocalizedMessage;
-            }
-            catch (Exception ex)
-            {
-                error = ex.Message;
-            }
-
-            PropertyCollection properties = this.Properties;
-            if (error == null)
-            {
-                this.state = TaskState.Done;
-                PublicProperties.UpdateReturnProperties(properties);
-                this.SetExecutionEndDate();
-                this.SetStatus(PaseoStatus.Complete);
-            }
-            else
-            {
-                this.AddError(error);
-                PublicProperties.UpdatePropertyValue(properties, PublicProperties.PARAM_ERR_CODE, "1");
-                PublicProperties.UpdatePropertyValue(properties, PublicProperties.PARAM_ERR_MSG, error);
-                this.SetExecutionEndDate();
-                this.SetStatus(PaseoStatus.Error);
-            }
-            this.AddInformation(string.Format(resMgr.GetRessource("Wrappers.Messages.ExecutionFinished"),
-                DateTime.Now.ToString(), this.treatmentName));
-            this.EndExecution();
-        }
-
-        private void CopyRows()
+        protected override void Run()
         {
             if (this.outputTable == null || this.outputTable.Rows.Count == 0)
                 throw new InvalidOperationException("No destination table is mapped");
