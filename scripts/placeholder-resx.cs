@@ -215,11 +215,12 @@ static class PlaceholderResx
             w.AddResource("LoopNode.Default", Square(32, 32, Color.Teal));
         }
 
-        // Mitanor.MelnoRen.Toolbox.Icons.CategoriesImages: icons "16x16.001", "32x32.001", ... as
-        // many as the default categories' icon indexes reach.
+        // Mitanor.MelnoRen.Toolbox.Icons.CategoriesImages: icons "16x16.001", "32x32.001", "64x64.001",
+        // ... (the sizes of ImageSize the callers ask for) as many as the default categories' icon
+        // indexes reach.
         using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(core, "CategoriesImages.resx")))
         {
-            foreach (int side in new int[] { 16, 32 })
+            foreach (int side in new int[] { 16, 32, 64 })
                 for (int i = 1; i <= 72; i++)
                     w.AddResource(string.Format("{0}x{0}.{1:000}", side, i), IconSquare(side, ColorOf(string.Empty, i)));
         }

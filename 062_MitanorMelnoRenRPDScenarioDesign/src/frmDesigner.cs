@@ -134,9 +134,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         CreateSpecialNodesButtons();
 
         FormatExecutionListView();
+        // The execution list is formatted before the backed up runs load, so that their entries
+        // get the prepared columns.
         LoadExecutionBackupFiles();
-        // The execution list is formatted before the imported scenario loads, so that entries
-        // added while loading get the prepared columns.
         LoadImportedScenario();
 
         // Access rights are applied last so they cover every command and button created above. If

@@ -26,7 +26,6 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
     public class frmScenarioExecutionView : frmScenarioBaseView
     {
         private readonly Profile connectedProfile;
-        private readonly AssemblyManager componentsManager;
         private readonly ToolStrip tsCommands;
         private readonly ToolStripButton btnStop;
         private readonly ToolStripButton btnResume;
@@ -58,7 +57,6 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         {
             this.scenarioCommand = cmd;
             this.connectedProfile = connectedProfile;
-            this.componentsManager = componentsManager;
 
             this.btnStop = new ToolStripButton(resMgr.GetRessource("ScenarioDesigner.ExecutionMonitor.Stop"));
             this.btnStop.Click += new EventHandler(btnStop_Click);
