@@ -48,8 +48,10 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                 // The stored name is used as a resource key, so the box shows its localized text.
                 this.txtCategoryName.Text = resMgr.GetRessource(editedCat.Name);
                 // IconIndex is 1-based while list items are 0-based, so an IconIndex of 3 selects
-                // item 2. This must run after LoadCategoriesImages has filled the list. Because
-                // MultiSelect is off, it replaces the default selection of the first icon.
+                // item 2. This must run after LoadCategoriesImages has filled the list. It replaces
+                // the default selection of the first icon, which is cleared first: though
+                // MultiSelect is off, Mono's list (no handle yet) would keep both selected.
+                this.lvCategoriesImages.Items[0].Selected = false;
                 this.lvCategoriesImages.Items[editedCat.IconIndex - 1].Selected = true;
                 this.resultCategory = editedCat;
             }

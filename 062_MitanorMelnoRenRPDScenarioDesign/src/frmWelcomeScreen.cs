@@ -139,16 +139,24 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     // The resource key comes from the control name with its "lnk" prefix removed,
                     // so renaming a link means renaming its resource "WelcomeScreen.Links.<name>".
                     lnk.Text = resMgr.GetRessource(string.Format("WelcomeScreen.Links.{0}", lnk.Name.Substring(3)));
-                    lnk.TextAlign = ContentAlignment.MiddleLeft;
+                    // Top left: Mono's LinkLabel clips a text aligned otherwise, or padded, at the
+                    // wrong place (below or right of where it draws it), which hid the texts.
+                    lnk.TextAlign = ContentAlignment.TopLeft;
                     int leftMargin = 0;
                     if (lnk.Image != null)
                     {
-                        // Pushes the text right by the image width plus a fixed gap. A 32-pixel
-                        // icon gives 32 + 10 = 42 pixels of left padding.
+                        // Pushes the text right by the image width plus a fixed gap (a 32-pixel
+                        // icon gives 32 + 10 = 42 pixels), with leading spaces kept out of the link.
                         leftMargin = (lnk.Image.Width + LINK_LEFT_MARGIN_TEXT);
-                        lnk.Padding = new Padding(leftMargin, 0, 0, 0);
+                        int spaces = 0;
+                        using (Graphics g = lnk.CreateGraphics())
+                        using (StringFormat format = new StringFormat(StringFormatFlags.MeasureTrailingSpaces))
+                            while (g.MeasureString(new string(' ', spaces), lnk.Font, PointF.Empty, format).Width < leftMargin)
+                                spaces++;
+                        lnk.Text = new string(' ', spaces) + lnk.Text;
+                        lnk.LinkArea = new LinkArea(spaces, lnk.Text.Length - spaces);
                     }
-                    ControlTools.AutoSizeControl(lnk, leftMargin);
+                    ControlTools.AutoSizeControl(lnk, 0);
                 }
             }
             foreach (Control ctrl in panel.InnerContainer.Controls)
@@ -159,12 +167,12 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     string baseName = lbl.Name.Substring(3);
                     lbl.Text = resMgr.GetRessource(string.Format("WelcomeScreen.Labels.{0}", baseName));
                     // Matches each label to its link by the shared name suffix ("lblTour" to
-                    // "lnkTour"). This runs after the first loop, so the link's padding is already
-                    // set and the label lines up under the link text.
-                    Control lnk = panel.InnerContainer.Controls[string.Format("lnk{0}", baseName)];
-                    if (lnk != null)
+                    // "lnkTour"). The label is padded by the link's image and gap, so that it
+                    // lines up under the link text.
+                    Label lnk = panel.InnerContainer.Controls[string.Format("lnk{0}", baseName)] as Label;
+                    if (lnk != null && lnk.Image != null)
                     {
-                        lbl.Padding = new Padding(lnk.Padding.Left, 0, 0, 0);
+                        lbl.Padding = new Padding(lnk.Image.Width + LINK_LEFT_MARGIN_TEXT, 0, 0, 0);
                     }
                     ControlTools.AutoSizeControl(lbl, 0);
                 }

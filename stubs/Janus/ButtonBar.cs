@@ -4,7 +4,8 @@
 //
 // A click on an item selects it (and its group) and raises ItemSelected; MouseClick and DoubleClick
 // follow with the item selected. Dragging an item off a bar whose DragMode is not None raises the
-// bar's DragEnter with the item as data, which is where the suite starts its own drag.
+// bar's DragEnter with the item as data, which is where the suite starts its own drag; once that
+// returns (the drag has left the bar), the bar's DragLeave follows, where the suite forgets the item.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -425,6 +426,7 @@ namespace Janus.Windows.ButtonBar
                     Point screen = PointToScreen(e.Location);
                     OnDragEnter(new DragEventArgs(new DataObject(dragged), (int)ModifierKeys, screen.X, screen.Y,
                         DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None));
+                    OnDragLeave(EventArgs.Empty);
                 }
             }
         }

@@ -7,6 +7,8 @@
 // item shows the manager's command of that Key (its text, image, state and sub-commands); what the
 // placed instance sets itself (Visible, Enabled, CommandStyle, Text) wins over it. A click raises the
 // manager's CommandClick with the manager's command (or the placed one when the manager has none).
+// A menu item fires its command's Shortcut; the shortcut of a command shown on no menu is fired by the
+// manager itself when it is pressed in the manager's form.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -199,6 +201,12 @@ namespace Janus.Windows.UI.CommandBars
             items.Remove(item);
         }
 
+        /// <summary>True when a menu item shows this command (it then fires the Shortcut itself).</summary>
+        internal bool OnMenu
+        {
+            get { return items.Exists(delegate(ToolStripItem item) { return item is ToolStripMenuItem; }); }
+        }
+
         private void Changed()
         {
             foreach (ToolStripItem item in items.ToArray())
@@ -218,7 +226,7 @@ namespace Janus.Windows.UI.CommandBars
         public bool OnDropDown;
     }
 
-    public class UICommandManager : Component, ISupportInitialize
+    public class UICommandManager : Component, ISupportInitialize, IMessageFilter
     {
         private readonly UICommandCollection commands = new UICommandCollection();
         private readonly UICommandBarCollection commandBars = new UICommandBarCollection();
@@ -226,6 +234,7 @@ namespace Janus.Windows.UI.CommandBars
         private readonly UICommandCategoryCollection categories = new UICommandCategoryCollection();
         private readonly BuiltInTextCollection<CommandsBuiltInText> builtInTexts = new BuiltInTextCollection<CommandsBuiltInText>();
         private bool initializing;
+        private bool filtering;
 
         public event CommandEventHandler CommandClick;
         public event CommandEventHandler CommandPopup;
@@ -274,6 +283,11 @@ namespace Janus.Windows.UI.CommandBars
             {
                 bar.Rebuild();
             }
+            if (ContainerControl != null && !filtering)
+            {
+                Application.AddMessageFilter(this);
+                filtering = true;
+            }
             // The rebars belong to the container control, as their designer code expects.
             if (ContainerControl != null)
             {
@@ -282,6 +296,40 @@ namespace Janus.Windows.UI.CommandBars
                     if (rebar != null && rebar.Parent == null) ContainerControl.Controls.Add(rebar);
                 }
             }
+        }
+
+        /// <summary>Fires the enabled command whose Shortcut is the key pressed in the container's form,
+        /// when no menu item shows that command.</summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+            if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
+            Control target = Control.FromChildHandle(m.HWnd);
+            Form form = target != null ? target.FindForm() : null;
+            while (form != null && form.IsMdiChild) form = form.MdiParent;
+            if (form == null || form != (ContainerControl as Form ?? ContainerControl.FindForm())) return false;
+
+            Keys keyData = ((Keys)(int)m.WParam & Keys.KeyCode) | Control.ModifierKeys;
+            foreach (UICommand command in commands)
+            {
+                if (command.Shortcut != Shortcut.None && (Keys)command.Shortcut == keyData
+                    && !command.OnMenu && Inherit.Resolve(command.Enabled, true))
+                {
+                    OnCommandClick(new CommandEventArgs(command));
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && filtering)
+            {
+                Application.RemoveMessageFilter(this);
+                filtering = false;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>Shows the context menu when the control is right-clicked.</summary>

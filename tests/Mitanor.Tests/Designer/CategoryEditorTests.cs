@@ -1,0 +1,22 @@
+using Mitanor.MelnoRen.RPDScenarioDesigner.Forms;
+using Mitanor.MelnoRen.SettingsObjects;
+using Xunit;
+
+namespace Mitanor.Tests.Designer
+{
+    public class CategoryEditorTests
+    {
+        // Modifying a category opens the editor among the large (64 px) category icons on the
+        // category's own icon, which accepting keeps.
+        [Fact]
+        public void ModifiedCategoryKeepsItsIcon()
+        {
+            using (frmCategoryEditor editor = new frmCategoryEditor(new Category(3, "Network", 13)))
+            {
+                editor.Show();
+                editor.Accept();
+                Assert.Equal(13, editor.ResultCategory.IconIndex);
+            }
+        }
+    }
+}
