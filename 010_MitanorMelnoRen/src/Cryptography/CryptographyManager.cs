@@ -205,7 +205,9 @@ namespace Mitanor.MelnoRen.Cryptography
 		{
 			//Get the content of the data file to_deEncrypt
 			StreamReader sr = new StreamReader(filePath, Encoding.Default);
-			string result = Decrypt(sr.ReadToEnd(), CryptographyDisplayMode.DefaultString);
+			string content = sr.ReadToEnd();
+			sr.Close();
+			string result = Decrypt(content, CryptographyDisplayMode.DefaultString);
 
 			return result;
 		}

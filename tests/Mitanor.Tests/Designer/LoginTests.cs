@@ -8,7 +8,7 @@ namespace Mitanor.Tests.Designer
     public class LoginTests
     {
         // The loading window's login with a profile file: the file is read back as frmLoading reads
-        // it, the login looked up and the password checked by the profile.
+        // it, the login looked up and the password checked by the profile, then saved and read again.
         [Fact]
         public void ProfileFileAcceptsOnlyTheProfilesPassword()
         {
@@ -24,6 +24,10 @@ namespace Mitanor.Tests.Designer
                 Assert.True(admin.isPasswordValid("s3cret"));
                 Assert.False(admin.isPasswordValid("S3cret"));
                 Assert.False(admin.isPasswordValid(string.Empty));
+
+                // frmLoading saves the profiles back over the file it has just read.
+                SerializationTools.SerializeProfileManager(loaded, file);
+                Assert.True(SerializationTools.DeserializeProfileManager(file).GetProfileByLogin(admin.Login).isPasswordValid("s3cret"));
             }
             finally
             {
