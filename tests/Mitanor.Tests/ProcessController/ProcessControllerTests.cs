@@ -66,24 +66,24 @@ namespace Mitanor.Tests.ProcessController
             }
         }
 
-        // Services > Configure: a service added to the selection is in the file once the dialog is accepted.
+        // Services > Configure: a service taken out of the selection is out of the file once the dialog is accepted.
         [Fact]
         public void AcceptInTheSelectorSavesTheSelectedServices()
         {
+            const string engine = "PaseoCommonParams/SelectedServices/Service[@name='PaseoExecutionEngine']/@display";
             using (SysarelProcessSelect selector = new SysarelProcessSelect())
             {
                 selector.Show();
-                ListView available = Field<ListView>(selector, "lvServices");
-                available.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "Spooler").Selected = true;
-                typeof(SysarelProcessSelect).GetMethod("BtnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                ListView selected = Field<ListView>(selector, "lvSelectedServices");
+                selected.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "PaseoExecutionEngine").Selected = true;
+                typeof(SysarelProcessSelect).GetMethod("BtnRemove_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(selector, new object[] { selector, EventArgs.Empty });
-                Assert.Null(SavedValue("PaseoCommonParams/SelectedServices/Service[@name='Spooler']/@display"));
+                Assert.Equal("Paseo Execution Engine", SavedValue(engine));
 
                 selector.Accept();
 
                 Assert.Equal(DialogResult.OK, selector.DialogResult);
-                Assert.Equal("Print Spooler", SavedValue("PaseoCommonParams/SelectedServices/Service[@name='Spooler']/@display"));
-                Assert.Equal("Paseo Execution Engine", SavedValue("PaseoCommonParams/SelectedServices/Service[@name='PaseoExecutionEngine']/@display"));
+                Assert.Null(SavedValue(engine));
             }
         }
     }
