@@ -129,7 +129,7 @@ namespace Mitanor.SysarelApps
             InitializeComponent();
             // A non-empty EXECUTABLE_PATH takes precedence. Otherwise the sdk-relative path is
             // joined to RegistryManager.GetPaseoHome().
-            executablePath = string.IsNullOrEmpty(EXECUTABLE_PATH) ? Path.Combine(RegistryManager.GetPaseoHome(), EXECUTABLE_RELATIVE_PATH) : EXECUTABLE_PATH;
+            executablePath = string.IsNullOrEmpty(EXECUTABLE_PATH) ? Path.Combine(RegistryManager.GetPaseoHome(), EXECUTABLE_RELATIVE_PATH.Replace('\\', Path.DirectorySeparatorChar)) : EXECUTABLE_PATH;
             resMgr = new PaseoRessourcesManager();
             InitializeText();
             HookStepFunctions();            
