@@ -151,9 +151,9 @@ namespace Mitanor.Wrappers.Design
 
 			this.rdbBCPUseDatabseQuery.Text = string.Format(resMgr.GetRessource("Wrappers.Common.Use"), resMgr.GetRessource("Wrappers.SQL.Query"));
 			this.rdbBCPUseDatabaseQueryFile.Text = string.Format(resMgr.GetRessource("Wrappers.Common.Use"), resMgr.GetRessource("Wrappers.SQL.FileQuery"));
-			this.lblBCPDatabaseQueryFileName.Text = resMgr.GetRessource("Wrappers.BCP.MaxErrors");
+			this.lblBCPDatabaseQueryFileName.Text = resMgr.GetRessource("Wrappers.SQL.FileQuery");
 			this.rdbBCPUseDatabaseQueryText.Text = string.Format(resMgr.GetRessource("Wrappers.Common.Use"), resMgr.GetRessource("Wrappers.SQL.TextQuery"));
-			this.lblBCPDatabaseQueryText.Text = resMgr.GetRessource("Wrappers.BCP.FirstRow");
+			this.lblBCPDatabaseQueryText.Text = resMgr.GetRessource("Wrappers.SQL.TextQuery");
 		}
 		
 		/// <summary>

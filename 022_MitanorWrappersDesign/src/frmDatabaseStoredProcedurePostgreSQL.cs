@@ -123,7 +123,11 @@ namespace Mitanor.Wrappers.Design
                     // query; "as string" gives null for a non-text value.
                     PostgreSQLStoredProcedure sp = new PostgreSQLStoredProcedure(odbcDataReader[0] as string, odbcDataReader[1] as string);
                     list.Add(sp);
-
+                }
+                // The reader holds the connection until closed, so the parameters are read afterwards.
+                odbcDataReader.Close();
+                foreach (PostgreSQLStoredProcedure sp in list)
+                {
                     LoadParameters(sp, odbcConnection);
                 }
 

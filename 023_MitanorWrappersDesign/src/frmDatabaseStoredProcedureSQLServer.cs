@@ -307,6 +307,8 @@ namespace Mitanor.Wrappers.Design
             // Compares against the lower-cased "true" that UpdateProperties writes into "Edited".
             // A step already marked Done keeps that state.
             if (edited != null && edited.Value == bool.TrueString.ToLower() && state != TaskState.Done) state = TaskState.Initialized;
+            // A step never edited gets its properties created and its default values set.
+            if (edited != null && edited.Value != bool.TrueString.ToLower()) { CreateProperties(); InitializeDefaultValue(); }
             
             this.InitializeText();
             #endregion //Customization code

@@ -1,10 +1,17 @@
 using System;
 using System.Data.Odbc;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using File = System.IO.File;
+using Janus.Windows.EditControls;
+using Mitanor.Controls.ComboBox;
+using Mitanor.Controls.EditBox.Advanced;
+using Mitanor.Controls.PaseoUserControls.PaseoComponents.Connections;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -173,6 +180,54 @@ namespace Mitanor.Tests.Wrappers.Database
                     new[] { "GREETING", "varchar", "output", "", "SP_GREETING", "string", "80" });
                 runner.Completes(new DatabaseStoredProcedureOracleTask());
                 Assert.Equal("Hello Ada", runner["SP_GREETING"]);
+            }
+        }
+
+        private static object Control(frmDatabaseStoredProcedureBase form, string name)
+        {
+            return typeof(frmDatabaseStoredProcedureBase).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// The design form opened on a new step, its connection filled in as a user types it.
+        /// </summary>
+        private static T Form<T>(FileTaskRunner runner) where T : frmDatabaseStoredProcedureBase, new()
+        {
+            T form = new T();
+            form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+            ((PaseoAdvancedComboBox)Control(form, "cbxDatabaseServerName")).ComboBox.Text = "\"127.0.0.1\"";
+            PaseoUserConnection user = (PaseoUserConnection)Control(form, "uctDatabaseUser");
+            user.Login = user.Password = "\"mitanor\"";
+            ((PaseoAdvancedEditBox)Control(form, "txtDefaultDatabaseName")).Text = "\"mitanor\"";
+            return form;
+        }
+
+        [Fact]
+        public void PostgreSQLFormListsTheParametersOfTheChosenFunction()
+        {
+            Execute(PostgreSQL, "CREATE OR REPLACE FUNCTION mitanor_sp28(a int, b int, OUT total int) AS $$ SELECT a + b $$ LANGUAGE sql");
+            using (FileTaskRunner runner = new FileTaskRunner("Procedure"))
+            using (frmDatabaseStoredProcedurePostgreSQL form = Form<frmDatabaseStoredProcedurePostgreSQL>(runner))
+            {
+                typeof(frmDatabaseStoredProcedureBase).GetMethod("btnLoadStoredProcedureList_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                ((UIComboBox)Control(form, "cbxStoredProcedureList")).Text = "mitanor_sp28";
+                Table table = runner.Scenario.Tables[new Guid(runner["StoredProcedureParametersTableId"])];
+                Assert.Equal(new[] { "a input", "b input", "total output" },
+                    table.Rows.Cast<Row>().Select(r => r.GetCellValue("ParameterName") + " " + r.GetCellValue("ParameterDirection")));
+            }
+        }
+
+        [Fact]
+        public void NewSqlServerProcedureStepIsFilledAndRuns()
+        {
+            Execute(PostgreSQL, "CREATE OR REPLACE FUNCTION mitanor_sp28_one() RETURNS int AS $$ SELECT 1 $$ LANGUAGE sql");
+            using (FileTaskRunner runner = new FileTaskRunner("Procedure"))
+            using (frmDatabaseStoredProcedureSQLServer form = Form<frmDatabaseStoredProcedureSQLServer>(runner))
+            {
+                ((UIComboBox)Control(form, "cbxStoredProcedureList")).Text = "mitanor_sp28_one";
+                form.UpdateProperties();
+                runner.Completes(new DatabaseStoredProcedureSQLServerTask());
             }
         }
 
