@@ -653,6 +653,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			this.cbxTable.Name = "cbxTable";
 			this.cbxTable.Size = new Size(200, 21);
 			this.cbxTable.TabIndex = 1;
+			this.cbxTable.SelectFirstItem = false;
 			this.cbxTable.SelectedItemChanged += new EventHandler(this.cbxTable_SelectedItemChanged);
 			//
 			// buttons

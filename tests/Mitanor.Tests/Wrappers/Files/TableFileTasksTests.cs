@@ -1,7 +1,14 @@
+using System;
+using System.Collections;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using File = System.IO.File;
+using Janus.Windows.GridEX.EditControls;
+using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -133,6 +140,38 @@ namespace Mitanor.Tests.Wrappers.Files
                 runner.Set("overwrite", "false");
                 runner.Run(new TableToFileTask());
                 Assert.Equal(expected + expected, File.ReadAllText(runner.PathOf("out.csv")));
+            }
+        }
+
+        // The Mapping page's Apply makes one field per column of the selected table (its two
+        // confirmations accepted), OK saves the task as the designer's task form does, and the
+        // runtime writes every column of every row.
+        [Fact]
+        public void MappingAppliedInTheFormIsSavedAndWritten()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Export"))
+            using (frmTableToFile form = new frmTableToFile())
+            using (Timer confirm = new Timer())
+            {
+                Table source = NewTable(runner, "FileToTable", new Column("A", ColumnType.Text), new Column("B", ColumnType.Text), new Column("C", ColumnType.Text));
+                foreach (string values in new[] { "a1x", "b2y" })
+                {
+                    Row row = source.AddNewRow();
+                    for (int i = 0; i < 3; i++)
+                        row.SetCellValue(i, values[i].ToString());
+                }
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                Func<string, object> field = name => typeof(frmTableToFile).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((PaseoAdvancedEditBox)field("txtFileName")).Text = runner.Quoted("out.csv");
+                ((IntegerUpDown)field("iupFieldNumber")).Value = 3;
+                confirm.Tick += delegate { foreach (Form box in new ArrayList(Application.OpenForms)) if (box != form) box.DialogResult = DialogResult.OK; };
+                confirm.Start();
+                typeof(frmTableToFile).GetMethod("TableName_SetMappingTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                confirm.Stop();
+                form.Accept();
+
+                runner.Completes(new TableToFileTask());
+                Assert.Equal("a;1;x\r\nb;2;y\r\n", File.ReadAllText(runner.PathOf("out.csv")));
             }
         }
     }
