@@ -100,6 +100,7 @@ namespace Mitanor.Wrappers.Design
         public override void SetProperties(Guid treatmentID, Scenario scenario)
         {
             base.SetProperties(treatmentID, scenario);
+            CreateProperties();
             txtMachineName.Text = LoadFormula(PublicProperties.PARAM_MACHINE_NAME);
             txtLogin.Text = LoadFormula(PublicProperties.PARAM_LOGIN);
             txtPassword.Text = LoadFormula(PublicProperties.PARAM_PASSWORD);

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using File = System.IO.File;
+using Mitanor.Controls.CommonForms;
+using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -25,16 +29,23 @@ namespace Mitanor.Tests.Wrappers.PsTools
                 .Set("OutputActivated", "true").Set("ExecutionOutput", "");
         }
 
-        private static Table Rules(FileTaskRunner runner, string attribute, string ruleOperator, string value)
+        /// <summary>
+        /// The step opened in its design form (which creates the step's properties and rules
+        /// table), a rule row added on its Rules page, then OK.
+        /// </summary>
+        private static void Rules(FileTaskRunner runner, frmPsToolsBase form, string attribute, string ruleOperator, string value)
         {
-            Table rules = PublicTableStructure.CreateRulesTable();
-            Row row = rules.AddNewRow();
-            row.SetCellValue(PublicTableStructure.KEY_RULE_ATTRIBUTE, attribute);
-            row.SetCellValue(PublicTableStructure.KEY_RULE_OPERATOR, ruleOperator);
-            row.SetCellValue(PublicTableStructure.KEY_RULE_VALUE, value);
-            runner.Scenario.Tables.Add(rules);
-            runner.Set("RulesTableId", rules.ID.ToString());
-            return rules;
+            using (form)
+            {
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                PaseoRulesManager page = (PaseoRulesManager)typeof(frmNewWrapperBase)
+                    .GetField("paseoRulesSelector", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Row row = page.RulesTable.AddNewRow();
+                row.SetCellValue(PublicTableStructure.KEY_RULE_ATTRIBUTE, attribute);
+                row.SetCellValue(PublicTableStructure.KEY_RULE_OPERATOR, ruleOperator);
+                row.SetCellValue(PublicTableStructure.KEY_RULE_VALUE, value);
+                form.Accept();
+            }
         }
 
         private static List<string> Column(Table table, string column)
@@ -51,7 +62,7 @@ namespace Mitanor.Tests.Wrappers.PsTools
             using (FileTaskRunner runner = Step("Info"))
             {
                 Table output = runner.MapOutputs("OutputTableId", "InformationName", "InformationValue");
-                Rules(runner, "PsTools", "Contains", "\"Processor\"");
+                Rules(runner, new frmPsToolsSystemInformations(), "PsTools", "Contains", "\"Processor\"");
                 runner.Completes(new PsToolsSystemInformationsTask());
                 Assert.Equal(new[] { "Processors", "Processor speed", "Processor type" }, Column(output, "InformationName"));
                 Assert.Equal(Environment.ProcessorCount.ToString(), output.Rows[0].GetCellValue("InformationValue"));
@@ -69,7 +80,7 @@ namespace Mitanor.Tests.Wrappers.PsTools
                 Assert.Contains(Column(output, "Software"), s => s.StartsWith("bash "));
 
                 // The computers rule keeps no row of another computer.
-                Rules(runner, "HostsRule", "EqualTo", "\"otherhost\"");
+                Rules(runner, new frmPsToolsSoftwareInformations(), "HostsRule", "EqualTo", "\"otherhost\"");
                 output.ClearAllRows();
                 runner.Completes(new PsToolsSoftwareInformationsTask());
                 Assert.Empty(output.Rows);
