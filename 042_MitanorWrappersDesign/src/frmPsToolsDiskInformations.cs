@@ -6,6 +6,7 @@ using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
+using Mitanor.Wrappers.Runtime;
 
 #endregion
 
@@ -15,6 +16,8 @@ namespace Mitanor.Wrappers.Design {
     /// one editing rule for each.
     /// </summary>
     public class frmPsToolsDiskInformations : frmPsToolsBase {
+        public const string WRAPPER_ID = "7f75b0d0-d933-45cc-a95c-4f0b66c334f6";
+
         #region Constructors and Destructors
 
         public frmPsToolsDiskInformations() {
@@ -102,6 +105,10 @@ namespace Mitanor.Wrappers.Design {
         protected override ArrayList GetRulesAttributeList() {
             // This returns the list built by the last GetHandledDataList call.
             return rulesList;
+        }
+
+        protected override PsToolsBaseTask GetSpecificPsToolsTask() {
+            return new PsToolsDiskInformationsTask();
         }
 
         protected override void Dispose(bool disposing) {

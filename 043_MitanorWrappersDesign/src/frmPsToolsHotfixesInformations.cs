@@ -6,6 +6,7 @@ using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
+using Mitanor.Wrappers.Runtime;
 
 namespace Mitanor.Wrappers.Design
 {
@@ -14,6 +15,8 @@ namespace Mitanor.Wrappers.Design
 	/// </summary>
 	public class frmPsToolsHotfixesInformations : frmPsToolsBase
 	{
+		public const string WRAPPER_ID = "dde2086a-d986-436b-bf7f-39adfa5d6fca";
+
 		public frmPsToolsHotfixesInformations()
 		{
 			this.componentID = new Guid(frmPsToolsHotfixesInformations.WRAPPER_ID);
@@ -53,6 +56,11 @@ namespace Mitanor.Wrappers.Design
 		protected override ArrayList GetRulesAttributeList()
 		{
 			return this.rulesList;
+		}
+
+		protected override PsToolsBaseTask GetSpecificPsToolsTask()
+		{
+			return new PsToolsHotfixesInformationsTask();
 		}
 
 		/// <summary>

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using File = System.IO.File;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Tests.Wrappers.Files;
 using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
@@ -84,6 +87,57 @@ namespace Mitanor.Tests.Wrappers.PsTools
                 output.ClearAllRows();
                 runner.Completes(new PsToolsSoftwareInformationsTask());
                 Assert.Empty(output.Rows);
+            }
+        }
+
+        [Fact]
+        public void VolumesAreListed()
+        {
+            using (FileTaskRunner runner = Step("Disks"))
+            {
+                Table output = runner.MapOutputs("OutputTableId", "VolumeLetter", "VolumeType", "VolumeFormat", "VolumeSize", "FreeSpacePercent");
+                runner.Completes(new PsToolsDiskInformationsTask());
+                DriveInfo root = new DriveInfo("/");
+                Assert.Contains("/", Column(output, "VolumeLetter"));
+                Row row = output.Rows[Column(output, "VolumeLetter").IndexOf("/")];
+                Assert.Equal("Fixed", row.GetCellValue("VolumeType"));
+                Assert.NotEmpty(row.GetCellValue("VolumeFormat"));
+                Assert.InRange(long.Parse(row.GetCellValue("VolumeSize")), (long)(root.TotalSize * 0.99), (long)(root.TotalSize * 1.01));
+                double free = 100.0 * root.AvailableFreeSpace / root.TotalSize;
+                Assert.InRange(double.Parse(row.GetCellValue("FreeSpacePercent"), CultureInfo.InvariantCulture), free - 1, free + 1);
+            }
+        }
+
+        private static string InstalledVersion(string package)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("dpkg-query", "-W -f=${Version} " + package) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(info))
+                return process.StandardOutput.ReadToEnd();
+        }
+
+        [Fact]
+        public void HotfixesAreListedAndTheRulesKeepOne()
+        {
+            try
+            {
+                using (FileTaskRunner runner = Step("Hotfixes"))
+                {
+                    // Upgrades dpkg logged: two to the versions installed, one to a version gone since.
+                    string bash = InstalledVersion("bash"), coreutils = InstalledVersion("coreutils");
+                    File.WriteAllText(runner.PathOf("dpkg.log"), "2024-03-05 10:00:00 upgrade bash:arm64 1 " + bash
+                        + "\n2024-03-06 10:00:00 upgrade coreutils:arm64 1 " + coreutils + "\n2024-03-07 10:00:00 upgrade bash:arm64 1 0.1\n");
+                    Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", runner.Folder);
+                    Table output = runner.MapOutputs("OutputTableId", "Hotfix", "InstallationDate");
+                    Rules(runner, new frmPsToolsHotfixesInformations(), "Hotfix", "Contains", "\"bash\"");
+                    runner.Completes(new PsToolsHotfixesInformationsTask());
+                    Assert.Equal(new[] { "bash " + bash }, Column(output, "Hotfix"));
+                    Assert.Equal(new DateTimeConvertor().FormatDate(new DateTime(2024, 3, 5)), output.Rows[0].GetCellValue("InstallationDate"));
+                    Assert.Contains("coreutils " + coreutils, runner["ExecutionOutput"]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", null);
             }
         }
 
