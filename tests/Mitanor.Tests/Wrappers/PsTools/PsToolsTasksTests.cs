@@ -1,9 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using File = System.IO.File;
+using Mitanor.Controls.CommonForms;
+using Mitanor.Controls.PaseoUserControls.Rules;
 using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.MelnoRen.ToolBox;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -25,16 +32,23 @@ namespace Mitanor.Tests.Wrappers.PsTools
                 .Set("OutputActivated", "true").Set("ExecutionOutput", "");
         }
 
-        private static Table Rules(FileTaskRunner runner, string attribute, string ruleOperator, string value)
+        /// <summary>
+        /// The step opened in its design form (which creates the step's properties and rules
+        /// table), a rule row added on its Rules page, then OK.
+        /// </summary>
+        private static void Rules(FileTaskRunner runner, frmPsToolsBase form, string attribute, string ruleOperator, string value)
         {
-            Table rules = PublicTableStructure.CreateRulesTable();
-            Row row = rules.AddNewRow();
-            row.SetCellValue(PublicTableStructure.KEY_RULE_ATTRIBUTE, attribute);
-            row.SetCellValue(PublicTableStructure.KEY_RULE_OPERATOR, ruleOperator);
-            row.SetCellValue(PublicTableStructure.KEY_RULE_VALUE, value);
-            runner.Scenario.Tables.Add(rules);
-            runner.Set("RulesTableId", rules.ID.ToString());
-            return rules;
+            using (form)
+            {
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                PaseoRulesManager page = (PaseoRulesManager)typeof(frmNewWrapperBase)
+                    .GetField("paseoRulesSelector", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Row row = page.RulesTable.AddNewRow();
+                row.SetCellValue(PublicTableStructure.KEY_RULE_ATTRIBUTE, attribute);
+                row.SetCellValue(PublicTableStructure.KEY_RULE_OPERATOR, ruleOperator);
+                row.SetCellValue(PublicTableStructure.KEY_RULE_VALUE, value);
+                form.Accept();
+            }
         }
 
         private static List<string> Column(Table table, string column)
@@ -51,7 +65,7 @@ namespace Mitanor.Tests.Wrappers.PsTools
             using (FileTaskRunner runner = Step("Info"))
             {
                 Table output = runner.MapOutputs("OutputTableId", "InformationName", "InformationValue");
-                Rules(runner, "PsTools", "Contains", "\"Processor\"");
+                Rules(runner, new frmPsToolsSystemInformations(), "PsTools", "Contains", "\"Processor\"");
                 runner.Completes(new PsToolsSystemInformationsTask());
                 Assert.Equal(new[] { "Processors", "Processor speed", "Processor type" }, Column(output, "InformationName"));
                 Assert.Equal(Environment.ProcessorCount.ToString(), output.Rows[0].GetCellValue("InformationValue"));
@@ -69,10 +83,61 @@ namespace Mitanor.Tests.Wrappers.PsTools
                 Assert.Contains(Column(output, "Software"), s => s.StartsWith("bash "));
 
                 // The computers rule keeps no row of another computer.
-                Rules(runner, "HostsRule", "EqualTo", "\"otherhost\"");
+                Rules(runner, new frmPsToolsSoftwareInformations(), "HostsRule", "EqualTo", "\"otherhost\"");
                 output.ClearAllRows();
                 runner.Completes(new PsToolsSoftwareInformationsTask());
                 Assert.Empty(output.Rows);
+            }
+        }
+
+        [Fact]
+        public void VolumesAreListed()
+        {
+            using (FileTaskRunner runner = Step("Disks"))
+            {
+                Table output = runner.MapOutputs("OutputTableId", "VolumeLetter", "VolumeType", "VolumeFormat", "VolumeSize", "FreeSpacePercent");
+                runner.Completes(new PsToolsDiskInformationsTask());
+                DriveInfo root = new DriveInfo("/");
+                Assert.Contains("/", Column(output, "VolumeLetter"));
+                Row row = output.Rows[Column(output, "VolumeLetter").IndexOf("/")];
+                Assert.Equal("Fixed", row.GetCellValue("VolumeType"));
+                Assert.NotEmpty(row.GetCellValue("VolumeFormat"));
+                Assert.InRange(long.Parse(row.GetCellValue("VolumeSize")), (long)(root.TotalSize * 0.99), (long)(root.TotalSize * 1.01));
+                double free = 100.0 * root.AvailableFreeSpace / root.TotalSize;
+                Assert.InRange(double.Parse(row.GetCellValue("FreeSpacePercent"), CultureInfo.InvariantCulture), free - 1, free + 1);
+            }
+        }
+
+        private static string InstalledVersion(string package)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("dpkg-query", "-W -f=${Version} " + package) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(info))
+                return process.StandardOutput.ReadToEnd();
+        }
+
+        [Fact]
+        public void HotfixesAreListedAndTheRulesKeepOne()
+        {
+            try
+            {
+                using (FileTaskRunner runner = Step("Hotfixes"))
+                {
+                    // Upgrades dpkg logged: two to the versions installed, one to a version gone since.
+                    string bash = InstalledVersion("bash"), coreutils = InstalledVersion("coreutils");
+                    File.WriteAllText(runner.PathOf("dpkg.log"), "2024-03-05 10:00:00 upgrade bash:arm64 1 " + bash
+                        + "\n2024-03-06 10:00:00 upgrade coreutils:arm64 1 " + coreutils + "\n2024-03-07 10:00:00 upgrade bash:arm64 1 0.1\n");
+                    Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", runner.Folder);
+                    Table output = runner.MapOutputs("OutputTableId", "Hotfix", "InstallationDate");
+                    Rules(runner, new frmPsToolsHotfixesInformations(), "Hotfix", "Contains", "\"bash\"");
+                    runner.Completes(new PsToolsHotfixesInformationsTask());
+                    Assert.Equal(new[] { "bash " + bash }, Column(output, "Hotfix"));
+                    Assert.Equal(new DateTimeConvertor().FormatDate(new DateTime(2024, 3, 5)), output.Rows[0].GetCellValue("InstallationDate"));
+                    Assert.Contains("coreutils " + coreutils, runner["ExecutionOutput"]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", null);
             }
         }
 
