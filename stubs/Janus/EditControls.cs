@@ -337,8 +337,8 @@ namespace Janus.Windows.EditControls
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
             if (SelectedItemChanged != null) SelectedItemChanged(this, EventArgs.Empty);
+            base.OnSelectedIndexChanged(e);
         }
 
         protected override void OnDropDown(EventArgs e)

@@ -90,6 +90,8 @@ namespace Janus.Windows.GridEX.EditControls
             set
             {
                 base.Text = value;
+                // Cleared as .NET does: Mono leaves it set when the text was unchanged, and the next typed text was no edit.
+                ChangingText = false;
                 int number;
                 if (int.TryParse(value, NumberStyles.Integer, CultureInfo.CurrentCulture, out number) && number != base.Value)
                 {

@@ -1,8 +1,12 @@
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using File = System.IO.File;
+using Janus.Windows.EditControls;
+using Mitanor.Controls.ComboBox;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -82,6 +86,25 @@ namespace Mitanor.Tests.Wrappers.Archives
                 Assert.Equal("a.txt", output.Rows[0].GetCellValue("SourceFile"));
                 Assert.Equal("4", output.Rows[1].GetCellValue("Size"));
                 Assert.Equal("Complete", output.Rows[1].GetCellValue("ProcessStatus"));
+            }
+        }
+
+        private static UIComboBox Combo(frmSevenZipDelete form, string name)
+        {
+            return ((PaseoAdvancedComboBox)typeof(frmSevenZipDelete).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).ComboBox;
+        }
+
+        // frmSevenZipDelete: the archive type picked lists its compression methods at once, the
+        // first of them chosen, so the step has a method to test and save.
+        [Fact]
+        public void DeleteFormListsTheMethodsOfThePickedArchiveType()
+        {
+            using (frmSevenZipDelete form = new frmSevenZipDelete())
+            {
+                UIComboBox type = Combo(form, "cbxArchiveType"), method = Combo(form, "cbxCompressionMethod");
+                type.SelectedItem = type.Items["\"zip\""];
+                Assert.Equal(4, method.Items.Count);
+                Assert.Equal("\"Copy\"", method.Text);
             }
         }
 

@@ -1,7 +1,15 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using File = System.IO.File;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX.EditControls;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -62,6 +70,24 @@ namespace Mitanor.Tests.Wrappers.Files
                 .Set("mappingTableId", Mapping(runner, target, columns, fields).ID.ToString())
                 .Set("sourceTableId", target.ID.ToString()).Set("CurrentIndex", "0", true).Set("NumbersOfRow", "0");
             return runner;
+        }
+
+        private static T Field<T>(frmFileToTable form, string name)
+        {
+            return (T)typeof(frmFileToTable).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // frmFileToTable: a number of fields typed in its box, then Refresh, gives the structure
+        // that many fields.
+        [Fact]
+        public void FileToTableFormTakesATypedNumberOfFields()
+        {
+            using (frmFileToTable form = new frmFileToTable())
+            {
+                Field<IntegerUpDown>(form, "iupFieldNumber").Controls.OfType<TextBox>().Single().Text = "3";
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<UIButton>(form, "btnRefresh"), new object[] { EventArgs.Empty });
+                Assert.Equal(3, Field<PaseoParametersGrid>(form, "pgStructure").CurrentTable.Rows.Count);
+            }
         }
 
         [Fact]
