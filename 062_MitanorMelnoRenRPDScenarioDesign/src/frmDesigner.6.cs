@@ -238,6 +238,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         {
             frmScenarioProperties properties = new frmScenarioProperties(activeScenarioSheet);
             properties.Font = Program.DesignerPreferences.GetFont();
+            properties.OwnerName = Program.ConnectedProfile.ToString();
+            properties.OwnerGroupName = Program.ConnectedProfile.Group.Name;
             if (properties.ShowDialog(this) == DialogResult.OK)
             {
                 DisplayScenarioInformations();

@@ -1021,13 +1021,12 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 		{
 			((frmScenarioDesignView)this.parentScenarioSheet).ScenarioCommand.Scenario.Name = this.txtScenarioName.Text.Trim();
 			NumericConvertor lNumericConvertor = new NumericConvertor();
-			// If the unit formula cannot be resolved or parsed, the header lifetime is saved in
-			// Seconds. The auto-refresh delay below falls back to Minutes instead.
+			// If the unit cannot be parsed, the header lifetime is saved in Seconds. The
+			// auto-refresh delay below falls back to Minutes instead.
 			TimeUnit lTimeUnit = TimeUnit.Seconds;
 			try
 			{
-				string lValue = FormulaComputor.Resolve(this.ptbHeaderTimeout.Unit, scenarioCommand.Scenario);
-				lTimeUnit = (TimeUnit) Enum.Parse(typeof(TimeUnit), lValue);
+				lTimeUnit = (TimeUnit) Enum.Parse(typeof(TimeUnit), this.ptbHeaderTimeout.Unit);
 			}
 			catch (Exception e)
 			{
@@ -1040,8 +1039,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 			TimeUnit tu = TimeUnit.Minutes;
 			try
 			{
-				string lValue = FormulaComputor.Resolve(this.ptbAutoRefreshDelay.Unit, scenarioCommand.Scenario);
-				tu = (TimeUnit) Enum.Parse(typeof(TimeUnit), lValue);
+				tu = (TimeUnit) Enum.Parse(typeof(TimeUnit), this.ptbAutoRefreshDelay.Unit);
 			}
 			catch (Exception e)
 			{

@@ -4,6 +4,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.ButtonBar;
+using Janus.Windows.UI.CommandBars;
+using Mitanor.Controls.CommonForms;
+using Mitanor.Controls.EditBox.Timeout;
 using Mitanor.Controls.AddFlow;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
@@ -81,6 +84,86 @@ namespace Mitanor.Tests.Designer
             {
                 File.Delete(file);
             }
+        }
+
+        // The execution tab's units as the user picks them (a 2-hour lifetime, an auto-refresh
+        // every 5 seconds), accepted, saved and read back.
+        [Fact]
+        public void PropertiesKeepThePickedUnits()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                frmScenarioDesignView sheet = new frmScenarioDesignView(new PaseoCommand());
+                sheet.LoadScenario(file, new PaseoCommand());
+                using (frmScenarioProperties properties = new frmScenarioProperties(sheet))
+                {
+                    properties.Show();
+                    PaseoTimeoutBox lifeTime = (PaseoTimeoutBox)properties.Controls.Find("ptbHeaderTimeout", true)[0];
+                    PaseoTimeoutBox refresh = (PaseoTimeoutBox)properties.Controls.Find("ptbAutoRefreshDelay", true)[0];
+                    lifeTime.Value = 2;
+                    lifeTime.Unit = TimeUnit.Hours.ToString();
+                    refresh.Value = 5;
+                    refresh.Unit = TimeUnit.Seconds.ToString();
+                    properties.Accept();
+                }
+                Assert.True(sheet.SaveScenarioSheet());
+
+                Scenario saved = frmScenarioBaseView.ReadScenarioFile(file).Scenario;
+                Assert.Equal(2, saved.LifeTime.DelayValue);
+                Assert.Equal(TimeUnit.Hours, saved.LifeTime.DelayUnit);
+                Assert.Equal(5, saved.AutoRefresh.DelayValue);
+                Assert.Equal(TimeUnit.Seconds, saved.AutoRefresh.DelayUnit);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // Three sheets open, File > Close on the last: the commands (and palette clicks) act on
+        // the sheet the window shows.
+        [Fact]
+        public void ClosingASheetLeavesTheShownOneActive()
+        {
+            using (frmLoading loading = new frmLoading())
+            {
+                Assert.Equal(DialogResult.OK, loading.ShowDialog());
+                SetProgram("ComponentsManager", loading.ComponentsManager);
+                SetProgram("ConnectedProfile", loading.ConnectedProfile);
+                SetProgram("DesignerPreferences", loading.ConnectedProfile.GetPreferences());
+            }
+            using (frmDesigner designer = new frmDesigner())
+            {
+                designer.GetType().GetField("showWelcomeScreen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(designer, false);
+                designer.Show();
+                Application.DoEvents();
+                UICommandManager commands = designer.uiCommandMgr;
+                while (designer.MdiChildren.Length < 3)
+                    Call(designer, "uiCommandMgr_CommandClick", commands, new CommandEventArgs(commands.Commands["mnuNew"]));
+                Form first = designer.MdiChildren[0];
+                Call(designer, "uiCommandMgr_CommandClick", commands, new CommandEventArgs(commands.Commands["mnuClose"]));
+                Application.DoEvents();
+
+                Assert.Equal(2, designer.MdiChildren.Length);
+                Assert.NotSame(first, designer.ActiveMdiChild);
+                Assert.Same(designer.ActiveMdiChild, Field(designer, "activeScenarioSheet"));
+            }
+        }
+
+        private static void SetProgram(string name, object value)
+        {
+            typeof(frmDesigner).Assembly.GetType("Mitanor.MelnoRen.RPDScenarioDesigner.Program").GetField(name).SetValue(null, value);
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static void Call(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         private static Point Center(Lassalle.Flow.Node node)
