@@ -2,9 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using Mitanor.MelnoRen.Interfaces;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.RegistryOps;
 using Mitanor.MelnoRen.Rules;
@@ -200,7 +202,8 @@ namespace Mitanor.Wrappers.Runtime
         /// <summary>
         /// One test per row of the rules table (RuleAttribute, RuleOperator, RuleValue): the text
         /// a row gives for the attribute (a handled data key, HostsRule for its computer, PsTools
-        /// for the name of a psinfo field) against the value, a formula.
+        /// for the name of a psinfo field) against the value, a formula; sizes and free space are
+        /// compared as numbers, the installation date as a date.
         /// </summary>
         private List<KeyValuePair<string, PaseoRule>> ReadRules()
         {
@@ -214,7 +217,13 @@ namespace Mitanor.Wrappers.Runtime
                 string value = FormulaComputor.Resolve(row.GetCellValue(PublicTableStructure.KEY_RULE_VALUE), this.scenario);
                 if (FormulaComputor.LastError != null)
                     throw new FormatException(string.Format("Rule on {0}: {1}", attribute, FormulaComputor.LastError.GetErrorMessage()));
-                list.Add(new KeyValuePair<string, PaseoRule>(attribute, new RuleText(ruleOperator, value)));
+                PaseoRule rule = new RuleText(ruleOperator, value);
+                if (attribute == HandledDataBuilder.OUTPUT_PSTOOLS_VOLUME_SIZE || attribute == HandledDataBuilder.OUTPUT_DRIVE_FREE_SPACE
+                    || attribute == HandledDataBuilder.OUTPUT_DRIVE_FREE_SPACE_PERCENT)
+                    rule = new RuleNumeric(ruleOperator, Double.Parse(value, CultureInfo.InvariantCulture));
+                else if (attribute == HandledDataBuilder.OUTPUT_PSTOOLS_INSTALL_DATE)
+                    rule = new RuleDate(ruleOperator, DateTime.Parse(value, CultureInfo.InvariantCulture));
+                list.Add(new KeyValuePair<string, PaseoRule>(attribute, rule));
             }
             return list;
         }

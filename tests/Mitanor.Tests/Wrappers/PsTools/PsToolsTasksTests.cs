@@ -108,6 +108,23 @@ namespace Mitanor.Tests.Wrappers.PsTools
             }
         }
 
+        [Fact]
+        public void VolumeSizesAreComparedAsNumbers()
+        {
+            using (FileTaskRunner runner = Step("Disks"))
+            {
+                Table output = runner.MapOutputs("OutputTableId", "VolumeLetter");
+                Rules(runner, new frmPsToolsDiskInformations(), "VolumeSize", "GreaterThan", "1000");
+                runner.Completes(new PsToolsDiskInformationsTask());
+                Assert.Contains("/", Column(output, "VolumeLetter"));
+
+                Rules(runner, new frmPsToolsDiskInformations(), "FreeSpacePercent", "LowerThan", "0");
+                output.ClearAllRows();
+                runner.Completes(new PsToolsDiskInformationsTask());
+                Assert.Empty(output.Rows);
+            }
+        }
+
         private static string InstalledVersion(string package)
         {
             ProcessStartInfo info = new ProcessStartInfo("dpkg-query", "-W -f=${Version} " + package) { UseShellExecute = false, RedirectStandardOutput = true };
@@ -133,6 +150,29 @@ namespace Mitanor.Tests.Wrappers.PsTools
                     Assert.Equal(new[] { "bash " + bash }, Column(output, "Hotfix"));
                     Assert.Equal(new DateTimeConvertor().FormatDate(new DateTime(2024, 3, 5)), output.Rows[0].GetCellValue("InstallationDate"));
                     Assert.Contains("coreutils " + coreutils, runner["ExecutionOutput"]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", null);
+            }
+        }
+
+        [Fact]
+        public void HotfixDatesAreComparedAsDates()
+        {
+            try
+            {
+                using (FileTaskRunner runner = Step("Hotfixes"))
+                {
+                    string bash = InstalledVersion("bash"), coreutils = InstalledVersion("coreutils"), dpkg = InstalledVersion("dpkg");
+                    File.WriteAllText(runner.PathOf("dpkg.log"), "1998-06-01 10:00:00 upgrade bash:arm64 1 " + bash
+                        + "\n2019-03-15 10:00:00 upgrade coreutils:arm64 1 " + coreutils + "\n2023-11-20 10:00:00 upgrade dpkg:arm64 1 " + dpkg + "\n");
+                    Environment.SetEnvironmentVariable("PSTOOLS_DPKG_LOGS", runner.Folder);
+                    Table output = runner.MapOutputs("OutputTableId", "Hotfix");
+                    Rules(runner, new frmPsToolsHotfixesInformations(), "InstallationDate", "GreaterThan", "#2000-01-01#");
+                    runner.Completes(new PsToolsHotfixesInformationsTask());
+                    Assert.Equal(new[] { "coreutils " + coreutils, "dpkg " + dpkg }, Column(output, "Hotfix"));
                 }
             }
             finally
