@@ -217,8 +217,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 			if (this.activeScenarioSheet != null)
 			{
 				// Closing removes the sheet from MdiChildren, so the child the window shows becomes
-				// the active sheet. If no sheets are left, activeScenarioSheet keeps pointing at
-				// the closed form.
+				// the active sheet. If no sheets are left, the sheet's FormClosed leaves none.
 				this.activeScenarioSheet.Close(CloseReason.UserClosing);
 				if (this.MdiChildren.Length > 0)
 					this.activeScenarioSheet = (frmScenarioDesignView)this.ActiveMdiChild;

@@ -831,6 +831,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     sv.Dispose();
                     ControlMenuStates();
                 }
+                // Mono raises no MdiChildActivate for the close: the sheet left shown (or none)
+                // becomes the active one here.
+                frmDesigner_MdiChildActivate(this, EventArgs.Empty);
             }
             else if (sender is frmScenarioExecutionView)
             {

@@ -201,10 +201,11 @@ namespace Janus.Windows.UI.CommandBars
             items.Remove(item);
         }
 
-        /// <summary>True when a menu item shows this command (it then fires the Shortcut itself).</summary>
+        /// <summary>True when a menu item shows this command (it then fires the Shortcut itself); a context
+        /// menu that is not open fires none.</summary>
         internal bool OnMenu
         {
-            get { return items.Exists(delegate(ToolStripItem item) { return item is ToolStripMenuItem; }); }
+            get { return items.Exists(delegate(ToolStripItem item) { return item is ToolStripMenuItem && !(item.Owner is ContextMenuStrip && !item.Owner.Visible); }); }
         }
 
         private void Changed()

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.ButtonBar;
@@ -126,18 +127,8 @@ namespace Mitanor.Tests.Designer
         [Fact]
         public void ClosingASheetLeavesTheShownOneActive()
         {
-            using (frmLoading loading = new frmLoading())
+            using (frmDesigner designer = OpenDesigner())
             {
-                Assert.Equal(DialogResult.OK, loading.ShowDialog());
-                SetProgram("ComponentsManager", loading.ComponentsManager);
-                SetProgram("ConnectedProfile", loading.ConnectedProfile);
-                SetProgram("DesignerPreferences", loading.ConnectedProfile.GetPreferences());
-            }
-            using (frmDesigner designer = new frmDesigner())
-            {
-                designer.GetType().GetField("showWelcomeScreen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(designer, false);
-                designer.Show();
-                Application.DoEvents();
                 UICommandManager commands = designer.uiCommandMgr;
                 while (designer.MdiChildren.Length < 3)
                     Call(designer, "uiCommandMgr_CommandClick", commands, new CommandEventArgs(commands.Commands["mnuNew"]));
@@ -149,6 +140,49 @@ namespace Mitanor.Tests.Designer
                 Assert.NotSame(first, designer.ActiveMdiChild);
                 Assert.Same(designer.ActiveMdiChild, Field(designer, "activeScenarioSheet"));
             }
+        }
+
+        // Three sheets open, the last closed with the tab strip's "x": a palette click puts its
+        // task on the sheet the window shows.
+        [Fact]
+        public void PaletteClickAfterTabCloseGoesToTheShownSheet()
+        {
+            using (frmDesigner designer = OpenDesigner())
+            {
+                UICommandManager commands = designer.uiCommandMgr;
+                while (designer.MdiChildren.Length < 3)
+                    Call(designer, "uiCommandMgr_CommandClick", commands, new CommandEventArgs(commands.Commands["mnuNew"]));
+                Application.DoEvents();
+                Form closed = designer.ActiveMdiChild;
+                ToolStrip tabs = (ToolStrip)Field(designer.uiPanelMgr, "mdiTabStrip");
+                tabs.Items.Cast<ToolStripItem>().Single(item => item.Text == "x").PerformClick();
+                Application.DoEvents();
+                ButtonBar palette = (ButtonBar)Field(designer, "wrappersButtonBar");
+                Point at = Enumerable.Range(0, palette.Height).Select(y => new Point(palette.Width / 2, y))
+                    .First(p => palette.GetItemFromPoint(p.X, p.Y) != null && palette.GetItemFromPoint(p.X, p.Y).Enabled);
+                Call(designer, "btbWrappers_MouseClick", palette, new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+
+                frmScenarioDesignView shown = (frmScenarioDesignView)designer.ActiveMdiChild;
+                Assert.NotSame(closed, shown);
+                Assert.Single(shown.MasterView.Nodes);
+            }
+        }
+
+        // The designer as the user meets it after the login, without the welcome screen.
+        private static frmDesigner OpenDesigner()
+        {
+            using (frmLoading loading = new frmLoading())
+            {
+                Assert.Equal(DialogResult.OK, loading.ShowDialog());
+                SetProgram("ComponentsManager", loading.ComponentsManager);
+                SetProgram("ConnectedProfile", loading.ConnectedProfile);
+                SetProgram("DesignerPreferences", loading.ConnectedProfile.GetPreferences());
+            }
+            frmDesigner designer = new frmDesigner();
+            designer.GetType().GetField("showWelcomeScreen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(designer, false);
+            designer.Show();
+            Application.DoEvents();
+            return designer;
         }
 
         private static void SetProgram(string name, object value)
