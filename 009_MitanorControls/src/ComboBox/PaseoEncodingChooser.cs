@@ -77,7 +77,7 @@ namespace Mitanor.Controls.ComboBox
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.iso-8859-2"));
-            item.Value = "\"us-ascii\"";
+            item.Value = "\"iso-8859-2\"";
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.macintosh"));
@@ -85,7 +85,7 @@ namespace Mitanor.Controls.ComboBox
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.gb2312"));
-            item.Value = "\"iso-8859-2\"";
+            item.Value = "\"gb2312\"";
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.windows-1251"));
@@ -93,7 +93,7 @@ namespace Mitanor.Controls.ComboBox
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.us-ascii"));
-            item.Value = "\"gb2312\"";
+            item.Value = "\"us-ascii\"";
             this.ComboBox.Items.Add(item);
 
             item = new UIComboBoxItem(this.resMgr.GetRessource("Wrappers.Search.IBM437"));

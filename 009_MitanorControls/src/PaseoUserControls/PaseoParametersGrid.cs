@@ -116,6 +116,7 @@ namespace Mitanor.Controls.PaseoUserControls
 		/// </summary>
 		public void AddRow()
 		{
+			this.lvGrid.EndEdit(true);
 			if (this.currentTable == null)
 				return;
 			Row row = this.currentTable.AddNewRow();
@@ -132,6 +133,7 @@ namespace Mitanor.Controls.PaseoUserControls
 		/// </summary>
 		public void InsertRow()
 		{
+			this.lvGrid.EndEdit(true);
 			if (this.currentTable == null)
 				return;
 			int index = this.SelectedIndex >= 0 ? this.SelectedIndex : this.lvGrid.Items.Count;
@@ -149,6 +151,7 @@ namespace Mitanor.Controls.PaseoUserControls
 		/// </summary>
 		public void RemoveRow()
 		{
+			this.lvGrid.EndEdit(true);
 			int index = this.SelectedIndex;
 			if (this.currentTable == null || index < 0)
 				return;

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using Janus.Windows.EditControls;
+using Mitanor.Controls.ComboBox;
 using Mitanor.Controls.EditBox.Advanced;
+using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.Interfaces;
 using Mitanor.MelnoRen.PaseoObjects;
@@ -38,6 +41,42 @@ namespace Mitanor.Tests.Controls
                 Assert.Equal("second", table.Columns["Value"].Cells[0].CellValue);
                 Assert.Single(grid.Items);
                 Assert.Equal(new[] { "add 0", "changed", "add 1", "changed", "remove 0", "changed" }, events);
+            }
+        }
+
+        [Fact]
+        public void ParametersGridKeepsTheRunningEditWhenARowIsAdded()
+        {
+            Table table = new Table("Rules");
+            table.Columns.Add(new Column("Attribute", ColumnType.Text));
+            table.Columns["Attribute"].DefaultValue = "\"Name\"";
+
+            using (PaseoParametersGrid grid = new PaseoParametersGrid())
+            {
+                grid.CurrentTable = table;
+                grid.OnTableChanged += (s, t) => grid.RefreshManager();
+                grid.AddRow();
+                ((PaseoAdvancedListView)grid.Items[0].ListView).EditCell(grid.Items[0], 0);
+                ((PaseoColumnHeader)grid.ColumnHeaders[0]).EditingControl.Text = "\"Size\"";
+
+                grid.AddRow();
+
+                Assert.Equal("\"Size\"", table.Columns[0].Cells[0].CellValue);
+                Assert.Equal("\"Size\"", grid.Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void EncodingChooserItemsHoldTheEncodingTheirTextNames()
+        {
+            using (PaseoEncodingChooser chooser = new PaseoEncodingChooser())
+            {
+                // The first item, Default, is named by the language of the resources.
+                for (int i = 1; i < chooser.ComboBox.Items.Count; i++)
+                {
+                    UIComboBoxItem item = chooser.ComboBox.Items[i];
+                    Assert.Equal("\"" + item.Text.Replace('-', '_') + "\"", ((string)item.Value).Replace('-', '_'), true);
+                }
             }
         }
 
