@@ -102,11 +102,11 @@ namespace Mitanor.Wrappers.Design
 
             #region Vérification BCPObjectName
 
-            // The object name is required whatever the checkboxes say. It is trimmed in place,
-            // like the format file path.
+            // The object name is required while its list is enabled (an export by query disables
+            // it). It is trimmed in place, like the format file path.
             this.cbxBCPObjectList.ComboBox.Text = this.cbxBCPObjectList.ComboBox.Text.Trim();
 
-            if (!FormulaComputor.IsValidFormula(this.cbxBCPObjectList.ComboBox.Text, this.scenario) || (this.cbxBCPObjectList.ComboBox.Text == string.Empty))
+            if (this.cbxBCPObjectList.Enabled && (!FormulaComputor.IsValidFormula(this.cbxBCPObjectList.ComboBox.Text, this.scenario) || (this.cbxBCPObjectList.ComboBox.Text == string.Empty)))
             {
                 sMsg += this.resMgr.GetRessource("Wrappers.Messages.Parameter") + " '" + "BCPObjectName" + "' " + this.resMgr.GetRessource("Wrappers.Messages.IsMissing") + Environment.NewLine;
                 bOk = false;

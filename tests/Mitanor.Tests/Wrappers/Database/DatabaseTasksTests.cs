@@ -295,5 +295,25 @@ namespace Mitanor.Tests.Wrappers.Database
                 Assert.Equal("Bob\r\n", File.ReadAllText(runner.PathOf("data.txt")));
             }
         }
+
+        // The export form's own check: a query needs no table name, an object does.
+        [Fact]
+        public void BulkCopyExportFormAsksATableNameOnlyForAnObject()
+        {
+            using (FileTaskRunner runner = BcpStep("").Set("Edited", "true"))
+            using (frmDatabaseBCPExport form = new frmDatabaseBCPExport())
+            {
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                Func<string, object> field = name => typeof(frmDatabaseBCPExport).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Func<bool> check = () => (bool)typeof(frmDatabaseBCPExport).GetMethod("CheckEntries", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "" });
+                ((PaseoAdvancedComboBox)field("cbxBCPObjectList")).ComboBox.Text = "";
+                ((UIRadioButton)field("rdbBCPUseDatabseQuery")).Checked = true;
+                ((UIRadioButton)field("rdbBCPUseDatabaseQueryText")).Checked = true;
+                ((PaseoAdvancedEditBox)field("txtBCPDatabaseQueryText")).Text = "\"SELECT 1\"";
+                Assert.True(check());
+                ((UIRadioButton)field("rdbBCPUseDatabseObject")).Checked = true;
+                Assert.False(check());
+            }
+        }
     }
 }
