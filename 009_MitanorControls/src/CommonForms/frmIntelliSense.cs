@@ -609,7 +609,7 @@ namespace Mitanor.Controls.CommonForms
         /// <summary>
         /// Only a leaf can be picked, and only when the scenario was found; its Name holds the text
         /// to insert. Group nodes and item nodes have children, so Enter, Space, Tab or a
-        /// double-click on them does nothing. The form is hidden rather than closed so the caller
+        /// double-click on them does nothing. Closing a modal form does not dispose it, so the caller
         /// can still read SelectedExpression and Cancel.
         /// </summary>
         private void SelectExpression()
@@ -619,7 +619,7 @@ namespace Mitanor.Controls.CommonForms
             {
                 this.selectedExpression = tvVariables.SelectedNode.Name;
                 this.cancel = false;
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -647,11 +647,11 @@ namespace Mitanor.Controls.CommonForms
         {
             switch (e.KeyCode)
             {
-                // Escape hides the form and marks the result as cancelled; SelectedExpression
+                // Escape closes the form and marks the result as cancelled; SelectedExpression
                 // keeps whatever it held before.
                 case Keys.Escape:
                     cancel = true;
-                    this.Hide();
+                    this.Close();
                     break;
                 case Keys.Tab:
                 case Keys.Return:

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Mitanor.Controls.ComboBox;
+using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls;
@@ -103,6 +106,41 @@ namespace Mitanor.Tests.Controls
 
                 Assert.Equal("@total@ + \" @count@\"", box.Text);
                 Assert.False(box.Contains(PaseoElement.Variable, "count"));
+            }
+        }
+
+        [Theory]
+        [InlineData(Keys.Return, "@count@")]
+        [InlineData(Keys.Escape, "")]
+        public void IntelliSenseListLeavesItsFormUsableAfterAPickOrEscape(Keys key, string text)
+        {
+            Scenario scenario = new Scenario();
+            scenario.Variables.Add(new Variable("count", "0", PaseoCustomType.Numeric));
+            using (Form form = new Form())
+            using (PaseoAdvancedEditBox box = new PaseoAdvancedEditBox())
+            using (Timer press = new Timer())
+            {
+                form.Controls.Add(box);
+                box.UpdateScenarioCommand(scenario);
+                form.Show();
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                press.Tick += delegate
+                {
+                    foreach (Form list in Application.OpenForms)
+                        if (list is frmIntelliSense && list.Visible)
+                        {
+                            TreeView tree = (TreeView)typeof(frmIntelliSense).GetField("tvVariables", flags).GetValue(list);
+                            tree.SelectedNode = tree.Nodes.Find("@count@", true)[0];
+                            typeof(frmIntelliSense).GetMethod("tvVariables_KeyDown", flags).Invoke(list, new object[] { tree, new KeyEventArgs(key) });
+                            return;
+                        }
+                };
+                press.Start();
+                ((Button)typeof(PaseoFormulaManager).GetField("btnHelp", flags).GetValue(box)).PerformClick();
+                press.Stop();
+
+                Assert.True(form.Enabled);
+                Assert.Equal(text, box.Text);
             }
         }
     }
