@@ -620,6 +620,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                 if (!e.Cancel)
                 {
                     this.SaveDesignerLayout();
+                    // Mono closes no form the designer owns: the run reports stop listening here.
+                    foreach (Form owned in this.OwnedForms)
+                        owned.Close();
                 }
             }
             catch (Exception ex)

@@ -89,6 +89,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             this.txtNewName.TabIndex = 0;
             this.txtNewName.TextAlignment = Janus.Windows.GridEX.TextAlignment.Near;
             this.txtNewName.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.txtNewName.TextChanged += new System.EventHandler(this.txtNewName_TextChanged);
             // 
             // frmRename
             // 

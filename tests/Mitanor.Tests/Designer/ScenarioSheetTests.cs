@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.ButtonBar;
@@ -168,6 +170,33 @@ namespace Mitanor.Tests.Designer
             }
         }
 
+        // A run's report left open when the designer closes (File > Exit): its listener stops, so
+        // its port can be bound again. The engine here only takes the command.
+        [Fact]
+        public void ClosingTheDesignerStopsTheListenerOfAnOpenReport()
+        {
+            TcpListener engine = new TcpListener(IPAddress.Loopback, 0);
+            engine.Start();
+            try
+            {
+                PaseoCommand command = new PaseoCommand();
+                command.Header.ExecutionEngine = new ExecutionEngine("127.0.0.1", (ushort)((IPEndPoint)engine.LocalEndpoint).Port);
+                using (frmDesigner designer = OpenDesigner())
+                {
+                    frmScenarioExecutionView report = (frmScenarioExecutionView)Call(designer, "LoadScenarioExecutionSheet", null, command);
+                    Assert.Null(report.ExecutionError);
+                    designer.Close();
+                }
+                TcpListener again = new TcpListener(IPAddress.Loopback, command.Header.ScenarioEmitter.Port);
+                again.Start();
+                again.Stop();
+            }
+            finally
+            {
+                engine.Stop();
+            }
+        }
+
         // The designer as the user meets it after the login, without the welcome screen.
         private static frmDesigner OpenDesigner()
         {
@@ -195,9 +224,9 @@ namespace Mitanor.Tests.Designer
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        private static void Call(object target, string name, params object[] args)
+        private static object Call(object target, string name, params object[] args)
         {
-            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         private static Point Center(Lassalle.Flow.Node node)
