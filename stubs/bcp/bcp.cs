@@ -10,9 +10,12 @@
 // -t field and -r row terminator (\t \n \r \0 \\ escapes; "\n" is CR LF, as for bcp), -f format
 // file (non-XML or XML: per-field terminators and target columns), -F first and -L last row,
 // -m maximum errors (10 by default), -e error file (rows refused), -o output file (messages),
-// -S server[,port], -U login, -P password, -T integrated security, -d database. Accepted and
-// without effect here: -a -b -E -h -k -q -R -V. Native data (-n, -N) and the interactive prompts
-// of bcp (no -c, -w, -n or -f) are not supported. Exit code 0 when the copy succeeded, 1 when not.
+// -S server[,port], -U login, -P password, -T integrated security, -d database, -n native data
+// and -N native data with Unicode text, in this stand-in's own layout: no terminators (-t, -r),
+// each value as its length in bytes (4 bytes, little-endian; -1 for NULL) then its text, in the
+// code page of -c, or UTF-16 as with -w for text columns with -N. Accepted and without effect
+// here: -a -b -E -h -k -q -R -V. The interactive prompts of bcp (no -c, -w, -n, -N or -f) are not
+// supported. Exit code 0 when the copy succeeded, 1 when not.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -38,6 +41,11 @@ namespace Mitanor.Stubs.Bcp
             public string this[string option]
             {
                 get { string value; return this.Values.TryGetValue(option, out value) ? value : null; }
+            }
+
+            public bool Native
+            {
+                get { return this.Flags.Contains("-n") || this.Flags.Contains("-N"); }
             }
         }
 
@@ -133,11 +141,9 @@ namespace Mitanor.Stubs.Bcp
 
         private static int Run(Options options)
         {
-            if (options.Flags.Contains("-n") || options.Flags.Contains("-N"))
-                throw new NotSupportedException("native data files (-n, -N) are not supported by this bcp stand-in");
             bool unicode = options.Flags.Contains("-w");
-            if (!unicode && !options.Flags.Contains("-c") && options["-f"] == null)
-                throw new NotSupportedException("no data format given (-c, -w or -f): the prompts of bcp are not supported by this stand-in");
+            if (!unicode && !options.Flags.Contains("-c") && options["-f"] == null && !options.Native)
+                throw new NotSupportedException("no data format given (-c, -w, -n, -N or -f): the prompts of bcp are not supported by this stand-in");
 
             using (OdbcConnection connection = new OdbcConnection(ConnectionString(options)))
             {
@@ -197,6 +203,38 @@ namespace Mitanor.Stubs.Bcp
                 default:
                     return Encoding.GetEncoding(int.Parse(codePage, CultureInfo.InvariantCulture));
             }
+        }
+
+        /// <summary>
+        /// Native data files (-n, -N) are read and written one character per byte.
+        /// </summary>
+        private static readonly Encoding Bytes = Encoding.GetEncoding(28591);
+
+        /// <summary>
+        /// The encoding of a value of a native data file: UTF-16 for text with -N, else the code page.
+        /// </summary>
+        private static Encoding NativeEncoding(Options options, Type type)
+        {
+            return DataEncoding(options, options.Flags.Contains("-N") && type == typeof(string));
+        }
+
+        /// <summary>
+        /// One value of a native data file: its length in bytes (-1 for NULL), then its text.
+        /// </summary>
+        private static string ToNative(string text, Encoding encoding)
+        {
+            byte[] bytes = text == null ? new byte[0] : encoding.GetBytes(text);
+            return Bytes.GetString(BitConverter.GetBytes(text == null ? -1 : bytes.Length)) + Bytes.GetString(bytes);
+        }
+
+        /// <summary>
+        /// The value of a native data file at position (null for NULL); position goes past it.
+        /// </summary>
+        private static string FromNative(string data, ref int position, Encoding encoding)
+        {
+            int length = BitConverter.ToInt32(Bytes.GetBytes(data.Substring(position, 4)), 0);
+            position += 4 + Math.Max(length, 0);
+            return length < 0 ? null : encoding.GetString(Bytes.GetBytes(data.Substring(position - length, length)));
         }
 
         /// <summary>
@@ -317,7 +355,7 @@ namespace Mitanor.Stubs.Bcp
             string insert = string.Format("INSERT INTO {0} ({1}) VALUES ({2})", options.Source,
                 string.Join(", ", names.ToArray()), string.Join(", ", copied.ConvertAll(f => "?").ToArray()));
 
-            string data = File.ReadAllText(options.DataFile, DataEncoding(options, unicode));
+            string data = options.Native ? Bytes.GetString(File.ReadAllBytes(options.DataFile)) : File.ReadAllText(options.DataFile, DataEncoding(options, unicode));
             int firstRow = ReadNumber(options, "-F", 1);
             int lastRow = ReadNumber(options, "-L", 0);
             int maxErrors = ReadNumber(options, "-m", 10);
@@ -336,6 +374,11 @@ namespace Mitanor.Stubs.Bcp
                     string[] values = new string[fields.Count];
                     for (int i = 0; i < fields.Count; i++)
                     {
+                        if (options.Native)
+                        {
+                            values[i] = FromNative(data, ref position, NativeEncoding(options, fields[i].Column == null ? null : columns.Columns[fields[i].Column].DataType));
+                            continue;
+                        }
                         int end = data.IndexOf(fields[i].Terminator, position, StringComparison.Ordinal);
                         if (end < 0 && fields[i].Terminator == "\r\n")
                         {
@@ -360,7 +403,7 @@ namespace Mitanor.Stubs.Bcp
                                 if (fields[i].Column == null)
                                     continue;
                                 Type type = columns.Columns[fields[i].Column].DataType;
-                                command.Parameters.AddWithValue("p" + c++, ToValue(values[i], type));
+                                command.Parameters.AddWithValue("p" + c++, values[i] == null ? DBNull.Value : ToValue(values[i], type));
                             }
                             command.ExecuteNonQuery();
                         }
@@ -434,7 +477,7 @@ namespace Mitanor.Stubs.Bcp
             int copiedRows = 0;
             using (OdbcCommand command = new OdbcCommand(query, connection))
             using (OdbcDataReader reader = command.ExecuteReader())
-            using (StreamWriter writer = new StreamWriter(options.DataFile, false, DataEncoding(options, unicode)))
+            using (StreamWriter writer = new StreamWriter(options.DataFile, false, options.Native ? Bytes : DataEncoding(options, unicode)))
             {
                 DataTable schema = new DataTable();
                 for (int i = 0; i < reader.FieldCount; i++)
@@ -448,6 +491,12 @@ namespace Mitanor.Stubs.Bcp
                     for (int i = 0; i < fields.Count; i++)
                     {
                         int column = fields[i].Column == null ? -1 : reader.GetOrdinal(fields[i].Column);
+                        if (options.Native)
+                        {
+                            writer.Write(ToNative(column < 0 ? string.Empty : reader.IsDBNull(column) ? null : ToText(reader.GetValue(column)),
+                                NativeEncoding(options, column < 0 ? null : reader.GetFieldType(column))));
+                            continue;
+                        }
                         writer.Write(column < 0 ? string.Empty : ToText(reader.GetValue(column)));
                         writer.Write(fields[i].Terminator);
                     }
