@@ -128,6 +128,9 @@ namespace Mitanor.Controls.ListView
 			if (host != this)
 				bounds.Location = host.PointToClient(this.PointToScreen(bounds.Location));
 			this.editor.Bounds = bounds;
+			// A drop-down list keeps its selection for a text it does not list, such as an empty one.
+			if (this.editor is Janus.Windows.EditControls.UIComboBox)
+				((Janus.Windows.EditControls.UIComboBox)this.editor).SelectedIndex = -1;
 			this.editor.Text = subItem < item.SubItems.Count ? item.SubItems[subItem].Text : string.Empty;
 			this.editor.KeyDown += new KeyEventHandler(this.editor_KeyDown);
 			this.editor.Leave += new EventHandler(this.editor_Leave);

@@ -67,6 +67,27 @@ namespace Mitanor.Tests.Controls
         }
 
         [Fact]
+        public void ListViewEmptyDropDownCellOpenedAndLeftStaysEmpty()
+        {
+            using (PaseoAdvancedListView list = new PaseoAdvancedListView())
+            {
+                PaseoColumnHeader column = new PaseoColumnHeader(PaseoEditingControlType.ComboBox);
+                column.ItemList = new[] { new UIComboBoxItem("FileName"), new UIComboBoxItem("Size") };
+                list.Columns.Add(column);
+                list.Items.Add("FileName");
+                list.Items.Add(string.Empty);
+
+                list.EditCell(list.Items[0], 0);
+                ((UIComboBox)column.EditingControl).SelectedIndex = 1;
+                list.EditCell(list.Items[1], 0);
+                list.EndEdit(true);
+
+                Assert.Equal("Size", list.Items[0].Text);
+                Assert.Equal(string.Empty, list.Items[1].Text);
+            }
+        }
+
+        [Fact]
         public void EncodingChooserItemsHoldTheEncodingTheirTextNames()
         {
             using (PaseoEncodingChooser chooser = new PaseoEncodingChooser())
