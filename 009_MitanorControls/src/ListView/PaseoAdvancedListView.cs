@@ -132,7 +132,7 @@ namespace Mitanor.Controls.ListView
 			if (this.editor is Janus.Windows.EditControls.UIComboBox)
 				((Janus.Windows.EditControls.UIComboBox)this.editor).SelectedIndex = -1;
 			this.editor.Text = subItem < item.SubItems.Count ? item.SubItems[subItem].Text : string.Empty;
-			this.editor.KeyDown += new KeyEventHandler(this.editor_KeyDown);
+			this.HookKeys(this.editor, true);
 			this.editor.Leave += new EventHandler(this.editor_Leave);
 			this.editor.Visible = true;
 			this.editor.BringToFront();
@@ -153,7 +153,7 @@ namespace Mitanor.Controls.ListView
 			this.editor = null;
 			this.editedItem = null;
 			this.editedSubItem = -1;
-			control.KeyDown -= new KeyEventHandler(this.editor_KeyDown);
+			this.HookKeys(control, false);
 			control.Leave -= new EventHandler(this.editor_Leave);
 			control.Visible = false;
 
@@ -223,18 +223,25 @@ namespace Mitanor.Controls.ListView
 				this.StartEditAt(e.Location);
 		}
 
-		private void editor_KeyDown(object sender, KeyEventArgs e)
+		/// <summary>
+		/// Enter and Escape are taken before the form's key handling (its cancel button), on the
+		/// editor and on the controls inside it, which get the keys of a user control editor.
+		/// </summary>
+		private void HookKeys(Control control, bool hook)
 		{
-			if (e.KeyCode == Keys.Enter)
+			control.PreviewKeyDown -= new PreviewKeyDownEventHandler(this.editor_PreviewKeyDown);
+			if (hook)
+				control.PreviewKeyDown += new PreviewKeyDownEventHandler(this.editor_PreviewKeyDown);
+			foreach (Control child in control.Controls)
+				this.HookKeys(child, hook);
+		}
+
+		private void editor_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
 			{
-				e.Handled = true;
-				this.EndEdit(true);
-				this.Focus();
-			}
-			else if (e.KeyCode == Keys.Escape)
-			{
-				e.Handled = true;
-				this.EndEdit(false);
+				e.IsInputKey = true;
+				this.EndEdit(e.KeyCode == Keys.Enter);
 				this.Focus();
 			}
 		}

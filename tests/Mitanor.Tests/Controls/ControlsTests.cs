@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
@@ -88,6 +89,50 @@ namespace Mitanor.Tests.Controls
                 Assert.Equal("Size", list.Items[0].Text);
                 Assert.Equal(string.Empty, list.Items[1].Text);
             }
+        }
+
+        [Fact]
+        public void ListViewEscapeDropsTheCellEditAndEnterEndsAFormulaCellEdit()
+        {
+            using (Form form = new Form())
+            using (Button cancel = new Button())
+            using (PaseoAdvancedListView list = new PaseoAdvancedListView())
+            {
+                PaseoColumnHeader attribute = new PaseoColumnHeader(PaseoEditingControlType.ComboBox);
+                attribute.ItemList = new[] { new UIComboBoxItem("FileName"), new UIComboBoxItem("Size") };
+                PaseoColumnHeader value = new PaseoColumnHeader(PaseoEditingControlType.VariableBox);
+                list.Columns.AddRange(new ColumnHeader[] { attribute, value });
+                list.Items.Add(new ListViewItem(new[] { "FileName", "\"a\"" }));
+                cancel.Click += delegate { form.Close(); };
+                form.Controls.Add(cancel);
+                form.Controls.Add(list);
+                form.CancelButton = cancel;
+                form.Show();
+
+                list.EditCell(list.Items[0], 0);
+                ((UIComboBox)attribute.EditingControl).SelectedIndex = 1;
+                PressKey(attribute.EditingControl, Keys.Escape);
+                Assert.True(form.Visible);
+                Assert.Equal("FileName", list.Items[0].Text);
+
+                list.EditCell(list.Items[0], 1);
+                TextBox formula = (TextBox)typeof(PaseoAdvancedEditBox).GetField("txtFormula", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(value.EditingControl);
+                formula.Text = "\"b\"";
+                PressKey(formula, Keys.Enter);
+                Assert.False(value.EditingControl.Visible);
+                Assert.Equal("\"b\"", list.Items[0].SubItems[1].Text);
+
+                PressKey(list, Keys.Escape);
+                Assert.False(form.Visible);
+            }
+        }
+
+        // A key down goes first through the key handling of the control that has the focus and
+        // its form, as the message loop does.
+        private static void PressKey(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            control.PreProcessControlMessage(ref message);
         }
 
         [Fact]
