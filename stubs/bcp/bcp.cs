@@ -15,13 +15,16 @@
 // each value as its length in bytes (4 bytes, little-endian; -1 for NULL) then its text, in the
 // code page of -c, or UTF-16 as with -w for text columns with -N. Accepted and without effect
 // here: -a -b -E -h -k -q -R -V. The interactive prompts of bcp (no -c, -w, -n, -N or -f) are not
-// supported. Exit code 0 when the copy succeeded, 1 when not.
+// supported. Exit code 0 when the copy succeeded, 1 when not. In every data file, a binary value is
+// written as hexadecimal digits (00FF10) and a date and time with its whole fraction of a second
+// (yyyy-MM-dd HH:mm:ss.fffffff).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
 using System.Globalization;
 using System.IO;
+using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
@@ -446,11 +449,13 @@ namespace Mitanor.Stubs.Bcp
             CultureInfo invariant = CultureInfo.InvariantCulture;
             if (type == typeof(bool))
                 return text == "1" || bool.Parse(text);
-            if (type == typeof(DateTime))
-                return DateTime.Parse(text, invariant);
+            if (type == typeof(DateTime)) // as text: Mono binds a DateTime parameter to the millisecond only
+                return DateTime.Parse(text, invariant).ToString("yyyy-MM-dd HH:mm:ss.fffffff", invariant);
             if (type == typeof(Guid))
                 return new Guid(text);
-            if (type == typeof(byte[]) || type == typeof(string) || type == typeof(object) || type == typeof(TimeSpan))
+            if (type == typeof(byte[]))
+                return SoapHexBinary.Parse(text).Value;
+            if (type == typeof(string) || type == typeof(object) || type == typeof(TimeSpan))
                 return text;
             return Convert.ChangeType(text, type, invariant);
         }
@@ -460,7 +465,9 @@ namespace Mitanor.Stubs.Bcp
             if (value == null || value == DBNull.Value)
                 return string.Empty;
             if (value is DateTime)
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fffffff", CultureInfo.InvariantCulture);
+            if (value is byte[])
+                return new SoapHexBinary((byte[])value).ToString();
             if (value is bool)
                 return (bool)value ? "1" : "0";
             return Convert.ToString(value, CultureInfo.InvariantCulture);
