@@ -56,8 +56,10 @@ namespace Mitanor.Controls.PaseoUserControls
 			tableName.Width = 200;
 			this.lvTables.Columns.Add(tableName);
 			PaseoColumnHeader columnName = new PaseoColumnHeader(PaseoEditingControlType.TextBox);
+			columnName.Text = this.resMgr.GetRessource("ScenarioDesigner.Tables.Columns");
 			columnName.Width = 200;
 			PaseoColumnHeader columnType = new PaseoColumnHeader(PaseoEditingControlType.None);
+			columnType.Text = this.resMgr.GetRessource("Wrappers.ColumnHeader.PropertyType");
 			columnType.Width = 90;
 			this.lvColumns.Columns.AddRange(new ColumnHeader[] { columnName, columnType });
 			this.ControlButtonsState();

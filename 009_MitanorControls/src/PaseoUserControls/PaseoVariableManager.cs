@@ -166,6 +166,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			name.Text = this.resMgr.GetRessource("ScenarioDesigner.VariableManager");
 			name.Width = 160;
 			PaseoColumnHeader type = new PaseoColumnHeader(PaseoEditingControlType.ComboBox);
+			type.Text = this.resMgr.GetRessource("Wrappers.ColumnHeader.PropertyType");
 			type.Width = 90;
 			ArrayList items = new ArrayList();
 			foreach (PaseoCustomType value in Enum.GetValues(typeof(PaseoCustomType)))
@@ -175,6 +176,7 @@ namespace Mitanor.Controls.PaseoUserControls
 			}
 			type.ItemList = (UIComboBoxItem[])items.ToArray(typeof(UIComboBoxItem));
 			PaseoColumnHeader valueColumn = new PaseoColumnHeader(PaseoEditingControlType.VariableBox);
+			valueColumn.Text = this.resMgr.GetRessource("Common.Info.Value");
 			valueColumn.Width = 200;
 			PaseoColumnHeader description = new PaseoColumnHeader(PaseoEditingControlType.TextBox);
 			description.Text = this.resMgr.GetRessource("Common.Info.Description");
