@@ -444,7 +444,7 @@ namespace Mitanor.Stubs.Bcp
 
         private static object ToValue(string text, Type type)
         {
-            if (text.Length == 0 && type != typeof(string))
+            if (text.Length == 0 && type != typeof(string) && type != typeof(byte[]))
                 return DBNull.Value;
             CultureInfo invariant = CultureInfo.InvariantCulture;
             if (type == typeof(bool))

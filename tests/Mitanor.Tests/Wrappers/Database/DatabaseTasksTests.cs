@@ -296,13 +296,13 @@ namespace Mitanor.Tests.Wrappers.Database
             }
         }
 
-        // The forms' default data type, native (-n): a NULL, an empty value, a tab and a new line, binary values and a
-        // fraction of a second finer than the millisecond go out and back in.
+        // The forms' default data type, native (-n): a NULL, an empty text and an empty binary value, a tab and a new line,
+        // binary values and a fraction of a second finer than the millisecond go out and back in.
         [Fact]
         public void BulkCopyExportsAndImportsNativeData()
         {
             Execute(PostgreSQL, "DROP TABLE IF EXISTS mitanor_bcp_native, mitanor_bcp_native_copy; CREATE TABLE mitanor_bcp_native(id int, name text, data bytea, stamp timestamp);"
-                + " INSERT INTO mitanor_bcp_native VALUES (1, 'a\tb\nc', '\\x00ff10', '2024-05-06 07:08:09.123456'), (2, NULL, NULL, NULL), (3, '', NULL, NULL);"
+                + " INSERT INTO mitanor_bcp_native VALUES (1, 'a\tb\nc', '\\x00ff10', '2024-05-06 07:08:09.123456'), (2, NULL, NULL, NULL), (3, '', NULL, NULL), (4, 'd', '\\x', NULL);"
                 + " CREATE TABLE mitanor_bcp_native_copy (LIKE mitanor_bcp_native)");
             using (FileTaskRunner runner = BcpStep("mitanor_bcp_native").Set("BCPOptionCharacterType", "false").Set("BCPOptionNativeType", "true"))
             {
