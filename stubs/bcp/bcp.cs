@@ -17,7 +17,9 @@
 // here: -a -b -E -h -k -q -R -V. The interactive prompts of bcp (no -c, -w, -n, -N or -f) are not
 // supported. Exit code 0 when the copy succeeded, 1 when not. In every data file, a binary value is
 // written as hexadecimal digits (00FF10) and a date and time with its whole fraction of a second
-// (yyyy-MM-dd HH:mm:ss.fffffff).
+// (yyyy-MM-dd HH:mm:ss.fffffff). In character data files (-c, -w), as with bcp, a NULL is written
+// as an empty field and an empty value (text or binary) as one NUL character (0x00); on import an
+// empty field is NULL and a field holding one NUL character is the empty value.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -391,7 +393,7 @@ namespace Mitanor.Stubs.Bcp
                         }
                         if (end < 0)
                             end = data.Length;
-                        values[i] = data.Substring(position, end - position);
+                        values[i] = end == position ? null : end == position + 1 && data[position] == '\0' ? string.Empty : data.Substring(position, end - position);
                         position = Math.Min(data.Length, end + fields[i].Terminator.Length);
                     }
                     rowNumber++;
@@ -504,7 +506,8 @@ namespace Mitanor.Stubs.Bcp
                                 NativeEncoding(options, column < 0 ? null : reader.GetFieldType(column))));
                             continue;
                         }
-                        writer.Write(column < 0 ? string.Empty : ToText(reader.GetValue(column)));
+                        string text = column < 0 || reader.IsDBNull(column) ? null : ToText(reader.GetValue(column));
+                        writer.Write(text == null ? string.Empty : text.Length == 0 ? "\0" : text);
                         writer.Write(fields[i].Terminator);
                     }
                     copiedRows++;

@@ -296,16 +296,21 @@ namespace Mitanor.Tests.Wrappers.Database
             }
         }
 
-        // The forms' default data type, native (-n): a NULL, an empty text and an empty binary value, a tab and a new line,
-        // binary values and a fraction of a second finer than the millisecond go out and back in.
-        [Fact]
-        public void BulkCopyExportsAndImportsNativeData()
+        // In native (-n, the forms' default), character (-c) and wide character (-w) data: a NULL, an empty text and an empty
+        // binary value, a tab and a new line, binary values and a fraction of a second finer than the millisecond go out and
+        // back in (character data with terminators the rows do not hold).
+        [Theory]
+        [InlineData("NativeType")]
+        [InlineData("CharacterType")]
+        [InlineData("WideCharacterType")]
+        public void BulkCopyExportsAndImportsNativeAndCharacterData(string dataType)
         {
             Execute(PostgreSQL, "DROP TABLE IF EXISTS mitanor_bcp_native, mitanor_bcp_native_copy; CREATE TABLE mitanor_bcp_native(id int, name text, data bytea, stamp timestamp);"
                 + " INSERT INTO mitanor_bcp_native VALUES (1, 'a\tb\nc', '\\x00ff10', '2024-05-06 07:08:09.123456'), (2, NULL, NULL, NULL), (3, '', NULL, NULL), (4, 'd', '\\x', NULL);"
                 + " CREATE TABLE mitanor_bcp_native_copy (LIKE mitanor_bcp_native)");
-            using (FileTaskRunner runner = BcpStep("mitanor_bcp_native").Set("BCPOptionCharacterType", "false").Set("BCPOptionNativeType", "true"))
+            using (FileTaskRunner runner = BcpStep("mitanor_bcp_native").Set("BCPOptionCharacterType", "false").Set("BCPOption" + dataType, "true"))
             {
+                runner.Set("BCPOptionFieldTerminator", "\"|\"").Set("BCPOptionRowTerminator", "\"~\"");
                 runner.Set("BCPUseDatabasObject", "true").Set("BCPUseDatabasQuery", "false").Set("BCPOptionUseExportFormat", "false");
                 runner.Completes(new DatabaseBCPExportTask());
                 runner.Set("BCPObjectName", "\"mitanor_bcp_native_copy\"").Completes(new DatabaseBCPImportTask());
