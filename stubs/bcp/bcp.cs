@@ -464,8 +464,6 @@ namespace Mitanor.Stubs.Bcp
 
         private static string ToText(object value)
         {
-            if (value == null || value == DBNull.Value)
-                return string.Empty;
             if (value is DateTime)
                 return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fffffff", CultureInfo.InvariantCulture);
             if (value is byte[])
@@ -500,13 +498,12 @@ namespace Mitanor.Stubs.Bcp
                     for (int i = 0; i < fields.Count; i++)
                     {
                         int column = fields[i].Column == null ? -1 : reader.GetOrdinal(fields[i].Column);
+                        string text = column < 0 || reader.IsDBNull(column) ? null : ToText(reader.GetValue(column));
                         if (options.Native)
                         {
-                            writer.Write(ToNative(column < 0 ? string.Empty : reader.IsDBNull(column) ? null : ToText(reader.GetValue(column)),
-                                NativeEncoding(options, column < 0 ? null : reader.GetFieldType(column))));
+                            writer.Write(ToNative(column < 0 ? string.Empty : text, NativeEncoding(options, column < 0 ? null : reader.GetFieldType(column))));
                             continue;
                         }
-                        string text = column < 0 || reader.IsDBNull(column) ? null : ToText(reader.GetValue(column));
                         writer.Write(text == null ? string.Empty : text.Length == 0 ? "\0" : text);
                         writer.Write(fields[i].Terminator);
                     }
