@@ -151,6 +151,22 @@ namespace NormeTix
                 return false;
             }
 
+            bool validWrapperID = true;
+            try
+            {
+                new Guid(txtWrapperID.Text);
+            }
+            catch (FormatException)
+            {
+                validWrapperID = false;
+            }
+            if (!validWrapperID)
+            {
+                System.Windows.Forms.MessageBox.Show(string.Format(resMgr.GetRessource("ScenarioDesigner.Warning.RequiredField"), lblWrapperID.Text), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                txtWrapperID.Focus();
+                return false;
+            }
+
             if (txtFrenchTitle.Text.Trim().Equals(string.Empty))
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(resMgr.GetRessource("ScenarioDesigner.Warning.RequiredField"), lblFrenchTitle.Text), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -270,7 +286,6 @@ namespace NormeTix
             if (dlgr == DialogResult.OK)
             {
                 LoadCatalogFile(openDialog.FileName);
-                CurrentCatalogFilePath = openDialog.FileName;
             }
         }
         /// <summary>
@@ -407,7 +422,10 @@ namespace NormeTix
 
             //Categories
             catalogEntry.CategoryID = (int)cbxCategory.SelectedValue;
-            catalogEntry.CategoryGroupID = (int)cbxCategoryGroup.SelectedValue;
+            if (cbxCategoryGroup.SelectedValue != null)
+            {
+                catalogEntry.CategoryGroupID = (int)cbxCategoryGroup.SelectedValue;
+            }
 
             try
             {
@@ -695,6 +713,8 @@ namespace NormeTix
                         // Yes runs the same path as the Save command, including validation and
                         // Save As for a catalog that has no file yet.
                         uiCommandMgr_CommandClick(this, new CommandEventArgs(mnuSaveCatalog));
+                        // The form stays open when the save did not complete.
+                        e.Cancel = CurrentCatalogHasChanged;
                         break;
                 }
             }
