@@ -281,8 +281,9 @@ namespace Mitanor.Controls.Buttons {
 
 			SetButtonsImages();
 			SetMinimumSize();
-			// Subscribed last, so the size changes made during construction do not trigger the
-			// handler.
+			// ResizeControls has already attached the handler, so it is detached first to keep a
+			// single subscription.
+			this.SizeChanged -= new System.EventHandler(this.ArrowNavigationButton_SizeChanged);
 			this.SizeChanged += new System.EventHandler(this.ArrowNavigationButton_SizeChanged);
 		}
 
