@@ -735,7 +735,7 @@ namespace Mitanor.Controls.Buttons
     	
     	protected override void OnClick(System.EventArgs e)
     	{
-    		if (!ForcedState)
+    		if (!ForcedState && active && behavior != ButtonBehavior.PushButton)
     			base.OnClick(e);
     	}
     
