@@ -169,7 +169,7 @@ namespace Mitanor.Controls.ComboBox
 			{
 				this.cbxChoice.SelectedIndex += 1;
 			}
-			else
+			else if (this.cbxChoice.Items.Count > 0)
 			{
 				this.cbxChoice.SelectedIndex = 0;
 			}

@@ -135,6 +135,19 @@ namespace Mitanor.Tests.Controls
             control.PreProcessControlMessage(ref message);
         }
 
+        // The mouse wheel over a formula combo box that has no items yet.
+        [Fact]
+        public void AdvancedComboBoxWheelWithoutItemsSelectsNothing()
+        {
+            using (PaseoAdvancedComboBox box = new PaseoAdvancedComboBox())
+            {
+                typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120) });
+
+                Assert.Equal(-1, box.ComboBox.SelectedIndex);
+            }
+        }
+
         [Fact]
         public void EncodingChooserItemsHoldTheEncodingTheirTextNames()
         {
