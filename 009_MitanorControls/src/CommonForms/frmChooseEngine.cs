@@ -69,12 +69,16 @@ namespace Mitanor.Controls.CommonForms
 
         /// <summary>
         /// Runs on the server's thread whenever any command arrives while the dialog is open; the
-        /// reply is not matched to the job ID that was sent. The labels are then updated from that
+        /// reply is not matched to the job ID that was sent. The labels are then updated on the UI
         /// thread.
         /// </summary>
         void server_OnIncomingCommand(object sender, Mitanor.MelnoRen.Events.IncomingCommandEventArgs e)
         {
-            Control.CheckForIllegalCrossThreadCalls = false;
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.server_OnIncomingCommand(sender, e); }));
+                return;
+            }
             this.lblResult.Visible = true;
             this.lblResult.Text = this.resMgr.GetRessource("PaseoExecutionsMonitor.Labels.Success");
             this.lblResult.BringToFront();
@@ -193,6 +197,11 @@ namespace Mitanor.Controls.CommonForms
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && this.server != null)
+            {
+                this.server.OnIncomingCommand -= server_OnIncomingCommand;
+                this.server.ShutDown();
             }
             base.Dispose(disposing);
         }
