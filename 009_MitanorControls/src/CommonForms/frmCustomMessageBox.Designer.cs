@@ -51,7 +51,7 @@ namespace Mitanor.Controls.CommonForms
             // 
             // btnAccept
             // 
-            this.btnAccept.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAccept.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnAccept.Location = new System.Drawing.Point(192, 82);
             this.btnAccept.TabIndex = 0;
             // 
