@@ -264,6 +264,7 @@ namespace Mitanor.Controls.CommonForms
 			catch(Exception eX)
 			{
 				Console.WriteLine(eX.Message);
+				this.componentsManager = null;
 				MessageBox.Show(this.resMgr.GetRessource("ScenarioDesigner.Error.LoadWrappers"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
@@ -276,9 +277,9 @@ namespace Mitanor.Controls.CommonForms
 				// before the window closes.
 				Application.DoEvents();
 				Refresh();
-				// The window closes in every case, even when loading the wrappers failed. The
-				// caller still goes on to SynchronizeComponentsLists and the OK result in
-				// ToggleToLawfulConnection.
+				// The window closes in every case, even when loading the wrappers failed. On
+				// failure componentsManager is null and ToggleToLawfulConnection stops before
+				// SynchronizeComponentsLists and the OK result.
 				this.Close();
 			}
 		}
@@ -359,6 +360,10 @@ namespace Mitanor.Controls.CommonForms
 		/// <param name="e"></param>
 		private void btnIndependentConnection_Click(object sender, EventArgs e)
 		{
+			if (this.loadedUsers == null)
+			{
+				return;
+			}
 			this.ToggleToLawfulConnection(this.loadedUsers.IndependentProfile);
 		}
 
@@ -389,6 +394,10 @@ namespace Mitanor.Controls.CommonForms
 			// Components must be loaded before synchronising, because the synchronisation reads
 			// componentsManager's catalogue.
 			this.LoadComponents();
+			if (this.componentsManager == null)
+			{
+				return;
+			}
 			this.SynchronizeComponentsLists();
 			this.DialogResult = DialogResult.OK;
 		}
@@ -405,7 +414,7 @@ namespace Mitanor.Controls.CommonForms
 		protected override void btnOk_Click(object sender, System.EventArgs e)
 		{
 			// An empty or blank login does nothing except put focus back on the list.
-			if (this.cbLogin.Text.Trim() == string.Empty) 
+			if (this.loadedUsers == null || this.cbLogin.Text.Trim() == string.Empty) 
 			{
 				this.cbLogin.Select();
 				return;
