@@ -493,6 +493,9 @@ namespace Mitanor.Controls.CommonForms
                 // Activation ou désactivation des noeuds de configuration.
                 ToggleConfigurationNodesVisibility();
 
+                // Chargement des propriétés avancées de l'instance du traitement.
+                LoadAdvancedProperties();
+
                 //Empeche de valider ou d'appliquer si aucun paramètre n'a été changé
                 ApplyButtonEnabled = false;
             }
@@ -500,6 +503,28 @@ namespace Mitanor.Controls.CommonForms
             {
                 MessageBox.Show(exc.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Permet de charger les propriétés avancées de l'instance du traitement dans les contrôles.
+        /// </summary>
+        private void LoadAdvancedProperties()
+        {
+            Treatment treatment = this.scenario.GetChildren(this.treatmentID) as Treatment;
+            if (treatment == null)
+                return;
+
+            this.txtDescription.Text = treatment.Description;
+            foreach (UIComboBoxItem item in this.cbxCriticality.Items)
+            {
+                if (item.Text == treatment.Critical.ToString())
+                    this.cbxCriticality.SelectedItem = item;
+            }
+            this.ptbTreatmentTimeout.StringValue = treatment.TimeOut.DelayValue.ToString();
+            this.ptbTreatmentTimeout.Unit = treatment.TimeOut.DelayUnit.ToString();
+            this.chkAppendFile.Checked = treatment.AppendToExternalFile;
+            this.chkIncludeTreatmentResultsInLog.Checked = treatment.IncludeToPaseoLog;
+            this.txtSaveLogInFilePath.Text = FormulaConvertor.ConvertTo(treatment.ExternalFilePath, scenario, ConvertMode.ToFormula);
         }
 
         /// <summary>

@@ -135,6 +135,37 @@ namespace Mitanor.Tests.Controls
             control.PreProcessControlMessage(ref message);
         }
 
+        // A task opened in its form and accepted keeps the description, criticality, timeout and
+        // log settings it had.
+        [Fact]
+        public void WrapperFormAcceptedKeepsTheTasksAdvancedProperties()
+        {
+            Scenario scenario = new Scenario();
+            Treatment step = new Treatment("Export");
+            scenario.Children.Add(step);
+            step.Description = "Nightly export";
+            step.Critical = PaseoCriticality.High;
+            step.TimeOut = new Delay(5, TimeUnit.Hours);
+            step.AppendToExternalFile = true;
+            step.IncludeToPaseoLog = false;
+            step.ExternalFilePath = "\"/tmp/export.log\"";
+
+            using (frmNewWrapperBase form = new frmNewWrapperBase())
+            {
+                form.SetProperties(step.InstanceID, scenario);
+                form.Show();
+                form.Accept();
+            }
+
+            Assert.Equal("Nightly export", step.Description);
+            Assert.Equal(PaseoCriticality.High, step.Critical);
+            Assert.Equal(5, step.TimeOut.DelayValue);
+            Assert.Equal(TimeUnit.Hours, step.TimeOut.DelayUnit);
+            Assert.True(step.AppendToExternalFile);
+            Assert.False(step.IncludeToPaseoLog);
+            Assert.Equal("\"/tmp/export.log\"", step.ExternalFilePath);
+        }
+
         // The mouse wheel over a formula combo box that has no items yet.
         [Fact]
         public void AdvancedComboBoxWheelWithoutItemsSelectsNothing()
