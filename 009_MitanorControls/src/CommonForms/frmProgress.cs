@@ -101,7 +101,7 @@ namespace Mitanor.Controls.CommonForms
                 try
                 {
                     // attente
-                    this.Cursor = Cursors.WaitCursor;
+                    RunOnUiThread(delegate { this.Cursor = Cursors.WaitCursor; });
 
                     // le fichier à charger
                     FileStream fs = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -110,7 +110,7 @@ namespace Mitanor.Controls.CommonForms
                     Int32 FileLength = Convert.ToInt32(fs.Length);
                     // The maximum is the file length in bytes, and the loop sets Value from 0 up
                     // to length - 1.
-                    pbInsertFile.Maximum = FileLength;
+                    RunOnUiThread(delegate { pbInsertFile.Maximum = FileLength; });
                     byte[] arrByte = new byte[FileLength];
 
                     // chargement
@@ -128,18 +128,20 @@ namespace Mitanor.Controls.CommonForms
                         sb.Append(((byte)arrByte[i]).ToString() + ":");
 
                         // moniteur de progression
-                        pbInsertFile.Value = i;
-
-                        Application.DoEvents();
-                        pbInsertFile.Invalidate();
-
-                        // Once more than half the bar is filled with the dark progress colour, the
-                        // percentage text switches to white. For a 1000-byte file this happens
-                        // from i = 501.
-                        if (i > arrByte.Length / 2)
+                        RunOnUiThread(delegate
                         {
-                            pbInsertFile.ProgressFormatStyle.ForeColor = Color.White;
-                        }
+                            pbInsertFile.Value = i;
+
+                            pbInsertFile.Invalidate();
+
+                            // Once more than half the bar is filled with the dark progress colour, the
+                            // percentage text switches to white. For a 1000-byte file this happens
+                            // from i = 501.
+                            if (i > arrByte.Length / 2)
+                            {
+                                pbInsertFile.ProgressFormatStyle.ForeColor = Color.White;
+                            }
+                        });
                     }
 
                     // fermeturedu flux
@@ -149,14 +151,14 @@ namespace Mitanor.Controls.CommonForms
                     // dialog and the caller then reads OutputString.
                     outputString = sb.ToString();
 
+                    // retour à la normale
+                    RunOnUiThread(delegate { this.Cursor = Cursors.Default; });
+
                     // on incrémente l'évenement de chargement finished
                     if (OnLoadingFinished != null)
                     {
                         OnLoadingFinished(this, new EventArgs());
                     }
-
-                    // retour à la normale
-                    this.Cursor = Cursors.Default;
                 }
                 catch (Exception ex)
                 {
@@ -164,7 +166,19 @@ namespace Mitanor.Controls.CommonForms
                     // value and the dialog stays open until the user cancels.
                     Console.WriteLine(ex.Message);
                     // retour à la normale
-                    this.Cursor = Cursors.Default;
+                    RunOnUiThread(delegate { this.Cursor = Cursors.Default; });
+                }
+            }
+
+            private void RunOnUiThread(MethodInvoker action)
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(action);
+                }
+                else
+                {
+                    action();
                 }
             }
         #endregion
@@ -177,8 +191,11 @@ namespace Mitanor.Controls.CommonForms
             /// <param name="e"></param>
             private void frmProgress_OnLoadingFinished(object sender, EventArgs e)
             {
-                this.DialogResult      = DialogResult.OK;
-                this.Close();
+                RunOnUiThread(delegate
+                {
+                    this.DialogResult      = DialogResult.OK;
+                    this.Close();
+                });
             }
 
             /// <summary>
