@@ -72,7 +72,7 @@ namespace Mitanor.Controls.CommonForms
         /// </summary>
         protected void ShowButtons(bool showAccept, bool showCancel, bool showApply)
         {
-            // Visibility is set first because the loop below places only visible buttons.
+            // The loop below places only the buttons whose show flag is set.
             int totalWidth, buttonsTotalWidth;
             System.Drawing.Size panelSize = this.uiButtonsPanel.ClientSize;
             totalWidth = panelSize.Width;
@@ -87,7 +87,7 @@ namespace Mitanor.Controls.CommonForms
 
             foreach (Janus.Windows.EditControls.UIButton button in buttonsList)
             {
-                if (button.Visible)
+                if ((button == this.btnApply && showApply) || (button == this.btnCancel && showCancel) || (button == this.btnAccept && showAccept))
                 {
                     // Here y is LOCATION_OFFSET, not LOCATION_HEIGHT; both are 6, so rows match
                     // only while the two constants stay equal.
