@@ -377,7 +377,7 @@ namespace Mitanor.Controls.EditBox.Timeout
 		/// </summary>
 		public Int32 GetValueInSeconds()
 		{
-			TimeUnit timeUnit = (TimeUnit)this.cbxUnit.ComboBox.SelectedItem.Value;
+			TimeUnit timeUnit = this.cbxUnit.ComboBox.SelectedItem != null ? (TimeUnit)this.cbxUnit.ComboBox.SelectedItem.Value : TimeUnit.Seconds;
             switch (timeUnit)
 			{
 				case TimeUnit.Seconds:
