@@ -277,6 +277,7 @@ namespace Mitanor.Controls.ListView
 					OnVisualStyleChanged(comboEditBox, new EventArgs());
 
 					this.editingControl = comboEditBox;
+					ItemListPropertyChanged(this, new EventArgs());
 					break;
 
 				case PaseoEditingControlType.AdvancedComboBox:
@@ -297,6 +298,7 @@ namespace Mitanor.Controls.ListView
 					comboEditBoxDock.UpdateScenarioCommand(this.scenario);
 
 					this.editingControl = comboEditBoxDock;
+					ItemListPropertyChanged(this, new EventArgs());
 					break;
 
 				case PaseoEditingControlType.PaseoVariableType:
