@@ -271,8 +271,8 @@ namespace Mitanor.Controls.Panel
 			Color secondColor;
 			Brush gradientbrush;
 
-			// The gradient spans only the clip rectangle, so a partial repaint starts a new
-			// gradient within the damaged area.
+			// The gradient spans the whole client area, and only the clip rectangle is filled,
+			// so a partial repaint continues the same gradient.
 			Rectangle rectangle = e.ClipRectangle;
 
 			// LinearGradientBrush throws on an empty rectangle, so painting is skipped when the
@@ -294,7 +294,7 @@ namespace Mitanor.Controls.Panel
 						secondColor = Color.FromArgb(this.firstAlphaBlend, this.firstColor);
 					}
 
-					gradientbrush = new LinearGradientBrush(e.ClipRectangle, firstColor, secondColor, this.gradientMode);
+					gradientbrush = new LinearGradientBrush(this.ClientRectangle, firstColor, secondColor, this.gradientMode);
 					e.Graphics.FillRectangle(gradientbrush, e.ClipRectangle);
 
 					// The image is drawn over the gradient, so it must come after the fill.
