@@ -17,6 +17,7 @@ namespace Mitanor.Controls.Panel
 		/// </summary>
 		protected override void PreFilterProperties(IDictionary properties)
 		{
+			base.PreFilterProperties(properties);
 			properties.Remove("BorderStyle");
 		}
 	}
