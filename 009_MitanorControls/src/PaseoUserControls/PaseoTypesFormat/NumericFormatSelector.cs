@@ -128,6 +128,7 @@ namespace Mitanor.Controls.PaseoUserControls.PaseoTypesFormat
                 cbxCulture.Enabled=true;
                 cbxFormat.Enabled=true;
                 txtDecimalSeparator.Enabled=true;
+                cbxFormat_SelectedIndexChanged(cbxFormat, e);
                 PreviewFormat();
             }
             if(rdbDefault.Checked)
