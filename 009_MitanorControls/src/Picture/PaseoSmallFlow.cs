@@ -357,7 +357,7 @@ namespace Mitanor.Controls.Picture
 
                     // The event carries the frame's top-left corner in image coordinates, not its
                     // centre.
-                    if (OnSelectionChanged != null)
+                    if (OnSelectionChanged != null && Image != null)
                         OnSelectionChanged(this, new PaseoSmallFlowEventArgs(GetRectangleTopLeftPoint(selectionRectangle)));
 
                     currentMode = MouseButtonsState.NoButtonPushed;
