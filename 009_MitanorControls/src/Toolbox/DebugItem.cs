@@ -90,6 +90,7 @@ namespace Mitanor.Controls.Toolbox {
             DebugItem othis = (DebugItem)base.Clone();
 
             othis.Image = this.image;
+            othis.message = this.message;
             // Set through the properties so SetColor reruns and the scenario column is rewritten
             // on the copy.
             othis.Type = this.type;
