@@ -144,7 +144,7 @@ namespace Mitanor.Controls.Toolbox
 			{
 				// The subkey is deleted and recreated so that entries from a longer earlier list
 				// do not remain.
-				productKey.DeleteSubKey(string.Format("{0}\\{1}",Application.ProductName,@"MRUFiles"));
+				productKey.DeleteSubKey(string.Format("{0}\\{1}",Application.ProductName,@"MRUFiles"), false);
 				RegistryKey mruKey = productKey.CreateSubKey(string.Format("{0}\\{1}",Application.ProductName,@"MRUFiles"));
 				for(int i = 0; i < items.Count; i ++)
 				{
