@@ -233,7 +233,7 @@ namespace Mitanor.MelnoRen.API
 				// scenario's variable list.
 				Variable Var = command.Scenario.Variables[v.Name];
 				if(Var == null) command.Scenario.Variables.Add(v);
-				else Var = v;
+				else Var.Value = v.Value;
 			}
 			else throw new NullObjectException("SetVariable(ref PaseoCommand command, Variable v)");
 		}
