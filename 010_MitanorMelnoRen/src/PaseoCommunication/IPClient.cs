@@ -169,6 +169,7 @@ namespace Mitanor.MelnoRen.PaseoCommunication
             catch (Exception ex)
             {
                 LogInformation(string.Format("#IP Client : Connection Exception = {0}", ex.Message), PaseoObjects.NoteType.Error);
+                stepDone.Set();
             }
         }
 
@@ -215,6 +216,7 @@ namespace Mitanor.MelnoRen.PaseoCommunication
             catch (Exception ex)
             {
                 LogInformation(string.Format("#IP Client : Send error Message: {0}", ex.Message), PaseoObjects.NoteType.Error);
+                stepDone.Set();
             }
         }
         #endregion
@@ -309,10 +311,20 @@ namespace Mitanor.MelnoRen.PaseoCommunication
         /// <param name="ar">Résultat asynchrone</param>
         private void OnDisconnect(IAsyncResult ar)
         {
-            socket.EndDisconnect(ar);
-            LogInformation("Client déconnecté", PaseoObjects.NoteType.Information);
-            stepDone.Set();
-            Initialize();
+            try
+            {
+                socket.EndDisconnect(ar);
+                LogInformation("Client déconnecté", PaseoObjects.NoteType.Information);
+            }
+            catch (Exception e)
+            {
+                LogInformation(e.Message, PaseoObjects.NoteType.Error);
+            }
+            finally
+            {
+                Initialize();
+                stepDone.Set();
+            }
         }
 
         /// <summary>
