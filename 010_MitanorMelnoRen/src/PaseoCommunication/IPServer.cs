@@ -166,6 +166,7 @@ namespace Mitanor.MelnoRen.PaseoCommunication
 		/// <param name="result">Appel asynchrone</param>
         private void OnClientCall(IAsyncResult result)
         {
+            Socket sp = null;
             try
             {
 				// Commande reçu
@@ -174,7 +175,7 @@ namespace Mitanor.MelnoRen.PaseoCommunication
                 connectionWait.Set();
 
 				//Traitement de la connexion
-				Socket sp = socket.EndAccept(result);
+				sp = socket.EndAccept(result);
                 Trace.WriteLine("# IPServer: IncomingConnection");
                 LogInformation(string.Format(resMgr.GetRessource("Com.Info.IncomingConnection"), DateTime.Now), NoteType.Information);
                 
@@ -223,7 +224,12 @@ namespace Mitanor.MelnoRen.PaseoCommunication
             {
                 LogInformation(string.Format("# IPServer: OnClientCall Message : {0}", ex.Message), NoteType.Error);
                 if (listening)
-                    Listen();
+                    connectionWait.Set();
+            }
+            finally
+            {
+                if (sp != null)
+                    sp.Close();
             }
         }
 
