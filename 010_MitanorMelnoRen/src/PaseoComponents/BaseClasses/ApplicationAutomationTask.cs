@@ -152,9 +152,18 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses
                 }
                 if (process != null)
                 {
-                    process.Kill();
+                    try
+                    {
+                        process.Kill();
 
-                    AddDebugInformation(String.Format("{0} with pid # {1} closed.", applicationName, applicationID));
+                        AddDebugInformation(String.Format("{0} with pid # {1} closed.", applicationName, applicationID));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
                 }
                 // Clearing this makes later Dispose calls do nothing.
                 application = null;
