@@ -93,9 +93,9 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                 userid = this.userid.Trim();
                 // Credentials are added only when a user id is present, for example
                 // "dsn=Sales;uid=bob;pwd=x;". Without one the string is just "dsn=Sales;". A
-                // password containing ';' would split the string.
+                // user id or password containing special characters is enclosed in braces.
                 if(userid.Length > 0)
-                    connectionString = string.Format("dsn={0};uid={1};pwd={2};", this.name, this.userid, this.password);
+                    connectionString = string.Format("dsn={0};uid={1};pwd={2};", this.name, QuoteValue(this.userid), QuoteValue(this.password));
                 else
                     connectionString = string.Format("dsn={0};", this.name);
 
@@ -135,6 +135,15 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
         public override string ToString()
         {
             return this.name;
+        }
+
+        private static string QuoteValue(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return value;
+            if (value.IndexOfAny(new[] { ';', '=', '{', '}' }) < 0 && value.Trim().Length == value.Length)
+                return value;
+            return "{" + value.Replace("}", "}}") + "}";
         }
         #endregion
     }
