@@ -245,7 +245,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
         /// </summary>
         private void GetStoredProcedureParameters(OdbcConnection odbcConnection, PaseoSQLStoredProcedure storedProcedure)
         {
-            string query = string.Format("select argument_name as COLUMN_NAME, pls_type as TYPE_NAME, IN_OUT as COLUMN_DIRECTION "
+            string query = string.Format("select argument_name as COLUMN_NAME, pls_type as TYPE_NAME, IN_OUT as COLUMN_DIRECTION, NVL(DATA_PRECISION,0) as PRECISION "
                 + "FROM USER_ARGUMENTS WHERE DECODE(PACKAGE_NAME,NULL,'',PACKAGE_NAME||'.')||OBJECT_NAME='{0}' "
                 + "AND ARGUMENT_NAME IS NOT NULL ORDER BY POSITION", (storedProcedure.Name ?? string.Empty).Replace("'", "''"));
 
@@ -265,8 +265,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                 // USER_ARGUMENTS reports IN, OUT or IN/OUT; both OUT forms are mapped to Output,
                 // and anything else to Input.
                 colDirection = colDirection.Trim().ToLower();
-                // The query above does not select a PRECISION column, so this read depends on the
-                // column existing in the filled table.
+                // The query above selects PRECISION from DATA_PRECISION, with 0 when Oracle
+                // reports none.
                 int colPrecision = Convert.ToInt32(row["PRECISION"]);
                 ParameterDirection parameterDirection = ParameterDirection.Input;
                 if (colDirection == "out" || colDirection == "in/out")
