@@ -58,6 +58,20 @@ namespace Mitanor.Tests.Wrappers.Odbc
         }
 
         [Fact]
+        public void TablesColumnsAndPrimaryKeysOfTheDataSourceAreListed()
+        {
+            Execute("DROP TABLE IF EXISTS odbc_listed; CREATE TABLE odbc_listed(id int PRIMARY KEY, name text)");
+            PaseoDatabaseManager manager = new PaseoDatabaseManager(PaseoODBCManager.GetDataSourceName("mitanor_odbc"));
+            manager.Open();
+            Assert.Contains("odbc_listed", manager.GetTableList().ConvertAll(t => t.Name));
+            Dictionary<string, PaseoSQLColumnInfo> columns = manager.GetColumnsInfo("odbc_listed");
+            manager.Close();
+            Assert.Equal(new[] { "id", "name" }, columns.Keys);
+            Assert.True(columns["id"].PrimaryKey);
+            Assert.False(columns["name"].PrimaryKey);
+        }
+
+        [Fact]
         public void QueryRowsGoToTheResultTable()
         {
             Execute("DROP TABLE IF EXISTS odbc_query; CREATE TABLE odbc_query(id int, name text); INSERT INTO odbc_query VALUES (2, 'Bob'), (1, 'Anne')");

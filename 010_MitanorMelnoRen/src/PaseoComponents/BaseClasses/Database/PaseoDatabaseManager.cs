@@ -102,6 +102,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                                                    int InputHandle,
                                                    out IntPtr OutputHandle);
 
+        [DllImport("odbc32.dll", EntryPoint = "SQLAllocHandle")]
+        private static extern short SQLAllocHandle(ushort HandleType,
+                                                   IntPtr InputHandle,
+                                                   out IntPtr OutputHandle);
+
         [DllImport("odbc32.dll", SetLastError = true)]
         private static extern short SQLSetEnvAttr(IntPtr envHandle,
                                                  ushort attribute,
@@ -137,7 +142,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
         /// The bound buffer is written by each SQLFetch. It must stay allocated until fetching
         /// ends, so unmanaged memory is used rather than a managed buffer that could be moved.
         /// </summary>
-        [DllImport("odbc32.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("odbc32.dll", CallingConvention = CallingConvention.StdCall)]
         private static extern short SQLBindCol(IntPtr StatementHandle,
                                                short ColumnNumber,
                                                short TargetType,
@@ -390,21 +395,21 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             // The environment must be set to ODBC 3 before a connection handle is allocated from
             // it. Otherwise SQLAllocHandle for the DBC fails with a sequence error.
             SQLSetEnvAttr(environmentHandle, SQL_ATTR_ODBC_VERSION, (IntPtr)SQL_OV_ODBC3, 0);
-            // The handle is narrowed to Int32 to match the declared int parameter.
-            SQLAllocHandle(SQL_HANDLE_DBC, environmentHandle.ToInt32(), out connectionHandle);
+            // The handle is passed at its native width.
+            SQLAllocHandle(SQL_HANDLE_DBC, environmentHandle, out connectionHandle);
             
             // SQL_DRIVER_COMPLETE with a zero window handle means the driver cannot show a dialog
             // for missing connection details.
             SQLDriverConnect(connectionHandle,
                              IntPtr.Zero,
                              connectionString,
-                             256,
+                             SQL_NTS,
                              connectionStringOut,
                              1024,
                              out pcbConnectionStringOut,
                              SQL_DRIVER_COMPLETE);
 
-            SQLAllocHandle(SQL_HANDLE_STMT, connectionHandle.ToInt32(), out statementHandle);
+            SQLAllocHandle(SQL_HANDLE_STMT, connectionHandle, out statementHandle);
             
             // Bind the table name column and list the tables
             short bindres = SQLBindCol(statementHandle, ColumnNumber: 3, TargetType: SQL_C_CHAR, TargetValue: tableNamePtr, BufferLength: (IntPtr)256, StrLen_or_Ind: out strLen_Ind);
@@ -414,7 +419,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
 
             // Every row overwrites the same buffer, so its text must be copied into a string
             // before the next fetch.
-            while (SQLFetch(statementHandle) != SQL_NO_DATA)
+            short fetchRes;
+            while ((fetchRes = SQLFetch(statementHandle)) == SQL_SUCCESS || fetchRes == SQL_SUCCESS_WITH_INFO)
             {
                 paseoTableInfoList.Add(new PaseoSQLTableInfo(Marshal.PtrToStringAnsi(tableNamePtr)));
             }
@@ -452,6 +458,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             OdbcDataReader dr = cmd.ExecuteReader(CommandBehavior.SchemaOnly);
 
             DataTable dt = dr.GetSchemaTable();
+            dr.Close();
+            cmd.Dispose();
 
             foreach (DataRow item in dt.Rows)
             {
@@ -506,18 +514,18 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
 
             SQLAllocHandle(SQL_HANDLE_ENV, 0, out environmentHandle);
             SQLSetEnvAttr(environmentHandle, SQL_ATTR_ODBC_VERSION, (IntPtr)SQL_OV_ODBC3, 0);
-            SQLAllocHandle(SQL_HANDLE_DBC, environmentHandle.ToInt32(), out connectionHandle);
+            SQLAllocHandle(SQL_HANDLE_DBC, environmentHandle, out connectionHandle);
             
             SQLDriverConnect(connectionHandle,
                              IntPtr.Zero,
                              connectionString,
-                             256,
+                             SQL_NTS,
                              connectionStringOut,
                              1024,
                              out pcbConnectionStringOut,
                              SQL_DRIVER_COMPLETE);
 
-            SQLAllocHandle(SQL_HANDLE_STMT, connectionHandle.ToInt32(), out statementHandle);
+            SQLAllocHandle(SQL_HANDLE_STMT, connectionHandle, out statementHandle);
            
             // Column 4 of the SQLPrimaryKeys result is COLUMN_NAME.
             short colNoPrimary = 4;
@@ -535,7 +543,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             // null-terminated.
             retCode = SQLPrimaryKeys(statementHandle, null ,0 , null ,0, tableName, tableName.Length);
 
-            while (SQLFetch(statementHandle) != SQL_NO_DATA)
+            short fetchRes;
+            while ((fetchRes = SQLFetch(statementHandle)) == SQL_SUCCESS || fetchRes == SQL_SUCCESS_WITH_INFO)
             {
                 primaryKeyList.Add(Marshal.PtrToStringAnsi(pkColumnNamePtr));
             }
