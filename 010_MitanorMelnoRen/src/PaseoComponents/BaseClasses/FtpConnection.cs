@@ -25,8 +25,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses
 		#region Property
 		private ConnectionBase connection;
 		/// <summary>
-		/// The flag is set to false in the constructor, and nothing in this class ever sets it to
-		/// true.
+		/// The flag is set to false in the constructor and by Disconnect, and set to true by
+		/// Connect.
 		/// </summary>
 		private bool isConnected;
 		private bool useBinaryMode;
@@ -105,13 +105,15 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses
 			ftpWebRequest.KeepAlive = false;
 			ftpWebRequest.Timeout = timeOut;
 			ftpWebRequest.Credentials = new NetworkCredential(connection.User.Login, connection.User.Password);
+			isConnected = true;
 		}
 
 		public void Disconnect()
 		{
-			// Connect must be called first, because ftpWebRequest is null until then. GetResponse
-			// sends the request at this point.
-			ftpWebRequest.GetResponse().Close();
+			// Connect must be called first, because ftpWebRequest is null until then. Abort
+			// releases the request without sending it.
+			ftpWebRequest.Abort();
+			isConnected = false;
 		}
 
 		public bool IsConnected()
