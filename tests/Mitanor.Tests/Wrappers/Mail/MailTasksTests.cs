@@ -64,6 +64,22 @@ namespace Mitanor.Tests.Wrappers.Mail
         }
 
         /// <summary>
+        /// An IMAP reception task on the base: form 036 frmIMAPBase has no concrete task in the tree.
+        /// </summary>
+        private sealed class ImapTask : MailBaseTask
+        {
+            public override Guid GetComponentID()
+            {
+                return Guid.Empty;
+            }
+
+            protected override MailClient CreateClient(string host, int port, string login, string password)
+            {
+                return new IMAP4Client(host, port, login, password);
+            }
+        }
+
+        /// <summary>
         /// A step with the properties frmMailBase creates, receiving the messages whose subject
         /// contains the token into the folder "in", and deleting them from the server.
         /// </summary>
@@ -150,6 +166,20 @@ namespace Mitanor.Tests.Wrappers.Mail
                 runner.Completes(new PopTask());
                 Assert.Equal("0", runner["MatchedCount"]);
             }
+        }
+
+        [Fact]
+        public void ImapReceptionDeletesTheMatchingMessage()
+        {
+            string token = Guid.NewGuid().ToString("N");
+            using (FileTaskRunner sender = SmtpStep(token, "mitanor"))
+                sender.Completes(new SMTPTask());
+            using (FileTaskRunner runner = PopStep(token, "mitanor").Set("MailServerPort", "1143"))
+            {
+                runner.Completes(new ImapTask());
+                Assert.Equal(new[] { "1", "1" }, new[] { runner["MatchedCount"], runner["ProcessedCount"] });
+            }
+            Assert.Empty(Delivered(token));
         }
 
         [Fact]

@@ -70,6 +70,10 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
         protected void WaitForResponse()
         {
             DateTime dateStart = System.DateTime.Now;
+            if (this.timeOut > 0 && streamReader.BaseStream.CanTimeout)
+            {
+                streamReader.BaseStream.ReadTimeout = this.timeOut;
+            }
             while (!streamReader.BaseStream.CanRead)
             {
                 TimeSpan timeElapsed = System.DateTime.Now.Subtract(dateStart);
@@ -336,6 +340,10 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                 IMAP_TAG_RETRIEVE, QuoteString(folder)));
             response                = GetResponseToEnd();
             responseStatus          = GetResponseStatus();
+            if (responseStatus == MailResponseStatus.Error)
+            {
+                throw new IMAP4Exception(response);
+            }
 
             // Retrieve mail
             SendCommand(string.Format("{0} FETCH {1} BODY[]", IMAP_TAG_RETRIEVE, id));
@@ -488,7 +496,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                         line    = element.Groups["path"].Value;
                         line    = System.Text.RegularExpressions.Regex.Replace(line, "^[\"](?<path>.+)[\"]$", "${path}");
 
-                        pattern = @"(?<name>[^.\r\n]+)";
+                        string separator = element.Groups["separator"].Value;
+                        pattern = "(?<name>[^" + System.Text.RegularExpressions.Regex.Escape(separator) + @"\r\n]+)";
                         matchFolders   = System.Text.RegularExpressions.Regex.Matches(line, pattern,
                             System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         if (matchFolders.Count > 0)
@@ -511,7 +520,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                                         }
                                         else
                                         {
-                                            fullPath    = fullPath + '.' + mm.Groups["name"].Value;
+                                            fullPath    = fullPath + separator + mm.Groups["name"].Value;
                                         }
                                         pName           = mm.Groups["name"].Value;
                                         MailFolder      pMailFolder     = this.FindMailFolder(foldersRef, pName);
@@ -553,6 +562,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
         }
         public override void DeleteMessage(MailMessage mailMessage)
         {
+            this.SelectFolder(mailMessage.MailFolder.FullPath);
             this.tagCommand     = IMAP_TAG_DELETE;
             SendCommand(string.Format("{0} STORE {1} +FLAGS \\DELETED", IMAP_TAG_DELETE, mailMessage.Id));
             response            = GetResponseToEnd();
