@@ -243,9 +243,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.UNCBase
 						}
 						if ((pRsrc.dwUsage & RESOURCE_USAGE.RESOURCEUSAGE_CONTAINER) == RESOURCE_USAGE.RESOURCEUSAGE_CONTAINER)
 						{
-							// The recursive result replaces ret; NO_MORE_ITEMS from a child ends
-							// this level's loop as well.
+							// The recursive result replaces ret; NO_MORE_ITEMS from a child only
+							// ends the child's level, so this level carries on.
 							ret = EnumResource(ref pRsrc, scope, type, usage, displayType, ref sRemoteName, ref sLocalName);
+							if (ret == NO_MORE_ITEMS)
+								ret = 0;
 						}
 					}
 					else
