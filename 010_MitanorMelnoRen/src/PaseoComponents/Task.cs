@@ -215,6 +215,13 @@ namespace Mitanor.MelnoRen.PaseoComponents
         /// </summary>
         protected void EndExecution()
         {
+            if( timeOutTimer != null )
+            {
+                timeOutTimer.Stop();
+                timeOutTimer.Dispose();
+                timeOutTimer = null;
+            }
+
             if( OnTaskFinished != null )
                 OnTaskFinished( this, new EventArgs() );
 
@@ -366,9 +373,9 @@ namespace Mitanor.MelnoRen.PaseoComponents
         protected virtual void TimeOut()
         {
             hasTimedOut = true;
-            state = TaskState.TimeOut;
             string message = string.Format(resMgr.GetRessource("Task.Error.TimeOutReached"), treatmentName);
             AddError( message ); 
+            state = TaskState.TimeOut;
             SetExecutionEndDate();
             SetStatus( PaseoStatus.Error );
             UpdateProperties();

@@ -59,6 +59,24 @@ namespace Mitanor.Tests.Engine
 			Assert.Equal(PaseoStatus.Error, ((Treatment)answer.Scenario.Children[0]).Status);
 		}
 
+		[Fact]
+		public void StepThatEndsBeforeItsTimeOutDoesNotTimeOutLater()
+		{
+			PaseoCommand command = new PaseoCommand();
+			command.Scenario.Variables.Add(new Variable("result", "", PaseoCustomType.Text));
+			Treatment step = SetVariable("result", "\"done\"");
+			step.TimeOut.DelayValue = 2;
+			command.Scenario.Add(step);
+			SetVariableTask task = new SetVariableTask();
+			task.SetProperties(step.InstanceID, command.Scenario);
+			task.Execute();
+
+			System.Threading.Thread.Sleep(2500);
+
+			Assert.Equal(PaseoStatus.Complete, task.GetStatus());
+			Assert.False(task.HasTimedOut);
+		}
+
 		internal static Treatment SetVariable(string variable, string value)
 		{
 			Treatment treatment = new Treatment("Set " + variable);
