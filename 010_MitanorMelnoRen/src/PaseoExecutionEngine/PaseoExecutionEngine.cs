@@ -102,7 +102,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
 		public PaseoExecutionEngine()
 		{
 			// Initialisation des variables.
-			instanceStartedList = new Hashtable();
+			instanceStartedList = Hashtable.Synchronized(new Hashtable());
 			// Chargement des paramètres dans le fichier XML app.config
 			ParamManager mngParams = new ParamManager();
 			myParameters = mngParams.GetParameters("Common","PaseoExecutionEngine","EventLogging");
@@ -390,10 +390,13 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
 
 						// Getting back list of scenarios being executed by PaseoExecutionEngine
 					case PaseoTaskType.GetExecutionsList:
-						foreach(PaseoCommand command in this.instanceStartedList.Values)
+						lock(this.instanceStartedList.SyncRoot)
 						{
-							Variable myvar = new Variable(command.Header.JobID.ToString(),string.Format("{0}|{1}",command.Scenario.Name,command.Scenario.Status));
-							e.Command.Scenario.Variables.Add(myvar);
+							foreach(PaseoCommand command in this.instanceStartedList.Values)
+							{
+								Variable myvar = new Variable(command.Header.JobID.ToString(),string.Format("{0}|{1}",command.Scenario.Name,command.Scenario.Status));
+								e.Command.Scenario.Variables.Add(myvar);
+							}
 						}
 						SendCommand(e.Command);
 						return;
