@@ -135,6 +135,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
 			comp.IP = this.IP;
 			comp.Port = this.Port;
 			comp.NetworkName = this.NetworkName;
+			comp.Alias = this.Alias;
 			return comp;
 		}
 
