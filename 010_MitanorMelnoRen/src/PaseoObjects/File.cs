@@ -190,6 +190,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
 		{
 			// Starts from the defaults, then overwrites the listed fields.
 			File clone = new File();
+			clone.command = this.command;
 			clone.id = this.id;
 			clone.sourcePath = this.sourcePath;
 			clone.targetPath = this.targetPath;
@@ -197,6 +198,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
 			clone.separator = this.separator;
 			clone.deleteAfterGet = this.deleteAfterGet;
 			clone.data = this.data;
+			clone.errorText = this.errorText;
 			return clone;
 		}
 
