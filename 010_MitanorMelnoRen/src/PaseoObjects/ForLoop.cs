@@ -15,8 +15,8 @@ namespace Mitanor.MelnoRen.PaseoObjects
         #region Members
 
         /// <summary>
-        /// Starts at 1. ComputeFactor divides by it, so setting it to 0 throws on the next
-        /// ComputeFactor call.
+        /// Starts at 1. ComputeFactor divides by it, so setting it to 0 makes Factor infinite or
+        /// NaN on the next ComputeFactor call.
         /// </summary>
         private int index;
         private float factor;
@@ -61,9 +61,9 @@ namespace Mitanor.MelnoRen.PaseoObjects
 
         public void ComputeFactor()
         { 
-            // Integer division happens before the value is stored in the float. For example,
-            // Iteration 5 and Index 2 give 2, not 2.5.
-            factor = this.Iteration / this.index; 
+            // Float division keeps the fraction. For example,
+            // Iteration 5 and Index 2 give 2.5.
+            factor = (float)this.Iteration / this.index; 
             Synchronize();
         }
 
