@@ -1239,6 +1239,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
         public object Clone()
         {
             GFXLink result = new GFXLink(model, origin, destination, parent);
+            result.description = description;
             // The list is shallow-copied, so the clone shares its GFXLinkPoint objects with the
             // source.
             result.points = (ArrayList)points.Clone();
