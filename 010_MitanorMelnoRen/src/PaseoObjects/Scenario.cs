@@ -239,12 +239,12 @@ namespace Mitanor.MelnoRen.PaseoObjects
 		}
 
 		/// <summary>
-		/// Rewrites conditions, property values and loop repeat conditions of direct children to
-		/// the GUID form; nested items are not visited here.
+		/// Rewrites conditions, property values and loop repeat conditions of all items, nested
+		/// ones included, to the GUID form.
 		/// </summary>
 		public void ConvertAllFormulas ()
 		{
-			foreach (ScenarioItem child in Children)
+			foreach (ScenarioItem child in this.CollectScenarioItems ())
 			{
 				child.Condition.Formula = FormulaConvertor.ConvertTo (child.Condition.Formula, this, ConvertMode.ToGuid);
 
@@ -361,6 +361,8 @@ namespace Mitanor.MelnoRen.PaseoObjects
 			item.owner = this.owner;
 			item.group = this.group;
 			item.engineVersion = this.engineVersion;
+			item.technology = this.technology;
+			item.selectedExecutionMode = this.selectedExecutionMode;
 			// Delay values are copied field by field into the constructor's own Delay objects so
 			// the clone shares none with the source.
 			item.autoRefresh.DelayUnit = this.autoRefresh.DelayUnit;
