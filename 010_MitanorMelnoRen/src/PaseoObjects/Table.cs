@@ -202,9 +202,9 @@ namespace Mitanor.MelnoRen.PaseoObjects
 		{
 			if(this.columns.Count > 0)
 			{
-				// The bound is the rows collection as last rebuilt by UpdateRows, not the live
-				// cell count.
-				if(fromIndex <= this.rows.Count && toIndex <= this.rows.Count)
+				// The bound is the live cell count of column 0.
+				int rowCount = this.columns[0].Cells.Count;
+				if(fromIndex < rowCount && toIndex <= rowCount)
 				{
 					foreach(Column column in this.columns)
 					{
@@ -228,6 +228,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
 
 		public Row GetFirstRow()
 		{
+			UpdateRows();
 			if(this.rows.Count > 0)
 				return this.rows[0];
 			else
@@ -236,6 +237,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
 
 		public Row GetLastRow()
 		{
+			UpdateRows();
 			if(this.rows.Count > 0)
 				return this.rows[this.rows.Count - 1];
 			else
