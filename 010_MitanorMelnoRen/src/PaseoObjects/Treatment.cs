@@ -408,6 +408,8 @@ namespace Mitanor.MelnoRen.PaseoObjects
             //get instance
             object instance = Components.GetInstance(JobID, componentID, instanceID);
             IRuntimeComponent component = (IRuntimeComponent)instance;
+            if (component == null)
+                return;
 
             component.Stop();
 
