@@ -470,8 +470,8 @@ namespace Mitanor.MelnoRen.PaseoObjects
             try
             {
                 EvaluateCondition();
-                // SetRunDone is reached only if evaluation returns normally. A PaseoException
-                // skips it, and other exceptions propagate to the caller.
+                // A PaseoException signals SetRunDone in the catch below; other exceptions
+                // propagate to the caller.
                 Observer.SetRunDone();
             }
             catch (PaseoException ex)
@@ -481,6 +481,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
                 // A PaseoException only reaches the console here and is not rethrown.
                 System.Console.WriteLine(ex.LocalizedMessage);
                 System.Console.ResetColor();
+                Observer.SetRunDone();
             }
         }
 

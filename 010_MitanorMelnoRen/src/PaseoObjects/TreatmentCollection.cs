@@ -539,6 +539,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
                     // Each child must signal runDone before the next child starts.
                     foreach (ScenarioItem its in children)
                     {
+                        runDone.Reset();
                         its.Run();
                         runDone.WaitOne();
                     }
@@ -578,8 +579,9 @@ namespace Mitanor.MelnoRen.PaseoObjects
                             }
                             
                             break;
-                        // Standby reenters Run right away, without waiting for an update.
+                        // Standby waits for a child update, then reenters Run.
                         case PaseoStatus.Standby:
+                            WaitForNextUpdate();
                             Run();
                             break;
                         case PaseoStatus.Disable:
