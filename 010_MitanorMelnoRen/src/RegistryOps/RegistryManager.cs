@@ -532,10 +532,11 @@ namespace Mitanor.MelnoRen.RegistryOps
         {
             object ItemValue = new object();
             RegistryKey HKLM = Registry.LocalMachine;
-            // OpenSubKey returns null when the subkey is missing. The next line then throws
-            // NullReferenceException.
-            RegistryKey RegItem = HKLM.OpenSubKey(SubKey);
-            ItemValue = RegItem.GetValue(ValueName);
+            // OpenSubKey returns null when the subkey is missing. The result is then null.
+            using (RegistryKey RegItem = HKLM.OpenSubKey(SubKey))
+            {
+                ItemValue = RegItem != null ? RegItem.GetValue(ValueName) : null;
+            }
 
             return ItemValue;
         }
