@@ -39,9 +39,9 @@ namespace Mitanor.MelnoRen.Rules
         public override bool Apply(object value)
         {
 
-            // A non-FileSystemInfo value becomes null through "as", and the comparison below then
-            // throws NullReferenceException for EqualTo/NotEqualTo.
-            if (value == null)
+            // A non-FileSystemInfo value would become null through "as", so it is rejected here
+            // before the comparison below.
+            if (!(value is FileSystemInfo))
             {
                 return false;
             }
