@@ -105,11 +105,9 @@ namespace Mitanor.MelnoRen.Rules
 
                     foreach (string s in sousValeurs)
                     {
-                        // Here the lower-cased list item is the regex pattern and the escaped
-                        // target is the input. An item "a.c" therefore matches any escaped target
-                        // containing a character between a and c, and an empty item matches
-                        // everything.
-                        if ((Regex.IsMatch(Regex.Escape(targetValue), s.ToLower())) == true)
+                        // The lower-cased list item is compared literally with the lower-cased
+                        // target.
+                        if (s.ToLower() == targetValue.ToLower())
                         { valeurTrouve = true; }
                     }
 
@@ -126,7 +124,7 @@ namespace Mitanor.MelnoRen.Rules
 
                     foreach (string s in sousValeurs)
                     {
-                        if ((Regex.IsMatch(Regex.Escape(targetValue), s.ToLower())) == true)
+                        if (s.ToLower() == targetValue.ToLower())
                         {
                             valeurTrouve = false;
                             break;
