@@ -53,8 +53,8 @@ namespace Mitanor.MelnoRen.SettingsObjects
         public static bool CanReadExecute(int flag)
         {
             // The mask covers both the read bit and the execute bit (0x5), and the result is true
-            // only when the masked value equals 4.
-            return (0x0004 == (flag & 0x0005));
+            // only when the masked value equals 5.
+            return (0x0005 == (flag & 0x0005));
         }
 
         public static bool CanList(int flag)
