@@ -73,13 +73,14 @@ namespace Mitanor.MelnoRen.SettingsObjects
                 FileInfo fi = new FileInfo(xmlScenarioFilePath);
                 si.CreationDate = fi.CreationTime;
                 si.ModificationDate = fi.LastWriteTime;
-                // pc.Scenario is read here before the null check below, so a command without a
-                // scenario throws at this line.
-                si.OwnerGroupID = pc.Scenario.Group;
-                si.OwnerProfileID = pc.Scenario.Owner;
+                // The scenario fields are read only when the command carries a scenario.
                 PaseoObjects.Scenario s = pc.Scenario;
                 if (s != null)
+                {
+                    si.OwnerGroupID = pc.Scenario.Group;
+                    si.OwnerProfileID = pc.Scenario.Owner;
                     si.ScenarioName = pc.Scenario.Name;
+                }
             }
             // Replacing the existing record keeps at most one entry per path.
             ScenarioInfo oldScenarioInfo = this[xmlScenarioFilePath];
