@@ -10,7 +10,8 @@ namespace Mitanor.MelnoRen.SyntaxParser
 
 		public override object GetValue()
 		{
-			return Evaluate();
+			Mitanor.MelnoRen.SyntaxParser.Expression result = Evaluate();
+			return result == null ? null : result.GetValue();
 		}
 
 		public override Mitanor.MelnoRen.SyntaxParser.Expression ComputeMembers(ExpressionType castType)
