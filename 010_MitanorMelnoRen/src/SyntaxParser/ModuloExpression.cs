@@ -45,11 +45,13 @@ namespace Mitanor.MelnoRen.SyntaxParser
         }
 
         /// <summary>
-        /// If either operand is Integer or Double, the operation is typed as Integer; other pairs
-        /// go to the base rule. types needs at least two entries.
+        /// If either operand is Double, the operation is typed as Double; otherwise, if either is
+        /// Integer, it is typed as Integer; other pairs go to the base rule. types needs at least two entries.
         /// </summary>
         public override ExpressionType GetOperationResultType(ExpressionType[] types)
         {
+            if (types[0] == ExpressionType.Double || types[1] == ExpressionType.Double)
+                return ExpressionType.Double;
             if (types[0]==ExpressionType.Integer || types[0] == ExpressionType.Double || types[1]==ExpressionType.Integer || types[1] == ExpressionType.Double)
                 return ExpressionType.Integer;
 

@@ -33,6 +33,12 @@ namespace Mitanor.Tests.Formula
         }
 
         [Fact]
+        public void ModuloKeepsTheFraction()
+        {
+            Assert.Equal((1.5).ToString(), FormulaComputor.Resolve("7.5 % 2", scenario));
+        }
+
+        [Fact]
         public void StringsJoinAndCompare()
         {
             Assert.Equal("abcd", FormulaComputor.Resolve("\"ab\" + \"cd\"", scenario));
