@@ -22,7 +22,7 @@ namespace Mitanor.MelnoRen.SyntaxParser
                 case ExpressionType.String:
                     // Every occurrence of the right text is removed from the left: "banana" - "an"
                     // gives "ba".
-                    return new StringValue(left.ToString().Replace(right.ToString(), String.Empty));
+                    return new StringValue(right.ToString().Length == 0 ? left.ToString() : left.ToString().Replace(right.ToString(), String.Empty));
                 case ExpressionType.Boolean:
                     throw new Exceptions.InvalidOperatorException("-", ExpressionType.Boolean.ToString());
 
@@ -32,9 +32,9 @@ namespace Mitanor.MelnoRen.SyntaxParser
                     {
                         DateTimeConvertor converter = new DateTimeConvertor();
                         DateTime dt = converter.GetDateFromString(left.GetValue().ToString());
-                        // The day count is negated by prefixing "-" to its text: 3 becomes -3, so
+                        // The day count is negated: 3 becomes -3, so
                         // the date moves three days back.
-                        int days = Convert.ToInt32(string.Format("-{0}",right.GetValue()));
+                        int days = -Convert.ToInt32(right.GetValue());
                         return new DateValue(dt.AddDays(days));
                     }
                     else

@@ -46,6 +46,12 @@ namespace Mitanor.Tests.Formula
         }
 
         [Fact]
+        public void SubtractingAnEmptyTextKeepsTheText()
+        {
+            Assert.Equal("abc", FormulaComputor.Resolve("\"abc\" - \"\"", scenario));
+        }
+
+        [Fact]
         public void ScenarioReferencesAreRead()
         {
             Assert.Equal("6", FormulaComputor.Resolve("@count@ + 1", scenario));
