@@ -169,6 +169,19 @@ namespace Mitanor.Tests.Wrappers.Mail
         }
 
         [Fact]
+        public void ParserReadsAPlainMessage()
+        {
+            MailMessage message = new MailParser().ParseMail("Date: Mon, 14 Dec 2026 01:15:42 +0100 (CET)\r\n"
+                + "From: robot@mitanor.test\r\nTo: \"Doe, John\" <john@mitanor.test>\r\n"
+                + "Subject: =?utf-8?Q?R=C3=A9sultats?= =?utf-8?Q?du_jour?=\r\n\r\nAll done\r\n");
+
+            Assert.Equal(new DateTime(2026, 12, 14, 0, 15, 42), message.Date.ToUniversalTime());
+            Assert.Equal("john@mitanor.test", Assert.Single(message.To).Address);
+            Assert.Equal("Résultats du jour", message.Subject);
+            Assert.Equal("All done\r\n", Assert.Single(message.BodyCollection).Content);
+        }
+
+        [Fact]
         public void ImapReceptionDeletesTheMatchingMessage()
         {
             string token = Guid.NewGuid().ToString("N");

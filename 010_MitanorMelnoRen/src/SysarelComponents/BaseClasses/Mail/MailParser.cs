@@ -158,13 +158,16 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
         {
             string result = text;
             byte[] buffer = new byte[1];
-            MatchCollection matchCollection = Regex.Matches(result, @"(?<code>\=(?<hex>[0-9A-Fa-f]{2}))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            foreach (Match match in matchCollection)
+            MatchCollection matchCollection = Regex.Matches(result, @"(?<code>(?:\=(?<hex>[0-9A-Fa-f]{2}))+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            for (int m = matchCollection.Count - 1; m >= 0; m--)
             {
+                Match match = matchCollection[m];
                 if (match.Success)
                 {
-                    buffer[0] = (byte)Convert.ToInt16(match.Groups["hex"].Value, 16);
-                    result = result.Replace(match.Groups["code"].Value, encoding.GetString(buffer));
+                    buffer = new byte[match.Groups["hex"].Captures.Count];
+                    for (int i = 0; i < buffer.Length; i++)
+                        buffer[i] = (byte)Convert.ToInt16(match.Groups["hex"].Captures[i].Value, 16);
+                    result = result.Remove(match.Index, match.Length).Insert(match.Index, encoding.GetString(buffer));
                 }
             }
             return result;
@@ -231,7 +234,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                     b = (byte)((((c2 - 32) & 0x3F) << 4) | (((c3 - 32) & 0x3F) >> 2));
                     memoryStream.WriteByte(b);
 
-                    b = (byte)((((c3 - 32) & 0x3F) << 6) | (c4 - 32));
+                    b = (byte)((((c3 - 32) & 0x3F) << 6) | ((c4 - 32) & 0x3F));
                     memoryStream.WriteByte(b);
 
                     count -= 3;
@@ -249,20 +252,21 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
         {
             string result = text;
             // Code rx.
-            Match matchSubject = Regex.Match(text, @"(?<subject>\=?\?(?<charset>[^?]+)\?(?<encoding>[BbQq])\?(?<text>[^?]+)\?\=?)", RegexOptions.IgnoreCase);
-            if (matchSubject.Success)
+            foreach (Match matchSubject in Regex.Matches(text, @"(?<subject>\=?\?(?<charset>[^?]+)\?(?<encoding>[BbQq])\?(?<text>[^?]+)\?\=?)", RegexOptions.IgnoreCase))
             {
-                Encoding encoding = Encoding.GetEncoding(matchSubject.Groups["charset"].Value);
-                if ((matchSubject.Groups["encoding"].Value != null) && (matchSubject.Groups["encoding"].Value.ToLower() == "q"))
+                if (matchSubject.Success)
                 {
-                    result = QPDecodeLine(matchSubject.Groups["text"].Value, encoding);
-                    result = text.Replace(matchSubject.Groups["subject"].Value, result);
-                    result = result.Replace("_", " ");
-                }
-                else if ((matchSubject.Groups["encoding"].Value != null) && (matchSubject.Groups["encoding"].Value.ToLower() == "b"))
-                {
-                    result = encoding.GetString(this.Base64Decode(matchSubject.Groups["text"].Value));
-                    result = text.Replace(matchSubject.Groups["subject"].Value, result);
+                    Encoding encoding = Encoding.GetEncoding(matchSubject.Groups["charset"].Value);
+                    if ((matchSubject.Groups["encoding"].Value != null) && (matchSubject.Groups["encoding"].Value.ToLower() == "q"))
+                    {
+                        string decoded = QPDecodeLine(matchSubject.Groups["text"].Value.Replace("_", " "), encoding);
+                        result = result.Replace(matchSubject.Groups["subject"].Value, decoded);
+                    }
+                    else if ((matchSubject.Groups["encoding"].Value != null) && (matchSubject.Groups["encoding"].Value.ToLower() == "b"))
+                    {
+                        string decoded = encoding.GetString(this.Base64Decode(matchSubject.Groups["text"].Value));
+                        result = result.Replace(matchSubject.Groups["subject"].Value, decoded);
+                    }
                 }
             }
             return result;
@@ -526,7 +530,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
         {
             List<MailAddress> mailAddressCollection = new List<MailAddress>();
 
-            MatchCollection matchCollection = Regex.Matches(text, @"(?<address>[^;,\r\n\t]+)", RegexOptions.IgnoreCase);
+            MatchCollection matchCollection = Regex.Matches(text, @"(?<address>(?:""[^""]*""|[^;,\r\n\t])+)", RegexOptions.IgnoreCase);
             foreach (Match match in matchCollection)
             {
                 mailAddressCollection.Add(new MailAddress(match.Groups["address"].Value));
@@ -590,7 +594,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                                 mailMessage.To = ParseAddress(mimeItem.Value);
                                 break;
                             case "date":
-                                mailMessage.Date = Convert.ToDateTime(mimeItem.Value);
+                                mailMessage.Date = Convert.ToDateTime(Regex.Replace(mimeItem.Value, @"\s*\([^)]*\)\s*$", string.Empty));
                                 break;
                             // Typiquement quand plusieurs parties à analyser.
                             case "content-type":
@@ -714,7 +718,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                                 mailMessage.To = ParseAddress(mimeItem.Value);
                                 break;
                             case "date":
-                                mailMessage.Date = Convert.ToDateTime(mimeItem.Value);
+                                mailMessage.Date = Convert.ToDateTime(Regex.Replace(mimeItem.Value, @"\s*\([^)]*\)\s*$", string.Empty));
                                 break;
                             // Typiquement quand plusieurs parties à analyser.
                             case "content-type":
@@ -884,7 +888,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                                 mailMessage.To = ParseAddress(mimeItem.Value);
                                 break;
                             case "date":
-                                mailMessage.Date = Convert.ToDateTime(mimeItem.Value);
+                                mailMessage.Date = Convert.ToDateTime(Regex.Replace(mimeItem.Value, @"\s*\([^)]*\)\s*$", string.Empty));
                                 break;
                             // Typiquement quand plusieurs parties à analyser.
                             case "content-type":
@@ -918,7 +922,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail
                     string data = stringReader.ReadToEnd();
                     // Le corps haut niveau se termine par --{boudary} ou  --{boudary}--
                     // Pour chaque boundary trouvé on génére un nouveau objet message contenant la partie haut niveau de ce boundary.
-                    if (boundary == null)
+                    if (string.IsNullOrEmpty(boundary))
                     {
                         MailBody mailBody = new MailBody();
 
