@@ -144,8 +144,12 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
       {
         Console.WriteLine("\t#(Report) Updating item '{0}' Status history: {1}", item.Name, item.Status);
         Stack itemStatuses = (Stack)status[key];
-        // Peek throws on an empty stack, so calling this after ResetItem or ResetAllItem fails
-        // until the stack is refilled some other way.
+        // After ResetItem or ResetAllItem the stack is empty, so the new state is pushed directly.
+        if (itemStatuses.Count == 0)
+        {
+          itemStatuses.Push(new ReportItem(item.Name, item.Status));
+          return true;
+        }
         ReportItem lastStatus = (ReportItem)itemStatuses.Peek();
         ReportItem news = new ReportItem(item.Name, item.Status);
         // A state is pushed only when it differs from the top, so repeated updates with the same
@@ -169,8 +173,8 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
       {
         Console.WriteLine("\t#(Report) Reset item '{0}'", item.Name);
         Stack itemStatuses = (Stack)status[key];
-        // Clearing leaves an empty stack under the key; BuildReport and UpdateReport both Peek and
-        // will throw for this item.
+        // Clearing leaves an empty stack under the key; BuildReport counts it as standby until
+        // UpdateReport pushes a new state.
         itemStatuses.Clear();
       }
     }
@@ -208,6 +212,11 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
       // Counts are taken from the top of each stack, that is, the latest state of each item.
       foreach (Stack itemStatuses in status.Values)
       {
+        if (itemStatuses.Count == 0)
+        {
+          standbyItems++;
+          continue;
+        }
         ReportItem ri = (ReportItem)itemStatuses.Peek();
         sb.Append(ri.ToString());
         switch (ri.ItemState)
