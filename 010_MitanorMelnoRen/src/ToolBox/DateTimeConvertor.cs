@@ -257,12 +257,14 @@ namespace Mitanor.MelnoRen.ToolBox
             // The invariant culture is cloned because its DateTimeFormat is read-only; the copy
             // can take a custom pattern.
             CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            // Setting LongDatePattern only guides TryParse; it does not force an exact match the
-            // way ParseExact would, so inputs in other recognised forms still parse.
+            // The input is first matched exactly against inputFormat; inputs in other recognised
+            // forms still parse through TryParse.
             culture.DateTimeFormat.LongDatePattern = inputFormat;
 
             DateTime outDate;
-            bool parsed = DateTime.TryParse(inputDate,
+            bool parsed = DateTime.TryParseExact(inputDate, inputFormat,
+                culture.DateTimeFormat, DateTimeStyles.None, out outDate)
+                || DateTime.TryParse(inputDate,
                 culture.DateTimeFormat,
                 DateTimeStyles.None,
                 out outDate);
