@@ -41,8 +41,8 @@ namespace Mitanor.MelnoRen.ToolBox
         }
 
         /// <summary>
-        /// Does nothing unless both the extension key and the type key already exist; setDefault is
-        /// not used, and the shell default is always set to actionName.
+        /// Does nothing unless both the extension key and the type key already exist; the shell
+        /// default is set to actionName only when setDefault is true.
         /// </summary>
         public void AddAction(string actionName, string actionDescription, string commandLine, bool setDefault)
         {
@@ -50,7 +50,8 @@ namespace Mitanor.MelnoRen.ToolBox
             {
                 RegistryKey set = Registry.ClassesRoot.OpenSubKey(fileTypeName, true);
                 RegistryKey sh = set.CreateSubKey("shell");
-                sh.SetValue("", actionName);
+                if (setDefault)
+                    sh.SetValue("", actionName);
 
                 RegistryKey set2 = sh.CreateSubKey(actionName);
                 set2.SetValue("", actionDescription);
