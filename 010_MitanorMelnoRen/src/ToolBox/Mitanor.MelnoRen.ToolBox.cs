@@ -332,6 +332,7 @@ namespace Mitanor.MelnoRen.ToolBox
 					int length = System.Convert.ToInt32(fs.Length);
 					byte[] buffer = new byte[length];
 					fs.Read(buffer, 0, length);
+					fs.Close();
 					string s = "";
 					for (int j = 0; j < (buffer.Length); j++)
 					{
@@ -359,6 +360,7 @@ namespace Mitanor.MelnoRen.ToolBox
 			int length = System.Convert.ToInt32(fs.Length);
 			byte[] buffer = new byte[length];
 			fs.Read(buffer, 0, length);
+			fs.Close();
 			string s = "";
 			for (int j = 0; j < (buffer.Length); j++)
 			{
@@ -393,7 +395,9 @@ namespace Mitanor.MelnoRen.ToolBox
 			fileWriter.Close();
 			fs.Close();
 			FileStream f = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-			Bitmap bmp = new Bitmap(f);
+			Bitmap src = new Bitmap(f);
+			Bitmap bmp = new Bitmap(src);
+			src.Dispose();
 			f.Close();
 			File.Delete(fileName);
 			return bmp;
@@ -433,7 +437,9 @@ namespace Mitanor.MelnoRen.ToolBox
 					fileWriter.Close();
 					fs.Close();
 					FileStream f = new FileStream(iconPath + ".png", FileMode.Open, FileAccess.Read, FileShare.Read);
-					Bitmap bmp = new Bitmap(f);
+					Bitmap src = new Bitmap(f);
+					Bitmap bmp = new Bitmap(src);
+					src.Dispose();
 					f.Close();
 					if (!KeepBitmapAfterConversion)
 					{
@@ -454,7 +460,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
 		public static bool IsSameColor(Color first, Color second)
 		{
-			return (((first.R != second.R) && (first.G != second.G)) && (first.B != second.B));
+			return (((first.R == second.R) && (first.G == second.G)) && (first.B == second.B));
 		}
 	}
 }
