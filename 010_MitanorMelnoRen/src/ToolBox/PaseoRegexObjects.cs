@@ -214,7 +214,7 @@ namespace Mitanor.MelnoRen.ToolBox {
         #endregion
         // MS-Windows
         // C:\Program Files\Fichier application.exe
-        private const string PATTERN_FILE = @"^(?<Drive>[a-z]:)?(\[^\/\:*?""<>|]+)+|(\\(?<Server>[\w\d]*))?(\\[^\/\:*?""<>|]+)+";
+        private const string PATTERN_FILE = @"^(?<Drive>[a-zA-Z]:)?(\\[^\/\:*?""<>|]+)+|(\\(?<Server>[\w\d]*))?(\\[^\/\:*?""<>|]+)+";
 
         private const string PATTERN_FUNCTIONS =
             "" +
@@ -365,7 +365,7 @@ namespace Mitanor.MelnoRen.ToolBox {
         /// priorities usable through GetOperatorsRegexByPriority run from 0 to 5.
         /// </summary>
         public static int LowestPriority {
-            get {return 9;}
+            get {return Operators.Length - 1;}
         }
 
         public static Regex MappingAttribute {
@@ -593,6 +593,7 @@ namespace Mitanor.MelnoRen.ToolBox {
                 case ("dd.MM.yy"):
                     return GetFRDateTime();
                 case ("MM/dd/yyyy"):
+                case ("M/d/yyyy"):
                 case ("MM-dd-yyyy"):
                 case ("MM.dd.yyyy"):
                     return GetUKDateTime();
