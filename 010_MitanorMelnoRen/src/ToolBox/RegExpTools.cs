@@ -67,13 +67,12 @@ namespace Mitanor.MelnoRen.ToolBox {
 					case PaseoCustomType.Text:
 						return true;
 					case PaseoCustomType.Boolean:
-						return RegexEvaluate(PATTERN_BOOL, Value);
+						return RegexEvaluate("^" + PATTERN_BOOL + "$", Value);
 					case PaseoCustomType.Date:
 						return RegexEvaluate(PaseoRegexObjects.GetDateTimeRegularExp(), Value);
 					case PaseoCustomType.Numeric:
-						// The number pattern is not anchored, so any value containing a digit
-						// passes, e.g. "abc1".
-						return RegexEvaluate(PATTERN_NUMBER, Value);
+						// The number pattern is anchored, so the whole value must be a number.
+						return RegexEvaluate("^" + PATTERN_NUMBER + "$", Value);
                     case PaseoCustomType.Password:
 						return true;
 				}
@@ -105,12 +104,12 @@ namespace Mitanor.MelnoRen.ToolBox {
 			
 			string searchPattern = String.Empty;
             if (String.IsNullOrEmpty(textQualifier)) {
-                // The delimiter is inserted unescaped, so a regex metacharacter such as "|" or "."
-                // changes the pattern's meaning.
-                searchPattern = PATTERN_FIELD.Replace("¤FieldDelimiter¤", fieldDelimiter);
+                // The delimiter is escaped, so a regex metacharacter such as "|" or "."
+                // is matched literally.
+                searchPattern = PATTERN_FIELD.Replace("¤FieldDelimiter¤", Regex.Escape(fieldDelimiter));
             } else {
                 searchPattern = PATTERN_DELIMITEDFIELD;
-                searchPattern = searchPattern.Replace("¤FieldDelimiter¤", fieldDelimiter);
+                searchPattern = searchPattern.Replace("¤FieldDelimiter¤", Regex.Escape(fieldDelimiter));
                 searchPattern = searchPattern.Replace("¤TextQualifier¤", textQualifier);
             }
 
