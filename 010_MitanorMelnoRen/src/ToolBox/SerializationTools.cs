@@ -247,6 +247,7 @@ namespace Mitanor.MelnoRen.ToolBox
                     stream.Close();
                 }
                 catch { }
+                throw;
 			}
 		}
 
