@@ -108,12 +108,15 @@ namespace Mitanor.MelnoRen.XML
 		/// <param name="docFileToLoad"></param>
 		public void LoadParameterFile(string docFileToLoad) 
 		{
-			// Loading into the same XmlDocument replaces its content. Any file can be loaded here
-			// to check its structure, but savePath is not changed.
+			// Only the parameter file replaces the shared content; other files are loaded apart.
+			// Any file can be loaded here to check its structure, but savePath is not changed.
 			try 
 			{
 				// chargement du document
-				document.Load(docFileToLoad);
+				XmlDocument loaded = new XmlDocument();
+				loaded.Load(docFileToLoad);
+				if (savePath == string.Empty || docFileToLoad == savePath)
+					document = loaded;
 				documentIsReady = true;
 			}
 			catch (XmlException e) 
