@@ -351,7 +351,7 @@ namespace Mitanor.Wrappers.Design
             this.txtPassword.MinimumSize = new System.Drawing.Size(100, 21);
             this.txtPassword.MultiLine = false;
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '\0';
+            this.txtPassword.PasswordChar = '*';
             this.txtPassword.SelectedText = "";
             this.txtPassword.SelectionLength = 0;
             this.txtPassword.SelectionStart = 0;

@@ -353,7 +353,7 @@ namespace Mitanor.Wrappers.Design
             this.txtProxyPassword.MinimumSize = new System.Drawing.Size(100, 21);
             this.txtProxyPassword.MultiLine = false;
             this.txtProxyPassword.Name = "txtProxyPassword";
-            this.txtProxyPassword.PasswordChar = '\0';
+            this.txtProxyPassword.PasswordChar = '*';
             this.txtProxyPassword.SelectedText = "";
             this.txtProxyPassword.SelectionLength = 0;
             this.txtProxyPassword.SelectionStart = 0;
@@ -570,7 +570,7 @@ namespace Mitanor.Wrappers.Design
             this.txtAuthentificationPassword.MinimumSize = new System.Drawing.Size(100, 21);
             this.txtAuthentificationPassword.MultiLine = false;
             this.txtAuthentificationPassword.Name = "txtAuthentificationPassword";
-            this.txtAuthentificationPassword.PasswordChar = '\0';
+            this.txtAuthentificationPassword.PasswordChar = '*';
             this.txtAuthentificationPassword.SelectedText = "";
             this.txtAuthentificationPassword.SelectionLength = 0;
             this.txtAuthentificationPassword.SelectionStart = 0;

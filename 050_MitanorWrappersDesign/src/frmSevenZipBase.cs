@@ -1053,7 +1053,7 @@ namespace Mitanor.Wrappers.Design
             this.txtArchivePassword.MaxLength = 32767;
             this.txtArchivePassword.MinimumSize = new System.Drawing.Size(100, 21);
             this.txtArchivePassword.Name = "txtArchivePassword";
-            this.txtArchivePassword.PasswordChar = '\0';
+            this.txtArchivePassword.PasswordChar = '*';
             this.txtArchivePassword.SelectedText = "";
             this.txtArchivePassword.SelectionLength = 0;
             this.txtArchivePassword.SelectionStart = 0;
