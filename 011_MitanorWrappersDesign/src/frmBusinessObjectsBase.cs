@@ -412,6 +412,7 @@ namespace Mitanor.Wrappers.Design
                         {
                             //Adaptation du modèle de table
                             Table boTable = (Table)tb.Clone();
+                            ConvertBoVariablesTable(boTable, ConvertMode.ToFormula);
                             pgVariables.CurrentTable = boTable;
                         }
                     }

@@ -1,6 +1,9 @@
 using System.IO;
+using System.Reflection;
 using File = System.IO.File;
+using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.PaseoObjects;
+using Mitanor.Wrappers.Design;
 using Mitanor.Tests.Wrappers.Files;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
@@ -83,6 +86,30 @@ namespace Mitanor.Tests.Wrappers.Office
                 using (BusinessObjectsExportTask task = new BusinessObjectsExportTask())
                     Assert.Equal(PaseoStatus.Error, runner.Run(task));
                 Assert.Contains("offline", runner["ReturnMessage"]);
+            }
+        }
+
+        // frmBusinessObjectsExport reopened on a saved step shows a prompt answer naming a variable
+        // by the variable's name.
+        [Fact]
+        public void FormShowsSavedPromptAnswersByVariableName()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("BO export"))
+            {
+                Variable year = new Variable("Year", "2024", PaseoCustomType.Text);
+                runner.Scenario.Variables.Add(year);
+                Table prompts = PublicTableStructure.CreateComputingTable();
+                Row answer = prompts.AddNewRow();
+                answer.SetCellValue(PublicTableStructure.KEY_TARGET_VARIABLE_ID, "Year");
+                answer.SetCellValue(PublicTableStructure.KEY_EXPRESSION, "@" + year.ID + "@");
+                runner.Scenario.Tables.Add(prompts);
+                ExportStep(runner).Set("Edited", "true").Set("BoVariablesTableID", prompts.ID.ToString());
+                using (frmBusinessObjectsExport form = new frmBusinessObjectsExport())
+                {
+                    form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                    PaseoParametersGrid grid = (PaseoParametersGrid)typeof(frmBusinessObjectsBase).GetField("pgVariables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal("@Year@", grid.CurrentTable.Rows[0].GetCellValue(PublicTableStructure.KEY_EXPRESSION));
+                }
             }
         }
     }
