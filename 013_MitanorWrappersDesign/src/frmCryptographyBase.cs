@@ -53,9 +53,9 @@ namespace Mitanor.Wrappers.Design
         {
             bool flag=true;
 
-            // Entries are rejected only when both the source file and the key are empty. Either
-            // one alone passes.
-            if (String.IsNullOrEmpty(this.txtSourceFile.Text)&&String.IsNullOrEmpty(this.key))
+            // Entries are rejected when either the source file or the key is empty. Both are
+            // required.
+            if (String.IsNullOrEmpty(this.txtSourceFile.Text)||String.IsNullOrEmpty(this.key))
             {
                 msg += resMgr.GetRessource("Wrappers.Messages.conditionToCheck");
                 flag=false;
