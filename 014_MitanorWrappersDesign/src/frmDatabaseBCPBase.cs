@@ -552,6 +552,14 @@ namespace Mitanor.Wrappers.Design {
           result = false;
         }
       }
+      // Format file
+      if (this.chkUseBCPFormatFile.Checked) {
+        this.txtBCPFormatFilePath.Text = this.txtBCPFormatFilePath.Text.Trim();
+        if (FormulaComputor.IsValidFormula(this.txtBCPFormatFilePath.Text, this.scenario) == false || this.txtBCPFormatFilePath.Text == String.Empty) {
+          msg += String.Format("{0} '{1}' {2}{3}", this.resMgr.GetRessource("Wrappers.Messages.Parameter"), "BCPFormatFilePath", this.resMgr.GetRessource("Wrappers.Messages.IsMissing"), Environment.NewLine);
+          result = false;
+        }
+      }
       // Error file
       if (this.chkUseBCPErrorFile.Checked) {
         this.txtBCPErrorFilePath.Text = this.txtBCPErrorFilePath.Text.Trim();
@@ -583,6 +591,9 @@ namespace Mitanor.Wrappers.Design {
       }
       #endregion
       #endregion
+
+      if (this.CustomCheckEntries(ref msg) == false)
+        result = false;
 
       return result;
     }

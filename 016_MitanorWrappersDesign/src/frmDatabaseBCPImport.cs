@@ -81,25 +81,6 @@ namespace Mitanor.Wrappers.Design
             // false, never back to true.
             bool bOk = base.CheckEntries(ref sMsg);
             
-            #region Check UseBCPFormatFile flag
-
-            // The format file path is required only while this box is ticked.
-            if (this.chkUseBCPFormatFile.Checked)
-            {
-                // The trimmed text is written back into the control, so a path of only spaces
-                // becomes empty and fails the next test.
-                this.txtBCPFormatFilePath.Text = this.txtBCPFormatFilePath.Text.Trim();
-
-                // An invalid formula and an empty path both give the same "is missing" message.
-                if ((!FormulaComputor.IsValidFormula(this.txtBCPFormatFilePath.Text, this.scenario)) || (this.txtBCPFormatFilePath.Text == string.Empty))
-                {
-                    sMsg += this.resMgr.GetRessource("Wrappers.Messages.Parameter") + " '" + "BCPFormatFilePath" + "' " + this.resMgr.GetRessource("Wrappers.Messages.IsMissing") + Environment.NewLine;
-                    bOk = false;
-                }
-            }
-
-            #endregion
-
             #region Vérification BCPObjectName
 
             // The object name is required while its list is enabled (an export by query disables
