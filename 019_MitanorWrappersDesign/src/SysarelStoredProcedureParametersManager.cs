@@ -281,8 +281,12 @@ namespace Mitanor.Wrappers.Design
         /// </summary>
         public void RemoveAllRows()
         {
-            // Only the list is emptied. The table keeps its rows, and the headers stay.
+            // The list and the table are both emptied, and the headers stay.
             this.lvDatas.Items.Clear();
+            while (this.datas != null && this.datas.Rows.Count > 0)
+            {
+                this.RemoveTableRow(this.datas.Rows.Count - 1);
+            }
         }
 
         /// <summary>
