@@ -117,6 +117,11 @@ namespace Mitanor.Wrappers.Design
                 {
                     MySqlConnectionStringBuilder connectionStringBuilder = new MySqlConnectionStringBuilder();
                     connectionStringBuilder.Server = databaseServerName ?? string.Empty;
+                    uint databasePort;
+                    if (uint.TryParse(databaseServerPort, out databasePort))
+                    {
+                        connectionStringBuilder.Port = databasePort;
+                    }
                     connectionStringBuilder.UserID = databaseUserId ?? string.Empty;
                     connectionStringBuilder.Password = databasePassword ?? string.Empty;
                     // A default database is set only when a name is given.
