@@ -112,20 +112,20 @@ namespace Mitanor.Wrappers.Design
 
                     if (authenticationModeEnum == DatabaseBaseTask.AuthenticationMode.WindowsAuthentication)
                     {
-                        // The Port segment appears only when a port is given. For example, server
-                        // "db1" with port "1521" gives "Data Source=db1;Port=1521;Integrated
+                        // The port is appended to the data source only when a port is given. For
+                        // example, server "db1" with port "1521" gives "Data Source=db1:1521;Integrated
                         // Security=true;".
-                        connection = string.Format("Data Source={0};{1}Integrated Security=true;",
+                        connection = string.Format("Data Source={0}{1};Integrated Security=true;",
                                                             databaseServerName,
-                                                            (databaseServerPort.Length > 0 ? string.Format("Port={0};", databaseServerPort) : string.Empty 
+                                                            (databaseServerPort.Length > 0 ? string.Format(":{0}", databaseServerPort) : string.Empty 
                                                             )
                                                         );
                     }
                     else
                     {
-                        connection = string.Format("Data Source={0};{1}User ID={2};Password={3};", 
+                        connection = string.Format("Data Source={0}{1};User ID={2};Password={3};", 
                                                             databaseServerName,
-                                                            (databaseServerPort.Length > 0 ? string.Format("Port={0};", databaseServerPort) : string.Empty
+                                                            (databaseServerPort.Length > 0 ? string.Format(":{0}", databaseServerPort) : string.Empty
                                                             ), 
                                                             databaseUserId, 
                                                             databasePassword
@@ -136,18 +136,20 @@ namespace Mitanor.Wrappers.Design
 
                 oracleConnection.Open();
                 
-                System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand("select OBJECT_NAME, PROCEDURE_NAME from USER_PROCEDURES order by PROCEDURE_NAME", oracleConnection);
+                System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand("select OBJECT_NAME, PROCEDURE_NAME, OBJECT_TYPE from USER_PROCEDURES order by PROCEDURE_NAME", oracleConnection);
 
                 System.Data.OracleClient.OracleDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {    
                     // USER_PROCEDURES has a null PROCEDURE_NAME on the package's own row and on
-                    // standalone procedures and functions. Only subprograms inside packages get
-                    // through here, and for them OBJECT_NAME is the package name.
-                    if(!reader.IsDBNull(1))
+                    // standalone procedures and functions. Subprograms inside packages and
+                    // standalone procedures get through here. For packaged ones OBJECT_NAME is the
+                    // package name; for standalone ones it is the procedure name.
+                    bool standalone = reader.IsDBNull(1) && !reader.IsDBNull(2) && reader.GetString(2) == "PROCEDURE";
+                    if(!reader.IsDBNull(1) || standalone)
                     {
-                        string packageName = reader.GetString(0);
-                        string spName = reader.GetString(1);
+                        string packageName = standalone ? string.Empty : reader.GetString(0);
+                        string spName = standalone ? reader.GetString(0) : reader.GetString(1);
                         OracleStoredProcedure sp = new OracleStoredProcedure(packageName, spName);
                         storedProcedureList.Add(sp);
 
