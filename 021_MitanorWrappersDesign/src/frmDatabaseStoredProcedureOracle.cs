@@ -127,8 +127,8 @@ namespace Mitanor.Wrappers.Design
                                                             databaseServerName,
                                                             (databaseServerPort.Length > 0 ? string.Format(":{0}", databaseServerPort) : string.Empty
                                                             ), 
-                                                            databaseUserId, 
-                                                            databasePassword
+                                                            "\"" + databaseUserId.Replace("\"", "\"\"") + "\"", 
+                                                            "\"" + databasePassword.Replace("\"", "\"\"") + "\""
                                                         );
                     }
                     oracleConnection = new System.Data.OracleClient.OracleConnection(connection);             

@@ -103,10 +103,12 @@ namespace Mitanor.Wrappers.Design
                 }
                 else
                 {
-                    // The Database clause is added only for a non-empty name; e.g.
-                    // "Server=db1;User ID=u;Password=p;Database=sales;".
-                    string connectionString = string.Format("Server={0};User ID={1};Password={2};{3}",
-                        databaseServerName, databaseUserId, databasePassword, defaultDatabaseName.Length > 0 ? string.Format("Database={0};", defaultDatabaseName) : string.Empty);
+                    // The Port and Database clauses are added only for a non-empty value; e.g.
+                    // "Server=db1;Port=5433;User ID=\"u\";Password=\"p\";Database=sales;" (user and
+                    // password in double quotes, so a ';' in them stays part of the value).
+                    string connectionString = string.Format("Server={0};{4}User ID={1};Password={2};{3}",
+                        databaseServerName, "\"" + databaseUserId.Replace("\"", "\"\"") + "\"", "\"" + databasePassword.Replace("\"", "\"\"") + "\"", defaultDatabaseName.Length > 0 ? string.Format("Database={0};", defaultDatabaseName) : string.Empty,
+                        databaseServerPort.Length > 0 ? string.Format("Port={0};", databaseServerPort) : string.Empty);
                     odbcConnection = new NpgsqlConnection(connectionString);
                 }
 

@@ -123,7 +123,9 @@ namespace Mitanor.Wrappers.Design
                             (DatabaseBaseTask.AuthenticationMode)Enum.Parse(typeof(DatabaseBaseTask.AuthenticationMode), propertyValue, true);
 
                         SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                        builder.DataSource = databaseServerName;
+                        builder.DataSource = string.IsNullOrEmpty(databaseServerPort)
+                            ? databaseServerName
+                            : databaseServerName + "," + databaseServerPort;
                         if (authenticationModeValue == DatabaseBaseTask.AuthenticationMode.WindowsAuthentication)
                         {
                             builder.IntegratedSecurity = true;
