@@ -32,7 +32,7 @@ namespace Mitanor.Wrappers.Design
         /// </summary>
         public new const string WRAPPER_ID = "00000000-0000-0000-0000-000000000000";       
 
-        private List<string> errors;
+        private List<string> errors = new List<string>();
         private bool isExcelInstalled = false;
         protected Label lblTableInformations;
         private bool checkDestinationTable;        
@@ -228,7 +228,8 @@ namespace Mitanor.Wrappers.Design
                     // Pushes the current field values into Properties before the task reads them
                     // through SetProperties.
                     this.UpdateProperties();
-                    ExcelOperationsBaseTask task = this.GetExcelOperationTask();
+                    using (ExcelOperationsBaseTask task = this.GetExcelOperationTask())
+                    {
                     ArrayList columnsList = new ArrayList();
                     ArrayList currentMappingList = this.paseoOutputMapper.GetHandledDataList();
                     task.RegisterLogCollector(this);
@@ -249,6 +250,7 @@ namespace Mitanor.Wrappers.Design
                     if (!columnsList.Equals(currentMappingList))
                     {
                         this.paseoOutputMapper.SetHandledDataList(columnsList);
+                    }
                     }
                 }
             }

@@ -3,6 +3,7 @@ using System.IO;
 using File = System.IO.File;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -100,6 +101,25 @@ namespace Mitanor.Tests.Wrappers.Office
                 using (ExcelOperationsBaseTask task = new ExcelOperationsBaseTask())
                 {
                     Assert.Equal(PaseoStatus.Error, runner.Run(task));
+                    Assert.Empty(task.GetWorksheetNames());
+                }
+            }
+        }
+
+        // frmExcelOperationsBase: an error the step's task logs to the form, as in a test run
+        // before the Outputs page was opened, is taken in without failing.
+        [Fact]
+        public void ExcelFormTakesTheErrorsOfItsTaskBeforeTheOutputsPageIsOpened()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Excel"))
+            using (frmExcelOperationsBase form = new frmExcelOperationsBase())
+            {
+                ExcelStep(runner, "ByCoordinates", "\"B2:D4\"", "True");
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                using (ExcelOperationsBaseTask task = new ExcelOperationsBaseTask())
+                {
+                    task.RegisterLogCollector(form);
+                    task.SetProperties(runner.Step.InstanceID, runner.Scenario);
                     Assert.Empty(task.GetWorksheetNames());
                 }
             }
