@@ -96,7 +96,8 @@ namespace Mitanor.Wrappers.Design
             }
             else
             {
-                this.tnFolderSelection = null;
+                this.tnFolderSelection = new TreeNode();
+                this.tnFolderSelection.Name = TREE_NODE_FOLDER_SELECTION;
             }
         }
 
