@@ -174,9 +174,8 @@ namespace Mitanor.Wrappers.Design
 
 		/// <summary>
 		/// Enables the body and attachment checkboxes only for the Mail and File methods, and
-		/// disables them for Both, Database and All. The text is unquoted and lowercased first,
-		/// because SetProperties fills the combo with a quoted value. For example, "Mail" becomes
-		/// "mail" and matches.
+		/// disables them for Both, Database and All. The text is unquoted and lowercased first. For
+		/// example, "Mail" becomes "mail" and matches.
 		/// </summary>
 		private void ChangeState()
 		{
@@ -564,7 +563,7 @@ namespace Mitanor.Wrappers.Design
 					{
 						try
 						{
-							this.cbxSaveMethod.Text = FormulaConvertor.QuoteValue(property.Value, false);
+							this.cbxSaveMethod.Text = FormulaConvertor.UnQuoteValue(property.Value);
 							// Called directly so the checkbox enablement follows the loaded save
 							// method, without relying on the combo raising its change event.
 							this.ChangeState();

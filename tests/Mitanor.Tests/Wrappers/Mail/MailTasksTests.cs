@@ -2,9 +2,12 @@ using System;
 using System.IO;
 using File = System.IO.File;
 using System.Linq;
+using System.Reflection;
+using Janus.Windows.EditControls;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses.Mail;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -215,6 +218,29 @@ namespace Mitanor.Tests.Wrappers.Mail
             {
                 Assert.Equal(PaseoStatus.Error, runner.Run(new PopTask()));
                 Assert.Contains("Authentication failed", runner["ReturnMessage"]);
+            }
+        }
+
+        // frmMailBase: a saved step opened again shows the save method it was saved with, and
+        // saving it again keeps that method.
+        [Fact]
+        public void MailFormKeepsTheSaveMethodOfASavedStep()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Pop"))
+            {
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    using (frmMailBase form = new frmMailBase())
+                    {
+                        form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                        UIComboBox method = (UIComboBox)typeof(frmMailBase).GetField("cbxSaveMethod", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        if (pass == 0)
+                            method.Text = "Both";
+                        Assert.Equal("Both", method.Text);
+                        form.Apply();
+                    }
+                    Assert.Equal("\"Both\"", runner["MailSaveMethod"]);
+                }
             }
         }
     }
