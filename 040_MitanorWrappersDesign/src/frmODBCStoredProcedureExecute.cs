@@ -91,7 +91,7 @@ namespace Mitanor.Wrappers.Design
                     if (connectTimeout.Length > 0 && int.TryParse(connectTimeout, out connectionTimeOut))
                     {
                         connectionTimeOut = Convert.ToInt32(connectTimeout);
-                        if (connectionTimeOut < 0 || connectionTimeOut != 30)
+                        if (connectionTimeOut < 0)
                         {
                             connectionTimeOut = 30;
                         }
