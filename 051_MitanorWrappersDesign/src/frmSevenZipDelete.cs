@@ -262,7 +262,7 @@ namespace Mitanor.Wrappers.Design
                     flag = false;
                 }
                 this.cbxCompressionMethod.ComboBox.Text = this.cbxCompressionMethod.ComboBox.Text.Trim();
-                if (!FormulaComputor.IsValidFormula(this.cbxCompressionMethod.ComboBox.Text, scenario) || this.cbxCompressionMethod.ComboBox.Text == String.Empty)
+                if (this.cbxCompressionMethod.ComboBox.Items.Count > 0 && (!FormulaComputor.IsValidFormula(this.cbxCompressionMethod.ComboBox.Text, scenario) || this.cbxCompressionMethod.ComboBox.Text == String.Empty))
                 {
                     msg += String.Format("{0} '{1}' {2}{3}", resMgr.GetRessource("Wrappers.Messages.Parameter"), "CompressionMethod", resMgr.GetRessource("Wrappers.Messages.IsMissing"), Environment.NewLine);
                     flag = false;

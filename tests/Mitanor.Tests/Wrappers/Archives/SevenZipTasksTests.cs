@@ -4,6 +4,7 @@ using System.Reflection;
 using File = System.IO.File;
 using Janus.Windows.EditControls;
 using Mitanor.Controls.ComboBox;
+using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
 using Mitanor.Wrappers.Design;
@@ -105,6 +106,25 @@ namespace Mitanor.Tests.Wrappers.Archives
                 type.SelectedItem = type.Items["\"zip\""];
                 Assert.Equal(4, method.Items.Count);
                 Assert.Equal("\"Copy\"", method.Text);
+            }
+        }
+
+        // frmSevenZipDelete: a tar archive, which offers no compression method, passes the form's
+        // checks.
+        [Fact]
+        public void DeleteFormAcceptsATarArchive()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("7-Zip delete"))
+            using (frmSevenZipDelete form = new frmSevenZipDelete())
+            {
+                form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                UIComboBox type = Combo(form, "cbxArchiveType");
+                type.SelectedItem = type.Items["\"tar\""];
+                BindingFlags member = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((PaseoAdvancedEditBox)typeof(frmSevenZipBase).GetField("txtArchiveFileName", member).GetValue(form)).Text = runner.Quoted("t.tar");
+                ((Table)typeof(frmSevenZipBase).GetField("includeFilesTable", member).GetValue(form)).AddNewRow().SetCellValue("SevenZipFileMask", "\"*.txt\"");
+                object[] message = { string.Empty };
+                Assert.True((bool)typeof(frmSevenZipDelete).GetMethod("CheckEntries", member).Invoke(form, message), (string)message[0]);
             }
         }
 
