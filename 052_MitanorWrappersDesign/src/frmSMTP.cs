@@ -452,7 +452,7 @@ namespace Mitanor.Wrappers.Design
                             this.attachmentsTableId = new Guid(ppt.Value);
                             // The id comes from the stored property, and a string that is not a
                             // GUID throws FormatException, caught below. If no table has this id,
-                            // the id is cleared and attachments keeps its previous value.
+                            // CreateProperties builds a new empty table with a new id.
                             this.savedAttachments = this.scenario.Tables[this.attachmentsTableId];
                             if (this.savedAttachments != null)
                             {
@@ -466,7 +466,7 @@ namespace Mitanor.Wrappers.Design
                             }
                             else
                             {
-                                this.attachmentsTableId = Guid.Empty;
+                                this.CreateProperties();
                             }
                         }
                         catch (PaseoException paseEx)

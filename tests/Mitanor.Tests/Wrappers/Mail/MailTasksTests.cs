@@ -243,5 +243,22 @@ namespace Mitanor.Tests.Wrappers.Mail
                 }
             }
         }
+
+        // frmSMTP: a saved step whose attachments table is not in the scenario opens with an
+        // empty attachments table, which saving puts in the scenario.
+        [Fact]
+        public void SmtpFormOpensAStepWhoseAttachmentsTableIsMissing()
+        {
+            using (FileTaskRunner runner = SmtpStep(Guid.NewGuid().ToString("N"), "mitanor").Set("Edited", "true"))
+            {
+                runner.Scenario.Tables.RemoveByID(new Guid(runner["SmtpAttachmentFileTableId"]));
+                using (frmSMTP form = new frmSMTP())
+                {
+                    form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                    form.Apply();
+                }
+                Assert.Empty(runner.Scenario.Tables[new Guid(runner["SmtpAttachmentFileTableId"])].Rows);
+            }
+        }
     }
 }
