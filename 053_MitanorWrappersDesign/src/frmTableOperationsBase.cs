@@ -138,7 +138,7 @@ namespace Mitanor.Wrappers.Design
 		{
 			bool retVal = base.CheckEntries (ref msg);
 
-			retVal = tableMapper.CheckMapping(ref msg);
+			retVal = tableMapper.CheckMapping(ref msg) && retVal;
 
 			if (manageIndex)
 			{
