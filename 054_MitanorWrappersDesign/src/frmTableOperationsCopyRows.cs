@@ -360,9 +360,10 @@ namespace Mitanor.Wrappers.Design
 
             if (propCol != null)
             {
-                // Precondition: a source table is selected. SelectedValue is cast and its ID read
-                // without a check.
-                PublicProperties.UpdatePropertyValue(propCol, "SourceTableID", ((PaseoObjects.Table)((UIComboBox)this.cbxSourceTable).SelectedValue).ID.ToString());
+                // The source table ID is stored only when a table is selected.
+                PaseoObjects.Table selectedTable = ((UIComboBox)this.cbxSourceTable).SelectedValue as PaseoObjects.Table;
+                if (selectedTable != null)
+                    PublicProperties.UpdatePropertyValue(propCol, "SourceTableID", selectedTable.ID.ToString());
                 PublicProperties.UpdatePropertyValue(propCol, "MappingTableId", this.mappingTable.ID.ToString());
                 string indexExpression = ToolBox.FormulaConvertor.ConvertTo(this.txtIndexesToCopy.Text, this.scenario, ToolBox.ConvertMode.ToGuid);
                 PublicProperties.UpdatePropertyValue(propCol, "Index", indexExpression);

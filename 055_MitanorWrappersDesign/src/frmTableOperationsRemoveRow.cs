@@ -257,9 +257,10 @@ namespace Mitanor.Wrappers.Design
             PropertyCollection properties = this.Properties;
 			if(properties != null)
 			{
-                // This needs a selected table. CheckEntries reports it as missing when
-                // SelectedValue is null.
-                properties["SelectedTable"].Value = ((Table)this.cbxTable.SelectedValue).ID.ToString();
+                // The table ID is stored only when a table is selected. CheckEntries reports it
+                // as missing when SelectedValue is null.
+                if (this.cbxTable.SelectedValue != null)
+                    properties["SelectedTable"].Value = ((Table)this.cbxTable.SelectedValue).ID.ToString();
 
 				if(properties.ContainsKey("SelectionType"))
 					properties.Remove(properties["SelectionType"]);

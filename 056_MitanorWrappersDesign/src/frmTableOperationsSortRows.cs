@@ -225,10 +225,11 @@ namespace Mitanor.Wrappers.Design
             PropertyCollection properties = Properties;
             if (properties != null)
             {
-                // Assumes a table and a column are selected. A null SelectedValue makes these
-                // casts throw.
-                properties["SelectedTable"].Value = ((Table) cbxTable.SelectedValue).ID.ToString();
-                properties["ColumnToSort"].Value = ((Guid) cbxColumnToSort.SelectedValue).ToString();
+                // The table and column IDs are stored only when a table and a column are selected.
+                if (cbxTable.SelectedValue != null)
+                    properties["SelectedTable"].Value = ((Table) cbxTable.SelectedValue).ID.ToString();
+                if (cbxColumnToSort.SelectedValue != null)
+                    properties["ColumnToSort"].Value = ((Guid) cbxColumnToSort.SelectedValue).ToString();
                 SortOrder sortOrder = SortOrder.Ascending;
                 if (rdbDescending.Checked)
                 {

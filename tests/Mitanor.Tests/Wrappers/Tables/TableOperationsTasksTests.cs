@@ -2,6 +2,7 @@ using System.Linq;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
+using Mitanor.Wrappers.Design;
 using Mitanor.Wrappers.Runtime;
 using Xunit;
 
@@ -157,6 +158,24 @@ namespace Mitanor.Tests.Wrappers.Tables
                 Task remove = new TableOperationsRemoveRowTask();
                 remove.SetProperties(runner.Step.InstanceID, runner.Scenario);
                 Assert.Equal(TaskState.ParametersErrors, remove.GetState());
+            }
+        }
+
+        // frmTableOperationsCopyRows: a new step saved before a source table is chosen is saved,
+        // its mapping table with it.
+        [Fact]
+        public void CopyRowsFormSavesAStepWithNoSourceTableChosen()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Copy"))
+            {
+                AddTable(runner, "a", 1);
+                using (frmTableOperationsCopyRows form = new frmTableOperationsCopyRows())
+                {
+                    form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                    form.Accept();
+                }
+                Assert.Equal("true", runner["Edited"]);
+                Assert.NotNull(runner.Scenario.Tables[new System.Guid(runner["MappingTableId"])]);
             }
         }
     }
