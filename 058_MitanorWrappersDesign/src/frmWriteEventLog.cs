@@ -96,7 +96,7 @@ namespace Mitanor.Wrappers.Design
 
             // The single & evaluates every operand, so each field's check runs even after an
             // earlier one fails.
-            b = this.txtWorkstation.HasValidSyntax &
+            b &= this.txtWorkstation.HasValidSyntax &
                 this.txtSource.HasValidSyntax & this.txtMessage.HasValidSyntax &
             this.txtEventCode.HasValidSyntax &
                 Mitanor.MelnoRen.ToolBox.FormulaComputor.IsValidFormula(cbxType.ComboBox.Text, this.scenario) &
