@@ -223,6 +223,7 @@ namespace Mitanor.Wrappers.Design
             {
                 msg += resMgr.GetRessource("Wrappers.Messages.InvalidParameters");
                 msg += Environment.NewLine;
+                res = false;
             }
 
             string val;
