@@ -145,10 +145,11 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
       }
       catch (Exception e)
       {
-        // Any exception thrown while the form is being built is caught here, so the window still
-        // opens. Every step after the one that failed is skipped, though, and the only thing shown
-        // is the stack trace, not the exception message.
+        // Any exception thrown while the form is being built is shown here and then passed on, so
+        // a half-built window never opens. Only the stack trace is shown, not the exception
+        // message.
         MessageBox.Show(e.StackTrace, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        throw;
       }
     }
     #endregion
