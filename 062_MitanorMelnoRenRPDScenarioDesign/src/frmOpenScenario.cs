@@ -164,7 +164,7 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                 if (profile != null && profile.ID == this.connectedProfile.ID) // This is his own scenario ...
                 {
                     // ... but he is not allowed to read content files and scenario files ?
-                    if (!Rights.CanRead(group.Rights) || !Rights.CanRead(this.connectedProfile.ProfileRights))
+                    if (group == null || !Rights.CanRead(group.Rights) || !Rights.CanRead(this.connectedProfile.ProfileRights))
                     {
                         item.Font = new Font(font.FontFamily, font.Size, FontStyle.Strikeout, GraphicsUnit.Point, (byte)0);
                         item.ForeColor = System.Drawing.Color.Gray;
@@ -256,8 +256,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
 
             this.lblItemsCount.Text = string.Format(resMgr.GetRessource("ScenarioDesigner.Info.Items"), this.lvScenarioFiles.Items.Count);
 
-            // Without write rights the delete commands start disabled here. SetupContextMenu sets
-            // mnuDelete again on each selection change.
+            // Without write rights the delete commands start disabled here. SetupContextMenu keeps
+            // mnuDelete disabled on each selection change.
             if (!Rights.CanWrite(this.connectedProfile.ProfileRights))
             {
                 this.mnuDelete.Enabled = InheritableBoolean.False;
@@ -528,6 +528,8 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                         // ones.
                         siItem = this.CreateScenarioInfoItem(this.scenarioList[file]);   
                         this.lvScenarioFiles.Items.Add(siItem);
+                        this.duplicateMgr.DeclareFileName(siItem.Text);
+                        this.duplicateMgr.DeclareFileName(System.IO.Path.GetFileName(siItem.Tag as string));
 
                         // enseign the controls there is something selected
                         siItem.Selected = true;
@@ -641,6 +643,11 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                     this.mnuCopyScenario.Enabled = InheritableBoolean.True;
                     this.mnuOpen.Enabled = InheritableBoolean.True;
                 }
+            }
+
+            if (!Rights.CanWrite(this.connectedProfile.ProfileRights))
+            {
+                this.mnuDelete.Enabled = InheritableBoolean.False;
             }
         }
 

@@ -13,6 +13,7 @@ using Mitanor.Controls.EditBox.Timeout;
 using Mitanor.Controls.AddFlow;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.MelnoRen.Ressources;
+using Mitanor.MelnoRen.SettingsObjects;
 using Mitanor.MelnoRen.RPDScenarioDesigner.Forms;
 using Mitanor.MelnoRen.ToolBox;
 using Xunit;
@@ -194,6 +195,60 @@ namespace Mitanor.Tests.Designer
             finally
             {
                 engine.Stop();
+            }
+        }
+
+        // File > Open: a scenario imported, then copied at once. The copy is a new file and the
+        // imported one keeps its name.
+        [Fact]
+        public void CopyOfAnImportedScenarioIsANewFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string file = Path.Combine(folder, "Ping.xml");
+            string list = ScenarioInfoFile.GetScenarioInfoFilePath();
+            byte[] listBefore = File.Exists(list) ? File.ReadAllBytes(list) : null;
+            Directory.CreateDirectory(folder);
+            try
+            {
+                PaseoCommand command = new PaseoCommand();
+                command.Scenario.Name = "Ping";
+                SerializationTools.SerializePaseoCommand(command, file);
+                ProfileManager profiles = new ProfileManager(true);
+                SetProgram("DesignerPreferences", profiles.AdministratorProfile.GetPreferences());
+                using (frmOpenScenario dialog = new frmOpenScenario(new ScenarioInfoFile(), profiles.AdministratorProfile, profiles))
+                {
+                    dialog.Show();
+                    MethodInfo import = typeof(frmOpenScenario).GetMethod("ImportScenarioFiles", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string[]) }, null);
+                    ClosingMessageBoxes(() => import.Invoke(dialog, new object[] { new[] { file } }));
+                    Call(dialog, "CopyScenario");
+                }
+
+                Assert.Equal("Ping", SerializationTools.DeserializePaseoCommand(file).Scenario.Name);
+                Assert.Equal(2, Directory.GetFiles(folder).Length);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                if (listBefore != null)
+                    File.WriteAllBytes(list, listBefore);
+                else
+                    File.Delete(list);
+            }
+        }
+
+        // Runs the action with every message box it opens answered at once.
+        private static void ClosingMessageBoxes(Action action)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                        box.Close();
+                };
+                timer.Start();
+                action();
             }
         }
 
