@@ -1385,9 +1385,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                                 parentNode.Nodes.Insert(pos, wrapperNode);
                             }
                             wrapperNode.EnsureVisible();
+                            lvWrappers.Items.Remove(drag);
+                            categoriesChanged = true;
                         }
-                        lvWrappers.Items.Remove(drag);
-                        categoriesChanged = true;
                     }
                 }
             }
@@ -1894,9 +1894,9 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
                         nodesToMove.Add(childNode);
                     }
                 }
-                // Selecting a category with no wrappers leaves nothing to move, so the flag ends
-                // up false.
-                categoriesChanged = nodesToMove.Count > 0;
+                // Selecting a category with no wrappers leaves nothing to move, so the flag keeps
+                // its earlier value unless the category itself is removed.
+                categoriesChanged = categoriesChanged || nodesToMove.Count > 0 || removeInterface;
                 foreach (TreeNode nodeToMove in nodesToMove)
                 {
                     CatalogEntry catalogEntry = (CatalogEntry)nodeToMove.Tag;
