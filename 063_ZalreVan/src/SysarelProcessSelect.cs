@@ -96,7 +96,7 @@ namespace ZalreVan
 			// Variables utilisées pour obtenir l'icône des programmes
 			RegistryManager RM		= new RegistryManager();
 			ExtractSystemIcon E2Icon;
-			string regKey			= "SYSTEM\\ControlSet001\\Services";
+			string regKey			= "SYSTEM\\CurrentControlSet\\Services";
 			string regPath;
 			string strPath;
 			// Takes a drive-letter path ending in a three-letter extension, with optional quotes,
@@ -121,7 +121,7 @@ namespace ZalreVan
 									
 				regPath						= String.Format("{0}\\{1}",regKey,sci.ServiceName);
 				
-				strPath						= RM.GetHKLMValue(regPath, "ImagePath").ToString();
+				strPath						= Convert.ToString(RM.GetHKLMValue(regPath, "ImagePath"));
 				Rex							= new Regex(strIconExpression);;
 				DeMach						= Rex.Match(strPath);
 				

@@ -86,5 +86,31 @@ namespace Mitanor.Tests.ProcessController
                 Assert.Null(SavedValue(engine));
             }
         }
+
+        // Services > Configure with a service installed in the current control set only: the
+        // selector opens and lists it.
+        [Fact]
+        public void SelectorListsAServiceOfTheCurrentControlSet()
+        {
+            const string service = @"SYSTEM\CurrentControlSet\Services\MitanorSpooler";
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(service))
+            {
+                key.SetValue("ServiceName", "MitanorSpooler");
+                key.SetValue("DisplayName", "Mitanor Spooler");
+                key.SetValue("ImagePath", "/usr/sbin/cupsd");
+            }
+            try
+            {
+                using (SysarelProcessSelect selector = new SysarelProcessSelect())
+                {
+                    ListView available = Field<ListView>(selector, "lvServices");
+                    Assert.Contains(available.Items.Cast<ListViewItem>(), i => (string)i.Tag == "MitanorSpooler");
+                }
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(service);
+            }
+        }
     }
 }
