@@ -391,6 +391,7 @@ namespace ZalreVan
         {
             tvApplications.Nodes.Clear();
             TreeNode tnService;
+            if (this.sysarelApplications == null) return;
 
             foreach(XmlGroup xGrp in this.sysarelApplications.Values)
             {
@@ -1051,12 +1052,22 @@ namespace ZalreVan
         private void btnStart_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // The resume path waits with no timeout, so the window blocks until the service
-            // reports Running.
+            // The resume path uses the same 15-second limit as starting.
             if (currentService.Status == ServiceControllerStatus.Paused)
             {
-                currentService.Continue();
-                currentService.WaitForStatus(ServiceControllerStatus.Running);
+                try
+                {
+                    currentService.Continue();
+                    currentService.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 0, OFFSET_X));
+                }
+                catch (System.ServiceProcess.TimeoutException te)
+                {
+                    MessageBox.Show(te.Message);
+                }
+                catch (InvalidOperationException ioe)
+                {
+                    MessageBox.Show(ioe.Message);
+                }
             }
             else
             {
@@ -1124,8 +1135,19 @@ namespace ZalreVan
             // refreshed.
             if (currentService.CanPauseAndContinue)
             {
-                currentService.Pause();
-                currentService.WaitForStatus(ServiceControllerStatus.Paused, new TimeSpan(0, 0, OFFSET_X));
+                try
+                {
+                    currentService.Pause();
+                    currentService.WaitForStatus(ServiceControllerStatus.Paused, new TimeSpan(0, 0, OFFSET_X));
+                }
+                catch (System.ServiceProcess.TimeoutException te)
+                {
+                    MessageBox.Show(te.Message);
+                }
+                catch (InvalidOperationException ioe)
+                {
+                    MessageBox.Show(ioe.Message);
+                }
             }
             Cursor.Current = Cursors.Default;
             DisplayServiceInfo();
