@@ -697,13 +697,13 @@ namespace Mitanor.Wrappers.Design
                     // "Field #0" is kept.
                     for (int index = 0; index < currentMappingTable.Rows.Count; index++)
                     {
-                        Row presetset = currentMappingTable.Rows[index];
+                        Row mappingRow = currentMappingTable.Rows[index];
                         bool isPresent = false;
                         if (outputList.Count > 0)
                         {
                             foreach( HandledData a  in outputList )
                             {
-                                if (a.DisplayName.ToLower() == presetset.GetCellValue("Expression").ToLower())
+                                if (a.DisplayName.ToLower() == mappingRow.GetCellValue("Expression").ToLower())
                                 {
                                     isPresent = true;
                                     break;
@@ -711,12 +711,12 @@ namespace Mitanor.Wrappers.Design
                             }
                             if (isPresent == false)
                             {
-                                presetset.SetCellValue("MappingType", MappingType.Ignore.ToString());
+                                mappingRow.SetCellValue("MappingType", MappingType.Ignore.ToString());
                             }
                         }
                         else
                         {
-                            presetset.SetCellValue("MappingType", MappingType.Ignore.ToString());
+                            mappingRow.SetCellValue("MappingType", MappingType.Ignore.ToString());
                         }
                     }
 
@@ -2009,12 +2009,12 @@ namespace Mitanor.Wrappers.Design
                     // The difference between the requested count and the current rows. For
                     // example, 3 rows and a value of 5 add two rows, while 3 rows and a value of 1
                     // remove two rows.
-                    int dellta = iupFieldNumber.Value - nbField;
+                    int delta = iupFieldNumber.Value - nbField;
 
-                    while(i < Math.Abs(dellta))
+                    while(i < Math.Abs(delta))
                     {
                         i++;
-                        if (dellta > 0)
+                        if (delta > 0)
                         {
                             AddRow();
                         }

@@ -212,7 +212,7 @@ namespace Mitanor.Wrappers.Design
         /// rows with ParentNodeLevel 0, 1, 2, 0 give A under the root, B under A, C under B, then
         /// D, which climbs back from C to the root and is added there.
         /// </summary>
-        private void LoadFolderSelecttion(Table table)
+        private void LoadFolderSelection(Table table)
         {
             int nodeLevel = 0;
             TreeNode currentNode = this.rootNode;
@@ -350,7 +350,7 @@ namespace Mitanor.Wrappers.Design
                 properties.Add(property);
             }
 
-            // These column names must match those read in LoadFolderSelecttion and written in
+            // These column names must match those read in LoadFolderSelection and written in
             // SaveFolderSelection.
             Column column = new Column("ParentNodeLevel", ColumnType.Text);
             this.folderSelectionTable.Columns.Add(column);
@@ -415,7 +415,7 @@ namespace Mitanor.Wrappers.Design
                             this.folderSelectionTableId = new Guid(property.Value);
                             this.folderSelectionTable = this.scenario.Tables[this.folderSelectionTableId]; 
                             this.InitFolderSelectionTreeView();
-                            this.LoadFolderSelecttion(this.folderSelectionTable);
+                            this.LoadFolderSelection(this.folderSelectionTable);
                             this.tvFoldersTree.ExpandAll();
 
                             // Snapshot of the table as loaded, so RestoreFolderSelectionTable can

@@ -309,10 +309,10 @@ namespace Mitanor.Wrappers.Design
                 {
                     // Booleans are stored lowercase, so bool.TrueString "True" becomes "true";
                     // SetProperties and UpdateProperties use the same form.
-                    Property dontFragement = new Property("DontFragment", bool.TrueString.ToLower(),
+                    Property dontFragment = new Property("DontFragment", bool.TrueString.ToLower(),
                         PaseoCustomType.Boolean, false);
 
-                    properties.Add(dontFragement);
+                    properties.Add(dontFragment);
                 }
                 catch (Exception ex)
                 {
@@ -493,10 +493,10 @@ namespace Mitanor.Wrappers.Design
             // as lowercase "true"/"false".
             if (!properties.ContainsKey("DontFragment"))
             {
-                Property dontFragement = new Property("DontFragment", chkDontFragment.Checked.ToString().ToLower(),
+                Property dontFragment = new Property("DontFragment", chkDontFragment.Checked.ToString().ToLower(),
                     PaseoCustomType.Boolean, false);
 
-                properties.Add(dontFragement);
+                properties.Add(dontFragment);
             }
             else
                 properties["DontFragment"].Value = chkDontFragment.Checked.ToString().ToLower();

@@ -304,20 +304,20 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
             {
                 // Rows are gathered into a separate list and removed afterwards, so SelectedItems
                 // is not changed while it is being enumerated.
-                List<ListViewItem> itemsToium = new List<ListViewItem>();
+                List<ListViewItem> itemsToRemove = new List<ListViewItem>();
 
                 ScenarioInfo si;
                 foreach (ListViewItem item in this.lvScenarioFiles.SelectedItems)
                 {
                     si = this.scenarioList[item.Tag.ToString()];
                     this.scenarioList.Informations.Remove(si);
-                    itemsToium.Add(item);
+                    itemsToRemove.Add(item);
                 }
 
                 // Only entries in the scenario list are removed and saved; no scenario file on
                 // disk is deleted here.
                 Mitanor.MelnoRen.ToolBox.SerializationTools.SerializeScenarioInfoFile(this.scenarioList, ScenarioInfoFile.GetScenarioInfoFilePath());
-                foreach (ListViewItem item in itemsToium)
+                foreach (ListViewItem item in itemsToRemove)
                 {
                     this.lvScenarioFiles.Items.Remove(item);
                 }

@@ -95,7 +95,7 @@ namespace ZalreVan
 			
 			// Variables utilisées pour obtenir l'icône des programmes
 			RegistryManager RM		= new RegistryManager();
-			ExtractSystemIcon E2Icon;
+			ExtractSystemIcon iconExtractor;
 			string regKey			= "SYSTEM\\CurrentControlSet\\Services";
 			string regPath;
 			string strPath;
@@ -105,10 +105,10 @@ namespace ZalreVan
 			// letters, digits, spaces and backslashes before the dot does not match and gets the
 			// default icon.
 			string strIconExpression	= "(\")?(?<path>(\\w{1,1}:[\\w\\s\\\\]+)\\.\\w{3,3})(\")?";
-			Regex Rex;
-			Match DeMach;
+			Regex pathRegex;
+			Match pathMatch;
 			
-			E2Icon				= new ExtractSystemIcon();
+			iconExtractor				= new ExtractSystemIcon();
 			ServiceController[] SC	= ServiceController.GetServices();
 			indexCollection			= new Hashtable();
 			
@@ -117,17 +117,17 @@ namespace ZalreVan
 				services[sci.ServiceName]		= sci;
 				// The fallback is the first icon of this executable, used when no program path can
 				// be read or its icon cannot be extracted.
-				Image defaultProgIcon 			= E2Icon.GetFirstSystemIcon(Assembly.GetExecutingAssembly().Location);
+				Image defaultProgIcon 			= iconExtractor.GetFirstSystemIcon(Assembly.GetExecutingAssembly().Location);
 									
 				regPath						= String.Format("{0}\\{1}",regKey,sci.ServiceName);
 				
 				strPath						= Convert.ToString(RM.GetHKLMValue(regPath, "ImagePath"));
-				Rex							= new Regex(strIconExpression);;
-				DeMach						= Rex.Match(strPath);
+				pathRegex							= new Regex(strIconExpression);;
+				pathMatch						= pathRegex.Match(strPath);
 				
-				if ( DeMach.Success)
+				if ( pathMatch.Success)
 				{
-					Image specificProgIcon		= E2Icon.GetFirstSystemIcon(DeMach.Groups["path"].ToString());
+					Image specificProgIcon		= iconExtractor.GetFirstSystemIcon(pathMatch.Groups["path"].ToString());
 			
 					if ( specificProgIcon != null)
 					{

@@ -268,22 +268,22 @@ namespace Mitanor.Controls.CommonForms
 
         protected void UpdateToggleCommands(UICommandCollection commands, UIPanelBase currentPanel)
         {
-            UICommand jcom = null;
+            UICommand sharedCommand = null;
             UIPanelBase panel = null;
-            foreach (UICommand UICommand in commands)
+            foreach (UICommand barCommand in commands)
             {
                 try
                 {
                     // Commands are looked up again by key in the manager, so a copy of a command
                     // placed on a bar updates the shared command that holds the Tag.
-                    jcom = uiCommandMgr.Commands[UICommand.Key];
-                    if (jcom != null && jcom.Tag != null && jcom.Tag is UIPanelBase)
+                    sharedCommand = uiCommandMgr.Commands[barCommand.Key];
+                    if (sharedCommand != null && sharedCommand.Tag != null && sharedCommand.Tag is UIPanelBase)
                     {
-                        panel = (UIPanelBase)jcom.Tag;
+                        panel = (UIPanelBase)sharedCommand.Tag;
                         // lie pas a un panel ou lie au panel en cours ?
                         if (currentPanel == null || (currentPanel != null && currentPanel.Equals(panel)))
                         {
-                            jcom.IsChecked = !panel.Closed;
+                            sharedCommand.IsChecked = !panel.Closed;
                         }
                     }
                 }

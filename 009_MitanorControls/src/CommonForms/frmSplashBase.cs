@@ -174,8 +174,8 @@ namespace Mitanor.Controls.CommonForms
                 // The gallery key combines the edition and sub-edition, as
                 // "Splash.{edition}.{subedition}". When no image exists for that pair, the shared
                 // default logo is used instead.
-                string spashKeyname = string.Format("Splash.{0}.{1}", regManager.ProductEdition.ToString(), regManager.ProductSubEdition.ToString());
-                Image newLogo = IconsToolbox.LoadImageFromGallery(spashKeyname);
+                string splashKeyName = string.Format("Splash.{0}.{1}", regManager.ProductEdition.ToString(), regManager.ProductSubEdition.ToString());
+                Image newLogo = IconsToolbox.LoadImageFromGallery(splashKeyName);
                 if (newLogo != null)
                 {
                     picMitanor.Image = newLogo;

@@ -545,20 +545,20 @@ namespace Mitanor.Controls.ListView
             // For the up-down control, any unmapped style falls back to Standard.
             if (sender is Janus.Windows.GridEX.EditControls.IntegerUpDown)
 			{
-				Janus.Windows.GridEX.EditControls.IntegerUpDown integertUpDown = (Janus.Windows.GridEX.EditControls.IntegerUpDown)sender;
+				Janus.Windows.GridEX.EditControls.IntegerUpDown integerUpDown = (Janus.Windows.GridEX.EditControls.IntegerUpDown)sender;
 				switch(this.visualStyle)
 				{
 					case PaseoVisualStyle.Default:
-						integertUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Default;
+						integerUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Default;
 						break;
 
 					case PaseoVisualStyle.Office2003:
-						integertUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2003;
+						integerUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2003;
 						break;
 
 					case PaseoVisualStyle.Standard:
 					default:
-						integertUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Standard;
+						integerUpDown.VisualStyle = Janus.Windows.GridEX.VisualStyle.Standard;
 						break;
 				}
 			}

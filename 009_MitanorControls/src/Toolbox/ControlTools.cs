@@ -60,15 +60,15 @@ namespace Mitanor.Controls.Toolbox
 		}
 		public static string ConvertToYesNo(bool boolean)
 		{
-			PaseoRessourcesManager ddm = new PaseoRessourcesManager();
+			PaseoRessourcesManager resMgr = new PaseoRessourcesManager();
 			string key = boolean?"Common.Info.Yes":"Common.Info.No";
-			return ddm.GetRessource(key);
+			return resMgr.GetRessource(key);
 		}
 		public static bool ConvertToTrueFalse(string data)
 		{
-			PaseoRessourcesManager ddm = new PaseoRessourcesManager();
-			string trueString = ddm.GetRessource("Common.Info.Yes").ToLower();
-			string falseString = ddm.GetRessource("Common.Info.No").ToLower();
+			PaseoRessourcesManager resMgr = new PaseoRessourcesManager();
+			string trueString = resMgr.GetRessource("Common.Info.Yes").ToLower();
+			string falseString = resMgr.GetRessource("Common.Info.No").ToLower();
 			// Matching uses the localized Yes/No resources without regard to case; anything
 			// unrecognized, including the No text, yields false, and a null data throws.
 			if(data.ToLower() == trueString) return true;

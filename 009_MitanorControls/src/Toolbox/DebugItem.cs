@@ -87,17 +87,17 @@ namespace Mitanor.Controls.Toolbox {
         #region Object
 
         public object Clone() {
-            DebugItem othis = (DebugItem)base.Clone();
+            DebugItem clone = (DebugItem)base.Clone();
 
-            othis.Image = this.image;
-            othis.message = this.message;
+            clone.Image = this.image;
+            clone.message = this.message;
             // Set through the properties so SetColor reruns and the scenario column is rewritten
             // on the copy.
-            othis.Type = this.type;
-            othis.ScenarioID = this.scenarioID;
-            othis.ScenarioName = this.scenarioName;
+            clone.Type = this.type;
+            clone.ScenarioID = this.scenarioID;
+            clone.ScenarioName = this.scenarioName;
 
-            return othis;
+            return clone;
         }
 
         #endregion

@@ -129,10 +129,10 @@ namespace Mitanor.Controls.Toolbox
 				// SaveToRegistry keep that order. Capacity is not applied here.
 				foreach(string key in mruKey.GetValueNames())
 				{
-					object valu = mruKey.GetValue(key);
-					if(valu != null)
+					object value = mruKey.GetValue(key);
+					if(value != null)
 					{
-						this.items.Add(valu);
+						this.items.Add(value);
 					}
 				}
 			}

@@ -394,8 +394,8 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
 						{
 							foreach(PaseoCommand command in this.instanceStartedList.Values)
 							{
-								Variable myvar = new Variable(command.Header.JobID.ToString(),string.Format("{0}|{1}",command.Scenario.Name,command.Scenario.Status));
-								e.Command.Scenario.Variables.Add(myvar);
+								Variable executionVariable = new Variable(command.Header.JobID.ToString(),string.Format("{0}|{1}",command.Scenario.Name,command.Scenario.Status));
+								e.Command.Scenario.Variables.Add(executionVariable);
 							}
 						}
 						SendCommand(e.Command);

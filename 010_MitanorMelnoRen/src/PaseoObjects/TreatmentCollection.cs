@@ -366,13 +366,13 @@ namespace Mitanor.MelnoRen.PaseoObjects
         /// </summary>
         public void WaitForNextUpdate()
         {
-            DateTime benginDate = DateTime.Now;
+            DateTime beginDate = DateTime.Now;
             TimeSpan ts = new TimeSpan();
 
             while (incomingUpdate == null)
             {
                 Thread.Sleep(50);
-                ts = DateTime.Now - benginDate;
+                ts = DateTime.Now - beginDate;
                 if (ts.TotalSeconds > LOOP_TIMEOUT)
                 {
                     Console.WriteLine("'WaitForNextUpdate()' function breaked!");

@@ -226,18 +226,18 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
                     throw new ApplicationException(string.Format("An error occured while attempting to call SQLGetInstalledDriers"));
             }
 
-            int s1 = 0;
-            // s2 is the end of the current name, searched only within the first len-1 characters.
+            int nameStart = 0;
+            // nameEnd is the end of the current name, searched only within the first len-1 characters.
             // An empty list, where len is 1 or less, skips the loop.
-            int s2 = System.Array.IndexOf(pszBuf, '\0', s1, len-1);
+            int nameEnd = System.Array.IndexOf(pszBuf, '\0', nameStart, len-1);
             
-            while(s1 < len - 1)
+            while(nameStart < len - 1)
             {
-                driversCollection.Add(new PaseoODBCDriver(new string(pszBuf, s1, s2-s1), new string(pszBuf, s1, s2-s1)));
-                s1 = s2+1;
+                driversCollection.Add(new PaseoODBCDriver(new string(pszBuf, nameStart, nameEnd-nameStart), new string(pszBuf, nameStart, nameEnd-nameStart)));
+                nameStart = nameEnd+1;
                 // The next search length is adjusted so that it never reaches past len-1. When no
-                // further '\0' is found, s2 becomes -1.
-                s2 = System.Array.IndexOf(pszBuf, '\0', s1, len-1 - s2);
+                // further '\0' is found, nameEnd becomes -1.
+                nameEnd = System.Array.IndexOf(pszBuf, '\0', nameStart, len-1 - nameEnd);
             }
             
             return driversCollection;
