@@ -129,9 +129,7 @@ namespace Mitanor.Wrappers.Design
         protected override BusinessObjectsBaseTask GetBusinessObjectsTask()
         {
             // The base form uses this export task instance for its report handling.
-            BusinessObjectsExportTask exportTask = new BusinessObjectsExportTask() { };
-
-            return exportTask;
+            return new BusinessObjectsExportTask() { };
         }
 
         protected override void InitializeText()

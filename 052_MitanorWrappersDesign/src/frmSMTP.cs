@@ -424,7 +424,7 @@ namespace Mitanor.Wrappers.Design
             }
             // Return properties are added once all input properties exist, and then the public
             // list is refreshed.
-            PublicProperties.CreateReturnProperties((PropertyCollection)properties);
+            PublicProperties.CreateReturnProperties(properties);
             this.PopulatePublicProperties();
         }
 
@@ -851,7 +851,7 @@ namespace Mitanor.Wrappers.Design
                     string mailFormatType = this.cbxMailFormat.SelectedItem.Value as string;
                     // This stores the item's value, the enum name, rather than the localized text
                     // shown, so the saved value does not depend on the UI language.
-                    ppt.Value = ((string)mailFormatType).QuoteValue();
+                    ppt.Value = mailFormatType.QuoteValue();
                 }
                 else
                 {

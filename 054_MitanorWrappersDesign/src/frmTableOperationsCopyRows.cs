@@ -105,8 +105,7 @@ namespace Mitanor.Wrappers.Design
         /// <since version="1.1.0"/>
         protected override bool CheckEntries(ref System.String msg)
         {
-            bool retour = true;
-            return retour;
+            return true;
         }
         #endregion
 

@@ -327,7 +327,7 @@ namespace Mitanor.Wrappers.Design
 			rdbOverwrite.Checked			= true;
 
 			// Character encoding
-			PaseoEncodingChooser oEncoding	= (PaseoEncodingChooser)uctEncodingChooser;
+			PaseoEncodingChooser oEncoding	= uctEncodingChooser;
 			
 			// Removing index 0 twice drops the first two entries, because the list shifts down
 			// after each removal. This throws if the list holds fewer than two items.

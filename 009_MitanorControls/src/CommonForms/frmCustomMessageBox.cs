@@ -147,8 +147,7 @@ namespace Mitanor.Controls.CommonForms
                 try
                 {
                     string iconType = m.Groups["IconType"].Captures[0].ToString();
-                    NoteType icon = (NoteType)Enum.Parse(typeof(NoteType), iconType, true);
-                    return icon;
+                    return (NoteType)Enum.Parse(typeof(NoteType), iconType, true);
                 }
                 catch
                 {

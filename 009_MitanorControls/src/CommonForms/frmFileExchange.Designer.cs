@@ -133,14 +133,11 @@ namespace Mitanor.Controls.CommonForms
         /// <returns></returns>
         private File GetPaseoFile(ListViewItem itm)
         {
-            File file;
-
             PaseoFooterCommand mode = (PaseoFooterCommand)Enum.Parse(typeof(PaseoFooterCommand), itm.Text);
             string sourceFile = itm.SubItems[1].Text;
             string targetFile = itm.SubItems[2].Text;
 
-            file = new File(mode, itm.Index.ToString(), sourceFile, targetFile, PaseoFileType.Text, ":", false);
-            return file;
+            return new File(mode, itm.Index.ToString(), sourceFile, targetFile, PaseoFileType.Text, ":", false);
         }
 
         /// <summary>

@@ -313,8 +313,7 @@ namespace Mitanor.Controls.Toolbox
 		}
 		public static UICommand MakeSeparator() 
 		{
-			UICommand separator = new UICommand("Separator", string.Empty, CommandType.Separator); 
-			return separator; 
+			return new UICommand("Separator", string.Empty, CommandType.Separator); 
 		} 
 		/// <summary>
 		/// Return a boolean telling if the node has a given child node

@@ -207,9 +207,7 @@ namespace Mitanor.MelnoRen.Cryptography
 			StreamReader sr = new StreamReader(filePath, Encoding.Default);
 			string content = sr.ReadToEnd();
 			sr.Close();
-			string result = Decrypt(content, CryptographyDisplayMode.DefaultString);
-
-			return result;
+			return Decrypt(content, CryptographyDisplayMode.DefaultString);
 		}
 
 		/// <summary>

@@ -237,11 +237,11 @@ namespace Mitanor.MelnoRen.PaseoComponents
                 if( theTreatment != null )
                 {
                     // A delay of zero or less means no timeout timer is created.
-                    if( ( ( Treatment )theTreatment ).TimeOut.DelayValue > 0 )
+                    if( theTreatment.TimeOut.DelayValue > 0 )
                     {
                         // The delay is given in milliseconds, so a 30 second timeout becomes a
                         // 30000 ms timer. AutoReset is false, so the timer fires at most once.
-                        timeOutTimer = new System.Timers.Timer( ( ( Treatment )theTreatment ).TimeOut.GetDelayInSeconds() * 1000 );
+                        timeOutTimer = new System.Timers.Timer( theTreatment.TimeOut.GetDelayInSeconds() * 1000 );
                         timeOutTimer.AutoReset = false;
                         timeOutTimer.Elapsed += new ElapsedEventHandler( timeOutTimer_Elapsed );
                         timeOutTimer.Start();

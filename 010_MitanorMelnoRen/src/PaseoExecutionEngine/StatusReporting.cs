@@ -292,8 +292,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
     /// <returns>A summary of the number of items Completed</returns>
     public string GetCompletedSummary()
     {
-      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
-      return total;
+      return string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.TreatedCount"), completeItems.ToString());
     }
 
     /// <summary>
@@ -302,8 +301,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
     /// <returns>A summary of the number of items in error</returns>
     public string GetErrorSummary()
     {
-      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
-      return total;
+      return string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.InErrorCount"), errorItems.ToString());
     }
 
     /// <summary>
@@ -312,8 +310,7 @@ namespace Mitanor.MelnoRen.PaseoExecutionEngine
     /// <returns>A summary of the number of items in standby</returns>
     public string GetStandBySummary()
     {
-      string total = string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
-      return total;
+      return string.Format(PaseoRessourcesManager.GetLocalizedText("ScenarioDesigner.Info.StandbyCount"), standbyItems.ToString());
     }
 
     #endregion

@@ -84,8 +84,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
         public object Clone()
         {
             // Keeps the same ID and the same value reference as the source.
-            Cell clone = new Cell(cellValue, id, type);
-            return clone;
+            return new Cell(cellValue, id, type);
         }
 
         /// <summary>

@@ -364,8 +364,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
         {
             // The clone gets a cloned column collection, so writing cells on the clone does not
             // touch the source table's columns.
-            Row result = new Row(index, (ColumnCollection)columns.Clone());
-            return result;
+            return new Row(index, (ColumnCollection)columns.Clone());
         }
         #endregion
     }

@@ -158,8 +158,7 @@ namespace Mitanor.MelnoRen.SettingsObjects{
 		{
 			string prefsFileName = 
 				string.Format("{0}.{1}.xml", Preferences.PREFERENCES_PREFIX_FILE_NAME, this.profileID);
-			string prefsFilePath = Path.Combine(Preferences.GetPreferencesFolderPath(), prefsFileName);
-			return prefsFilePath;
+			return Path.Combine(Preferences.GetPreferencesFolderPath(), prefsFileName);
 		}
 
         public bool isPasswordValid(string password)

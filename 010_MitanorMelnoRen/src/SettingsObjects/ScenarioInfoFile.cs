@@ -101,8 +101,7 @@ namespace Mitanor.MelnoRen.SettingsObjects
                     Application.CompanyName,
                     Application.ProductName));
             Directory.CreateDirectory(folder);
-            string sifPath = Path.Combine(folder, SCENARIOINFO_FILENAME);
-            return sifPath;
+            return Path.Combine(folder, SCENARIOINFO_FILENAME);
         }
 
         #region ICloneable Members

@@ -131,9 +131,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
                     // Only FormatException is caught; an out-of-range part such as month 13 makes
                     // this constructor throw ArgumentOutOfRangeException to the caller.
-                    DateTime result = new DateTime(year, month, day, hh, mm, ss);
-
-                    return result;
+                    return new DateTime(year, month, day, hh, mm, ss);
                 }
                 catch (FormatException fe)
                 {
@@ -174,9 +172,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
                     // Out-of-range fields throw ArgumentOutOfRangeException here, which the
                     // FormatException handler below does not catch.
-                    DateTime result = new DateTime(year, month, day, hh, mm, ss);
-
-                    return result;
+                    return new DateTime(year, month, day, hh, mm, ss);
                 }
                 catch (FormatException fe)
                 {

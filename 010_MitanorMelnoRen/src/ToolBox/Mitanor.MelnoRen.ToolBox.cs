@@ -149,9 +149,7 @@ namespace Mitanor.MelnoRen.ToolBox
 
 		public static ImageList LoadIcones(string xmlFilePath, string iconTempDirectory)
 		{
-			ImageList list = new ImageList();
-			list = ConvertXmlToImageList(xmlFilePath, iconTempDirectory, false);
-			return list;
+			return ConvertXmlToImageList(xmlFilePath, iconTempDirectory, false);
 		}
 
 		public static Image LoadImage(ResourceManager resMgr, string name)

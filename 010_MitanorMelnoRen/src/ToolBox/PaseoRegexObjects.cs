@@ -637,8 +637,7 @@ namespace Mitanor.MelnoRen.ToolBox {
         #endregion
         #region instance members
         public Regex GetRegex(string pattern) {
-            Regex regexResult = new Regex(pattern, RegexOptions.Compiled);
-            return regexResult;
+            return new Regex(pattern, RegexOptions.Compiled);
         }
         #endregion
         #endregion

@@ -549,9 +549,7 @@ namespace Mitanor.MelnoRen.ToolBox
                 StringReader sr = new StringReader( decryptedContent );
 
 				XmlSerializer s = GetSysarelSerializer( PaseoObjectType.CatalogEntry );
-				CatalogEntry c = (CatalogEntry)s.Deserialize( sr );
-
-				return c;
+				return (CatalogEntry)s.Deserialize( sr );
 			}
 			catch(Exception ex)
 			{

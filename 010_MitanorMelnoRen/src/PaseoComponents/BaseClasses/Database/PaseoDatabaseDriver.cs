@@ -42,9 +42,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
         /// </summary>
         public virtual List<PaseoSQLStoredProcedure> GetStoredProcedureList(OdbcConnection odbcConnection)
         {
-            List<PaseoSQLStoredProcedure> retList = new List<PaseoSQLStoredProcedure>();
-
-            return retList;
+            return new List<PaseoSQLStoredProcedure>();
         }
 
         /// <summary>

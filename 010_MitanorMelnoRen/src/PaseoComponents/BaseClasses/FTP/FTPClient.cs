@@ -406,13 +406,9 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
         /// <returns>Booléen</returns>
         public bool Exists(string directory, string mask)
         {
-            bool Exist = false;
             // True as soon as one entry of type File matches the mask. Directories and links with
             // a matching name do not count.
-            List<FTPItem> listing = this.List(directory, mask, FTPOptions.File);
-            if (listing.Count > 0)
-                Exist = true;            
-            return Exist;
+            return this.List(directory, mask, FTPOptions.File).Count > 0;
         }
         /// <summary>
         /// Indique si le fichier sur le serveur FTP est présent
