@@ -683,7 +683,7 @@ namespace ZalreVan
                         btnStart.Visible = true;
                         // Image 3 in ilControlsButtons is the resume image. Clicking btnStart
                         // while the service is Paused calls Continue.
-                        btnStart.ImageIndex = 3;
+                        btnStart.ImageIndex = IMAGE_RESUME;
                         btnStart.Top = BUTTON_Y_ALL;
                         btnStart.Left = BUTTON_X_RIGHT;
                         btnStop.Visible = true;
@@ -695,9 +695,9 @@ namespace ZalreVan
                     case ServiceControllerStatus.Running:
                         btnStart.Visible = false;
                         if (currentService.CanPauseAndContinue)
-                            btnStart.ImageIndex = 3;
+                            btnStart.ImageIndex = IMAGE_RESUME;
                         else
-                            btnStart.ImageIndex = 0;
+                            btnStart.ImageIndex = IMAGE_START;
                         btnStop.Visible = true;
                         btnStop.Top = BUTTON_Y_ALL;
                         btnStop.Left = BUTTON_X_LEFT;
@@ -708,7 +708,7 @@ namespace ZalreVan
                     case ServiceControllerStatus.StopPending:
                     case ServiceControllerStatus.Stopped:
                         btnStart.Visible = true;
-                        btnStart.ImageIndex = 0;
+                        btnStart.ImageIndex = IMAGE_START;
                         btnStart.Top = BUTTON_Y_ALL;
                         btnStart.Left = BUTTON_X_MIDDLE;
                         btnStop.Visible = false;

@@ -145,7 +145,7 @@ namespace Mitanor.Controls.EditBox.Timeout
 			}
 		}
 
-		[DefaultValue(99999)]
+		[DefaultValue(DEFAULT_MAXIMUM_VALUE)]
 		public int Maximum
 		{
 			get
@@ -170,7 +170,7 @@ namespace Mitanor.Controls.EditBox.Timeout
 			}
 		}
 
-		[DefaultValue(0)]
+		[DefaultValue(DEFAULT_MINIMUM_VALUE)]
 		public int Minimum
 		{
 			get
