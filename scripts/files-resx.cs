@@ -26,7 +26,7 @@ static class FilesResx
         structure.SystemTable = true;
         foreach (string column in new string[] { "FileField", "Type", "StartPosition", "Length" })
             structure.Columns.Add(new Column(column, ColumnType.Text));
-        Write(Path.Combine(root, "032_MitanorWrappersDesign/src/frmFileToTable.resx"), "pgStructure.CurrentTable", structure);
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/FileToTable/src/frmFileToTable.resx"), "pgStructure.CurrentTable", structure);
 
         Bitmap key = new Bitmap(16, 16, PixelFormat.Format32bppArgb);
         using (Graphics g = Graphics.FromImage(key))
@@ -35,6 +35,6 @@ static class FilesResx
             g.FillRectangle(Brushes.Goldenrod, 1, 1, 14, 14);
             g.DrawRectangle(Pens.DarkGoldenrod, 1, 1, 13, 13);
         }
-        Write(Path.Combine(root, "013_MitanorWrappersDesign/src/frmCryptographyBase.resx"), "btnChooseKey.Image", key);
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/CryptographyBase/src/frmCryptographyBase.resx"), "btnChooseKey.Image", key);
     }
 }

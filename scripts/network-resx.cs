@@ -18,7 +18,7 @@ static class NetworkResx
         table.SystemTable = true;
         table.Columns.Add(new Column("ParameterName", ColumnType.Text));
         table.Columns.Add(new Column("ParameterValue", ColumnType.Text));
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "033_MitanorWrappersDesign/src/frmHTTPBase.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "Mitanor.Wrappers.Design/HTTPBase/src/frmHTTPBase.resx")))
             w.AddResource("pgParameters.CurrentTable", table);
     }
 }

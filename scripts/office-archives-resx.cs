@@ -54,14 +54,14 @@ static class OfficeArchivesResx
     static void Main(string[] args)
     {
         string root = args.Length > 0 ? args[0] : ".";
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "050_MitanorWrappersDesign/src/frmSevenZipBase.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "Mitanor.Wrappers.Design/SevenZipBase/src/frmSevenZipBase.resx")))
         {
             w.AddResource("pgIncludeFiles.CurrentTable", GridTable("SevenZipIncludeFiles"));
             w.AddResource("pgExcludeFiles.CurrentTable", GridTable("SevenZipExcludeFiles"));
         }
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "011_MitanorWrappersDesign/src/frmBusinessObjectsBase.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "Mitanor.Wrappers.Design/BusinessObjectsBase/src/frmBusinessObjectsBase.resx")))
             w.AddResource("pgVariables.CurrentTable", PublicTableStructure.CreateComputingTable());
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "012_MitanorWrappersDesign/src/frmBusinessObjectsExport.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "Mitanor.Wrappers.Design/BusinessObjectsExport/src/frmBusinessObjectsExport.resx")))
             w.AddResource("ilFileTypes.ImageStream", ImageStream(16, 6));
     }
 }

@@ -121,8 +121,8 @@ static class PlaceholderResx
     static void Main(string[] args)
     {
         string root = args.Length > 0 ? args[0] : ".";
-        string designer = Path.Combine(root, "062_MitanorMelnoRenRPDScenarioDesign/src");
-        string core = Path.Combine(root, "010_MitanorMelnoRen/src/ToolBox");
+        string designer = Path.Combine(root, "Mitanor.MelnoRen.RPDScenarioDesigner/src");
+        string core = Path.Combine(root, "Mitanor.MelnoRen/src/ToolBox");
         Icon appIcon = IconSquare(32, Color.SteelBlue);
 
         using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(designer, "frmDesigner.resx")))
@@ -175,7 +175,7 @@ static class PlaceholderResx
         }
 
         // The catalog editor (007): its toolbar image list and window icon.
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "007_NormeTix/src/frmCatalogEditor.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "NormeTix/src/frmCatalogEditor.resx")))
         {
             w.AddResource("ilToolbar.ImageStream", ImageStream(16, new string[] { "Close", "Delete", "New", "Open", "Save" }));
             w.AddResource("$this.Icon", appIcon);
@@ -184,7 +184,7 @@ static class PlaceholderResx
         // The process controller (063): start / stop / pause images (green, red, yellow) of its buttons,
         // tree and status, its menu images, the selector's arrows, the window and tray icons.
         string[] statusFamilies = { "Green", "Red", "Yellow", "Green", "Red", "Yellow", "Green", "Red", "Yellow" };
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "063_ZalreVan/src/ZalreVan.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "ZalreVan/src/ZalreVan.resx")))
         {
             w.AddResource("ilControlsButtons.ImageStream", ImageStream(16, new string[] { "Green", "Red", "Yellow", "Blue", "Purple", "Orange" }));
             w.AddResource("ilMenus.ImageStream", ImageStream(16, Numbered(5)));
@@ -193,7 +193,7 @@ static class PlaceholderResx
             w.AddResource("trayIcon.Icon", appIcon);
             w.AddResource("$this.Icon", appIcon);
         }
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "063_ZalreVan/src/SysarelProcessSelect.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "ZalreVan/src/SysarelProcessSelect.resx")))
         {
             w.AddResource("ilGUI.ImageStream", ImageStream(16, new string[] { "Blue", "Blue", "Green", "Red" }));
             w.AddResource("$this.Icon", appIcon);

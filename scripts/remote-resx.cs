@@ -37,7 +37,7 @@ static class RemoteResx
         for (int i = 0; i < images.Length; i++) images[i] = il.Images[i];
         typeof(ImageListStreamer).GetField("images", flags).SetValue(streamer, images);
 
-        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "026_MitanorWrappersDesign/src/frmExecutionCommandBase.resx")))
+        using (ResXResourceWriter w = new ResXResourceWriter(Path.Combine(root, "Mitanor.Wrappers.Design/ExecutionCommandBase/src/frmExecutionCommandBase.resx")))
             w.AddResource("imageList.ImageStream", streamer);
     }
 }

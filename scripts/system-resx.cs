@@ -63,13 +63,13 @@ static class SystemResx
     static void Main(string[] args)
     {
         string root = args.Length > 0 ? args[0] : ".";
-        Write(Path.Combine(root, "001_MitanorWrappersDesign/src/frmReadEnvironmentVariable.resx"), "pgEnvironment.CurrentTable",
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/ReadEnvironmentVariable/src/frmReadEnvironmentVariable.resx"), "pgEnvironment.CurrentTable",
             GridTable("EnvironmentTable", "KeyType", "KeyName", "Action", "PropertyResult"));
-        Write(Path.Combine(root, "059_MitanorWrappersDesign/src/frmWriteINIFile.resx"), "pgINI.CurrentTable",
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/WriteINIFile/src/frmWriteINIFile.resx"), "pgINI.CurrentTable",
             GridTable("INITable", "Section", "Key", "Value", "Action", "PropertyResult"));
-        Write(Path.Combine(root, "060_MitanorWrappersDesign/src/frmWriteRegistry.resx"), "pgRegistry.CurrentTable",
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/WriteRegistry/src/frmWriteRegistry.resx"), "pgRegistry.CurrentTable",
             GridTable("RegistryTable", "BranchType", "BranchPath", "KeyName", "Value", "Action", "PropertyResult"));
-        Write(Path.Combine(root, "041_MitanorWrappersDesign/src/frmPing.resx"), "imageList.ImageStream", ImageStream(16, 5));
-        Write(Path.Combine(root, "061_MitanorWrappersDesign/src/frmXPath.resx"), "imageList.ImageStream", ImageStream(16, 5));
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/Ping/src/frmPing.resx"), "imageList.ImageStream", ImageStream(16, 5));
+        Write(Path.Combine(root, "Mitanor.Wrappers.Design/XPath/src/frmXPath.resx"), "imageList.ImageStream", ImageStream(16, 5));
     }
 }

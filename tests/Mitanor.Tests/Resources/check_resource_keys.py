@@ -20,7 +20,7 @@ import sys
 import xml.etree.ElementTree as ET
 
 ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), '..', '..', '..'))
-RES_DIR = os.path.join(ROOT, '010_MitanorMelnoRen', 'src', 'Ressources')
+RES_DIR = os.path.join(ROOT, 'Mitanor.MelnoRen', 'src', 'Ressources')
 SKIP_DIRS = {'bin', 'obj', 'out', '.git', 'tests'}
 
 # Families whose enum is defined nowhere in the tree yet: the members are those the callers
@@ -233,13 +233,13 @@ def families(sources):
     def add(k, where):
         fam.setdefault(k, set()).add(where)
 
-    fc = src[os.path.join(ROOT, '010_MitanorMelnoRen', 'src', 'ToolBox', 'FunctionContextCollection.cs')]
+    fc = src[os.path.join(ROOT, 'Mitanor.MelnoRen', 'src', 'ToolBox', 'FunctionContextCollection.cs')]
     for n in re.findall(r'new FunctionContext\("(\w+)"', fc):
         add('Formula.Help.' + n, 'FunctionContextCollection')
-    hd = src[os.path.join(ROOT, '010_MitanorMelnoRen', 'src', 'PaseoComponents', 'BaseClasses', 'HandledDataBuilder.cs')]
+    hd = src[os.path.join(ROOT, 'Mitanor.MelnoRen', 'src', 'PaseoComponents', 'BaseClasses', 'HandledDataBuilder.cs')]
     for n in re.findall(r'const\s+String\s+OUTPUT_\w+\s*=\s*"(\w+)"', hd):
         add('Output.HandledData.' + n, 'HandledDataBuilder')
-    nw = src[os.path.join(ROOT, '009_MitanorControls', 'src', 'CommonForms', 'frmNewWrapperBase.cs')]
+    nw = src[os.path.join(ROOT, 'Mitanor.Controls', 'src', 'CommonForms', 'frmNewWrapperBase.cs')]
     for n in re.findall(r'const\s+string\s+TREENODE_\w+\s*=\s*"(\w+)"', nw):
         add('Wrappers.Tabs.' + n, 'frmNewWrapperBase')
     for p, s in sources:
