@@ -129,7 +129,7 @@ namespace Mitanor.Wrappers.Design
         protected override BusinessObjectsBaseTask GetBusinessObjectsTask()
         {
             // The base form uses this export task instance for its report handling.
-            return new BusinessObjectsExportTask() { };
+            return new BusinessObjectsExportTask();
         }
 
         protected override void InitializeText()
