@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using File = System.IO.File;
+using Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
 using Mitanor.Wrappers.Runtime;
@@ -90,6 +93,19 @@ namespace Mitanor.Tests.Wrappers.Network
                     Directory.Delete(remote, true);
                 }
             }
+        }
+
+        [Fact]
+        public void DosListingDirectoryLineIsReadWithoutSize()
+        {
+            // The listing text an IIS server sends; vsftpd here lists in unix style only.
+            FTPClient client = new FTPClient("127.0.0.1", 21, "mitanor", "mitanor");
+            Func<string, object[], object> parse = (name, args) =>
+                typeof(FTPClient).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, args);
+            FTPItem item = (FTPItem)parse("ParseItemInformations", new object[] { "", "07-17-08  10:08AM       <DIR>          Test" });
+            Assert.Equal(new object[] { "Test", 0L }, new object[] { item.Name, item.Size });
+            List<FTPItem> items = (List<FTPItem>)parse("ParseListInformations", new object[] { "", "07-17-08  10:08AM       <DIR>          Test\r\n07-17-08  10:09AM                 5 a.txt\r\n" });
+            Assert.Equal(new object[] { "Test", 0L, "a.txt", 5L }, new object[] { items[0].Name, items[0].Size, items[1].Name, items[1].Size });
         }
 
         [Fact]

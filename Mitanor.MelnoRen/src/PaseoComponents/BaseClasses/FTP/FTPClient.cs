@@ -332,7 +332,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
                     // That is not a WebException, so it leaves List2 without going through the
                     // status update.
                     DateTime timestamp = Convert.ToDateTime(file.Groups["timestamp"].Value);
-                    long size = Convert.ToInt64(file.Groups["size"].Value);
+                    long size = file.Groups["size"].Success ? Convert.ToInt64(file.Groups["size"].Value) : 0;
 
                     FTPItemType itemType = GetFileType(type);
                     FTPItem ftpItem = new FTPItem(itemType, this.host, directory, name, timestamp, size);
@@ -356,7 +356,7 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
                 // time instead of throwing.
                 if (!DateTime.TryParse(file.Groups["timestamp"].Value, out timestamp))
                     timestamp = DateTime.Now;
-                long size = Convert.ToInt64(file.Groups["size"].Value);
+                long size = file.Groups["size"].Success ? Convert.ToInt64(file.Groups["size"].Value) : 0;
 
                 FTPItemType itemType = GetFileType(type);
                 ftpItem = new FTPItem(itemType, this.host, directory, name, timestamp, size);
