@@ -96,6 +96,26 @@ namespace Mitanor.Tests.Wrappers.Network
         }
 
         [Fact]
+        public void MissingLocalFileLeavesTheRemoteFileAsItIs()
+        {
+            FTPClient client = new FTPClient("127.0.0.1", 21, "mitanor", "mitanor");
+            string local = Path.GetTempFileName();
+            string name = "keep-" + Guid.NewGuid().ToString("N") + ".txt";
+            File.WriteAllText(local, "kept");
+            try
+            {
+                client.UploadFile(local, name, true);
+                Assert.Throws<Exception>(() => client.UploadFile(local + ".missing", name, true));
+                Assert.Equal("kept", File.ReadAllText(Path.Combine(FtpHome, name)));
+            }
+            finally
+            {
+                File.Delete(local);
+                File.Delete(Path.Combine(FtpHome, name));
+            }
+        }
+
+        [Fact]
         public void DosListingDirectoryLineIsReadWithoutSize()
         {
             // The listing text an IIS server sends; vsftpd here lists in unix style only.

@@ -510,11 +510,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
                 /* Create request object with URI */
                 ftpRequest = CreateRequest(uri, System.Net.WebRequestMethods.Ftp.UploadFile);
 
-                /* Get stream to write request send data */
-                ftpStream = ftpRequest.GetRequestStream();
-
                 /* Open local file to send */
                 file = new System.IO.FileStream(localFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+
+                /* Get stream to write request send data */
+                ftpStream = ftpRequest.GetRequestStream();
 
                 /* Read File stream and write to ftpStream */
                 byte[] buffer = new byte[1024];
