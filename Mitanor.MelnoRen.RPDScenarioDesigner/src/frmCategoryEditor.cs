@@ -216,6 +216,10 @@ namespace Mitanor.MelnoRen.RPDScenarioDesigner.Forms
         {
             if (this.CheckInformations())
             {
+                // A new category is created here, with the default group and the localized default
+                // name, which the user can then rename in the categories tree.
+                if (this.resultCategory == null)
+                    this.resultCategory = new Category(0, resMgr.GetRessource("ScenarioDesigner.Categories.NewCategory"), 1);
                 // Stores the 1-based icon number, so the first item (index 0) becomes IconIndex 1,
                 // matching the item labels.
                 this.resultCategory.IconIndex = this.lvCategoriesImages.SelectedItems[0].Index + 1;

@@ -18,5 +18,18 @@ namespace Mitanor.Tests.Designer
                 Assert.Equal(13, editor.ResultCategory.IconIndex);
             }
         }
+
+        // Adding a category opens the editor with no category; accepting the preselected first
+        // icon creates one with that icon.
+        [Fact]
+        public void NewCategoryIsCreatedWithTheChosenIcon()
+        {
+            using (frmCategoryEditor editor = new frmCategoryEditor())
+            {
+                editor.Show();
+                editor.Accept();
+                Assert.Equal(1, editor.ResultCategory.IconIndex);
+            }
+        }
     }
 }
