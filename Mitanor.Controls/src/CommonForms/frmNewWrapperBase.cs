@@ -560,9 +560,9 @@ namespace Mitanor.Controls.CommonForms
                 }
                 catch (Exception exc)
                 {
-                    // Any failure here is only written to the console, so a partial save can leave
-                    // some treatment fields updated and others not.
-                    Console.WriteLine(exc.Message);
+                    // Any failure here is shown to the user, as a partial save can leave some
+                    // treatment fields updated and others not.
+                    ExceptionBox.Show(new PaseoException(exc));
 
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using Janus.Windows.EditControls;
 using Mitanor.Controls.ComboBox;
 using Mitanor.Controls.CommonForms;
 using Mitanor.Controls.EditBox.Advanced;
+using Mitanor.Controls.EditBox.Timeout;
 using Mitanor.Controls.ListView;
 using Mitanor.Controls.PaseoUserControls;
 using Mitanor.MelnoRen.Interfaces;
@@ -164,6 +166,38 @@ namespace Mitanor.Tests.Controls
             Assert.True(step.AppendToExternalFile);
             Assert.False(step.IncludeToPaseoLog);
             Assert.Equal("\"/tmp/export.log\"", step.ExternalFilePath);
+        }
+
+        // A task accepted with a timeout of 1.5, which is no whole number: the form tells the
+        // user its advanced properties could not all be saved.
+        [Fact]
+        public void WrapperFormAcceptedWithATimeoutItCannotSaveReportsIt()
+        {
+            Scenario scenario = new Scenario();
+            Treatment step = new Treatment("Export");
+            scenario.Children.Add(step);
+            int reports = 0;
+
+            using (frmNewWrapperBase form = new frmNewWrapperBase())
+            using (Timer answer = new Timer())
+            {
+                form.SetProperties(step.InstanceID, scenario);
+                form.Show();
+                ((PaseoTimeoutBox)typeof(frmNewWrapperBase).GetField("ptbTreatmentTimeout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).StringValue = "1.5";
+                answer.Tick += delegate
+                {
+                    foreach (Form box in new ArrayList(Application.OpenForms))
+                        if (box.GetType().Name == "frmExceptionBox")
+                        {
+                            reports++;
+                            box.Close();
+                        }
+                };
+                answer.Start();
+                form.Accept();
+            }
+
+            Assert.Equal(1, reports);
         }
 
         // The mouse wheel over a formula combo box that has no items yet.
