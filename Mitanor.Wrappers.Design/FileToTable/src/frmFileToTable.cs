@@ -1000,7 +1000,7 @@ namespace Mitanor.Wrappers.Design
             /*** Mapping ***/
             prop = props["mappingTableId"];
 
-            if (prop != null)
+            if (prop == null)
             {
                 prop = new Property("mappingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
                 props.Add(prop);
@@ -1008,7 +1008,7 @@ namespace Mitanor.Wrappers.Design
 
             prop = props["mappingTableActivated"];
 
-            if (prop != null)
+            if (prop == null)
             {
                 prop = new Property("mappingTableActivated", bool.FalseString.ToLower(), PaseoCustomType.Boolean, false);
                 props.Add(prop);
@@ -1018,7 +1018,7 @@ namespace Mitanor.Wrappers.Design
 
             prop = props["workingTableId"];
 
-            if (prop != null)
+            if (prop == null)
             {
                 prop = new Property("workingTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
                 props.Add(prop);
@@ -1026,7 +1026,7 @@ namespace Mitanor.Wrappers.Design
 
 			prop = props["sourceTableId"];
 
-			if (prop != null)
+			if (prop == null)
 			{
                 prop = new Property("sourceTableId", System.Guid.Empty.ToString(), PaseoCustomType.Text, false);
 				props.Add(prop);
@@ -1034,7 +1034,7 @@ namespace Mitanor.Wrappers.Design
 
             prop = props["sourceTableColumnNumber"];
 
-			if (prop != null)
+			if (prop == null)
 			{
                 prop = new Property("sourceTableColumnNumber", "0", PaseoCustomType.Numeric, false);
 				props.Add(prop);

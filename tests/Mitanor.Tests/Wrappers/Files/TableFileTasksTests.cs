@@ -92,6 +92,25 @@ namespace Mitanor.Tests.Wrappers.Files
             }
         }
 
+        // frmFileToTable: a step with no Edited flag gets its defaults from CreateProperties at
+        // each opening; saved and opened again, it holds each mapping property once.
+        [Fact]
+        public void FileToTableFormReopenedHoldsEachMappingPropertyOnce()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Import"))
+            {
+                runner.Step.Properties.Remove(runner.Step.Properties["Edited"]);
+                for (int i = 0; i < 2; i++)
+                    using (frmFileToTable form = new frmFileToTable())
+                    {
+                        form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                        form.Accept();
+                    }
+                foreach (string name in new[] { "mappingTableId", "mappingTableActivated", "workingTableId", "sourceTableId", "sourceTableColumnNumber" })
+                    Assert.Equal(1, runner.Step.Properties.Cast<Property>().Count(p => p.Name == name));
+            }
+        }
+
         [Fact]
         public void DelimitedFileIsReadIntoTheMappedTable()
         {
