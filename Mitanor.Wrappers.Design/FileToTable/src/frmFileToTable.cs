@@ -850,9 +850,9 @@ namespace Mitanor.Wrappers.Design
 
             Table sourceTable = (Table)uctTableSelector.SelectedValue;
             // Only checked once a mapping has been set, which is when lastTableName is not empty.
-            // The comparison is by reference: the selected object has to be the very instance the
-            // scenario holds under sourceTableId.
-            if (sourceTable != null && sourceTableId != System.Guid.Empty && lastTableName != string.Empty && (object)sourceTable != (object)scenario.Tables[sourceTableId])
+            // The comparison is by ID, as the selector may hold a clone of the scenario's table
+            // (see RefreshTableSelector).
+            if (sourceTable != null && sourceTableId != System.Guid.Empty && lastTableName != string.Empty && sourceTable.ID != sourceTableId)
             {
                 msg += string.Format("Your actual select SYSAREL table seams to be wrong with the mapping table{0}", Environment.NewLine);
                 retVal = false;
