@@ -280,12 +280,12 @@ namespace Mitanor.Wrappers.Design
 
                 if (!properties.ContainsKey("Condition"))
                 {
-                    Property prt = new Property("Condition", this.txtCondition.Text, PaseoCustomType.Text, false);
+                    Property prt = new Property("Condition", FormulaConvertor.ConvertTo(this.txtCondition.Text, this.scenario, ConvertMode.ToGuid), PaseoCustomType.Text, false);
                     properties.Add(prt);
                 }
                 else
                 {
-                    properties["Condition"].Value = this.txtCondition.Text;
+                    properties["Condition"].Value = FormulaConvertor.ConvertTo(this.txtCondition.Text, this.scenario, ConvertMode.ToGuid);
                 }
 			}
 

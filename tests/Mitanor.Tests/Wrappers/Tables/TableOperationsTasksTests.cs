@@ -1,4 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using Janus.Windows.EditControls;
+using Mitanor.Controls.ComboBox;
+using Mitanor.Controls.EditBox.Advanced;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoObjects;
 using Mitanor.Tests.Wrappers.Files;
@@ -176,6 +181,31 @@ namespace Mitanor.Tests.Wrappers.Tables
                 }
                 Assert.Equal("true", runner["Edited"]);
                 Assert.NotNull(runner.Scenario.Tables[new System.Guid(runner["MappingTableId"])]);
+            }
+        }
+
+        // frmTableOperationsRemoveRow: the condition is saved with its references by ID, so the
+        // step still removes the rows it names after the table is renamed.
+        [Fact]
+        public void RemoveRowFormConditionStillHoldsAfterTheTableIsRenamed()
+        {
+            using (FileTaskRunner runner = new FileTaskRunner("Remove"))
+            {
+                Table table = AddTable(runner, "a", 1, "b", 7, "c", 2);
+                using (frmTableOperationsRemoveRow form = new frmTableOperationsRemoveRow())
+                {
+                    form.SetProperties(runner.Step.InstanceID, runner.Scenario);
+                    Func<string, object> field = name => typeof(frmTableOperationsRemoveRow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    ((PaseoTableSelector)field("cbxTable")).SelectedValue = table;
+                    ((PaseoAdvancedEditBox)field("txtIndex")).Text = "0-2";
+                    ((UICheckBox)field("chkCondition")).Checked = true;
+                    ((PaseoAdvancedEditBox)field("txtCondition")).Text = "#T.Amount[{Remove.CurrentIndex}]# < 5";
+                    form.Accept();
+                }
+                table.Name = "Sales";
+
+                Assert.Equal(PaseoStatus.Complete, runner.Run(new TableOperationsRemoveRowTask()));
+                Assert.Equal(new[] { "b" }, Names(table));
             }
         }
     }
