@@ -200,8 +200,8 @@ namespace Mitanor.MelnoRen.PaseoObjects
 					// Si le log n'existe pas, qu'il a changé et qu'il doit être ajouté au fichier existant
 					if (logExists && logChanged && treatment.AppendToExternalFile)
 					{
-						// First changed message of a new iteration writes a separating blank line;
-						// a new iteration in create mode truncates the file instead.
+						// First changed message of a new iteration writes a separating blank line
+						// before its text; a new iteration in create mode truncates the file instead.
 						GenericTools.WriteTextFile (externalFilePath, System.Environment.NewLine, FileMode.Append);
 					}
 					// Si le log n'existe pas, qu'il a changé et qu'il doit être inscrit dans un nouveau fichier
@@ -209,14 +209,10 @@ namespace Mitanor.MelnoRen.PaseoObjects
 					{
 						GenericTools.WriteTextFile (externalFilePath, System.Environment.NewLine, FileMode.Create);
 					}
-					// Sinon nous ajoutons le message au fichier
-					else
-					{
-						// In every other case, including the first message of a new log, the
-						// message text is appended; the first message thus writes only the
-						// separator or reset.
-						GenericTools.WriteTextFile (externalFilePath, String.Format ("{0}{1}", e.PaseoMessage, System.Environment.NewLine), FileMode.Append);
-					}
+					// Puis nous ajoutons le message au fichier
+					// The message text is always appended, after the separator or reset of a new
+					// iteration.
+					GenericTools.WriteTextFile (externalFilePath, String.Format ("{0}{1}", e.PaseoMessage, System.Environment.NewLine), FileMode.Append);
 				}
 			}
 		}

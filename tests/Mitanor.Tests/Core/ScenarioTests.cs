@@ -1,3 +1,5 @@
+using System.IO;
+using Mitanor.MelnoRen.Events;
 using Mitanor.MelnoRen.PaseoObjects;
 using Xunit;
 
@@ -14,6 +16,24 @@ namespace Mitanor.Tests.Core
             PaseoCommand clone = (PaseoCommand)command.Clone();
 
             Assert.Equal(ExecutionMode.StepByStep, clone.Scenario.SelectedExecutionMode);
+        }
+
+        [Fact]
+        public void FirstLogMessageOfAnIterationReachesTheExternalFile()
+        {
+            string path = Path.GetTempFileName();
+            PaseoCommand command = new PaseoCommand();
+            Treatment step = new Treatment("Step");
+            step.ExternalFilePath = "\"" + path + "\"";
+            step.AppendToExternalFile = true;
+            command.Scenario.Add(step);
+            LogMessageEventArgs e = new LogMessageEventArgs(step.InstanceID, LogMessageLevel.Information, "first message");
+            e.PropertiesSnapshot = (PropertyCollection)step.Properties.Clone();
+
+            command.WriteLog(null, e);
+
+            Assert.Contains("first message", System.IO.File.ReadAllText(path));
+            System.IO.File.Delete(path);
         }
     }
 }
