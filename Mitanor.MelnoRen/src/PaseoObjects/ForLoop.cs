@@ -68,15 +68,12 @@ namespace Mitanor.MelnoRen.PaseoObjects
         }
 
         /// <summary>
-        /// Adds itself for the generic, Loop and ForLoop queries. Loop.Collect can add it again for
-        /// the generic and Loop queries.
+        /// Adds itself for the ForLoop query; Loop.Collect adds it for the generic and Loop queries.
         /// </summary>
         public override void Collect(ScenarioItemType type, ArrayList collector)
         {
             switch (type)
             {
-                case ScenarioItemType.ScenarioItem:
-                case ScenarioItemType.Loop:
                 case ScenarioItemType.ForLoop:
                     collector.Add(this);
                     break;

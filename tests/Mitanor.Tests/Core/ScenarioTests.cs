@@ -19,6 +19,15 @@ namespace Mitanor.Tests.Core
         }
 
         [Fact]
+        public void AForLoopIsCollectedOnceAmongTheLoops()
+        {
+            PaseoCommand command = new PaseoCommand();
+            command.Scenario.Add(new ForLoop());
+
+            Assert.Single(command.Scenario.CollectLoops());
+        }
+
+        [Fact]
         public void FirstLogMessageOfAnIterationReachesTheExternalFile()
         {
             string path = Path.GetTempFileName();
