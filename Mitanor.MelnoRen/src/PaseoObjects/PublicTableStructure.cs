@@ -338,7 +338,7 @@ namespace Mitanor.MelnoRen.PaseoObjects
         #region ICloneable Members
 
         /// <summary>
-        /// Comparison walks the cells of the other row and compares them to this row's cells. If
+        /// Comparison walks the cells of the other row and compares this row's cells to them. If
         /// this row has fewer cells the indexer fails, and if all shared cells are equal the result
         /// is 0.
         /// </summary>
@@ -349,9 +349,9 @@ namespace Mitanor.MelnoRen.PaseoObjects
             {
                 Cell cell1 = comparedRow.Cells[i];
                 Cell cell2 = Cells[i];
-                // The argument's cell is compared to this row's cell, so the sign is the reverse
-                // of the usual a.CompareTo(b) order.
-                int cmp = cell1.CompareTo(cell2);
+                // This row's cell is compared to the argument's cell, in the usual a.CompareTo(b)
+                // order.
+                int cmp = cell2.CompareTo(cell1);
                 if (cmp != 0)
                 {
                     return cmp;

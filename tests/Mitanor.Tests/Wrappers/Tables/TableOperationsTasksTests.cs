@@ -125,6 +125,19 @@ namespace Mitanor.Tests.Wrappers.Tables
         }
 
         [Fact]
+        public void ARowWithTheSmallerValueComparesAsSmaller()
+        {
+            Table table = new Table("T");
+            table.Columns.Add(new Column("Amount", ColumnType.Numeric));
+            Row small = table.AddNewRow();
+            small.SetCellValue("Amount", "1");
+            Row large = table.AddNewRow();
+            large.SetCellValue("Amount", "2");
+
+            Assert.True(small.CompareTo(large) < 0);
+        }
+
+        [Fact]
         public void AConditionThatDoesNotResolveEndsInErrorWithNothingRemoved()
         {
             using (FileTaskRunner runner = new FileTaskRunner("Remove"))
