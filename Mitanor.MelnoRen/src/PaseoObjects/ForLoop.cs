@@ -101,6 +101,17 @@ namespace Mitanor.MelnoRen.PaseoObjects
             }
         }
 
+        /// <summary>
+        /// Loop.Clone makes a ForLoop; Index and Factor are copied onto it.
+        /// </summary>
+        public override object Clone()
+        {
+            ForLoop clone = (ForLoop)base.Clone();
+            clone.index = this.index;
+            clone.factor = this.factor;
+            return clone;
+        }
+
         #endregion
     }
 }

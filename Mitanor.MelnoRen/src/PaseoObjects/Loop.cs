@@ -184,11 +184,12 @@ namespace Mitanor.MelnoRen.PaseoObjects
 
         /// <summary>
         /// Copies the instance ID, so the clone matches the same GetChildren lookups as the source.
-        /// Children, conditions and properties are cloned, not shared.
+        /// Children, conditions and properties are cloned, not shared. The clone is of the instance's
+        /// own type.
         /// </summary>
         public override object Clone()
         {
-            Loop clone = new Loop();
+            Loop clone = (Loop)Activator.CreateInstance(this.GetType());
             clone.Children = new ArrayList();
 
             foreach (ScenarioItem its in this.Children)

@@ -19,6 +19,19 @@ namespace Mitanor.Tests.Core
         }
 
         [Fact]
+        public void ClonedCommandKeepsAForLoopAndItsIndex()
+        {
+            PaseoCommand command = new PaseoCommand();
+            ForLoop loop = new ForLoop();
+            loop.Index = 3;
+            command.Scenario.Add(loop);
+
+            PaseoCommand clone = (PaseoCommand)command.Clone();
+
+            Assert.Equal(3, Assert.IsType<ForLoop>(clone.Scenario.Children[0]).Index);
+        }
+
+        [Fact]
         public void AForLoopIsCollectedOnceAmongTheLoops()
         {
             PaseoCommand command = new PaseoCommand();
