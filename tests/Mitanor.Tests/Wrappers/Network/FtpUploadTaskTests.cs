@@ -105,6 +105,8 @@ namespace Mitanor.Tests.Wrappers.Network
             try
             {
                 client.UploadFile(local, name, true);
+                Assert.True(client.Exists(name));
+                Assert.False(client.Exists("missing-" + name));
                 Assert.Throws<Exception>(() => client.UploadFile(local + ".missing", name, true));
                 Assert.Equal("kept", File.ReadAllText(Path.Combine(FtpHome, name)));
             }

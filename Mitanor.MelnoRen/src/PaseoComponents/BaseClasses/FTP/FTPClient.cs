@@ -425,9 +425,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
             {                               
                 //Set URI                        
                 string uri = host + "/" + directory + "/" + mask;
-                // Asks for the file's modification time. A reply means the file exists; any
-                // failure, including a missing file, is raised as an exception rather than
-                // returned as false.
+                // Asks for the file's modification time. A reply means the file exists; a missing
+                // file (550) gives false, any other failure is raised as an exception.
                 ftpRequest = CreateRequest(uri, System.Net.WebRequestMethods.Ftp.GetDateTimestamp); //fichier?
                 ftpResponse = (System.Net.FtpWebResponse)ftpRequest.GetResponse();                
                 
@@ -437,7 +436,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
             catch (System.Net.WebException webEx)
             {
                 SetStatus((System.Net.FtpWebResponse)webEx.Response);
-                throw new Exception(returnMessage); 
+                if (returnStatusCode != System.Net.FtpStatusCode.ActionNotTakenFileUnavailable)
+                    throw new Exception(returnMessage); 
             }
             finally
             {
@@ -468,7 +468,8 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.FTP
             catch (System.Net.WebException webEx)
             {
                 SetStatus((System.Net.FtpWebResponse)webEx.Response);
-                throw new Exception(returnMessage);
+                if (returnStatusCode != System.Net.FtpStatusCode.ActionNotTakenFileUnavailable)
+                    throw new Exception(returnMessage);
             }
             finally
             {
