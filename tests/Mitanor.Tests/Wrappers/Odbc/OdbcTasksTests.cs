@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
 using File = System.IO.File;
+using Mitanor.MelnoRen.Exceptions;
 using Mitanor.MelnoRen.PaseoComponents;
 using Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database;
 using Mitanor.MelnoRen.PaseoObjects;
@@ -69,6 +70,9 @@ namespace Mitanor.Tests.Wrappers.Odbc
             Assert.Equal(new[] { "id", "name" }, columns.Keys);
             Assert.True(columns["id"].PrimaryKey);
             Assert.False(columns["name"].PrimaryKey);
+
+            PaseoDataSourceName refused = new PaseoDataSourceName("mitanor_odbc", "mitanor", "wrong", "", "PostgreSQL Unicode");
+            Assert.Throws<DatabaseDriverException>(() => new PaseoDatabaseManager(refused).GetTableList());
         }
 
         [Fact]

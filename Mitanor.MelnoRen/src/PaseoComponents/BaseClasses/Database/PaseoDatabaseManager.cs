@@ -430,6 +430,11 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             SQLDisconnect(connectionHandle);
             SQLFreeHandle(2, connectionHandle);
 
+            // A failed connection or allocation leaves the statement handle invalid, so the
+            // listing fails too; that is reported instead of an empty list.
+            if (columnres != SQL_SUCCESS && columnres != SQL_SUCCESS_WITH_INFO)
+                throw new DatabaseDriverException(string.Format(this.resMgr.GetRessource("Exceptions.Database.CatalogNotRead"), this.dataSourceName.Name));
+
             return paseoTableInfoList;
         }
 
@@ -553,6 +558,9 @@ namespace Mitanor.MelnoRen.PaseoComponents.BaseClasses.Database
             SQLFreeEnv(environmentHandle);
             SQLDisconnect(connectionHandle);
             SQLFreeHandle(2, connectionHandle);
+
+            if (retCode != SQL_SUCCESS && retCode != SQL_SUCCESS_WITH_INFO)
+                throw new DatabaseDriverException(string.Format(this.resMgr.GetRessource("Exceptions.Database.CatalogNotRead"), this.dataSourceName.Name));
 
             return primaryKeyList;
         }
